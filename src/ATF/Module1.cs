@@ -1,0 +1,1146 @@
+using ATF;
+using ATFRevitProducer;
+using Autodesk.Revit.DB;
+using msclr;
+using NativeInterop;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module1
+{
+	internal unsafe static void ClearBuffer(NativeRecord16Byte16* self)
+	{
+		ListHeadPointer* head = AsZsPointer(self);
+		EraseTree(head, AsZtFromZk(self));
+	}
+
+	internal unsafe static void ReleaseGroupNode(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* self)
+	{
+	}
+
+	internal unsafe static void ForwardDetailUp(Detail.BufferRecord* self)
+	{
+		ForwardDetailUe((Detail.ReaderRecord*)self);
+	}
+
+	internal unsafe static void ForwardDetailUe(Detail.ReaderRecord* self)
+	{
+		ForwardDetailUf((Detail.ValueRecord*)self);
+	}
+
+	internal unsafe static ATFPAssemblyWithIGroups* GetAssemblyFromChild(ElementHandle* self)
+	{
+		ATFPAssemblyWithIGroups* assembly = ReadAssemblyPointer((NativeBlock47*)self);
+		return assembly;
+	}
+
+	internal unsafe static GroupsAssemblyPtrStorage* AsZnPointer(GroupsAssemblyPtrHolder* self)
+	{
+		GroupsAssemblyPtrStorage* result = (GroupsAssemblyPtrStorage*)self;
+		return result;
+	}
+
+	internal unsafe static AssemblyPtrStorage* AsZpPointer(AssemblyPtrHolder* self)
+	{
+		AssemblyPtrStorage* result = (AssemblyPtrStorage*)self;
+		return result;
+	}
+
+	internal unsafe static ChildAdderPtrStorage* AsZrPointer(ChildAdderPtrHolder* self)
+	{
+		ChildAdderPtrStorage* result = (ChildAdderPtrStorage*)self;
+		return result;
+	}
+
+	internal unsafe static void AttachChildAdder(ChildAdderPtrStorage* self, Detail.ATFPAssemblyChildAdder* _Ptr)
+	{
+		Detail.ATFPAssemblyChildAdder* adder = _Ptr;
+		if (adder != null)
+		{
+			DestroyChildAdder(adder, 1u);
+		}
+	}
+
+	internal unsafe static void ClearVectorStorage(SlotRecordA* self)
+	{
+		TidyVector(self);
+	}
+
+	internal unsafe static ListHeadPointer* AsZsPointer(NativeRecord16Byte16* self)
+	{
+		ListHeadPointer* result = IdentityZs((ListHeadPointer*)self);
+		return result;
+	}
+
+	internal unsafe static TreeSizeHolder* AsZtFromZk(NativeRecord16Byte16* self)
+	{
+		TreeSizeHolder* result = AsZtFromZw((TreeSizeSource*)self);
+		return result;
+	}
+
+	internal unsafe static TreeSizeHolder* AsZtFromZw(TreeSizeSource* self)
+	{
+		TreeSizeHolder* result = (TreeSizeHolder*)self;
+		return result;
+	}
+
+	internal unsafe static ATFPAssemblyWithIGroups* ReadAssemblyPointer(NativeBlock47* self)
+	{
+		ATFPAssemblyWithIGroups* assembly = *(ATFPAssemblyWithIGroups**)self;
+		return assembly;
+	}
+
+	internal unsafe static ChildIdAllocator* GetVyFromVd(SlotRecordA* self)
+	{
+		ChildIdAllocator* result = AsVyFromVz((ChildIdAllocatorPair*)self);
+		return result;
+	}
+
+	internal unsafe static void FreeAssemblyChildIds(ChildIdAllocator* self, AssemblyChildId* _Ptr, ulong _Count)
+	{
+		DeallocateBytes(_Ptr, _Count * 16ul);
+	}
+
+	internal unsafe static ChildIdAllocator* AsVyFromVz(ChildIdAllocatorPair* self)
+	{
+		ChildIdAllocator* result = (ChildIdAllocator*)self;
+		return result;
+	}
+
+	internal unsafe static IInstance** PassInstancePointers(IInstance** _Arg)
+	{
+		IInstance** result = _Arg;
+		return result;
+	}
+
+	internal unsafe static NativeBlock47* AssignAssemblyPointer(NativeBlock47* self, ATFPAssemblyWithIGroups* _Val)
+	{
+		*(ATFPAssemblyWithIGroups**)self = null;
+		ATFPAssemblyWithIGroups* assembly = _Val;
+		*(ATFPAssemblyWithIGroups**)self = IdentityAssemblyWithIGroups(assembly);
+		return self;
+	}
+
+	internal unsafe static ListHeadPointer* IdentityZs(ListHeadPointer* _Val)
+	{
+		ListHeadPointer* result = _Val;
+		return result;
+	}
+
+	internal unsafe static TreeHeadSource* ConstructWithValue(TreeHeadSource* self, _One_then_variadic_args_t tag, CategoryIdSlot* _Val1, _Zero_then_variadic_args_t* args)
+	{
+		IdentityZz(_Val1);
+		InitZw((TreeSizeSource*)self, *ForwardZeroArgs(args));
+		return self;
+	}
+
+	internal unsafe static ChildAdderPtrStorage* AsZrFromZj(NativeBlock120* self)
+	{
+		ChildAdderPtrStorage* result = AsZrPointer((ChildAdderPtrHolder*)self);
+		return result;
+	}
+
+	internal unsafe static NativeRecord48Byte91* AllocateAab(TreeSizeHolder* self, ulong _Count)
+	{
+		NativeRecord48Byte91* result = (NativeRecord48Byte91*)AllocateBytesChecked(ComputeAllocationSize(_Count));
+		return result;
+	}
+
+	internal unsafe static TreeSizeSource* InitZw(TreeSizeSource* self, _Zero_then_variadic_args_t tag)
+	{
+		IdentityZt((TreeSizeHolder*)self);
+		InitListHead((ListHeadPointer*)self);
+		return self;
+	}
+
+	internal unsafe static SlotRecordA** IdentityVdPointers(SlotRecordA** _Arg)
+	{
+		SlotRecordA** result = _Arg;
+		return result;
+	}
+
+	internal unsafe static ChildAdderPtrStorage* IdentityZr(ChildAdderPtrStorage* _Arg)
+	{
+		ChildAdderPtrStorage* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static ChildAdderCompressedPair* ConstructZrWithAdder(ChildAdderCompressedPair* self, _One_then_variadic_args_t tag, ChildAdderPtrStorage* _Val1, Detail.ATFPAssemblyChildAdder** source)
+	{
+		IdentityRx((ChildAdderDeleterHolder*)self, IdentityZr(_Val1));
+		*(Detail.ATFPAssemblyChildAdder**)self = *IdentityAdderPointer(source);
+		return self;
+	}
+
+	internal unsafe static AssemblyPtrHolder* AssignAssemblyPointerZo(AssemblyPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPAssembly** source)
+	{
+		*(ATFPAssembly**)self = *IdentityAssemblyPointer(source);
+		return self;
+	}
+
+	internal unsafe static GroupsAssemblyPtrHolder* AssignAssemblyWithIGroupsZm(GroupsAssemblyPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPAssemblyWithIGroups** source)
+	{
+		*(ATFPAssemblyWithIGroups**)self = *IdentityAssemblyWithIGroupsPointer(source);
+		return self;
+	}
+
+	internal unsafe static ATFPAssemblyWithIGroups* IdentityAssemblyWithIGroups(ATFPAssemblyWithIGroups* _Val)
+	{
+		ATFPAssemblyWithIGroups* result = _Val;
+		return result;
+	}
+
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityZg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	{
+		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static void AddGroupIfValid(GroupList* self, ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Val)
+	{
+		if (IsGroupValid(_Val))
+		{
+			GroupListEntry* entry = (GroupListEntry*)PlacementNewSized(16ul, self);
+			InsertGroupNode(self, (GroupListNode*)ConstructGroupEntry(entry, IdentityZg(_Val)));
+		}
+	}
+
+	internal unsafe static AssemblyChildId* IdentityAssemblyChildId(AssemblyChildId* _Ptr)
+	{
+		AssemblyChildId* result = _Ptr;
+		return result;
+	}
+
+	internal unsafe static CategoryIdSlot* IdentityZz(CategoryIdSlot* _Arg)
+	{
+		CategoryIdSlot* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static void CopyAabPointer(NativeRecord48Byte91** _Obj, NativeRecord48Byte91** source)
+	{
+		*(NativeRecord48Byte91**)PlacementNewSized(8ul, IdentityAabPointer(_Obj)) = *IdentityAabPointerArg(source);
+	}
+
+	internal unsafe static Detail.ATFPAssemblyChildAdder* SwapAdderPointer(Detail.ATFPAssemblyChildAdder** _Val, void** _New_val)
+	{
+		Detail.ATFPAssemblyChildAdder* result;
+		Detail.ATFPAssemblyChildAdder* previous = *_Val;
+		*_Val = (Detail.ATFPAssemblyChildAdder*)*_New_val;
+		result = previous;
+		return result;
+	}
+
+	internal unsafe static ChildIdAllocatorPair* InitVz(ChildIdAllocatorPair* self, _Zero_then_variadic_args_t tag)
+	{
+		IdentityVy((ChildIdAllocator*)self);
+		InitVectorValue((ChildIdVectorValue*)self);
+		return self;
+	}
+
+	internal unsafe static void ReleaseAad(GroupListEntry* self, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
+	{
+		if (_Dealloc)
+		{
+			DeallocateSized(self, 16ul);
+		}
+	}
+
+	internal unsafe static void NoOpAssemblyChildPair(SlotRecordA* self, AssemblyChildId* first, AssemblyChildId* last)
+	{
+	}
+
+	internal unsafe static ulong ComputeGrowthCapacity(SlotRecordA* self, ulong _Newsize)
+	{
+		ulong result;
+		ulong oldCapacity = GetVectorCapacity(self);
+		ulong geometric;
+		ulong maxSize = GetVectorMaxSize(self);
+		if (oldCapacity > (maxSize - (oldCapacity / 2ul)))
+		{
+			result = maxSize;
+		}
+		else
+		{
+			geometric = (oldCapacity + (oldCapacity / 2ul));
+			if (geometric < _Newsize)
+			{
+				result = _Newsize;
+			}
+			else
+			{
+				result = geometric;
+			}
+		}
+		return result;
+	}
+
+	internal unsafe static ChildIdAllocator* IdentityVy(ChildIdAllocator* self)
+	{
+		return self;
+	}
+
+	internal unsafe static void FreeAabArray(TreeSizeHolder* _Al, NativeRecord48Byte91* _Ptr, ulong _Count)
+	{
+		DeallocateBytes(_Ptr, _Count * 48ul);
+	}
+
+	internal unsafe static TreeSizeHolder* IdentityZt(TreeSizeHolder* self)
+	{
+		return self;
+	}
+
+	internal unsafe static ChildIdAllocator* GetVyFromVdAlt(SlotRecordA* self)
+	{
+		ChildIdAllocator* result = AsVyFromVzAlt((ChildIdAllocatorPair*)self);
+		return result;
+	}
+
+	internal unsafe static ulong MaxVySize(ChildIdAllocator* allocator)
+	{
+		ulong result = 1152921504606846975ul;
+		return result;
+	}
+
+	internal unsafe static ChildIdAllocator* AsVyFromVzAlt(ChildIdAllocatorPair* self)
+	{
+		ChildIdAllocator* result = (ChildIdAllocator*)self;
+		return result;
+	}
+
+	internal unsafe static ChildAdderDeleterHolder* IdentityRx(ChildAdderDeleterHolder* self, ChildAdderPtrStorage* deleter)
+	{
+		return self;
+	}
+
+	internal unsafe static AssemblyChildId* AllocateAssemblyChildIds(ChildIdAllocator* _Al, ulong* _Count)
+	{
+		AssemblyChildId* result = AllocateAssemblyChildIdsRaw(_Al, *_Count);
+		return result;
+	}
+
+	internal unsafe static AssemblyChildId* DereferenceAssemblyChildId(AssemblyChildId** _It)
+	{
+		AssemblyChildId* result = *_It;
+		return result;
+	}
+
+	internal unsafe static ChildAdderPtrHolder* AssignZqFromAdder(ChildAdderPtrHolder* self, _Zero_then_variadic_args_t tag, Detail.ATFPAssemblyChildAdder** source)
+	{
+		*(Detail.ATFPAssemblyChildAdder**)self = *IdentityAdderPointerArg(source);
+		return self;
+	}
+
+	internal unsafe static Detail.ATFPAssemblyChildAdder** IdentityAdderPointer(Detail.ATFPAssemblyChildAdder** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static ATFPAssembly** IdentityAssemblyPointer(ATFPAssembly** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static ATFPAssemblyWithIGroups** IdentityAssemblyWithIGroupsPointer(ATFPAssemblyWithIGroups** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static NativeRecord48Byte91* SwapAab(NativeRecord48Byte91** _Val, NativeRecord48Byte91** _New_val)
+	{
+		NativeRecord48Byte91* result;
+		NativeRecord48Byte91* previous = *_Val;
+		*_Val = *_New_val;
+		result = previous;
+		return result;
+	}
+
+	internal unsafe static void NoOpAab(NativeRecord48Byte91** _Obj)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsGroupValid(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	{
+		bool result = true;
+		return result;
+	}
+
+	internal unsafe static NativeRecord48Byte91** IdentityAabPointer(NativeRecord48Byte91** _Val)
+	{
+		NativeRecord48Byte91** result = _Val;
+		return result;
+	}
+
+	internal unsafe static NativeRecord48Byte91** IdentityAabPointerArg(NativeRecord48Byte91** _Arg)
+	{
+		NativeRecord48Byte91** result = _Arg;
+		return result;
+	}
+
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupZg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Val)
+	{
+		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Val;
+		return result;
+	}
+
+	internal unsafe static void ReleaseGroup(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Obj)
+	{
+		ReleaseGroupNode(_Obj);
+	}
+
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupZgArg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	{
+		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Arg;
+		return result;
+	}
+
+	[SpecialName]
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* CopyGroupPointer(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* self, ATFRevitProducer.Group.Detail.GroupDetailOne.Node* other)
+	{
+		return self;
+	}
+
+	internal unsafe static AssemblyChildId* AllocateAssemblyChildIdsRaw(ChildIdAllocator* self, ulong _Count)
+	{
+		AssemblyChildId* result = (AssemblyChildId*)AllocateBytesChecked(ComputeFileChildByteSize(_Count));
+		return result;
+	}
+
+	internal unsafe static AssemblyChildId* IdentityAssemblyChildIdArg(AssemblyChildId* _Arg)
+	{
+		AssemblyChildId* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static Detail.ATFPAssemblyChildAdder** IdentityAdderPointerArg(Detail.ATFPAssemblyChildAdder** _Arg)
+	{
+		Detail.ATFPAssemblyChildAdder** result = _Arg;
+		return result;
+	}
+
+	internal unsafe static NativeBlock15* IdentityAag(NativeBlock15* _Val)
+	{
+		NativeBlock15* result = _Val;
+		return result;
+	}
+
+	internal unsafe static void ReleaseAag(TreeSizeHolder* allocator, NativeBlock15* _Ptr)
+	{
+		FreeAagBlock(_Ptr, 0u);
+	}
+
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupZgArg2(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	{
+		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static void* FreeAagBlock(NativeBlock15* self, uint flags)
+	{
+		ReleaseAagHandle(self);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(self, 16ul);
+		}
+		return self;
+	}
+
+	internal unsafe static void ReleaseAagHandle(NativeBlock15* self)
+	{
+		FreeGcHandle((SegmentCell*)self);
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeGcHandle(SegmentCell* self)
+	{
+		IntPtr handlePointer = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)(handlePointer);
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static AssemblyChildId* IdentityAssemblyChildIdArg2(AssemblyChildId* _Arg)
+	{
+		AssemblyChildId* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static void* FreePointBlock(ATFPPoint* self, uint flags)
+	{
+		DestroyPoint(self);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(self, 184ul);
+		}
+		return self;
+	}
+
+	internal unsafe static void ReleaseAak(Detail.SlotRecord* self)
+	{
+		ReleaseAal((Detail.QueryRecord*)self);
+	}
+
+	internal unsafe static void ReleaseAal(Detail.QueryRecord* self)
+	{
+		ReleaseCacheRecord((Detail.CacheRecord*)self);
+	}
+
+	internal unsafe static double GetUnsetCoordinateA(ATFPPoint* self)
+	{
+		double result = -1;
+		return result;
+	}
+
+	internal unsafe static double GetUnsetCoordinateB(ATFPPoint* self)
+	{
+		double result = -1;
+		return result;
+	}
+
+	internal unsafe static double GetUnsetCoordinateC(ATFPPoint* self)
+	{
+		double result = -1;
+		return result;
+	}
+
+	internal unsafe static double GetPointX(ATFPPoint* self)
+	{
+		double result = GetPointXyz(self).X;
+		return result;
+	}
+
+	internal unsafe static double GetPointY(ATFPPoint* self)
+	{
+		double result = GetPointXyz(self).Y;
+		return result;
+	}
+
+	internal unsafe static double GetPointZ(ATFPPoint* self)
+	{
+		double result = GetPointXyz(self).Z;
+		return result;
+	}
+
+	internal unsafe static void ReleaseAaj(NativeBlock113* self)
+	{
+		if (*(ATFPPoint**)self != null)
+		{
+			PointDeleter* deleter = AsAapPointer((PointPtrHolder*)self);
+			ATFPPoint* point = *(ATFPPoint**)self;
+			ReleaseAapPoint(deleter, point);
+		}
+	}
+
+	internal unsafe static IsValueSpecifiedEnum GetLengthUnitSpecified(Detail.QueryRecord* self, UnitTypeEnum* lengthUnit)
+	{
+		*lengthUnit = UnitTypeEnum.Feet;
+		IsValueSpecifiedEnum result = IsValueSpecifiedEnum.IsValueSpecified;
+		return result;
+	}
+
+	internal unsafe static PointDeleter* AsAapPointer(PointPtrHolder* self)
+	{
+		PointDeleter* result = (PointDeleter*)self;
+		return result;
+	}
+
+	internal unsafe static void ReleaseAapPoint(PointDeleter* self, ATFPPoint* _Ptr)
+	{
+		ATFPPoint* point = _Ptr;
+		if (point != null)
+		{
+			FreePointBlock(point, 1u);
+		}
+	}
+
+	internal unsafe static NativeBlock113* InitAaj(NativeBlock113* self, void* storage)
+	{
+		_Zero_then_variadic_args_t tag = default;
+		InitAao((PointPtrHolder*)self, tag);
+		return self;
+	}
+
+	internal unsafe static PointPtrHolder* InitAao(PointPtrHolder* self, _Zero_then_variadic_args_t tag)
+	{
+		*(ATFPPoint**)self = null;
+		return self;
+	}
+
+	internal unsafe static PointPtrHolder* ConstructAaoWithPoint(PointPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPPoint** source)
+	{
+		*(ATFPPoint**)self = *IdentityPointPointer(source);
+		return self;
+	}
+
+	internal unsafe static ATFPPoint** IdentityPointPointer(ATFPPoint** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void ReleaseAat(NativeBlock02* self)
+	{
+		ReleaseAav((PolygonOptional*)self);
+	}
+
+	internal unsafe static void ReleasePolygonObject(ATFPPolygon* self)
+	{
+		ReleasePolygon((IPolygon*)self);
+	}
+
+	internal unsafe static void ReleaseAav(PolygonOptional* self)
+	{
+		ReleaseAaw((PolygonOptionalMove*)self);
+	}
+
+	internal unsafe static void ReleaseAaw(PolygonOptionalMove* self)
+	{
+		ReleaseAax((PolygonOptionalCopy*)self);
+	}
+
+	internal unsafe static void ReleaseAax(PolygonOptionalCopy* self)
+	{
+		ReleaseAay((PolygonOptionalDestruct*)self);
+	}
+
+	internal unsafe static void ReleaseAay(PolygonOptionalDestruct* self)
+	{
+		ReleaseAaz((PolygonOptionalStorage*)self);
+	}
+
+	internal unsafe static void ReleaseAaz(PolygonOptionalStorage* self)
+	{
+		DestroyOptionalStorage((PolygonOptionalBase*)self);
+	}
+
+	internal unsafe static void* FreePolygonBlock(ATFPPolygon* self, uint flags)
+	{
+		ReleasePolygonObject(self);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(self, 32ul);
+		}
+		return self;
+	}
+
+	internal unsafe static uint GetPolygonVertexCount(ATFPPolygon* self)
+	{
+		uint result = 3u;
+		return result;
+	}
+
+	internal unsafe static uint* GetPolygonIndicesNull(ATFPPolygon* self)
+	{
+		uint* result = null;
+		return result;
+	}
+
+	internal unsafe static void ReleasePolygonPointer(ATFPPolygon* self)
+	{
+		ATFPPolygon* polygon = self;
+		if (polygon != null)
+		{
+			FreePolygonBlock(polygon, 1u);
+		}
+	}
+
+	internal unsafe static void* FreeMeshBlock(ATFPPolygonMesh* self, uint flags)
+	{
+		DestroyMesh(self);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(self, 232ul);
+		}
+		return self;
+	}
+
+	internal unsafe static void ReleaseAbb(Detail.CursorRecord* self)
+	{
+		ReleaseAbc((Detail.ResolverRecord*)self);
+	}
+
+	internal unsafe static void ReleaseAbc(Detail.ResolverRecord* self)
+	{
+		ReleaseMappingRecord((Detail.MappingRecord*)self);
+	}
+
+	internal unsafe static double GetMeshUnsetA(ATFPPolygonMesh* self)
+	{
+		double result = -1;
+		return result;
+	}
+
+	internal unsafe static double GetMeshUnsetB(ATFPPolygonMesh* self)
+	{
+		double result = -1;
+		return result;
+	}
+
+	internal unsafe static double GetMeshUnsetC(ATFPPolygonMesh* self)
+	{
+		double result = -1;
+		return result;
+	}
+
+	internal unsafe static uint GetMeshVertexCount(ATFPPolygonMesh* self)
+	{
+		uint result = (uint)GetMeshVertices(self).Count;
+		return result;
+	}
+
+	internal unsafe static PolygonVertex* GetMeshVertexAt(ATFPPolygonMesh* self, PolygonVertex* vertex, uint vertexIndex)
+	{
+		XYZ point;
+		PolygonVertex* result;
+		double x;
+		double y;
+		double z;
+		int index = (int)(vertexIndex);
+		try
+		{
+			point = GetMeshVertices(self)[index];
+			z = point.Z;
+			y = point.Y;
+			x = point.X;
+			SetPolygonVertexPosition(vertex, x, y, z);
+			result = vertex;
+		}
+		catch (ArgumentOutOfRangeException)
+		{
+			Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPPolygonMesh::VertexAt: Invalid index", "Jordan Sample", "2019-06-11", 238, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\Source\\ATFPPolygonMesh.cpp");
+			SetPolygonVertexPosition(vertex, 1000000000, 1000000000, 1000000000);
+			result = vertex;
+		}
+		return result;
+	}
+
+	internal unsafe static NativeBlock02* AssignAatFrom(NativeBlock02* self, NativeBlock02* other)
+	{
+		AssignAav((PolygonOptional*)self, (PolygonOptional*)other);
+		NativeBlock02* result = self;
+		return result;
+	}
+
+	internal unsafe static IPolygonMesh.PolygonMeshTypeEnum GetMeshType(ATFPPolygonMesh* self)
+	{
+		IPolygonMesh.PolygonMeshTypeEnum result = IPolygonMesh.PolygonMeshTypeEnum.FaceData;
+		return result;
+	}
+
+	internal unsafe static IPolygonMesh.PolygonMeshOrientationEnum GetMeshOrientation(ATFPPolygonMesh* self)
+	{
+		IPolygonMesh.PolygonMeshOrientationEnum result = IPolygonMesh.PolygonMeshOrientationEnum.Convex;
+		return result;
+	}
+
+	internal unsafe static void ReleaseAba(NativeBlock115* self)
+	{
+		if (*(ATFPPolygonMesh**)self != null)
+		{
+			MeshDeleter* deleter = AsAblPointer((MeshPtrHolder*)self);
+			ATFPPolygonMesh* mesh = *(ATFPPolygonMesh**)self;
+			ReleaseMeshPointer(deleter, mesh);
+		}
+	}
+
+	internal unsafe static ATFPPolygon* AsPolygonPointer(NativeBlock02* self)
+	{
+		ATFPPolygon* result = IdentityPolygonPointer((ATFPPolygon*)self);
+		return result;
+	}
+
+	internal unsafe static NativeBlock02* ResetAatOpt(NativeBlock02* self, nullopt_t tag)
+	{
+		ResetAav((PolygonOptional*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptional* ResetAav(PolygonOptional* self)
+	{
+		ResetAaw((PolygonOptionalMove*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptionalMove* ResetAaw(PolygonOptionalMove* self)
+	{
+		ResetAax((PolygonOptionalCopy*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptionalCopy* ResetAax(PolygonOptionalCopy* self)
+	{
+		ResetAay((PolygonOptionalDestruct*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptionalDestruct* ResetAay(PolygonOptionalDestruct* self)
+	{
+		ResetAaz((PolygonOptionalStorage*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptionalStorage* ResetAaz(PolygonOptionalStorage* self)
+	{
+		ResetOptionalStorage((PolygonOptionalBase*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptional* AssignAav(PolygonOptional* self, PolygonOptional* _That)
+	{
+		AssignOptionalStorage((PolygonOptionalStorage*)self, (PolygonOptionalStorage*)_That);
+		PolygonOptional* result = self;
+		return result;
+	}
+
+	internal unsafe static uint* AsUintPointer(VertexIndexTriple* self)
+	{
+		uint* result = (uint*)self;
+		return result;
+	}
+
+	internal unsafe static void SetAbgValue(VertexIndexTriple* self, uint* _Value)
+	{
+		CopyUintArray((uint*)self, 3ul, _Value);
+	}
+
+	internal unsafe static LockCell* AllocateMeshListHandle(LockCell* self, IList<XYZ> t)
+	{
+		IntPtr handlePointer = (IntPtr)GCHandle.Alloc(t);
+		*(void**)self = handlePointer.ToPointer();
+		return self;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static Mesh GetMeshFromHandle(RelayCell* self)
+	{
+		Mesh mesh;
+		IntPtr handlePointer = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)(handlePointer);
+		mesh = (Mesh)handle.Target;
+		return mesh;
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static Mesh GetMeshFromHandleAlt(RelayCell* self)
+	{
+		Mesh mesh;
+		IntPtr handlePointer = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)(handlePointer);
+		mesh = (Mesh)handle.Target;
+		return mesh;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeMeshHandle(RelayCell* self)
+	{
+		IntPtr handlePointer = new IntPtr(*(long*)self);
+		GCHandle handle = (GCHandle)(handlePointer);
+		handle.Free();
+		*(long*)self = 0L;
+	}
+
+	internal unsafe static RelayCell* AllocateMeshHandle(RelayCell* self, Mesh t)
+	{
+		IntPtr handlePointer = (IntPtr)GCHandle.Alloc(t);
+		*(void**)self = handlePointer.ToPointer();
+		return self;
+	}
+
+	internal unsafe static void ReleaseAbi(SlotRecordK* self)
+	{
+		TidyPolygonVector(self);
+	}
+
+	internal unsafe static IsValueSpecifiedEnum GetAbcLengthUnitSpecified(Detail.ResolverRecord* self, UnitTypeEnum* lengthUnit)
+	{
+		*lengthUnit = UnitTypeEnum.Feet;
+		IsValueSpecifiedEnum result = IsValueSpecifiedEnum.IsValueSpecified;
+		return result;
+	}
+
+	internal unsafe static MeshDeleter* AsAblPointer(MeshPtrHolder* self)
+	{
+		MeshDeleter* result = (MeshDeleter*)self;
+		return result;
+	}
+
+	internal unsafe static void ReleaseMeshPointer(MeshDeleter* self, ATFPPolygonMesh* _Ptr)
+	{
+		ATFPPolygonMesh* mesh = _Ptr;
+		if (mesh != null)
+		{
+			FreeMeshBlock(mesh, 1u);
+		}
+	}
+
+	internal unsafe static PolygonAllocator* GetAbnFromAbi(SlotRecordK* self)
+	{
+		PolygonAllocator* result = AsAbnPointer((PolygonAllocatorPair*)self);
+		return result;
+	}
+
+	internal unsafe static void FreeAbnArray(PolygonAllocator* self, NativeBlock02* _Ptr, ulong _Count)
+	{
+		DeallocateBytes(_Ptr, _Count * 40ul);
+	}
+
+	internal unsafe static PolygonAllocator* AsAbnPointer(PolygonAllocatorPair* self)
+	{
+		PolygonAllocator* result = (PolygonAllocator*)self;
+		return result;
+	}
+
+	internal unsafe static NativeBlock02* AssignPolygonAat(NativeBlock02* self, ATFPPolygon* _Right)
+	{
+		ATFPPolygon* polygon = IdentityPolygonArg(_Right);
+		EmplacePolygonAav((PolygonOptional*)self, InPlaceTag, polygon);
+		return self;
+	}
+
+	internal unsafe static NativeBlock115* InitAba(NativeBlock115* self, void* storage)
+	{
+		_Zero_then_variadic_args_t tag = default;
+		InitAbk((MeshPtrHolder*)self, tag);
+		return self;
+	}
+
+	internal unsafe static ATFPPolygon* IdentityPolygonPointer(ATFPPolygon* _Val)
+	{
+		ATFPPolygon* result = _Val;
+		return result;
+	}
+
+	internal unsafe static uint* DereferenceUint(uint** _It, ulong _Off)
+	{
+		uint* result = *_It;
+		return result;
+	}
+
+	internal unsafe static PolygonAllocatorPair* InitAbp(PolygonAllocatorPair* self, _Zero_then_variadic_args_t tag)
+	{
+		IdentityAbn((PolygonAllocator*)self);
+		InitPolygonVectorValue((PolygonVectorValue*)self);
+		return self;
+	}
+
+	internal unsafe static ATFPPolygon* AsPolygonFromAaz(PolygonOptionalStorage* self)
+	{
+		ATFPPolygon* result = IdentityPolygonPointerAlt((ATFPPolygon*)self);
+		return result;
+	}
+
+	internal unsafe static void NoOpAbiPair(SlotRecordK* self, NativeBlock02* first, NativeBlock02* last)
+	{
+	}
+
+	internal unsafe static PolygonAllocator* IdentityAbn(PolygonAllocator* self)
+	{
+		return self;
+	}
+
+	internal unsafe static PolygonOptionalStorage* IdentityAaz(PolygonOptionalStorage* _Arg)
+	{
+		PolygonOptionalStorage* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static ATFPPolygon* IdentityPolygonArg(ATFPPolygon* _Arg)
+	{
+		ATFPPolygon* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static PolygonOptional* EmplacePolygonAav(PolygonOptional* self, in_place_t tag, ATFPPolygon* polygon)
+	{
+		EmplaceAaw((PolygonOptionalMove*)self, tag, polygon);
+		return self;
+	}
+
+	internal unsafe static MeshPtrHolder* InitAbk(MeshPtrHolder* self, _Zero_then_variadic_args_t tag)
+	{
+		*(ATFPPolygonMesh**)self = null;
+		return self;
+	}
+
+	internal unsafe static MeshPtrHolder* ConstructAbkWithMesh(MeshPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPPolygonMesh** source)
+	{
+		*(ATFPPolygonMesh**)self = *IdentityMeshPointer(source);
+		return self;
+	}
+
+	internal unsafe static uint* IdentityUintPointer(uint** _Val)
+	{
+		uint* result = *_Val;
+		return result;
+	}
+
+	internal unsafe static void AssignUintIterator(uint** _It, uint** _UIt)
+	{
+		*_It = *IdentityUintPtr(_UIt);
+	}
+
+	internal unsafe static void AssignUintIteratorAlt(uint** _It, uint** _UIt)
+	{
+		*_It = *IdentityUintPtrAlt(_UIt);
+	}
+
+	internal unsafe static NativeBlock02* IdentityAat(NativeBlock02* _Ptr)
+	{
+		NativeBlock02* result = _Ptr;
+		return result;
+	}
+
+	internal unsafe static void ReleaseAbnPointer(PolygonAllocator* allocator, NativeBlock02* _Ptr)
+	{
+		FreeAatBlock(_Ptr, 0u);
+	}
+
+	internal unsafe static ATFPPolygon* IdentityPolygonPointerAlt(ATFPPolygon* _Arg)
+	{
+		ATFPPolygon* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static void* FreeAatBlock(NativeBlock02* self, uint flags)
+	{
+		ReleaseAat(self);
+		if ((flags & 1u) != 0u)
+		{
+			@delete(self, 40ul);
+		}
+		return self;
+	}
+
+	internal unsafe static ulong ComputeAbiGrowth(SlotRecordK* self, ulong _Newsize)
+	{
+		ulong result;
+		ulong oldCapacity = GetPolygonVectorCapacity(self);
+		ulong geometric;
+		ulong maxSize = GetPolygonVectorMaxSize(self);
+		if (oldCapacity > (maxSize - (oldCapacity / 2ul)))
+		{
+			result = maxSize;
+		}
+		else
+		{
+			geometric = (oldCapacity + (oldCapacity / 2ul));
+			if (geometric < _Newsize)
+			{
+				result = _Newsize;
+			}
+			else
+			{
+				result = geometric;
+			}
+		}
+		return result;
+	}
+
+	internal unsafe static PolygonAllocator* GetAbnFromAbiAlt(SlotRecordK* self)
+	{
+		PolygonAllocator* result = AsAbnPointerAlt((PolygonAllocatorPair*)self);
+		return result;
+	}
+
+	internal unsafe static ulong MaxAbnSize(PolygonAllocator* allocator)
+	{
+		ulong result = 461168601842738790ul;
+		return result;
+	}
+
+	internal unsafe static PolygonAllocator* AsAbnPointerAlt(PolygonAllocatorPair* self)
+	{
+		PolygonAllocator* result = (PolygonAllocator*)self;
+		return result;
+	}
+
+	internal unsafe static PolygonOptionalMove* EmplaceAaw(PolygonOptionalMove* self, in_place_t tag, ATFPPolygon* polygon)
+	{
+		EmplaceAax((PolygonOptionalCopy*)self, tag, polygon);
+		return self;
+	}
+
+	internal unsafe static ATFPPolygonMesh** IdentityMeshPointer(ATFPPolygonMesh** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static uint** IdentityUintPtr(uint** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static uint** IdentityUintPtrAlt(uint** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static NativeBlock02* AllocateAatFromCount(PolygonAllocator* _Al, ulong* _Count)
+	{
+		NativeBlock02* result = AllocateAatRaw(_Al, *_Count);
+		return result;
+	}
+
+	internal unsafe static NativeBlock02* DereferenceAat(NativeBlock02** _It)
+	{
+		NativeBlock02* result = *_It;
+		return result;
+	}
+
+	internal unsafe static NativeBlock02* AllocateAatRaw(PolygonAllocator* self, ulong _Count)
+	{
+		NativeBlock02* result = (NativeBlock02*)AllocateBytesChecked(ComputeAatBytes(_Count));
+		return result;
+	}
+
+	internal unsafe static PolygonOptionalCopy* EmplaceAax(PolygonOptionalCopy* self, in_place_t tag, ATFPPolygon* polygon)
+	{
+		EmplaceAay((PolygonOptionalDestruct*)self, tag, polygon);
+		return self;
+	}
+
+	internal unsafe static void AssignPolygonValue(ATFPPolygon* _Obj, ATFPPolygon* source)
+	{
+		CopyConstructPolygon((ATFPPolygon*)PlacementNewSized(32ul, IdentityPolygonPointer(_Obj)), IdentityPolygonArg(source));
+	}
+
+	internal unsafe static NativeBlock02* IdentityAat2(NativeBlock02* _Arg)
+	{
+		NativeBlock02* result = _Arg;
+		return result;
+	}
+
+	internal unsafe static void DestroyAatAt(PolygonAllocator* allocator, NativeBlock02* _Ptr)
+	{
+		ResetAat((NativeBlock02*)PlacementNewSized(40ul, _Ptr));
+	}
+
+	internal static ulong ComputeAatBytes(ulong _Count)
+	{
+		ulong result;
+		if (_Count > 461168601842738790ul)
+		{
+			ThrowBadArrayLength();
+		}
+		result = _Count * 40ul;
+		return result;
+	}
+
+	internal unsafe static NativeBlock02* ResetAat(NativeBlock02* self)
+	{
+		ResetAav((PolygonOptional*)self);
+		return self;
+	}
+
+	internal unsafe static PolygonOptionalDestruct* EmplaceAay(PolygonOptionalDestruct* self, in_place_t tag, ATFPPolygon* polygon)
+	{
+		ConstructFromPolygon((PolygonOptionalStorage*)self, tag, polygon);
+		return self;
+	}
+}

@@ -1,0 +1,36 @@
+#region Using Directives
+using ATFRevitProducer;
+using Autodesk.Revit.DB;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+#endregion
+
+namespace Detail
+{
+  internal sealed partial class ATFPElementCollectorProducer : ATFRevitProducer.ATFPIObjectProducer
+  {
+    public unsafe ATFPElementCollectorProducer(ATFRevitProducer.ATFPRevitProducerImpl* pRevitProducerImpl)
+      : base(pRevitProducerImpl)
+    {
+    }
+
+    private unsafe Autodesk.Revit.DB.FilteredElementCollector createFilteredElementCollector(Document hDocument)
+    {
+      FilteredElementCollector collector = null;
+      {
+        List<Type> exclusions = null;
+        collector = new FilteredElementCollector(hDocument);
+        {
+          exclusions = new List<Type>();
+          exclusions.Add(typeof(RevitLinkInstance));
+          exclusions.Add(typeof(RevitLinkType));
+          collector.WherePasses(new ElementMulticlassFilter(exclusions, true));
+        }
+        collector.WherePasses(createElementFilter(getFilterSettings(getRevitProducerImpl())));
+      }
+      GC.KeepAlive(this);
+      return collector;
+    }
+  }
+}

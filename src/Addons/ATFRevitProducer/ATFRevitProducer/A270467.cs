@@ -1,0 +1,769 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.DB;
+using ATF;
+using ATFRevitProducerUtil;
+using msclr;
+using cl;
+using System.Runtime.CompilerServices;
+using Detail;
+using ATFRevitProducer;
+using System.Security;
+using NativeInterop;
+
+internal partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool ComputeSurfaceOrientation(
+        ATFPSurface* b)
+    {
+        Transform2D transform2D = (Transform2D)null;
+        transform2D = Module1.GetUvTransform(b);
+        if ((object)(Transform2D)null == (object)transform2D)
+        {
+            Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPSurface::computeAndSetATFSurfOrientMatchesRevitSurfOrient: null uv-transform.", "Geometry Group", "May 2019", 106, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\BRep\\ATFPSurface.cpp");
+            return false;
+        }
+        double determinant = transform2D.Determinant;
+        if (MathComparisonUtils.IsAlmostZero(determinant))
+        {
+            Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPSurface::computeAndSetATFSurfOrientMatchesRevitSurfOrient: singular uv-transform.", "Geometry Group", "May 2019", 114, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\BRep\\ATFPSurface.cpp");
+            return false;
+        }
+        bool flag = determinant > 0.0;
+        return Module1.ApplySurfaceOrientation(b, flag);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool ApplySurfaceOrientation(
+        ATFPSurface* b,
+        [MarshalAs(UnmanagedType.U1)] bool bATFParamOrientMatchesRevitParamOrient)
+    {
+        bool flag1 = true;
+        Surface surface = (Surface)null;
+        surface = Module1.GetRevitSurface(b);
+        if ((object)(Surface)null == (object)surface)
+        {
+            Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPSurface::computeAndSetATFSurfOrientMatchesRevitSurfOrient: the Revit surface is null.", "Geometry Group", "May 2019", 125, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\BRep\\ATFPSurface.cpp");
+            return false;
+        }
+        int num1 = flag1 ? 1 : 0;
+        int num2 = bATFParamOrientMatchesRevitParamOrient ? 1 : 0;
+        int num3 = num1 == num2 ? 1 : 0;
+        bool orientationMatchesParametricOrientation = surface.OrientationMatchesParametricOrientation;
+        int num4 = (num3 != 0) == orientationMatchesParametricOrientation ? 1 : 0;
+        Module1.SetOrientationMatches(b, num4 != 0);
+        return true;
+    }
+
+    [SecuritySafeCritical]
+    internal unsafe static Transform2D GetTransform2DFromHandle(
+        msclr.ValueCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        return (Transform2D)gcHandle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal unsafe static msclr.ValueCell* SetTransform2DInHandle(
+        msclr.ValueCell* b,
+        Transform2D t)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        gcHandle.Target = (object)t;
+        return b;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal unsafe static void FreeTransform2DHandle(
+        msclr.ValueCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        gcHandle.Free();
+        *(long*)b = 0L;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal unsafe static msclr.ValueCell* AllocTransform2DHandle(
+        msclr.ValueCell* b)
+    {
+        GCHandle gcHandle = GCHandle.Alloc((object)null);
+        *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
+        return b;
+    }
+
+    [SecuritySafeCritical]
+    internal unsafe static Surface GetSurfaceFromHandle(
+        msclr.SpanCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        return (Surface)gcHandle.Target;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal unsafe static void FreeSurfaceHandle(
+        msclr.SpanCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        gcHandle.Free();
+        *(long*)b = 0L;
+    }
+
+    internal unsafe static msclr.SpanCell* AllocSurfaceHandle(
+        msclr.SpanCell* b,
+        Surface t)
+    {
+        GCHandle gcHandle = GCHandle.Alloc((object)t);
+        *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
+        return b;
+    }
+
+    [SecuritySafeCritical]
+    internal unsafe static ATFPVertexInfo GetVertexInfoFromHandle(
+        msclr.MonitorCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        return (ATFPVertexInfo)gcHandle.Target;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal unsafe static void FreeVertexInfoHandle(
+        msclr.MonitorCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        gcHandle.Free();
+        *(long*)b = 0L;
+    }
+
+    internal unsafe static msclr.MonitorCell* AllocVertexInfoHandle(
+        msclr.MonitorCell* b,
+        ATFPVertexInfo t)
+    {
+        GCHandle gcHandle = GCHandle.Alloc((object)t);
+        *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
+        return b;
+    }
+
+    internal unsafe static NativeInterop._Nontrivial_dummy_type* PassThroughPointer(NativeInterop._Nontrivial_dummy_type* b) => b;
+
+    internal unsafe static void* DeleteBRep(ATFPBRep* b, uint A_0)
+    {
+        Module1.DestroyBRep(b);
+        if (((int)A_0 & 1) != 0)
+            Module1.delete((void*)b, 200UL);
+        return (void*)b;
+    }
+
+    internal unsafe static void DestroyDetailNp(Detail.SourceRecord* b) => Module1.DestroyDetailKu((Detail.WriterRecord*)b);
+
+    internal unsafe static void DestroyDetailKu(Detail.WriterRecord* b) => Module1.DestroyDetailKm((Detail.ContextRecord*)b);
+
+    internal unsafe static void DestroyVectorBase(NativeInterop.NativeBlock126* b) => Module1.DestroyVectorStep((NativeInterop.KeyStorageStep*)b);
+
+    internal unsafe static void DestroyPairBase(NativeInterop.VariantStorage* b) => Module1.DestroyPairStep((NativeInterop.VariantStorageStep*)b);
+
+    internal unsafe static void DestroyVectorStep(NativeInterop.KeyStorageStep* b) => Module1.DestroyVectorStepB((NativeInterop.KeyStorageStepB*)b);
+
+    internal unsafe static void DestroyPairStep(NativeInterop.VariantStorageStep* b) => Module1.DestroyPairStepB((NativeInterop.VariantStorageStepB*)b);
+
+    internal unsafe static void DestroyVectorStepB(NativeInterop.KeyStorageStepB* b) => Module1.DestroyVectorNode((NativeInterop.KeyStorageNode*)b);
+
+    internal unsafe static void DestroyPairStepB(NativeInterop.VariantStorageStepB* b) => Module1.DestroyPairNode((NativeInterop.VariantStorageNode*)b);
+
+    internal unsafe static void DestroyVectorNode(NativeInterop.KeyStorageNode* b) => Module1.DestroyVectorLeaf((NativeInterop.KeyStorageLeaf*)b);
+
+    internal unsafe static void DestroyPairNode(NativeInterop.VariantStorageNode* b) => Module1.DestroyPairLeaf((NativeInterop.VariantStorageLeaf*)b);
+
+    internal unsafe static void DestroyVectorLeaf(NativeInterop.KeyStorageLeaf* b) => Module1.DestroyVectorStorage((NativeInterop.KeyStorageBase*)b);
+
+    internal unsafe static void DestroyPairLeaf(NativeInterop.VariantStorageLeaf* b) => Module1.DestroyPairValue((NativeInterop.VariantValue*)b);
+
+    internal unsafe static void DestroyPairValue(NativeInterop.VariantValue* b) => Module1.DestroyPairStorage((NativeInterop.VariantValueBase*)b);
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool ReturnTrue(ATFPBRep* b) => true;
+
+    internal unsafe static double GetUnsetDoubleA(ATFPBRep* b) => -1.0;
+
+    internal unsafe static double GetUnsetDoubleB(ATFPBRep* b) => -1.0;
+
+    internal unsafe static double GetUnsetDoubleC(ATFPBRep* b) => -1.0;
+
+    internal unsafe static ParameterHandle* InitBRepCaller(
+        ParameterHandle* b,
+        ATFPBRep* pCaller)
+    {
+        Module1.AssignBRepValue((NativeInterop.NativeBlock48*)b, pCaller);
+        return b;
+    }
+
+    internal unsafe static ATFPObjectManager* GetObjectManagerPtr(
+        DocumentHandle* b)
+    {
+        ATFPObjectManager* atfpObjectManager = Module1.GetObjectManager(b);
+        return atfpObjectManager;
+    }
+
+    internal unsafe static void ReleaseOptionalBRep(NativeInterop.NativeBlock88* b)
+    {
+        if (*(long*)b != 0L)
+        {
+            NativeInterop.BRepDeleter* of = Module1.CastToOf((NativeInterop.BRepPointerBase*)b);
+            long num = *(long*)b;
+            Module1.ResetBRepPointer(of, (ATFPBRep*)num);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool HasValue(NativeInterop.OptionalBodyData* b) => *(long*)b != 0L;
+
+    internal unsafe static ATFPBodyData* GetBodyData(NativeInterop.OptionalBodyData* b) => (ATFPBodyData*)*(long*)b;
+
+    internal unsafe static ATFPBodyData* GetBodyDataCopy(NativeInterop.OptionalBodyData* b) => (ATFPBodyData*)*(long*)b;
+
+    internal unsafe static IsValueSpecifiedEnum GetLengthUnitSpecified(
+        WriterRecord* b,
+        UnitTypeEnum* lengthUnit)
+    {
+        *lengthUnit = UnitTypeEnum.Feet;
+        return IsValueSpecifiedEnum.Specified;
+    }
+
+    internal unsafe static void* DeleteUtf8String(ATF.UTF8String* b, uint A_0)
+    {
+        Module1.ReleaseUtf8(b);
+        if (((int)A_0 & 1) != 0)
+            Module1.delete((void*)b, 16UL);
+        return (void*)b;
+    }
+
+    internal unsafe static void ReleaseOg(NativeInterop.DeallocatableBuffer* b) => Module1.NoOpRelease((NativeInterop.ObjectRef*)b);
+
+    internal unsafe static ATFPObjectManager* GetObjectManager(DocumentHandle* b) => Module1.GetObjectManagerOf(b);
+
+    internal unsafe static NativeInterop.BRepDeleter* CastToOf(NativeInterop.BRepPointerBase* b) => (NativeInterop.BRepDeleter*)b;
+
+    internal unsafe static void ResetBRepPointer(NativeInterop.BRepDeleter* b, ATFPBRep* _Ptr)
+    {
+        ATFPBRep* _Val = _Ptr;
+        if (_Val != null)
+        {
+            Module1.DeleteBRep(_Val, 1U);
+        }
+    }
+
+    internal unsafe static ATF.UTF8String* GetUtf8FromKey(NativeInterop.ObjectRef* _Obj)
+    {
+        ATF.UTF8String* pKey = Module1.CastToUtf8(_Obj);
+        return pKey;
+    }
+
+    internal unsafe static PartialChangeKey* GetPartialChangeKeyFromObj(NativeInterop.ObjectRef* _Obj)
+    {
+        PartialChangeKey* pKey = Module1.CastToPartialChangeKey((NativeInterop.PartialKeySlot*)_Obj);
+        return pKey;
+    }
+
+    internal unsafe static void NoOpFunctor(NativeInterop.VisitHelpers.LambdaScope.KeyVisitor* b, NativeInterop.IndexTag _Ref)
+    {
+    }
+
+    internal unsafe static void NoOpRelease(NativeInterop.ObjectRef* b)
+    {
+    }
+
+    internal unsafe static void* DeletePartialChangeKey(PartialChangeKey* b, uint A_0)
+    {
+        Module1.ReleasePartialChangeKey(b);
+        if (((int)A_0 & 1) != 0)
+            Module1.delete((void*)b, 16UL);
+        return (void*)b;
+    }
+
+    internal unsafe static ATFPObjectManager* GetObjectManagerOf(DocumentHandle* b) => Module1.GetObjectManagerFromSlot((NativeInterop.NativeBlock52*)b);
+
+    internal unsafe static NativeInterop.ObjectRef* CastToOg(NativeInterop.DeallocatableBuffer* b) => (NativeInterop.ObjectRef*)b;
+
+    internal unsafe static ATF.UTF8String* CastToUtf8(NativeInterop.ObjectRef* b) => (ATF.UTF8String*)b;
+
+    internal unsafe static PartialChangeKey* CastToPartialChangeKey(NativeInterop.PartialKeySlot* b) => (PartialChangeKey*)b;
+
+    internal unsafe static ATFPObjectManager* GetObjectManagerFromSlot(NativeInterop.NativeBlock52* b) => (ATFPObjectManager*)*(long*)b;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool IsNotEmpty(void* __unnamed000, NativeInterop.OptionalBodyData* _Right) => !Module1.HasValue(_Right);
+
+    internal unsafe static NativeInterop.NativeBlock88* InitEmptyOptional(NativeInterop.NativeBlock88* b, void* A_0)
+    {
+        NativeInterop._Zero_then_variadic_args_t _Ignored = default(NativeInterop._Zero_then_variadic_args_t);
+        Module1.InitZeroOptional((NativeInterop.BRepPointerBase*)b, _Ignored);
+        return b;
+    }
+
+    internal unsafe static ATFPObjectCommonData* PassThroughCommonData(ATFPObjectCommonData* _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.OptionalBodyData* PassThroughOptional(NativeInterop.OptionalBodyData* _Arg) => _Arg;
+
+    internal unsafe static ATFPBRep* PassThroughBRep(ATFPBRep* _Val) => _Val;
+
+    internal unsafe static NativeInterop.NativeBlock48* AssignBRepValue(NativeInterop.NativeBlock48* b, ATFPBRep* _Val)
+    {
+        *(long*)b = 0L;
+        NativeInterop.NativeBlock48* pVal = b;
+        ATFPBRep* _Val1 = _Val;
+        Module1.PassThroughBRepAlt(_Val1);
+        *(long*)pVal = (long)_Val1;
+        return b;
+    }
+
+    internal unsafe static void InvokeAtIndex(ulong _Idx, NativeInterop.ObjectRef* _Obj, NativeInterop.VisitHelpers.LambdaScope.KeyVisitor* _Func)
+    {
+        ++_Idx;
+        Module1.InvokeFunctorAt(_Idx, _Func, _Obj);
+    }
+
+    internal unsafe static NativeInterop.BodyDataDeleter* GetPairFirst(NativeInterop.OptionalBodyData* b)
+    {
+        NativeInterop.BodyDataDeleter* jnPtr = Module1.CastBodyDataPointer((NativeInterop.BodyDataPair*)b);
+        return jnPtr;
+    }
+
+    internal unsafe static NativeInterop.BRepPointerBase* InitZeroOptional(NativeInterop.BRepPointerBase* b, NativeInterop._Zero_then_variadic_args_t A_0)
+    {
+        *(long*)b = 0L;
+        return b;
+    }
+
+    internal unsafe static NativeInterop.BodyDataDeleter* PassThroughPair(NativeInterop.BodyDataDeleter* _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.BodyDataPair* ConstructBodyPair(NativeInterop.BodyDataPair* b, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.BodyDataDeleter* _Val1, ATFPBodyData** _Val2)
+    {
+        Module1.PassThroughPair(_Val1);
+        *(long*)b = *(long*)Module1.PassThroughBodyDataPtr(_Val2);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.BRepPointerBase* ConstructBRepOptional(
+        NativeInterop.BRepPointerBase* b,
+        NativeInterop._Zero_then_variadic_args_t __unnamed000,
+        ATFPBRep** _Val)
+    {
+        *(long*)b = *(long*)Module1.PassThroughBRepPtr(_Val);
+        return b;
+    }
+
+    internal unsafe static ATFPRevitProducerImpl** PassThroughImplPointer(ATFPRevitProducerImpl** _Arg) => _Arg;
+
+    internal unsafe static ATFPObjectCommonData* PassThroughCommonDataAlt(ATFPObjectCommonData* _Arg) => _Arg;
+
+    internal unsafe static ATFPBRep* PassThroughBRepAlt(ATFPBRep* _Val) => _Val;
+
+    internal unsafe static ATFPBodyData* ExchangeBodyData(ATFPBodyData** _Val, void** _New_val)
+    {
+        ATFPBodyData* atfpBodyDataPtr = (ATFPBodyData*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        return atfpBodyDataPtr;
+    }
+
+    internal unsafe static ATFPBodyData** PassThroughBodyDataPtr(ATFPBodyData** _Arg) => _Arg;
+
+    internal unsafe static ATFPBRep** PassThroughBRepPtr(ATFPBRep** _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.NativeBlock126* AssignVectorBase(NativeInterop.NativeBlock126* b, NativeInterop.NativeBlock126* A_0)
+    {
+        Module1.AssignVectorStep((NativeInterop.KeyStorageStep*)b, (NativeInterop.KeyStorageStep*)A_0);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.KeyStorageStep* AssignVectorStep(NativeInterop.KeyStorageStep* b, NativeInterop.KeyStorageStep* A_0)
+    {
+        Module1.AssignVectorStepB((NativeInterop.KeyStorageStepB*)b, (NativeInterop.KeyStorageStepB*)A_0);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.KeyStorageStepB* AssignVectorStepB(NativeInterop.KeyStorageStepB* b, NativeInterop.KeyStorageStepB* A_0)
+    {
+        Module1.AssignVectorNode((NativeInterop.KeyStorageNode*)b, (NativeInterop.KeyStorageNode*)A_0);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.VariantStorage* AssignPairBase(NativeInterop.VariantStorage* b, NativeInterop.VariantStorage* A_0)
+    {
+        Module1.AssignPairStep((NativeInterop.VariantStorageStep*)b, (NativeInterop.VariantStorageStep*)A_0);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.VariantStorageStep* AssignPairStep(NativeInterop.VariantStorageStep* b, NativeInterop.VariantStorageStep* A_0)
+    {
+        Module1.AssignPairStepB((NativeInterop.VariantStorageStepB*)b, (NativeInterop.VariantStorageStepB*)A_0);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.VariantStorageStepB* AssignPairStepB(NativeInterop.VariantStorageStepB* b, NativeInterop.VariantStorageStepB* A_0)
+    {
+        Module1.AssignPairNode((NativeInterop.VariantStorageNode*)b, (NativeInterop.VariantStorageNode*)A_0);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.VariantStorageLeaf* PassThroughNy(NativeInterop.VariantStorageLeaf* b)
+    {
+        Module1.PassThroughNz((NativeInterop.VariantValue*)b);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.VariantValue* PassThroughNz(NativeInterop.VariantValue* b)
+    {
+        Module1.ForwardPairStorage((NativeInterop.VariantValueBase*)b);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.KeyStorageLeaf* PassThroughNx(NativeInterop.KeyStorageLeaf* b)
+    {
+        Module1.PassThroughOc((NativeInterop.KeyStorageBase*)b);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.KeyStorageBase* PassThroughOc(NativeInterop.KeyStorageBase* b)
+    {
+        Module1.ForwardVectorStorage((NativeInterop.DeallocatableBuffer*)b);
+        return b;
+    }
+
+    internal unsafe static ATF.UTF8String* GetUtf8FromObj(
+        NativeInterop.ObjectRef* _Obj)
+    {
+        ATF.UTF8String* utF8StringPtr = Module1.GetUtf8Value(_Obj);
+        return utF8StringPtr;
+    }
+
+    internal unsafe static PartialChangeKey* GetPartialKeyFromObj(NativeInterop.ObjectRef* _Obj)
+    {
+        PartialChangeKey* partialChangeKeyPtr = Module1.GetPartialKeyValue((NativeInterop.PartialKeySlot*)_Obj);
+        return partialChangeKeyPtr;
+    }
+
+    internal unsafe static NativeInterop.ObjectRef* CastToOgFromOd(NativeInterop.DeallocatableBuffer* b)
+    {
+        NativeInterop.DeallocatableBuffer* odPtr = Module1.PassThroughOd(b);
+        return (NativeInterop.ObjectRef*)odPtr;
+    }
+
+    internal unsafe static ATF.UTF8String* GetUtf8Value(NativeInterop.ObjectRef* b)
+    {
+        ATF.UTF8String* _Arg = (ATF.UTF8String*)b;
+        return Module1.PassThroughUtf8(_Arg);
+    }
+
+    internal unsafe static NativeInterop.ObjectRef* PassThroughOg(NativeInterop.ObjectRef* b) => b;
+
+    internal unsafe static PartialChangeKey* GetPartialKeyValue(NativeInterop.PartialKeySlot* b)
+    {
+        PartialChangeKey* _Arg = (PartialChangeKey*)b;
+        return Module1.PassThroughPartialKey(_Arg);
+    }
+
+    internal unsafe static NativeInterop.DeallocatableBuffer* PassThroughOd(NativeInterop.DeallocatableBuffer* _Arg) => _Arg;
+
+    internal unsafe static void InvokeAtIndexAlt(ulong _Idx, NativeInterop.ObjectRef* _Obj, NativeInterop.CallbackTarget* _Func)
+    {
+        ++_Idx;
+        Module1.InvokeCallbackAt(_Idx, _Func, _Obj);
+    }
+
+    internal unsafe static ATF.UTF8String* PassThroughUtf8(
+        ATF.UTF8String* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal unsafe static PartialChangeKey* PassThroughPartialKey(PartialChangeKey* _Arg) => _Arg;
+
+    internal unsafe static ATF.UTF8String* GetUtf8FromNz(NativeInterop.VariantValue* b)
+    {
+        return Module1.PassThroughUtf8((ATF.UTF8String*)b);
+    }
+
+    internal unsafe static NativeInterop.VariantValue* PassThroughNzAlt(NativeInterop.VariantValue* _Arg) => _Arg;
+
+    internal unsafe static void AssignFunctorSource(NativeInterop.CallbackTarget* b, NativeInterop.CallbackSource* _Source)
+    {
+    }
+
+    internal unsafe static ATF.UTF8String* PassThroughUtf8Alt(ATF.UTF8String* _Arg) => _Arg;
+
+    internal unsafe static void AssignUtf8Value(ATF.UTF8String* _Obj, ATF.UTF8String* b) => Module1.JoinUtf8((ATF.UTF8String*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughUtf8Value(_Obj)), Module1.PassThroughUtf8Alt(b));
+
+    internal unsafe static void AssignUtf8IntoObj(NativeInterop.ObjectRef* _Obj, NativeInterop.Utf8Tag* b, ATF.UTF8String* c) => Module1.AssignUtf8Pair((NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughOgAlt(_Obj)), *Module1.PassThroughNl(b), Module1.PassThroughUtf8Alt(c));
+
+    internal unsafe static void AssignPartialKeyIntoObj(
+        NativeInterop.ObjectRef* _Obj,
+        NativeInterop.PartialKeyTag* b,
+        PartialChangeKey* c)
+    {
+        NativeInterop.ObjectRef* pType = (NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughOgAlt(_Obj));
+        PartialChangeKey* pKey = Module1.PassThroughPartialKeyAlt(c);
+        Module1.AssignPartialKeyPair(pType, *Module1.PassThroughNm(b), pKey);
+    }
+
+    internal unsafe static ATF.UTF8String* PassThroughUtf8Value(
+        ATF.UTF8String* _Val)
+    {
+        return _Val;
+    }
+
+    internal unsafe static NativeInterop.ObjectRef* AssignUtf8Pair(
+        NativeInterop.ObjectRef* b,
+        NativeInterop.Utf8Tag _Uninitialized,
+        ATF.UTF8String* Optional_NullableGetValue)
+    {
+        Module1.JoinUtf8((ATF.UTF8String*)b, Optional_NullableGetValue);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.ObjectRef* PassThroughOgAlt(NativeInterop.ObjectRef* _Val) => _Val;
+
+    internal unsafe static NativeInterop.Utf8Tag* PassThroughNl(NativeInterop.Utf8Tag* _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.PartialKeyTag* PassThroughNm(NativeInterop.PartialKeyTag* _Arg) => _Arg;
+
+    internal unsafe static PartialChangeKey* PassThroughPartialKeyAlt(PartialChangeKey* _Arg) => _Arg;
+
+    internal unsafe static void NoOpOj(NativeInterop.PartialKeySlot* b)
+    {
+    }
+
+    internal unsafe static NativeInterop.PartialKeySlot* AssignPartialKeyValue(
+        NativeInterop.PartialKeySlot* b,
+        NativeInterop.Utf8Tag _Uninitialized,
+        PartialChangeKey* Optional_NullableGetValue)
+    {
+        Module1.MergeChangeKeys((PartialChangeKey*)b, Optional_NullableGetValue);
+        return b;
+    }
+
+    internal unsafe static void* PlacementNew(ulong __unnamed000, void* _Where, cl.__clr_placement_new_t __unnamed002) => _Where;
+
+    internal unsafe static void* DeleteCurveSco(ATFPCurveSCO* b, uint A_0)
+    {
+        Module1.DestroyCurveSco(b);
+        if (((int)A_0 & 1) != 0)
+            Module1.delete((void*)b, 240UL);
+        return (void*)b;
+    }
+
+    internal unsafe static void DestroyDetailPn(Detail.TargetRecord* b) => Module1.DestroyDetailPo((Detail.EntryRecord*)b);
+
+    internal unsafe static void DestroyDetailPo(Detail.EntryRecord* b) => Module1.DestroyDetailPp((Detail.BindingRecord*)b);
+
+    internal unsafe static double GetUnsetDoubleD(ATFPCurveSCO* b) => -1.0;
+
+    internal unsafe static double GetUnsetDoubleE(ATFPCurveSCO* b) => -1.0;
+
+    internal unsafe static double GetUnsetDoubleF(ATFPCurveSCO* b) => -1.0;
+
+    internal unsafe static void ReleaseOptionalCurve(NativeInterop.NativeBlock114* b)
+    {
+        if (*(long*)b != 0L)
+        {
+            NativeInterop.PolyLineDeleter* ps = Module1.CastToPs((NativeInterop.PolyLinePointerBase*)b);
+            long num = *(long*)b;
+            Module1.ResetPolyLinePointer(ps, (ATFPPolyLine*)num);
+        }
+    }
+
+    internal unsafe static ATFPICurveCreator* GetCurveCreator(NativeInterop.NativeBlock103* b) => (ATFPICurveCreator*)*(long*)b;
+
+    internal unsafe static void ReleaseCurvePointer(NativeInterop.NativeBlock103* b)
+    {
+        if (*(long*)b != 0L)
+        {
+            NativeInterop.CurveDeleter* pu = Module1.CastToPu((NativeInterop.CurvePointerPair*)b);
+            long num = *(long*)b;
+            Module1.ResetCurvePointer(pu, (ATFPICurve*)num);
+        }
+    }
+
+    internal unsafe static void ReleaseCurveSco(NativeInterop.NativeBlock93* b)
+    {
+        if (*(long*)b != 0L)
+        {
+            NativeInterop.CurveScoDeleter* pw = Module1.CastToPw((NativeInterop.CurveScoPointerBase*)b);
+            long num = *(long*)b;
+            Module1.ResetCurveScoPointer(pw, (ATFPCurveSCO*)num);
+        }
+    }
+
+    internal unsafe static NativeInterop.NativeBlock103* GetCurveAtPosition(NativeInterop.SlotRecordM* b, ulong _Pos)
+    {
+        return (NativeInterop.NativeBlock103*)(*(long*)(NativeInterop.CurveVectorValue*)b + (long)(_Pos * 8UL));
+    }
+
+    internal unsafe static void PushCurvePointer(NativeInterop.SlotRecordM* b, NativeInterop.NativeBlock103* _Val) => Module1.EmplaceCurvePointer(b, Module1.PassThroughCurvePtr(_Val));
+
+    internal unsafe static void ClearCurveVector(NativeInterop.SlotRecordM* b) => Module1.ClearCurveStorage(b);
+
+    internal unsafe static IsValueSpecifiedEnum GetCurveLengthUnitSpecified(
+        EntryRecord* b,
+        UnitTypeEnum* lengthUnit)
+    {
+        *lengthUnit = UnitTypeEnum.Feet;
+        return IsValueSpecifiedEnum.Specified;
+    }
+
+    internal unsafe static NativeInterop.PolyLineDeleter* CastToPs(NativeInterop.PolyLinePointerBase* b) => (NativeInterop.PolyLineDeleter*)b;
+
+    internal unsafe static void ResetPolyLinePointer(NativeInterop.PolyLineDeleter* b, ATFPPolyLine* _Ptr)
+    {
+        ATFPPolyLine* _Val = _Ptr;
+        if (_Val != null)
+        {
+            Module1.DeletePolyLine(_Val, 1U);
+        }
+    }
+
+    internal unsafe static NativeInterop.CurveDeleter* CastToPu(NativeInterop.CurvePointerPair* b) => (NativeInterop.CurveDeleter*)b;
+
+    internal unsafe static NativeInterop.CurveScoDeleter* CastToPw(NativeInterop.CurveScoPointerBase* b) => (NativeInterop.CurveScoDeleter*)b;
+
+    internal unsafe static void ResetCurveScoPointer(NativeInterop.CurveScoDeleter* b, ATFPCurveSCO* _Ptr)
+    {
+        ATFPCurveSCO* _Val = _Ptr;
+        if (_Val != null)
+        {
+            Module1.DeleteCurveSco(_Val, 1U);
+        }
+    }
+
+    internal unsafe static NativeInterop.CurveAllocator* GetCurveStorage(NativeInterop.SlotRecordM* b)
+    {
+        NativeInterop.CurveVectorPair* qaPtr = (NativeInterop.CurveVectorPair*)b;
+        return Module1.CastToPx2(qaPtr);
+    }
+
+    internal unsafe static void* DeletePolyLine(ATFPPolyLine* b, uint A_0)
+    {
+        Module1.DestroyPolyLine(b);
+        if (((int)A_0 & 1) != 0)
+            Module1.delete((void*)b, 56UL);
+        return (void*)b;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal unsafe static void FreeCurveHandle(msclr.WrapperCell* b)
+    {
+        GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
+        gcHandle.Free();
+        *(long*)b = 0L;
+    }
+
+    internal unsafe static NativeInterop.CurveAllocator* CastToPx2(NativeInterop.CurveVectorPair* b) => (NativeInterop.CurveAllocator*)b;
+
+    internal unsafe static void DeallocateCurves(NativeInterop.CurveAllocator* b, NativeInterop.NativeBlock103* _Ptr, ulong _Count)
+    {
+        ulong _Bytes = _Count * 8UL;
+        Module1.DeallocateBytes((void*)_Ptr, _Bytes);
+    }
+
+    internal unsafe static NativeInterop.NativeBlock93* InitEmptyCurveSco(NativeInterop.NativeBlock93* b, void* A_0)
+    {
+        NativeInterop._Zero_then_variadic_args_t _Ignored = default(NativeInterop._Zero_then_variadic_args_t);
+        Module1.InitZeroCurveSco((NativeInterop.CurveScoPointerBase*)b, _Ignored);
+        return b;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool IsCurveNotEqual(void* __unnamed000, NativeInterop.NativeBlock103* _Right) => !Module1.HasCurvePointer(_Right);
+
+    internal unsafe static NativeInterop.NativeBlock103* PassThroughCurvePtr(NativeInterop.NativeBlock103* _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.SlotRecordM* PassThroughCurveVector(NativeInterop.SlotRecordM* _Arg) => _Arg;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool IsOptionalCurveNotEqual(void* __unnamed000, NativeInterop.NativeBlock114* _Right) => !Module1.HasOptionalCurve(_Right);
+
+    internal unsafe static NativeInterop.NativeBlock114* PassThroughOptionalCurve(NativeInterop.NativeBlock114* _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.CurveAllocator* PassThroughPx(NativeInterop.CurveAllocator* _Arg) => _Arg;
+
+    internal unsafe static NativeInterop.NativeBlock103* ExchangeCurvePointer(NativeInterop.NativeBlock103** _Val, void** _New_val)
+    {
+        NativeInterop.NativeBlock103* plPtr = (NativeInterop.NativeBlock103*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        return plPtr;
+    }
+
+    internal unsafe static NativeInterop.CurveVectorPair* ConstructCurveRange(
+        NativeInterop.CurveVectorPair* b,
+        NativeInterop._One_then_variadic_args_t __unnamed000,
+        NativeInterop.CurveAllocator* _Val1,
+        NativeInterop.NativeBlock103** _Val2,
+        NativeInterop.NativeBlock103** _Val3,
+        NativeInterop.NativeBlock103** _Val4)
+    {
+        Module1.PassPxPointer(_Val1);
+        long num3 = *(long*)Module1.PassPlPointerPointer(_Val4);
+        long num2 = *(long*)Module1.PassPlPointerPointer(_Val3);
+        long num1 = *(long*)Module1.PassPlPointerPointer(_Val2);
+        Module1.InitCurveRange((NativeInterop.CurveVectorValue*)b, num1, num2, num3);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.CurveVectorPair* InitEmptyCurveRange(NativeInterop.CurveVectorPair* b, NativeInterop._Zero_then_variadic_args_t A_0)
+    {
+        Module1.PassThroughPxAlt((NativeInterop.CurveAllocator*)b);
+        Module1.InitCurveRange((NativeInterop.CurveVectorValue*)b);
+        return b;
+    }
+
+    [SpecialName]
+    internal unsafe static NativeInterop.CurveAllocator* AssignCurveStorage(NativeInterop.CurveAllocator* b, NativeInterop.CurveAllocator* A_0) => b;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool HasOptionalCurve(NativeInterop.NativeBlock114* b) => *(long*)b != 0L;
+
+    internal unsafe static NativeInterop.PolyLineDeleter* GetPsFromOptionalCurve(NativeInterop.NativeBlock114* b)
+    {
+        NativeInterop.PolyLinePointerBase* pr = (NativeInterop.PolyLinePointerBase*)b;
+        return Module1.CastToPs(pr);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal unsafe static bool HasCurvePointer(NativeInterop.NativeBlock103* b) => *(long*)b != 0L;
+
+    internal unsafe static NativeInterop.CurveAllocator* PassThroughPxAlt(NativeInterop.CurveAllocator* b) => b;
+
+    internal unsafe static NativeInterop.CurveScoPointerBase* InitZeroCurveSco(NativeInterop.CurveScoPointerBase* b, NativeInterop._Zero_then_variadic_args_t A_0)
+    {
+        *(long*)b = 0L;
+        return b;
+    }
+
+    internal unsafe static NativeInterop.CurvePointerPair* ConstructCurvePair(
+        NativeInterop.CurvePointerPair* b,
+        NativeInterop._One_then_variadic_args_t __unnamed000,
+        NativeInterop.NodeBuffer* _Val1,
+        ATFPICurve** _Val2)
+    {
+        Module1.PassPuPointer((NativeInterop.CurveDeleter*)b, Module1.ForwardCurveControl(_Val1));
+        *(long*)b = *(long*)Module1.ForwardCurvePointerRef(_Val2);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.CurveScoPointerBase* ConstructCurveScoOptional(
+        NativeInterop.CurveScoPointerBase* b,
+        NativeInterop._Zero_then_variadic_args_t __unnamed000,
+        ATFPCurveSCO** _Val)
+    {
+        *(long*)b = *(long*)Module1.PassCurveScoPointer(_Val);
+        return b;
+    }
+
+    internal unsafe static NativeInterop.PolyLineDeleter* PassThroughPs(NativeInterop.PolyLineDeleter* _Arg) => _Arg;
+}

@@ -1,0 +1,1081 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Security;
+using Autodesk.Revit.DB;
+using ATF;
+using ATFRevitProducer;
+
+#pragma warning disable 1591
+
+internal unsafe partial class Module1
+{
+    internal static NativeInterop.NativeRecord32Byte83* ExchangePointer(NativeInterop.NativeRecord32Byte83** _Val, NativeInterop.NativeRecord32Byte83** _New_val)
+    {
+        NativeInterop.NativeRecord32Byte83* _Result;
+        NativeInterop.NativeRecord32Byte83* _Val5;
+        _Val5 = (NativeInterop.NativeRecord32Byte83*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static void ReleasePointer(NativeInterop.NativeRecord32Byte83** _Obj)
+    {
+    }
+
+    internal static NativeInterop.NativeRecord40Byte87* ExchangeHandlePointer(NativeInterop.NativeRecord40Byte87** _Val, NativeInterop.NativeRecord40Byte87** _New_val)
+    {
+        NativeInterop.NativeRecord40Byte87* _Result;
+        NativeInterop.NativeRecord40Byte87* _Val3;
+        _Val3 = (NativeInterop.NativeRecord40Byte87*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val3;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord32Byte83** GetPointerAddress(NativeInterop.NativeRecord32Byte83** _Val)
+    {
+        NativeInterop.NativeRecord32Byte83** _Result;
+        _Result = _Val;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord32Byte83** PassPointerAddress(NativeInterop.NativeRecord32Byte83** _Arg)
+    {
+        NativeInterop.NativeRecord32Byte83** _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord32Byte83* ExchangePointerWithVoid(NativeInterop.NativeRecord32Byte83** _Val, void** _New_val)
+    {
+        NativeInterop.NativeRecord32Byte83* _Result;
+        NativeInterop.NativeRecord32Byte83* _Val5;
+        _Val5 = (NativeInterop.NativeRecord32Byte83*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* PassObjectTagPointer(ATFRevitProducer.ATFPGeometryObjectTag* _Ptr)
+    {
+        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
+        _Result = _Ptr;
+        return _Result;
+    }
+
+    internal static void AdvanceIndexAndForward(ulong _Idx, NativeInterop.ObjectRef* _Obj, NativeInterop.ReleaseCallback* _Func)
+    {
+        _Idx = _Idx + 1;
+        uph(_Idx, _Func, _Obj);
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* AllocateObjectTags(NativeInterop.TagAllocator* _This, ulong _Count)
+    {
+        var _Result = (ATFRevitProducer.ATFPGeometryObjectTag*)AllocateBytesChecked(ComputePlByteSize(_Count));
+        return _Result;
+    }
+
+    internal static NativeInterop.ConverterHolder* ConstructConverterHolder(NativeInterop.ConverterHolder* _Result, NativeInterop.in_place_t __param0, ATFRevitProducer.ATFPGeometryConverter* __param1)
+    {
+        ConstructConverterSlot((NativeInterop.ConverterSlot*)_Result, __param0, __param1);
+        return _Result;
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* PassObjectTagArg(ATFRevitProducer.ATFPGeometryObjectTag* _Arg)
+    {
+        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* LoadObjectTag(ATFRevitProducer.ATFPGeometryObjectTag** _Val)
+    {
+        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
+        _Result = (ATFRevitProducer.ATFPGeometryObjectTag*)*(long*)_Val;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord32Byte83** ForwardPointerArg(NativeInterop.NativeRecord32Byte83** _Arg)
+    {
+        NativeInterop.NativeRecord32Byte83** _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static void CopyIntValue(NativeInterop.IntSlot* __unnamed000, int* _Ptr, int* r)
+    {
+        *(int*)PlacementNewSized(4, _Ptr) = *ugs(r);
+    }
+
+    internal static void CopyPointerValue(NativeInterop.NativeRecord32Byte83** _Obj, NativeInterop.NativeRecord32Byte83** r)
+    {
+        *(long*)PlacementNewSized(8, GetPointerAddress(_Obj)) = *(long*)ForwardPointerArg(r);
+    }
+
+    internal static NativeInterop.NativeRecord32Byte83** ForwardPointerSlot(NativeInterop.NativeRecord32Byte83** _Arg)
+    {
+        NativeInterop.NativeRecord32Byte83** _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static void CopyObjectCommonData(ATFRevitProducer.ATFPObjectCommonData* _This, ATFRevitProducer.ATFPObjectCommonData* _Right)
+    {
+        qwy((ATFRevitProducer.ATFPObjectCommonData*)PlacementNewSized(128, uhn(_This)), PassThroughCommonDataAlt(_Right));
+    }
+
+    internal static NativeInterop.NativeBlock70* InitCreationResultHolder(NativeInterop.NativeBlock70* _Result, NativeInterop._Exact_args_t __unnamed000, ATFRevitProducer.ATFPGeometryCreationResult* _This_arg)
+    {
+        NativeInterop._Exact_args_t _Local0 = default;
+        ForwardPairExact((NativeInterop.PairBase*)_Result, _Local0);
+        AssignCreationResult((NativeInterop.CreationResultSlot*)_Result, ukn(_This_arg));
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord40Byte87** GetHandlePointer(NativeInterop.NativeRecord40Byte87** _Val)
+    {
+        NativeInterop.NativeRecord40Byte87** _Result;
+        _Result = _Val;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord40Byte87** ForwardHandlePointer(NativeInterop.NativeRecord40Byte87** _Arg)
+    {
+        NativeInterop.NativeRecord40Byte87** _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static NativeInterop.ConverterSlot* ConstructConverterSlot(NativeInterop.ConverterSlot* _Result, NativeInterop.in_place_t __param0, ATFRevitProducer.ATFPGeometryConverter* __param1)
+    {
+        ConstructConverterBase((NativeInterop.ConverterBase*)_Result, __param0, __param1);
+        return _Result;
+    }
+
+    internal static void ReleaseFunctor(NativeInterop.ReleaseCallback* _This, NativeInterop.CallbackSource* _Source)
+    {
+        ClearAndMarkFreed((NativeInterop.DeallocatableBuffer*)*(long*)_This);
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* ForwardObjectTag(ATFRevitProducer.ATFPGeometryObjectTag* _Arg)
+    {
+        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static NativeInterop.CreationResultSlot* AssignCreationResult(NativeInterop.CreationResultSlot* _Result, ATFRevitProducer.ATFPGeometryCreationResult* _Arg)
+    {
+        *(long*)_Result = (long)ukn(_Arg);
+        return _Result;
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryCreationResult* GetCreationResult(NativeInterop.NativeBlock70* _Tuple)
+    {
+        ATFRevitProducer.ATFPGeometryCreationResult* _Result;
+        _Result = (ATFRevitProducer.ATFPGeometryCreationResult*)*(long*)_Tuple;
+        return _Result;
+    }
+
+    internal static void ClearAndMarkFreed(NativeInterop.DeallocatableBuffer* _This)
+    {
+        qvk(_This);
+        qyf(_This, 0xffffffffffffffff);
+    }
+
+    internal static NativeInterop.ConverterBase* ConstructConverterBase(NativeInterop.ConverterBase* _Result, NativeInterop.in_place_t __param0, ATFRevitProducer.ATFPGeometryConverter* __param1)
+    {
+        upu((NativeInterop.ConverterCore*)_Result, __param0, __param1);
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeBlock70* PassResultHolder(NativeInterop.NativeBlock70* _Arg)
+    {
+        NativeInterop.NativeBlock70* _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static msclr.ChunkCell* CopyGcHandle(msclr.ChunkCell* _Result, msclr.ChunkCell* l)
+    {
+        IntPtr intPtr0;
+        GCHandle gCHandle1;
+        IntPtr intPtr2 = new IntPtr(*(long*)l);
+        gCHandle1 = (GCHandle)intPtr2;
+        intPtr0 = (IntPtr)GCHandle.Alloc(gCHandle1.Target);
+        *(long*)_Result = (long)intPtr0.ToPointer();
+        return _Result;
+    }
+
+    internal static NativeInterop._Container_base0* NullContainerBase(NativeInterop._Iterator_base0* _Result)
+    {
+        NativeInterop._Container_base0* _Local0;
+        _Local0 = null;
+        return _Local0;
+    }
+
+    internal static void* PlacementNew(ulong __unnamed000, void* _Where, dk.__clr_placement_new_t __unnamed002)
+    {
+        void* _Result;
+        _Result = _Where;
+        return _Result;
+    }
+
+    internal static ATFPIExporterContextGeometryNode CreateGeometryNode(Autodesk.Revit.DB.GeometryObject hGeometry)
+    {
+        Autodesk.Revit.DB.Solid solid0 = null;
+        ATFPExporterContextSolidNode ekSolidNode1 = null;
+        Autodesk.Revit.DB.Mesh mesh2 = null;
+        Autodesk.Revit.DB.Curve curve3 = null;
+        Autodesk.Revit.DB.Point point4 = null;
+        Autodesk.Revit.DB.PolyLine polyLine5 = null;
+        solid0 = hGeometry as Autodesk.Revit.DB.Solid;
+        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)solid0)
+        {
+            ekSolidNode1 = ATFPExporterContextSolidNode.create(solid0);
+            if (null == ekSolidNode1)
+            {
+                return null;
+            }
+
+            ekSolidNode1.setVisible();
+            return ekSolidNode1;
+        }
+
+        mesh2 = hGeometry as Autodesk.Revit.DB.Mesh;
+        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)mesh2)
+        {
+            return ATFPExporterContextPolymeshNode.create(mesh2);
+        }
+
+        curve3 = hGeometry as Autodesk.Revit.DB.Curve;
+        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)curve3)
+        {
+            return ATFPExporterContextCurveNode.create(curve3);
+        }
+
+        point4 = hGeometry as Autodesk.Revit.DB.Point;
+        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)point4)
+        {
+            return ATFPExporterContextPointNode.create(point4);
+        }
+
+        polyLine5 = hGeometry as Autodesk.Revit.DB.PolyLine;
+        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)polyLine5)
+        {
+            return ATFPExporterContextPolyLineNode.create(polyLine5);
+        }
+
+        return null;
+    }
+
+    internal static void ExportGeometryElement(ATFPExporterContext exporterContext, Autodesk.Revit.DB.GeometryElement hGeometryElement)
+    {
+        IEnumerator<Autodesk.Revit.DB.GeometryObject> enumerator4;
+        ATFPExporterContextIElementNode ekrootNode0 = null;
+        enumerator4 = null;
+        Autodesk.Revit.DB.GeometryObject hCurGeomObj1 = null;
+        if ((Autodesk.Revit.DB.GeometryObject)null == (Autodesk.Revit.DB.GeometryObject)hGeometryElement)
+            return;
+        ekrootNode0 = exporterContext.aapx();
+        if (null == ekrootNode0)
+            return;
+        enumerator4 = hGeometryElement.GetEnumerator();
+        try
+        {
+            while (enumerator4.MoveNext())
+            {
+                hCurGeomObj1 = enumerator4.Current;
+                ekrootNode0.subsumeIfExportable(CreateGeometryNode(hCurGeomObj1));
+            }
+        }
+        finally
+        {
+            if (enumerator4 != null)
+            {
+                enumerator4.Dispose();
+            }
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool AreStringsEqualIgnoreCase(string hStr1, string hStr2)
+    {
+        bool flag1;
+        if ((string)null == hStr1)
+        {
+            flag1 = (string)null == hStr2;
+        }
+        else
+        {
+            int flag0;
+            if (0 == string.Compare(hStr1, hStr2, StringComparison.OrdinalIgnoreCase))
+                flag0 = 1;
+            else
+                flag0 = 0;
+            flag1 = flag0 != 0;
+        }
+
+        bool flag_00 = flag1;
+        return flag_00;
+    }
+
+    internal static ATFPExporterContextNodeType GetExporterNodeType(ATFPGeometryConverter* _This)
+    {
+        ATFPExporterContextNodeType _Result = uqs(_This).getNodeType();
+        return _Result;
+    }
+
+    [SecuritySafeCritical]
+    internal static ATFPIExporterContextGeometryNode GetGeometryNodeFromHandle(msclr.ChunkCell* _This)
+    {
+        ATFPIExporterContextGeometryNode _Result;
+        GCHandle gCHandle1;
+        IntPtr intPtr2 = new IntPtr(*(long*)_This);
+        gCHandle1 = (GCHandle)intPtr2;
+        _Result = (ATFPIExporterContextGeometryNode)gCHandle1.Target;
+        return _Result;
+    }
+
+    internal static msclr.ChunkCell* StoreGeometryNodeHandle(msclr.ChunkCell* _Result, ATFPIExporterContextGeometryNode t)
+    {
+        IntPtr intPtr0;
+        intPtr0 = (IntPtr)GCHandle.Alloc(t);
+        *(long*)_Result = (long)intPtr0.ToPointer();
+        return _Result;
+    }
+
+    internal static ATFPPoint* GetPointPointer(NativeInterop.NativeBlock113* _This)
+    {
+        ATFPPoint* _Result;
+        _Result = (ATFPPoint*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static ATFPCurveSCO* GetCurveScoPointer(NativeInterop.NativeBlock93* _This)
+    {
+        ATFPCurveSCO* _Result;
+        _Result = (ATFPCurveSCO*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static ATFPPolygonMesh* GetPolygonMeshPointer(NativeInterop.NativeBlock115* _This)
+    {
+        ATFPPolygonMesh* _Result;
+        _Result = (ATFPPolygonMesh*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static ATFPBRep* GetBRepPointer(NativeInterop.NativeBlock88* _This)
+    {
+        ATFPBRep* _Result;
+        _Result = (ATFPBRep*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static Autodesk.Revit.DB.Solid* PassSolidPointer(Autodesk.Revit.DB.Solid* _Result)
+    {
+        Autodesk.Revit.DB.Solid* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsBRepNull(void* __unnamed000, NativeInterop.NativeBlock88* _Right)
+    {
+        int flag1;
+        if (!HasBRepValue(_Right))
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static Autodesk.Revit.DB.Mesh* PassMeshPointer(Autodesk.Revit.DB.Mesh* _Result)
+    {
+        Autodesk.Revit.DB.Mesh* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsPolygonMeshNull(void* __unnamed000, NativeInterop.NativeBlock115* _Right)
+    {
+        int flag1;
+        if (!HasPolygonMeshValue(_Right))
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static Autodesk.Revit.DB.PolyLine* PassPolyLinePointer(Autodesk.Revit.DB.PolyLine* _Result)
+    {
+        Autodesk.Revit.DB.PolyLine* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsCurveScoNull(void* __unnamed000, NativeInterop.NativeBlock93* _Right)
+    {
+        int flag1;
+        if (!HasCurveScoValue(_Right))
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static Autodesk.Revit.DB.Curve* PassCurvePointer(Autodesk.Revit.DB.Curve* _Result)
+    {
+        Autodesk.Revit.DB.Curve* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    internal static Autodesk.Revit.DB.XYZ* PassXyzPointer(Autodesk.Revit.DB.XYZ* _Result)
+    {
+        Autodesk.Revit.DB.XYZ* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsPointNull(void* __unnamed000, NativeInterop.NativeBlock113* _Right)
+    {
+        int flag1;
+        if (!HasPointValue(_Right))
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static ATFPPoint* ExchangePointPointer(ATFPPoint** _Val, void** _New_val)
+    {
+        ATFPPoint* _Result;
+        ATFPPoint* _Val5;
+        _Val5 = (ATFPPoint*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static ATFPCurveSCO* ExchangeCurveScoPointer(ATFPCurveSCO** _Val, void** _New_val)
+    {
+        ATFPCurveSCO* _Result;
+        ATFPCurveSCO* _Val5;
+        _Val5 = (ATFPCurveSCO*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static ATFPPolygonMesh* ExchangePolygonMeshPointer(ATFPPolygonMesh** _Val, void** _New_val)
+    {
+        ATFPPolygonMesh* _Result;
+        ATFPPolygonMesh* _Val5;
+        _Val5 = (ATFPPolygonMesh*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static ATFPBRep* ExchangeBRepPointer(ATFPBRep** _Val, void** _New_val)
+    {
+        ATFPBRep* _Result;
+        ATFPBRep* _Val5;
+        _Val5 = (ATFPBRep*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasPointValue(NativeInterop.NativeBlock113* _This)
+    {
+        byte flag1;
+        if (0L != *(long*)_This)
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasCurveScoValue(NativeInterop.NativeBlock93* _This)
+    {
+        byte flag1;
+        if (0L != *(long*)_This)
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasPolygonMeshValue(NativeInterop.NativeBlock115* _This)
+    {
+        byte flag1;
+        if (0L != *(long*)_This)
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasBRepValue(NativeInterop.NativeBlock88* _This)
+    {
+        byte flag1;
+        if (0L != *(long*)_This)
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static ATFPGeometryCreationResult* SetCreationResultEnum(ATFPGeometryCreationResult* _This, ATFPGeometryCreationResult.Enum value)
+    {
+        *(int*)_This = (int)value;
+        return _This;
+    }
+
+    internal static ATFPGeometryCreationResult.Enum GetCreationResultEnum(ATFPGeometryCreationResult* _This)
+    {
+        ATFPGeometryCreationResult.Enum _Result = (ATFPGeometryCreationResult.Enum)(*(int*)_This);
+        return _Result;
+    }
+
+    internal static string GetCreationResultName(ATFPGeometryCreationResult* _This)
+    {
+        string _Result;
+        switch (*(int*)_This)
+        {
+            case 0:
+                _Result = "WrongType";
+                break;
+            case 1:
+                _Result = "Invalid";
+                break;
+            case 2:
+                _Result = "OK";
+                break;
+            case 3:
+                _Result = "Empty";
+                break;
+            case 4:
+                _Result = "Failed";
+                break;
+            case 5:
+                _Result = "Unset";
+                break;
+            default:
+                Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn(
+                        "ATFPGeometryCreationResult is malformed",
+                    "Dana Whitfield", "2019-07-10", 33,
+                    "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\Source\\ATFPGeometryCreationResult.cpp");
+                _Result = "Unknown value";
+                break;
+        }
+
+        return _Result;
+    }
+
+    internal static msclr.SegmentCell* StoreCategoryHandle(msclr.SegmentCell* _Result, Autodesk.Revit.DB.Category t)
+    {
+        IntPtr intPtr0;
+        intPtr0 = (IntPtr)GCHandle.Alloc(t);
+        *(long*)_Result = (long)intPtr0.ToPointer();
+        return _Result;
+    }
+
+    internal static ATFPAssemblyWithIGroups* GetAssemblyWithIGroups(ATFRevitProducer.GroupHandle* _Fake_this)
+    {
+        ATFPAssemblyWithIGroups* _Result = GetAssemblyFromPointer((NativeInterop.NativeBlock47*)_Fake_this);
+        return _Result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsTreeIteratorNotEqual(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord8Byte33* _Right)
+    {
+        int flag1;
+        if (!TreeIteratorsEqual(_This, _Right))
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static NativeInterop.NativeBlock15* GetTreeNodeValueAddress(NativeInterop.NativeRecord8Byte33* _This)
+    {
+        NativeInterop.NativeBlock15* _Result = (NativeInterop.NativeBlock15*)(*(long*)_This + 32);
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte33* InsertTreeNode(NativeInterop.NativeRecord16Byte16* _This, NativeInterop.NativeRecord8Byte33* _Result, msclr.SegmentCell* _Keyval)
+    {
+        NativeInterop.NativeRecord8Byte33* _Result0;
+        NativeInterop.NativeRecord48Byte91* _Pnode4;
+        NativeInterop.ListHeadPointer* _Plist1 = GetListHead(_This);
+        _Pnode4 = uuh(_This, _Keyval);
+        LinkTreeNode(_Result, _Pnode4, _Plist1);
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte33* InitTreeHead(NativeInterop.NativeRecord16Byte16* _This, NativeInterop.NativeRecord8Byte33* _Result)
+    {
+        InitTreeFromList(_This, _Result);
+        NativeInterop.NativeRecord8Byte33* _Result0 = _Result;
+        return _Result0;
+    }
+
+    internal static ATFPCategoryGroup* GetCategoryGroupFromValue(NativeInterop.NativeBlock49* _Val)
+    {
+        ATFPCategoryGroup* _Result;
+        _Result = GetCategoryGroupPointer(_Val);
+        return _Result;
+    }
+
+    internal static ATFPAssemblyWithIGroups* GetAssemblyFromPointer(NativeInterop.NativeBlock47* _This)
+    {
+        ATFPAssemblyWithIGroups* _Result;
+        _Result = (ATFPAssemblyWithIGroups*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte33* LinkTreeNode(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord48Byte91* __0, NativeInterop.ListHeadPointer* __1)
+    {
+        InitTreeIterator((NativeInterop.TreeIterator*)_This, __0, __1);
+        return _This;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TreeIteratorsEqual(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord8Byte33* _Right)
+    {
+        int flag1;
+        if (*(long*)_This == *(long*)_Right)
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static NativeInterop.TreeIterator* InitTreeIterator(NativeInterop.TreeIterator* _This, NativeInterop.NativeRecord48Byte91* _Pnode, NativeInterop.ListHeadPointer* _Plist)
+    {
+        *(long*)_This = (long)_Pnode;
+        ReleaseIterator((NativeInterop._Iterator_base0*)_This, _Plist);
+        return _This;
+    }
+
+    internal static ATFPCategoryGroup* GetCategoryGroupPointer(NativeInterop.NativeBlock49* _This)
+    {
+        ATFPCategoryGroup* _Result;
+        _Result = (ATFPCategoryGroup*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static NativeInterop.ListHeadPointer* GetListHead(NativeInterop.NativeRecord16Byte16* _This)
+    {
+        NativeInterop.ListHeadPointer* _Result = PassListPointer((NativeInterop.ListHeadPointer*)_This);
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte33* InitTreeFromList(NativeInterop.NativeRecord16Byte16* _This, NativeInterop.NativeRecord8Byte33* _Result)
+    {
+        NativeInterop.ListHeadPointer* _Ptr2 = GetListHead(_This);
+        LinkTreeNode(_Result, (NativeInterop.NativeRecord48Byte91*)*(long*)_Ptr2, _Ptr2);
+        NativeInterop.NativeRecord8Byte33* _Result0 = _Result;
+        return _Result0;
+    }
+
+    internal static NativeInterop.NativeBlock49* AssignCategoryGroup(NativeInterop.NativeBlock49* _This, ATFPCategoryGroup* _Val)
+    {
+        *(long*)_This = 0L;
+        ATFPCategoryGroup* _Val4 = _Val;
+        *(long*)_This = (long)PassCategoryGroupPointer(_Val4);
+        return _This;
+    }
+
+    internal static NativeInterop.ListHeadPointer* PassListPointer(NativeInterop.ListHeadPointer* _Val)
+    {
+        NativeInterop.ListHeadPointer* _Result;
+        _Result = _Val;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte75* LinkTreeNodeFromList(NativeInterop.NativeRecord8Byte75* _Result, NativeInterop.NativeRecord48Byte91* __0, NativeInterop.ListHeadPointer* __1)
+    {
+        LinkTreeNode((NativeInterop.NativeRecord8Byte33*)_Result, __0, __1);
+        return _Result;
+    }
+
+    internal static ATFPCategoryGroup* GetCategoryGroupValue(NativeInterop.NativeBlock90* _This)
+    {
+        ATFPCategoryGroup* _Result;
+        _Result = (ATFPCategoryGroup*)*(long*)_This;
+        return _Result;
+    }
+
+    internal static Autodesk.Revit.DB.Category* PassCategoryPointer(Autodesk.Revit.DB.Category* _Result)
+    {
+        Autodesk.Revit.DB.Category* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsCategoryGroupNull(void* __unnamed000, NativeInterop.NativeBlock90* _Right)
+    {
+        int flag1;
+        if (!HasCategoryGroupValue(_Right))
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static ATFPCategoryGroup* PassCategoryGroupPointer(ATFPCategoryGroup* _Val)
+    {
+        ATFPCategoryGroup* _Result;
+        _Result = _Val;
+        return _Result;
+    }
+
+    internal static msclr.SegmentCell* PassCategoryHandle(msclr.SegmentCell* _Result)
+    {
+        msclr.SegmentCell* _Result0;
+        _Result0 = _Result;
+        return _Result0;
+    }
+
+    internal static NativeInterop.NativeBlock49* PassCategoryGroupIterator(NativeInterop.NativeBlock49* _Arg)
+    {
+        NativeInterop.NativeBlock49* _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static ATFPCategoryGroup* ExchangeCategoryGroupPointer(ATFPCategoryGroup** _Val, void** _New_val)
+    {
+        ATFPCategoryGroup* _Result;
+        ATFPCategoryGroup* _Val5;
+        _Val5 = (ATFPCategoryGroup*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static msclr.SegmentCell* PassCategoryHandleWithGroup(msclr.SegmentCell* _Val, NativeInterop.NativeBlock49* __unnamed001)
+    {
+        msclr.SegmentCell* _Result;
+        _Result = _Val;
+        return _Result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasCategoryGroupValue(NativeInterop.NativeBlock90* _This)
+    {
+        byte flag1;
+        if (0L != *(long*)_This)
+            flag1 = 1;
+        else
+            flag1 = 0;
+        bool flag_00 = flag1 != 0;
+        return flag_00;
+    }
+
+    internal static NativeInterop.CategoryIdSlot* GetTreeHeadFromList(NativeInterop.NativeRecord16Byte16* _This)
+    {
+        NativeInterop.CategoryIdSlot* _Result = CastToTreeHead((NativeInterop.TreeHeadSource*)_This);
+        return _Result;
+    }
+
+    internal static void DestroyTreeNode(NativeInterop.NativeRecord16Byte123* _This)
+    {
+        uvf((NativeInterop.TreeNodeCore*)_This);
+    }
+
+    internal static NativeInterop.CategoryIdSlot* CastToTreeHead(NativeInterop.TreeHeadSource* _This)
+    {
+        NativeInterop.CategoryIdSlot* _Result = (NativeInterop.CategoryIdSlot*)_This;
+        return _Result;
+    }
+
+    internal static NativeInterop.TreeSizeHolder* GetTreeSizeHolder(NativeInterop.NativeRecord16Byte16* _This)
+    {
+        NativeInterop.TreeSizeHolder* _Result = CastToSizeHolder((NativeInterop.TreeSizeSource*)_This);
+        return _Result;
+    }
+
+    internal static ulong GetMaxElementCount(NativeInterop.TreeSizeHolder* __0)
+    {
+        const ulong _This_value_0 = 384307168202282325;
+        return _This_value_0;
+    }
+
+    internal static void DeallocateNodes(NativeInterop.TreeSizeHolder* _This, NativeInterop.NativeRecord48Byte91* _Ptr, ulong _Count)
+    {
+        pon((void*)_Ptr, _Count * 48);
+    }
+
+    internal static NativeInterop.TreeSizeHolder* CastToSizeHolder(NativeInterop.TreeSizeSource* _This)
+    {
+        NativeInterop.TreeSizeHolder* _Result = (NativeInterop.TreeSizeHolder*)_This;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte75* PassTreeIteratorArg(NativeInterop.NativeRecord8Byte75* _Arg)
+    {
+        NativeInterop.NativeRecord8Byte75* _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static msclr.SegmentCell* CastToHandle(NativeInterop.NativeBlock15* _Val)
+    {
+        msclr.SegmentCell* _Result = (msclr.SegmentCell*)_Val;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord48Byte91* ExchangeNodePointer(NativeInterop.NativeRecord48Byte91** _Val, void** _New_val)
+    {
+        NativeInterop.NativeRecord48Byte91* _Result;
+        NativeInterop.NativeRecord48Byte91* _Val5;
+        _Val5 = (NativeInterop.NativeRecord48Byte91*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        _Result = _Val5;
+        return _Result;
+    }
+
+    internal static NativeInterop.NativeRecord48Byte91** PassNodePointerArg(NativeInterop.NativeRecord48Byte91** _Arg)
+    {
+        NativeInterop.NativeRecord48Byte91** _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static void EmplaceTreeNode(NativeInterop.TreeSizeHolder* __0, NativeInterop.NativeBlock15* _Ptr, msclr.SegmentCell* __1, NativeInterop.NativeBlock49* __2)
+    {
+        void* _Local1 = PlacementNewSized(16, _Ptr);
+        msclr.SegmentCell* __1_ = PassCategoryHandle(__1);
+        NativeInterop.NativeBlock49* __2_ = PassCategoryGroupIterator(__2);
+        uvz((NativeInterop.NativeBlock15*)_Local1, __1_, __2_);
+    }
+
+    internal static void CopyNodePointerValue(NativeInterop.NativeRecord48Byte91** _Obj, NativeInterop.NativeRecord48Byte91** r)
+    {
+        *(long*)PlacementNewSized(8, IdentityAabPointer(_Obj)) = *(long*)PassNodePointerArg(r);
+    }
+
+    internal static NativeInterop.NativeRecord48Byte91** ForwardNodePointer(NativeInterop.NativeRecord48Byte91** _Arg)
+    {
+        NativeInterop.NativeRecord48Byte91** _Result;
+        _Result = _Arg;
+        return _Result;
+    }
+
+    internal static msclr.SegmentCell* CopyCategoryHandle(msclr.SegmentCell* __0, msclr.SegmentCell* r)
+    {
+        IntPtr intPtr1;
+        GCHandle gCHandle2;
+        IntPtr intPtr3 = new IntPtr(*(long*)r);
+        gCHandle2 = (GCHandle)intPtr3;
+        intPtr1 = (IntPtr)GCHandle.Alloc(gCHandle2.Target);
+        *(long*)__0 = (long)intPtr1.ToPointer();
+        return __0;
+    }
+
+    internal static int GetMinIntValue()
+    {
+        int _Result = int.MinValue;
+        return _Result;
+    }
+
+    /// <summary>   Convenience function to retrieve Revit link element. </summary>
+    /// <param name="hNode">    [in,out] If non-null, the node. </param>
+    /// <returns>   Null if it fails, else the Revit link element. </returns>
+    internal static Autodesk.Revit.DB.Element GetLinkInstanceElement(ATFPExporterContextLinkNode hNode)
+    {
+        Autodesk.Revit.DB.Element hElement0;
+        if (null == hNode)
+        {
+            hElement0 = null;
+        }
+        else
+        {
+            hElement0 = hNode.getRevitLinkInstance();
+        }
+
+        Autodesk.Revit.DB.Element hElement_This_1 = hElement0;
+        return hElement_This_1;
+    }
+
+    /// <summary>   Convenience funnction to get revit element. </summary>
+    /// <param name="hNode">    [in,out] If non-null, the node. </param>
+    /// <returns>   null if it fails, else the revit element. </returns>
+    internal static Autodesk.Revit.DB.Element GetElementFromNode(ATFPExporterContextIElementNode hNode)
+    {
+        Autodesk.Revit.DB.Element hElement0;
+        if (null == hNode)
+        {
+            hElement0 = null;
+        }
+        else
+        {
+            hElement0 = hNode.getRevitElement();
+        }
+
+        Autodesk.Revit.DB.Element hElement_This_1 = hElement0;
+        return hElement_This_1;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsElementIdLessThan(NativeInterop.ElementIdComparer* __unnamed001, msclr.MarkCell* lhs, msclr.MarkCell* rhs)
+    {
+        bool result;
+
+        if (GetElementFromHandle(lhs).Id < GetElementFromHandle(rhs).Id)
+        {
+            result = true;
+        }
+        else
+        {
+            Autodesk.Revit.DB.ElementId id = GetElementFromHandle(lhs).Id;
+
+            if (GetElementFromHandle(rhs).Id < id)
+            {
+                result = false;
+            }
+            else
+            {
+                StringComparer c = StringComparer.Ordinal;
+                string rhsId = GetElementFromHandle(rhs).UniqueId;
+                string lhsId = GetElementFromHandle(lhs).UniqueId;
+                int compareResult;
+                if (c.Compare(lhsId, rhsId) < 0)
+                    compareResult = 1;
+                else
+                    compareResult = 0;
+                result = compareResult != 0;
+            }
+        }
+
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsCategoryIdLessThan(NativeInterop.CategoryIdSlot* __unnamed001, msclr.SegmentCell* lhs, msclr.SegmentCell* rhs)
+    {
+        bool result = GetCategoryFromHandle(lhs).Id < GetCategoryFromHandle(rhs).Id;
+
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsStringLessThan(NativeInterop.StringLessComparer* __unnamed001, msclr.IndexCell* lhs, msclr.IndexCell* rhs)
+    {
+        bool result = string.Compare(GetStringFromHandle(lhs), GetStringFromHandle(rhs)) < 0;
+        return result;
+    }
+
+    [SecuritySafeCritical]
+    internal static string GetStringFromHandle(msclr.IndexCell* hRevitCategory)
+    {
+        string result;
+        IntPtr intPtr0 = new IntPtr(*(long*)hRevitCategory);
+        GCHandle gCHandle1 = (GCHandle)intPtr0;
+        result = (string)gCHandle1.Target;
+        return result;
+    }
+
+    /// <summary>   Gets revit category. </summary>
+    /// <param name="h">   [in,out] msclr gc handle </param>
+    /// <returns>   the managed revit category. </returns>
+    [SecuritySafeCritical]
+    internal static Autodesk.Revit.DB.Category GetCategoryFromHandle(msclr.SegmentCell* h)
+    {
+        Autodesk.Revit.DB.Category result;
+        IntPtr intPtr0 = new IntPtr(*(long*)h);
+        GCHandle gCHandle1 = (GCHandle)intPtr0;
+        result = (Autodesk.Revit.DB.Category)gCHandle1.Target;
+        return result;
+    }
+
+    /// <summary>   Gets revit element. </summary>
+    /// <param name="hRevitElement">    [in,out] msclr gc handle </param>
+    /// <returns>   the managed revit element. </returns>
+    [SecuritySafeCritical]
+    internal static Autodesk.Revit.DB.Element GetElementFromHandle(msclr.MarkCell* hRevitElement)
+    {
+        Autodesk.Revit.DB.Element result;
+        IntPtr intPtr0 = new IntPtr(*(long*)hRevitElement);
+        GCHandle gCHandle1 = (GCHandle)intPtr0;
+        result = (Autodesk.Revit.DB.Element)gCHandle1.Target;
+        return result;
+    }
+
+    internal static ulong PassUlong(ulong _Acc)
+    {
+        ulong _Result = _Acc;
+        return _Result;
+    }
+
+    internal static ATF.UTF8String* PassChangeKey(ATFRevitProducer.Detail.ChangeKeyVisitor* __0, ATF.UTF8String* changeKey)
+    {
+        ATF.UTF8String* _Result;
+        _Result = changeKey;
+        return _Result;
+    }
+
+    internal static ATF.UTF8String* ConvertPartialKey(ATFRevitProducer.Detail.ChangeKeyVisitor* __0, ATFRevitProducerUtil.PartialChangeKey* partialChangeKey)
+    {
+        ATF.UTF8String* _Result;
+        _Result = GetChangeKeyName(partialChangeKey);
+        return _Result;
+    }
+
+    internal static ATFRevitProducer.Detail.FoldLabelIntoChangeKey* ApplyLabelToChangeKey(ATFRevitProducer.Detail.FoldLabelIntoChangeKey* _Result, ATF.UTF16String* label)
+    {
+        AssignUtf16Value((NativeInterop.NativeBlock46*)_Result, label);
+        return _Result;
+    }
+
+    internal static ATF.UTF8String* CastToChangeKey(ATFRevitProducer.ATFPObjectCommonData* _This)
+    {
+        ATF.UTF8String* _Result;
+        _Result = (ATF.UTF8String*)_This;
+        return _Result;
+    }
+
+    internal static ATF.UTF8String* GetUtf8FromObject(NativeInterop.ObjectRef* _Obj)
+    {
+        ATF.UTF8String* _Result;
+        _Result = AsUtf8String(_Obj);
+        return _Result;
+    }
+
+    internal static ATF.UTF16String* GetUtf16Pointer(NativeInterop.NativeBlock46* _This)
+    {
+        ATF.UTF16String* _Result;
+        _Result = (ATF.UTF16String*)*(long*)_This;
+        return _Result;
+    }
+}
+
+#pragma warning restore 1591

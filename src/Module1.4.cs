@@ -1,0 +1,1078 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Security;
+
+internal unsafe partial class Module1
+{
+    internal static ATF.UTF8String* AsUtf8String(NativeInterop.ObjectRef* self)
+    {
+        ATF.UTF8String* result = (ATF.UTF8String*)self;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock46* AssignUtf16Value(NativeInterop.NativeBlock46* self, ATF.UTF16String* _Val)
+    {
+        *(long*)self = 0L;
+        ATF.UTF16String* value = _Val;
+        *(long*)self = (long)IdentityUtf16String(value);
+        return self;
+    }
+
+    internal static NativeInterop.NativeBlock126* InsertChangeKey(NativeInterop.NativeBlock126* self, ATFRevitProducerUtil.PartialChangeKey* _Obj)
+    {
+        InsertPartialKey((NativeInterop.nr*)self, jrv, _Obj);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasNonEmptyKey(ATF.UTF8String* name, NativeInterop.NativeBlock126* key)
+    {
+        int flag;
+        if (!IsEmptyString(name) && !uxv(key))
+        {
+            flag = 0;
+        }
+        else
+        {
+            flag = 1;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock126* ForwardChangeKey(NativeInterop.NativeBlock126* _Arg)
+    {
+        NativeInterop.NativeBlock126* result = _Arg;
+        return result;
+    }
+
+    internal static NativeInterop.qs* InsertCommonData(NativeInterop.qs* self, ATFRevitProducer.ATFPObjectCommonData* _Right)
+    {
+        ATFRevitProducer.ATFPObjectCommonData* data = PassThroughCommonDataAlt(_Right);
+        EmplaceCommonData((NativeInterop.qt*)self, evn, data);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasNonEmptyKeyOrName(ATF.UTF8String* name, NativeInterop.NativeBlock126* key, ATF.UTF8String* label)
+    {
+        int flag;
+        if (!IsEmptyString(name) && !uxv(key) && !IsEmptyString(label))
+        {
+            flag = 0;
+        }
+        else
+        {
+            flag = 1;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasAnyNonEmptyField(ATF.UTF8String* name, NativeInterop.NativeBlock126* key, ATF.UTF8String* first, ATF.UTF8String* second, ATF.UTF8String* third)
+    {
+        int flag;
+        if (!IsEmptyString(name) && !uxv(key) && !IsEmptyString(first) && !IsEmptyString(second) && !IsEmptyString(third))
+        {
+            flag = 0;
+        }
+        else
+        {
+            flag = 1;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock126* ClearChangeKeys(NativeInterop.NativeBlock126* self)
+    {
+        ClearKeyContainer((NativeInterop.nr*)self, evm);
+        return self;
+    }
+
+    internal static ATF.UTF8String* VisitChangeKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        ATF.UTF8String* result;
+        result = VisitKeyByIndex(_Obj, key);
+        return result;
+    }
+
+    internal static ATFRevitProducerUtil.PartialChangeKey* GetChangeKeyPart(NativeInterop.NativeBlock126* _Ptr)
+    {
+        ATFRevitProducerUtil.PartialChangeKey* result;
+        result = FindPartialChangeKey(_Ptr);
+        return result;
+    }
+
+    internal static ATFRevitProducerUtil.PartialChangeKey* FindPartialChangeKey(NativeInterop.NativeBlock126* _Ptr)
+    {
+        ATFRevitProducerUtil.PartialChangeKey* found;
+        if (_Ptr != null && qvt((NativeInterop.DeallocatableBuffer*)_Ptr) == 1ul)
+        {
+            found = IdentityPartialKey(GetPartialKeyOfObject(AsObjectBase((NativeInterop.DeallocatableBuffer*)_Ptr)));
+        }
+        else
+        {
+            found = null;
+        }
+        ATFRevitProducerUtil.PartialChangeKey* result = found;
+        return result;
+    }
+
+    internal static ATFRevitProducerUtil.PartialChangeKey* GetPartialKeyOfObject(NativeInterop.ObjectRef* _Obj)
+    {
+        ATFRevitProducerUtil.PartialChangeKey* result = AsPartialChangeKey((NativeInterop.oj*)_Obj);
+        return result;
+    }
+
+    internal static NativeInterop.ObjectRef* AsObjectBase(NativeInterop.DeallocatableBuffer* self)
+    {
+        NativeInterop.ObjectRef* result = (NativeInterop.ObjectRef*)self;
+        return result;
+    }
+
+    internal static ATFRevitProducerUtil.PartialChangeKey* AsPartialChangeKey(NativeInterop.oj* self)
+    {
+        ATFRevitProducerUtil.PartialChangeKey* result = (ATFRevitProducerUtil.PartialChangeKey*)self;
+        return result;
+    }
+
+    internal static ATF.UTF16String* IdentityUtf16String(ATF.UTF16String* _Val)
+    {
+        ATF.UTF16String* result = _Val;
+        return result;
+    }
+
+    internal static NativeInterop.nr* InsertPartialKey(NativeInterop.nr* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    {
+        InsertPartialKeyNode((NativeInterop.nt*)self, tag, key);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsEmptyString(ATF.UTF8String* arg)
+    {
+        bool result = IsUtf8Empty(arg);
+        return result;
+    }
+
+    internal static NativeInterop.qt* EmplaceCommonData(NativeInterop.qt* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    {
+        EmplaceCommonDataNode((NativeInterop.qu*)self, tag, data);
+        return self;
+    }
+
+    internal static NativeInterop.nr* ClearKeyContainer(NativeInterop.nr* self, NativeInterop.ql tag)
+    {
+        ClearNodeContainer((NativeInterop.nt*)self, tag);
+        return self;
+    }
+
+    internal static ATF.UTF8String* VisitKeyByIndex(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        ATF.UTF8String* result;
+        result = DispatchKeyVisit(AccumulateKeyOffset(0ul, key), _Obj, key);
+        return result;
+    }
+
+    internal static ATFRevitProducerUtil.PartialChangeKey* IdentityPartialKey(ATFRevitProducerUtil.PartialChangeKey* _Val)
+    {
+        ATFRevitProducerUtil.PartialChangeKey* result = _Val;
+        return result;
+    }
+
+    internal static NativeInterop.nt* InsertPartialKeyNode(NativeInterop.nt* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    {
+        InsertPartialKeyEntry((NativeInterop.nv*)self, tag, key);
+        return self;
+    }
+
+    internal static NativeInterop.qu* EmplaceCommonDataNode(NativeInterop.qu* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    {
+        EmplaceCommonDataEntry((NativeInterop.qv*)self, tag, data);
+        return self;
+    }
+
+    internal static NativeInterop.nt* ClearNodeContainer(NativeInterop.nt* self, NativeInterop.ql tag)
+    {
+        ClearEntryContainer((NativeInterop.nv*)self, tag);
+        return self;
+    }
+
+    internal static ulong AccumulateKeyOffset(ulong _Acc, NativeInterop.NativeBlock126* _First)
+    {
+        _Acc = _Acc + (qvt((NativeInterop.DeallocatableBuffer*)_First) + 1ul);
+        ulong result = PassUlong(_Acc);
+        return result;
+    }
+
+    internal static ATF.UTF8String* DispatchKeyVisit(ulong _Idx, Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        ATF.UTF8String* result = default;
+        switch (_Idx)
+        {
+            case 0ul:
+                result = VisitEmptyKey(_Obj, key);
+                break;
+            case 1ul:
+                result = VisitFirstKeyChild(_Obj, key);
+                break;
+            case 2ul:
+                result = VisitSecondKeyChild(_Obj, key);
+                break;
+        }
+        return result;
+    }
+
+    internal static NativeInterop.nv* InsertPartialKeyEntry(NativeInterop.nv* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    {
+        InsertPartialKeySlot((NativeInterop.nx*)self, tag, key);
+        return self;
+    }
+
+    internal static NativeInterop.qv* EmplaceCommonDataEntry(NativeInterop.qv* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    {
+        EmplaceCommonDataSlot((NativeInterop.qw*)self, tag, data);
+        return self;
+    }
+
+    internal static NativeInterop.nv* ClearEntryContainer(NativeInterop.nv* self, NativeInterop.ql tag)
+    {
+        ClearSlotContainer((NativeInterop.nx*)self, tag);
+        return self;
+    }
+
+    internal static ATF.UTF8String* VisitEmptyKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        uzi();
+        return null;
+    }
+
+    internal static ATF.UTF8String* VisitFirstKeyChild(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        ATF.UTF8String* result = VisitUtf8Arg(_Obj, GetUtf8FromObject(AsObjectBase((NativeInterop.DeallocatableBuffer*)key)));
+        return result;
+    }
+
+    internal static ATF.UTF8String* VisitSecondKeyChild(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        ATF.UTF8String* result = VisitPartialKeyArg(_Obj, GetPartialKeyOfObject(AsObjectBase((NativeInterop.DeallocatableBuffer*)key)));
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock126* FoldLabelIntoKey(NativeInterop.NativeBlock126* self, Detail.FoldLabelIntoChangeKey* _Obj, NativeInterop.NativeBlock126* key)
+    {
+        uzi();
+        return null;
+    }
+
+    internal static ATF.UTF8String* VisitUtf8Arg(Detail.ChangeKeyVisitor* _Obj, ATF.UTF8String* _Arg1)
+    {
+        ATF.UTF8String* result = PassChangeKey(_Obj, _Arg1);
+        return result;
+    }
+
+    internal static NativeInterop.nx* InsertPartialKeySlot(NativeInterop.nx* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    {
+        InsertPartialKeyTail((NativeInterop.oc*)self, tag, key);
+        return self;
+    }
+
+    internal static NativeInterop.qw* EmplaceCommonDataSlot(NativeInterop.qw* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    {
+        EmplaceCommonDataTail((NativeInterop.qx*)self, tag, data);
+        return self;
+    }
+
+    internal static NativeInterop.nx* ClearSlotContainer(NativeInterop.nx* self, NativeInterop.ql tag)
+    {
+        ClearTailContainer((NativeInterop.oc*)self, tag);
+        return self;
+    }
+
+    internal static ATF.UTF8String* VisitPartialKeyArg(Detail.ChangeKeyVisitor* _Obj, ATFRevitProducerUtil.PartialChangeKey* _Arg1)
+    {
+        ATF.UTF8String* result = ConvertPartialKey(_Obj, _Arg1);
+        return result;
+    }
+
+    internal static NativeInterop.oc* InsertPartialKeyTail(NativeInterop.oc* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    {
+        uza((NativeInterop.DeallocatableBuffer*)self, tag, key);
+        return self;
+    }
+
+    internal static NativeInterop.qx* EmplaceCommonDataTail(NativeInterop.qx* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    {
+        uzb((NativeInterop.rf*)self, tag, data);
+        return self;
+    }
+
+    internal static NativeInterop.oc* ClearTailContainer(NativeInterop.oc* self, NativeInterop.ql tag)
+    {
+        uzc((NativeInterop.DeallocatableBuffer*)self, tag);
+        return self;
+    }
+
+    internal static NativeInterop.ObjectRef* DerefUtf8Object(NativeInterop.ObjectRef* self, NativeInterop.nl tag)
+    {
+        CloneUtf8((ATF.UTF8String*)self);
+        return self;
+    }
+
+    internal static void ThrowBadVariantAccess(NativeInterop.bad_variant_access* self)
+    {
+        poy((NativeInterop.exception*)self);
+    }
+
+    internal static int GetDocumentSaveCount(Detail.RevitDocumentProvider* self)
+    {
+        Autodesk.Revit.DB.DocumentVersion version = null;
+        version = Autodesk.Revit.DB.Document.GetDocumentVersion(uzr(self));
+        int saves;
+        if (null == (object)version)
+        {
+            Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("createChangeKeyForRevitDocument: the Revit document version is null.", "Protractors team", "October 2019", 111, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\Source\\ATFPObjectChangeKeyCreation.cpp");
+            saves = 0;
+        }
+        else
+        {
+            saves = version.NumberOfSaves;
+        }
+        return saves;
+    }
+
+    internal static void* DeleteRevitElementProvider(Detail.RevitElementProvider* self, uint flags)
+    {
+        uzx(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)self, 16ul);
+        }
+        void* result = (void*)self;
+        return result;
+    }
+
+    internal static int GetElementVersionId(Detail.RevitElementProvider* self)
+    {
+        int result = uzy(self).VersionId;
+        return result;
+    }
+
+    internal static void DestroyElementIteratorRoot(NativeInterop.NativeBlock04* self)
+    {
+        DestroyElementIteratorNode1((NativeInterop.akw*)self);
+    }
+
+    internal static void DestroyElementIteratorNode1(NativeInterop.akw* self)
+    {
+        DestroyElementIteratorNode2((NativeInterop.akx*)self);
+    }
+
+    internal static void DestroyElementIteratorNode2(NativeInterop.akx* self)
+    {
+        DestroyElementIteratorNode3((NativeInterop.aky*)self);
+    }
+
+    internal static void DestroyElementIteratorNode3(NativeInterop.aky* self)
+    {
+        DestroyElementIteratorNode4((NativeInterop.akz*)self);
+    }
+
+    internal static void DestroyElementIteratorNode4(NativeInterop.akz* self)
+    {
+        DestroyElementIteratorNode5((NativeInterop.ala*)self);
+    }
+
+    internal static void DestroyElementIteratorNode5(NativeInterop.ala* self)
+    {
+        vbe((NativeInterop.alb*)self);
+    }
+
+    internal static Detail.RevitElementProvider* ResolveElementProvider(NativeInterop.NativeBlock04* self)
+    {
+        Detail.RevitElementProvider* result = IdentityElementProvider((Detail.RevitElementProvider*)self);
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock04* ResetElementIterator(NativeInterop.NativeBlock04* self)
+    {
+        ResetElementIteratorNode1((NativeInterop.akw*)self);
+        return self;
+    }
+
+    internal static NativeInterop.akw* ResetElementIteratorNode1(NativeInterop.akw* self)
+    {
+        ResetElementIteratorNode2((NativeInterop.akx*)self);
+        return self;
+    }
+
+    internal static NativeInterop.akx* ResetElementIteratorNode2(NativeInterop.akx* self)
+    {
+        ResetElementIteratorNode3((NativeInterop.aky*)self);
+        return self;
+    }
+
+    internal static NativeInterop.aky* ResetElementIteratorNode3(NativeInterop.aky* self)
+    {
+        ResetElementIteratorNode4((NativeInterop.akz*)self);
+        return self;
+    }
+
+    internal static NativeInterop.akz* ResetElementIteratorNode4(NativeInterop.akz* self)
+    {
+        ResetElementIteratorNode5((NativeInterop.ala*)self);
+        return self;
+    }
+
+    internal static NativeInterop.ala* ResetElementIteratorNode5(NativeInterop.ala* self)
+    {
+        vbh((NativeInterop.alb*)self);
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static Autodesk.Revit.DB.Document GetDocumentFromHandle(msclr.acg* self)
+    {
+        Autodesk.Revit.DB.Document document;
+        System.IntPtr pointer = new System.IntPtr(*(long*)self);
+        System.Runtime.InteropServices.GCHandle handle;
+        handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        document = (Autodesk.Revit.DB.Document)handle.Target;
+        return document;
+    }
+
+    internal static msclr.acg* AllocDocumentHandle(msclr.acg* self, Autodesk.Revit.DB.Document t)
+    {
+        nint pointer;
+        pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        *(long*)self = (long)pointer.ToPointer();
+        return self;
+    }
+
+    [SecuritySafeCritical]
+    internal static Autodesk.Revit.DB.Category GetCategoryFromHandle2(msclr.SegmentCell* self)
+    {
+        Autodesk.Revit.DB.Category category;
+        System.IntPtr pointer = new System.IntPtr(*(long*)self);
+        System.Runtime.InteropServices.GCHandle handle;
+        handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        category = (Autodesk.Revit.DB.Category)handle.Target;
+        return category;
+    }
+
+    internal static NativeInterop.NativeBlock04* AssignElementProvider(NativeInterop.NativeBlock04* self, Detail.RevitElementProvider* _Right)
+    {
+        vbl((NativeInterop.ala*)self, ForwardElementProvider(_Right));
+        NativeInterop.NativeBlock04* result = self;
+        return result;
+    }
+
+    internal static Detail.RevitElementProvider* IdentityElementProvider(Detail.RevitElementProvider* _Val)
+    {
+        Detail.RevitElementProvider* result = _Val;
+        return result;
+    }
+
+    internal static Detail.RevitElementProvider* ForwardElementProvider(Detail.RevitElementProvider* _Arg)
+    {
+        Detail.RevitElementProvider* result = _Arg;
+        return result;
+    }
+
+    internal static msclr.MarkCell* AssignElementHandle(msclr.MarkCell* self, msclr.MarkCell* r)
+    {
+        Autodesk.Revit.DB.Element element = null;
+        element = GetElement(r);
+        msclr.MarkCell* result;
+        System.IntPtr pointer = new System.IntPtr(*(long*)self);
+        System.Runtime.InteropServices.GCHandle handle;
+        handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Target = element;
+        result = self;
+        return result;
+    }
+
+    internal static void ConstructElementProvider(Detail.RevitElementProvider* _Obj, Detail.RevitElementProvider* source)
+    {
+        uzu((Detail.RevitElementProvider*)PlacementNewSized(16ul, (void*)IdentityElementProvider(_Obj)), ForwardElementProvider(source));
+    }
+
+    [SpecialName]
+    internal static msclr.MarkCell* CopyElementHandle(msclr.MarkCell* self, msclr.MarkCell* r)
+    {
+        System.IntPtr source = new System.IntPtr(*(long*)r);
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        handle = (System.Runtime.InteropServices.GCHandle)source;
+        pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(handle.Target);
+        *(long*)self = (long)pointer.ToPointer();
+        return self;
+    }
+
+    internal static ATFRevitProducer.ATFPParametersId* DerefParametersId(ATFRevitProducer.ATFPParametersId* self)
+    {
+        CloneUtf8((ATF.UTF8String*)self);
+        return self;
+    }
+
+    internal static void ClearComponentCollector(ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* self, ATFRevitProducer.DocumentHandle document)
+    {
+        vhg((NativeInterop.NativeRecord16Byte10*)self);
+    }
+
+    internal static ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* ResetProcessingStack(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
+    {
+        vho((NativeInterop.adc*)self);
+        return self;
+    }
+
+    internal static ATFRevitProducer.ATFPIChildCollector* GetChildCollectorPointer(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
+    {
+        ATFRevitProducer.ATFPIChildCollector* result = *GetChildCollectionSlot((NativeInterop.adc*)self);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPAssemblyWithIGroups* GetAssemblyWithGroups(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
+    {
+        ATFRevitProducer.ATFPAssemblyWithIGroups* result = veu(self);
+        return result;
+    }
+
+    internal static void ClearProcessingStack(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
+    {
+        ClearChildCollection((NativeInterop.adc*)self);
+    }
+
+    internal static void SetLinkInstance(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self, Autodesk.Revit.DB.RevitLinkInstance hLinkInstance)
+    {
+        SetLinkInstanceHandle((msclr.CellWrapper*)self, hLinkInstance);
+    }
+
+    internal static void ClearLinkInstance(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self)
+    {
+        SetLinkInstanceHandle((msclr.CellWrapper*)self, null);
+    }
+
+    internal static Autodesk.Revit.DB.RevitLinkInstance GetLinkInstance(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self)
+    {
+        Autodesk.Revit.DB.RevitLinkInstance result = GetLinkInstanceFromHandle((msclr.CellWrapper*)self);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool HasLinkInstance(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self)
+    {
+        int flag;
+        if (null != (object)GetLinkInstance(self))
+        {
+            flag = 1;
+        }
+        else
+        {
+            flag = 0;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static Autodesk.Revit.DB.Document GetDocument(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
+    {
+        Autodesk.Revit.DB.Document result = GetDocumentFromHandle(GetDocumentHandleSlot((NativeInterop.NativeBlock68*)self));
+        return result;
+    }
+
+    internal static void ClearDocument(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
+    {
+        ClearDocumentHandle((NativeInterop.NativeBlock68*)self);
+    }
+
+    internal static ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* ResetDocumentManager(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
+    {
+        ClearDocumentState((NativeInterop.NativeBlock68*)self);
+        return self;
+    }
+
+    internal static NativeInterop.NativeBlock68* ClearDocumentState(NativeInterop.NativeBlock68* self)
+    {
+        vhs((NativeInterop.ade*)self);
+        return self;
+    }
+
+    internal static ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* ResetLinkManager(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self)
+    {
+        AllocLinkInstanceHandle((msclr.CellWrapper*)self, null);
+        return self;
+    }
+
+    internal static ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* ResetComponentCollector(ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* self)
+    {
+        vhe((NativeInterop.acr*)self);
+        return self;
+    }
+
+    internal static ATFRevitProducer.ATFPAssemblyWithIGroups* GetAssemblyWithGroupsFromManager(ATFRevitProducer.ATFPObjectManager* self)
+    {
+        ATFRevitProducer.ATFPAssemblyWithIGroups* result = vfu(self);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImpl(ATFRevitProducer.ATFPObjectManager* self)
+    {
+        ATFRevitProducer.ATFPRevitProducerImpl* result = uey((ATFRevitProducer.OptionHandle*)self);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImplFromAlo(ATFRevitProducer.FamilyHandle* self)
+    {
+        ATFRevitProducer.ATFPRevitProducerImpl* result = GetRevitProducerFromAlo(self);
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock19* GetIteratorTarget(NativeInterop.NativeRecord8Byte79* self)
+    {
+        NativeInterop.NativeBlock19* result = GetIteratorHead(GetIteratorHeadFromAls(self));
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsIteratorNotEqual(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord8Byte37* _Right)
+    {
+        int flag;
+        if (!IsSameIterator(self, _Right))
+        {
+            flag = 1;
+        }
+        else
+        {
+            flag = 0;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsMapIteratorNotEqual(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord8Byte29* _Right)
+    {
+        int flag;
+        if (!IsSameMapIterator(self, _Right))
+        {
+            flag = 1;
+        }
+        else
+        {
+            flag = 0;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock08* GetMapIteratorSecondary(NativeInterop.NativeRecord8Byte29* self)
+    {
+        NativeInterop.NativeBlock08* result = GetFileSlot(GetMapIteratorHead(self));
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPFile* GetFileFromPtr(NativeInterop.NativeBlock102* self)
+    {
+        ATFRevitProducer.ATFPFile* result = (ATFRevitProducer.ATFPFile*)(*(long*)self);
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte79* InsertMapEntry(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte79* where, msclr.LinkCell* _Keyval)
+    {
+        NativeInterop.NativeRecord8Byte79* result;
+        NativeInterop.NativeRecord48Byte95* node;
+        NativeInterop.adk* list = GetAdkBase(self);
+        node = vjo(self, _Keyval);
+        InsertIteratorNode(where, node, list);
+        result = where;
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte37* PutMapIterator(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte37* where)
+    {
+        AssignIteratorFromMap(self, where);
+        NativeInterop.NativeRecord8Byte37* result = where;
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte29* InsertUtf8Entry(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where, ATF.UTF8String* _Keyval)
+    {
+        NativeInterop.NativeRecord8Byte29* result;
+        NativeInterop.NativeRecord56Byte85* node;
+        NativeInterop.adm* list = GetMapListHead(self);
+        node = vjq(self, _Keyval);
+        InsertMapNode(where, node, list);
+        result = where;
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte73* InsertUtf8Entry(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte73* where, ATF.UTF8String* _Keyval)
+    {
+        NativeInterop.NativeRecord8Byte73* result;
+        NativeInterop.NativeRecord56Byte85* node;
+        NativeInterop.adm* list = GetAdmBase(self);
+        node = vjq(self, _Keyval);
+        InsertMapNodeAlt(where, node, list);
+        result = where;
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte29* PutMapNode(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where)
+    {
+        AssignMapFromList(self, where);
+        NativeInterop.NativeRecord8Byte29* result = where;
+        return result;
+    }
+
+    [SecuritySafeCritical]
+    internal static Autodesk.Revit.DB.RevitLinkInstance GetLinkInstanceFromHandle(msclr.CellWrapper* self)
+    {
+        Autodesk.Revit.DB.RevitLinkInstance linkInstance;
+        System.IntPtr pointer = new System.IntPtr(*(long*)self);
+        System.Runtime.InteropServices.GCHandle handle;
+        handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        linkInstance = (Autodesk.Revit.DB.RevitLinkInstance)handle.Target;
+        return linkInstance;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute]
+    [System.Security.SecurityCritical]
+    internal static msclr.CellWrapper* SetLinkInstanceHandle(msclr.CellWrapper* self, Autodesk.Revit.DB.RevitLinkInstance t)
+    {
+        msclr.CellWrapper* result;
+        System.IntPtr pointer = new System.IntPtr(*(long*)self);
+        System.Runtime.InteropServices.GCHandle handle;
+        handle = (System.Runtime.InteropServices.GCHandle)pointer;
+        handle.Target = t;
+        result = self;
+        return result;
+    }
+
+    internal static msclr.CellWrapper* AllocLinkInstanceHandle(msclr.CellWrapper* self, Autodesk.Revit.DB.RevitLinkInstance t)
+    {
+        nint pointer;
+        pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        *(long*)self = (long)pointer.ToPointer();
+        return self;
+    }
+
+    internal static void ClearChildCollection(NativeInterop.adc* self)
+    {
+        NativeInterop.ado* map = CastToAdo(self);
+        ulong* size;
+        ATFRevitProducer.ATFPIChildCollector** slot;
+        ulong offset = (ulong)(*(long*)tou(self));
+        slot = tow(map, offset);
+        ReleaseAdpChildren(GetAdpBase(self), slot);
+        size = abvh(self);
+        *(long*)size = *(long*)size - 1L;
+        if (*(long*)size == 0L)
+        {
+            *(long*)tou(self) = 0L;
+        }
+        else
+        {
+            ulong* start = tou(self);
+            *(long*)start = *(long*)start + 1L;
+        }
+    }
+
+    internal static void SetChildCollectionValue(NativeInterop.adc* self, ATFRevitProducer.ATFPIChildCollector** _Val)
+    {
+        ResetAdcBase(self);
+        vjr(self, _Val);
+    }
+
+    internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectionSlot(NativeInterop.adc* self)
+    {
+        ATFRevitProducer.ATFPIChildCollector** result = GetChildCollectorAt(self, 0ul);
+        return result;
+    }
+
+    internal static void ClearDocumentHandle(NativeInterop.NativeBlock68* self)
+    {
+        PopAdeItem((NativeInterop.ade*)self);
+    }
+
+    internal static void SetDocumentHandle(NativeInterop.NativeBlock68* self, msclr.acg* _Val)
+    {
+        SetDocumentNode((NativeInterop.ade*)self, IdentityDocumentHandle(_Val));
+    }
+
+    internal static msclr.acg* GetDocumentHandleSlot(NativeInterop.NativeBlock68* self)
+    {
+        msclr.acg* result = GetLastDocumentHandle((NativeInterop.ade*)self);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPObjectManager* GetObjectManagerFromHolder(ATFRevitProducer.WorksetHandle* self)
+    {
+        ATFRevitProducer.ATFPObjectManager* result = uez((NativeInterop.NativeBlock52*)self);
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte79* InsertIteratorNode(NativeInterop.NativeRecord8Byte79* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.adk* list)
+    {
+        InsertIteratorNodeAlt((NativeInterop.NativeRecord8Byte37*)self, node, list);
+        return self;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte29* InsertMapNode(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.adm* list)
+    {
+        ConstructMapNode((NativeInterop.NativeRecord8Byte133*)self, node, list);
+        return self;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte73* InsertMapNodeAlt(NativeInterop.NativeRecord8Byte73* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.adm* list)
+    {
+        InsertMapNode((NativeInterop.NativeRecord8Byte29*)self, node, list);
+        return self;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte37* InsertIteratorNodeAlt(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.adk* list)
+    {
+        ConstructIteratorNode((NativeInterop.alz*)self, node, list);
+        return self;
+    }
+
+    internal static NativeInterop.NativeBlock08* GetFileSlot(NativeInterop.NativeBlock08* _Val)
+    {
+        NativeInterop.NativeBlock08* result = IdentityFileSlot(_Val);
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock19* GetIteratorHead(NativeInterop.NativeBlock19* _Val)
+    {
+        NativeInterop.NativeBlock19* result = PassThroughAff(_Val);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerFromAlo(ATFRevitProducer.FamilyHandle* self)
+    {
+        ATFRevitProducer.ATFPRevitProducerImpl* result = GetRevitProducerImplSlot((NativeInterop.NativeBlock54*)self);
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock19* GetIteratorHeadFromAls(NativeInterop.NativeRecord8Byte79* self)
+    {
+        NativeInterop.NativeBlock19* result = GetIteratorHeadOf((NativeInterop.NativeRecord8Byte37*)self);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSameIterator(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord8Byte37* _Right)
+    {
+        int flag;
+        if (*(long*)self == *(long*)_Right)
+        {
+            flag = 1;
+        }
+        else
+        {
+            flag = 0;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static NativeInterop.alz* ConstructIteratorNode(NativeInterop.alz* self, NativeInterop.NativeRecord48Byte95* _Pnode, NativeInterop.adk* _Plist)
+    {
+        *(long*)self = (long)_Pnode;
+        ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSameMapIterator(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord8Byte29* _Right)
+    {
+        int flag;
+        if (*(long*)self == *(long*)_Right)
+        {
+            flag = 1;
+        }
+        else
+        {
+            flag = 0;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock08* GetMapIteratorHead(NativeInterop.NativeRecord8Byte29* self)
+    {
+        NativeInterop.NativeBlock08* result = (NativeInterop.NativeBlock08*)(*(long*)self + 32L);
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte133* ConstructMapNode(NativeInterop.NativeRecord8Byte133* self, NativeInterop.NativeRecord56Byte85* _Pnode, NativeInterop.adm* _Plist)
+    {
+        *(long*)self = (long)_Pnode;
+        ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
+        return self;
+    }
+
+    internal static void NoOpIteratorRelease(NativeInterop.adk* self, NativeInterop.NativeRecord48Byte95* _Ptr)
+    {
+    }
+
+    internal static NativeInterop.NativeRecord8Byte37* AssignIteratorFromMap(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte37* where)
+    {
+        NativeInterop.adk* list = GetIteratorList(self);
+        InsertIteratorNodeAlt(where, (NativeInterop.NativeRecord48Byte95*)(*(long*)list), list);
+        NativeInterop.NativeRecord8Byte37* result = where;
+        return result;
+    }
+
+    internal static void NoOpMapRelease(NativeInterop.adm* self, NativeInterop.NativeRecord56Byte85* _Ptr)
+    {
+    }
+
+    internal static NativeInterop.adm* GetMapListHead(NativeInterop.NativeRecord16Byte10* self)
+    {
+        NativeInterop.adm* result = AsAdmPointer((NativeInterop.adm*)self);
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte29* AssignMapFromList(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where)
+    {
+        NativeInterop.adm* list = GetMapListHead(self);
+        InsertMapNode(where, (NativeInterop.NativeRecord56Byte85*)(*(long*)list), list);
+        NativeInterop.NativeRecord8Byte29* result = where;
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectorAt(NativeInterop.adc* self, ulong _Pos)
+    {
+        ATFRevitProducer.ATFPIChildCollector** result;
+        NativeInterop.ado* map = CastToAdo(self);
+        ulong index = (ulong)(*(long*)tou(self)) + _Pos;
+        result = viz(map, index);
+        return result;
+    }
+
+    internal static void SetDocumentNode(NativeInterop.ade* self, msclr.acg* _Val)
+    {
+        ResetAdeBase(self);
+        vkb(self, IdentityDocumentHandle(_Val));
+    }
+
+    internal static msclr.acg* GetLastDocumentHandle(NativeInterop.ade* self)
+    {
+        msclr.acg* result = GetDocumentHandleAt(self, (ulong)(*(long*)tpa(self) - 1L));
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock19* GetIteratorHeadOf(NativeInterop.NativeRecord8Byte37* self)
+    {
+        NativeInterop.NativeBlock19* result = (NativeInterop.NativeBlock19*)(*(long*)self + 32L);
+        return result;
+    }
+
+    internal static NativeInterop.adk* GetIteratorList(NativeInterop.NativeRecord16Byte20* self)
+    {
+        NativeInterop.adk* result = AsAdkPointer((NativeInterop.adk*)self);
+        return result;
+    }
+
+    internal static msclr.acg* GetDocumentHandleAt(NativeInterop.ade* self, ulong _Pos)
+    {
+        msclr.acg* result;
+        NativeInterop.adq* map = CastToAdqPointer(self);
+        ulong index = (ulong)(*(long*)abvk(self)) + _Pos;
+        result = vje(map, index);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImplSlot(NativeInterop.NativeBlock54* self)
+    {
+        ATFRevitProducer.ATFPRevitProducerImpl* result = (ATFRevitProducer.ATFPRevitProducerImpl*)(*(long*)self);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsFileNotEqual(void* unused, NativeInterop.NativeBlock102* _Right)
+    {
+        int flag;
+        if (!IsNullQr(null, _Right))
+        {
+            flag = 1;
+        }
+        else
+        {
+            flag = 0;
+        }
+        bool result = flag != 0;
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPFile* GetFileFromContainer(NativeInterop.adc* container)
+    {
+        ATFRevitProducer.ATFPFile* result = vmr(container);
+        return result;
+    }
+
+    internal static ATF.IComponent* GetComponentFromContainer(NativeInterop.adc* container)
+    {
+        ATF.IComponent* result = vms(container);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPFile* SwapFilePointer(ATFRevitProducer.ATFPFile** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPFile* result;
+        ATFRevitProducer.ATFPFile* previous = (ATFRevitProducer.ATFPFile*)(*(long*)_Val);
+        *(long*)_Val = *(long*)_New_val;
+        result = previous;
+        return result;
+    }
+
+    internal static msclr.LinkCell* IdentityKeyValue(msclr.LinkCell* _Arg)
+    {
+        msclr.LinkCell* result = _Arg;
+        return result;
+    }
+
+    internal static NativeInterop.aee* InitZeroArgsAee(NativeInterop.aee* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        AsAdpPointer((NativeInterop.adp*)self);
+        vlf((NativeInterop.ado*)self);
+        return self;
+    }
+
+    internal static msclr.acg* IdentityDocumentHandle(msclr.acg* _Arg)
+    {
+        msclr.acg* result = _Arg;
+        return result;
+    }
+
+    internal static NativeInterop.aef* InitZeroArgsAef(NativeInterop.aef* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        AsAdrPointer((NativeInterop.adr*)self);
+        vlk((NativeInterop.adq*)self);
+        return self;
+    }
+
+    internal static NativeInterop.NativeBlock54* AssignRevitProducerImpl(NativeInterop.NativeBlock54* self, ATFRevitProducer.ATFPRevitProducerImpl* _Val)
+    {
+        *(long*)self = 0L;
+        ATFRevitProducer.ATFPRevitProducerImpl* value = _Val;
+        *(long*)self = (long)AsProducerImplPointer(value);
+        return self;
+    }
+
+    internal static NativeInterop.NativeBlock08* IdentityFileSlot(NativeInterop.NativeBlock08* _Val)
+    {
+        NativeInterop.NativeBlock08* result = _Val;
+        return result;
+    }
+
+    internal static NativeInterop.ami* InitOneArgAmi(NativeInterop.ami* self, NativeInterop._One_then_variadic_args_t tag, ATFRevitProducer.amb* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
+    {
+        AsAmbPointer(_Val1);
+        ResetAdl((NativeInterop.aec*)self, *ForwardZeroArgs(rest));
+        return self;
+    }
+}

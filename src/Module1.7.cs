@@ -1,0 +1,835 @@
+using ATF;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.Exceptions;
+using ATFRevitProducer;
+using System;
+using Autodesk.Revit.DB.Architecture;
+using Autodesk.Revit.DB.Mechanical;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Diagnostics;
+
+internal partial class Module1
+{
+  internal static unsafe nlohmann.dy.__l2.bal* StorePointer(
+    nlohmann.dy.__l2.bal* b,
+    NativeInterop.avc* c)
+  {
+    *(long*) b = (long) c;
+    return b;
+  }
+
+  internal static unsafe nlohmann.dy.__l2.bal* CastToBal(NativeInterop.ban* b)
+  {
+    nlohmann.dy.__l2.bal* dyBal = (nlohmann.dy.__l2.bal*) b;
+    return dyBal;
+  }
+
+  internal static unsafe void WriteIntJson(
+    nlohmann.detail.to_json_fn* b,
+    nlohmann.arh* j,
+    int* val)
+  {
+    Module1.WriteJsonInt(j, (int) *Module1.PassIntPointer(val));
+  }
+
+  internal static unsafe nlohmann.detail.ayc* ForwardJsonPointer(nlohmann.detail.ayc* _Arg)
+  {
+    nlohmann.detail.ayc* ayc = _Arg;
+    return ayc;
+  }
+
+  internal static unsafe void WriteJsonValueNew(
+    NativeInterop.avk* __unnamed000,
+    nlohmann.arh* _Ptr,
+    nlohmann.detail.ayc* b)
+  {
+    ulong num = 16;
+    void* where = (void*) _Ptr;
+    Module1.ConstructJsonWrapper((nlohmann.arh*) Module1.PlacementNewSized(num, where), Module1.ForwardJsonPointer(b));
+  }
+
+  internal static unsafe NativeInterop.NativeRecord80Byte97* CreateFromPointer(NativeInterop.NativeRecord16Byte22* b, NativeInterop.NativeBlock45* c)
+  {
+    NativeInterop.NativeBlock45* _Last = Module1.ForwardAtzPointer(c);
+    long num = *(long*) Module1.abwm(b);
+    return Module1.yia(Module1.wuf(b), num, _Last);
+  }
+
+  internal static unsafe nlohmann.arh* ConstructJsonWrapper(
+    nlohmann.arh* b,
+    nlohmann.detail.ayc* @ref)
+  {
+    Module1.xib(@ref, b);
+    return b;
+  }
+
+  internal static unsafe void WriteJsonInt(nlohmann.arh* j, int val)
+  {
+    Module1.ygh(j, val);
+  }
+
+  internal static unsafe NativeInterop.asi* InitFromIterator(
+    NativeInterop.asi* b,
+    NativeInterop.nl __unnamed000,
+    NativeInterop.NativeBlock84* c)
+  {
+    Module1.yic((NativeInterop.afw*) b, c);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.NativeBlock45* ForwardAtzPointer(NativeInterop.NativeBlock45* _Arg)
+  {
+    NativeInterop.NativeBlock45* atz = _Arg;
+    return atz;
+  }
+
+  internal static unsafe nlohmann.dy.__l2.bal* CopyPointerValue(
+    nlohmann.dy.__l2.bal* b,
+    nlohmann.dy.__l2.bal* A_0)
+  {
+    *(long*) b = *(long*) A_0;
+    return b;
+  }
+
+  internal static unsafe void ConstructNodeInPlace(
+    NativeInterop.avl* __unnamed000,
+    NativeInterop.NativeBlock45* _Ptr,
+    NativeInterop.NativeBlock45* b)
+  {
+    ulong num = 48;
+    void* where = (void*) _Ptr;
+    Module1.yif((NativeInterop.NativeBlock45*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
+  }
+
+  internal static unsafe nlohmann.dy.__l2.bal* ForwardBalPointer(nlohmann.dy.__l2.bal* _Arg)
+  {
+    nlohmann.dy.__l2.bal* bal = _Arg;
+    return bal;
+  }
+
+  internal static unsafe NativeInterop.atv* GetWrappedIterator(NativeInterop.NativeBlock84* b)
+  {
+    return Module1.wor((NativeInterop.atu*) b);
+  }
+
+  internal static unsafe NativeInterop.atv* ForwardAtvPointer(NativeInterop.atv* _Arg)
+  {
+    NativeInterop.atv* atv = _Arg;
+    return atv;
+  }
+
+  internal static unsafe NativeInterop.aga* ConstructPairWithValue(
+    NativeInterop.aga* b,
+    NativeInterop._One_then_variadic_args_t __unnamed000,
+    NativeInterop.atv* _Val1,
+    ATF.ValueJSON** c)
+  {
+    Module1.PassThroughAgb((NativeInterop.agb*) b, Module1.ForwardAtvPointer(_Val1));
+    *(long*) b = *(long*) Module1.ForwardJsonValueSlot(c);
+    return b;
+  }
+
+  internal static unsafe ValueJSON* ExchangeJsonValuePointer(ValueJSON** _Val, void** _New_val)
+  {
+    ValueJSON* voidP = (ValueJSON*) *_Val;
+    *_Val = (ValueJSON*) *_New_val;
+    return voidP;
+  }
+
+  internal static unsafe NativeInterop.agb* PassThroughAgb(NativeInterop.agb* b, NativeInterop.atv* A_0) => b;
+
+  internal static unsafe ValueJSON** ForwardJsonValueSlot(ValueJSON** _Arg)
+  {
+    ValueJSON** voidPp = _Arg;
+    return voidPp;
+  }
+
+  internal static unsafe void* ReturnNullPointer(NativeInterop._Ref_count_base* b, type_info* A_0)
+  {
+    void* voidPtr = (void*) null;
+    return voidPtr;
+  }
+
+  internal static unsafe sbyte* ReadCharPointerValue(sbyte** _Val) => *_Val;
+
+  internal static unsafe sbyte* ReadCharPointerCopy(sbyte** _Val) => *_Val;
+
+  internal static unsafe void AssignEmptyIterator(NativeInterop.et* b, NativeInterop.et* _Right)
+  {
+  }
+
+  internal static ulong ComputeByteSize(ulong _Count)
+  {
+    if (_Count > 4611686018427387903UL)
+      Module1.ppb();
+    return _Count * 4UL;
+  }
+
+  internal static unsafe sbyte* ReadIteratorPointer(sbyte** _It) => *_It;
+
+  internal static unsafe NativeInterop.et* InitStringIterator(
+    NativeInterop.et* b,
+    sbyte* _Parg,
+    NativeInterop._Container_base0* _Pstring)
+  {
+    *(long*) b = (long) _Parg;
+    Module1.ReleaseIterator((NativeInterop._Iterator_base0*) b, (void*) _Pstring);
+    return b;
+  }
+
+  internal static unsafe sbyte* GetIteratorPointer(NativeInterop.et* b) => (sbyte*) *(long*) b;
+
+  internal static unsafe void CheckRangeNoop(sbyte** _First, sbyte** _Last)
+  {
+  }
+
+  internal static unsafe void ReleaseRefCountNoop(NativeInterop._Ref_count_base* b)
+  {
+  }
+
+  internal static bool signbit(double _X) => _dsign(_X) != 0;
+
+  internal static sbyte ToSignedByte(int _Meta) => (sbyte) _Meta;
+
+  internal static unsafe NativeInterop.aqz* AssignStringFrom(NativeInterop.aqz* b, NativeInterop.aqz* _Right)
+  {
+    return Module1.yjw(b, _Right);
+  }
+
+  internal static bool IsNaNValue(double _X) => fpclassify(_X) <= 0;
+
+  internal static long GetMinLong() => long.MinValue;
+
+  internal static unsafe void ResizeStringFill(
+    NativeInterop.aqz* b,
+    ulong _New_size,
+    sbyte _Ch)
+  {
+    ulong num = Module1.yjy(b);
+    if (_New_size <= num)
+      Module1.yjt(b, _New_size);
+    else
+      Module1.yjw(b, _New_size - num, _Ch);
+  }
+
+  internal static unsafe NativeInterop.aqz* AppendCString(NativeInterop.aqz* b, sbyte* _Ptr)
+  {
+    return Module1.yjw(b, _Ptr, Module1.ForwardLength(Module1.ykx(_Ptr)));
+  }
+
+  internal static unsafe sbyte* MoveChars(
+    sbyte* _First1,
+    sbyte* _First2,
+    ulong _Count)
+  {
+    memmove((void*) _First1, (void*) _First2, _Count);
+    return _First1;
+  }
+
+  internal static unsafe void DestroyIosFailure(NativeInterop.ios_base.failure* b)
+  {
+    Module1.DestroySystemError((NativeInterop.system_error*) b);
+  }
+
+  internal static unsafe void DestroySystemError(NativeInterop.system_error* b)
+  {
+    Module1.DestroyInternalSystemError((NativeInterop._System_error*) b);
+  }
+
+  internal static unsafe void DestroyInternalSystemError(NativeInterop._System_error* b)
+  {
+    Module1.DestroyRuntimeError((NativeInterop.runtime_error*) b);
+  }
+
+  internal static unsafe NativeInterop.aqz* ForwardStringPointer(NativeInterop.aqz* _Arg)
+  {
+    NativeInterop.aqz* aqz = _Arg;
+    return aqz;
+  }
+
+  internal static unsafe NativeInterop.avo* ForwardAllocatorPointer(NativeInterop.avo* b, NativeInterop.avo* _Al) => b;
+
+  internal static unsafe void* PlacementNew(
+    ulong __unnamed000,
+    void* _Where,
+    ax.__clr_placement_new_t __unnamed002)
+  {
+    return _Where;
+  }
+
+  internal static int GetNoPositionValue() => -1;
+
+  internal static int WidenCharToInt(sbyte _Ch) => (int) (byte) _Ch;
+
+  internal static ulong ForwardLength(ulong _Len) => _Len;
+
+  internal static unsafe void DestroyRuntimeError(NativeInterop.runtime_error* b)
+  {
+    Module1.poy((NativeInterop.exception*) b);
+  }
+
+  internal static unsafe NativeInterop.avo* ForwardAllocator(NativeInterop.avo* _Arg)
+  {
+    NativeInterop.avo* avo = _Arg;
+    return avo;
+  }
+
+  internal static unsafe NativeInterop.awt* ConstructWithAllocator(
+    NativeInterop.awt* b,
+    NativeInterop._One_then_variadic_args_t __unnamed000,
+    NativeInterop.avo* _Val1)
+  {
+    Module1.ForwardAllocator(_Val1);
+    Module1.yln((NativeInterop.awb*) b);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.avo* ForwardAllocatorRef(NativeInterop.avo* _Arg)
+  {
+    NativeInterop.avo* avo = _Arg;
+    return avo;
+  }
+
+  internal static unsafe NativeInterop.awb* ForwardBufferPointer(NativeInterop.awb* _Val)
+  {
+    NativeInterop.awb* awb = _Val;
+    return awb;
+  }
+
+  internal static unsafe void SwapContainers(NativeInterop.aqz* b, NativeInterop.aqz* _Right)
+  {
+    Module1.NoOpContainerBase((NativeInterop._Container_base0*) b, (NativeInterop._Container_base0*) _Right);
+  }
+
+  internal static unsafe sbyte** ForwardCharPointerSlot(sbyte** _Arg)
+  {
+    sbyte** voidPp = _Arg;
+    return voidPp;
+  }
+
+  internal static unsafe void AssignCharPointerSlot(sbyte** _Obj, sbyte** b)
+  {
+    ulong _Count = 8;
+    void* _Where = (void*) Module1.ForwardCharSlot(_Obj);
+    sbyte** slot = (sbyte**) Module1.PlacementNewSized(_Count, _Where);
+    *slot = *Module1.ForwardCharPointerSlot(b);
+  }
+
+  internal static unsafe void DestroyBufferNoop(NativeInterop.awb* b)
+  {
+  }
+
+  internal static unsafe sbyte* CopyChars(
+    sbyte* _First1,
+    sbyte* _First2,
+    ulong _Count)
+  {
+    Module1.CopyMemory((void*) _First1, (void*) _First2, _Count);
+    return _First1;
+  }
+
+  internal static unsafe sbyte* GetBufferData(NativeInterop.awb* b)
+  {
+    sbyte* yArray = (sbyte*) b;
+    if (Module1.ymn(b))
+      yArray = Module1.ForwardCharPointer((sbyte*) *(long*) b);
+    return yArray;
+  }
+
+  internal static unsafe NativeInterop.avo* ForwardAllocatorValue(NativeInterop.avo* b) => b;
+
+  internal static unsafe NativeInterop.awt* ConstructEmptyWithAllocator(NativeInterop.awt* b, NativeInterop._Zero_then_variadic_args_t A_0)
+  {
+    Module1.ForwardAllocatorValue((NativeInterop.avo*) b);
+    Module1.yln((NativeInterop.awb*) b);
+    return b;
+  }
+
+  internal static unsafe ulong GetMaxSize(NativeInterop.avo* A_0) => ulong.MaxValue;
+
+  internal static unsafe NativeInterop.avo* CastToAllocator(NativeInterop.awt* b) => (NativeInterop.avo*) b;
+
+  internal static unsafe NativeInterop.avo* CastStringToAllocator(NativeInterop.aqz* b)
+  {
+    return Module1.CastToAllocator((NativeInterop.awt*) b);
+  }
+
+  internal static unsafe ulong* MaxPointer(ulong* _Left, ulong* _Right) => (ulong) *_Left >= (ulong) *_Right ? _Left : _Right;
+
+  internal static ulong ForwardCount(ulong _Count) => _Count;
+
+  internal static unsafe sbyte* AllocateBytes(NativeInterop.avo* b, ulong _Count) => (sbyte*) Module1.AllocateBytesChecked(Module1.ForwardCount(_Count));
+
+  internal static unsafe sbyte* AllocateFromCount(NativeInterop.avo* _Al, ulong* _Count) => Module1.AllocateBytes(_Al, (ulong) *_Count);
+
+  internal static unsafe sbyte* AllocateWithTemporaryCount(NativeInterop.avo* _Al, ulong* _Capacity)
+  {
+    *(long*) _Capacity = *(long*) _Capacity + 1L;
+    sbyte* yArray = Module1.AllocateFromCount(_Al, _Capacity);
+    *(long*) _Capacity = *(long*) _Capacity - 1L;
+    return yArray;
+  }
+
+  internal static unsafe sbyte** ForwardCharSlot(sbyte** _Val) => _Val;
+
+  internal static unsafe sbyte** ForwardCharSlotAlt(sbyte** _Arg)
+  {
+    sbyte** voidPp = _Arg;
+    return voidPp;
+  }
+
+  internal static unsafe void AssignCharSlotAlt(sbyte** _Obj, sbyte** b)
+  {
+    ulong _Count = 8;
+    void* _Where = (void*) Module1.ForwardCharSlot(_Obj);
+    sbyte** slot = (sbyte**) Module1.PlacementNewSized(_Count, _Where);
+    *slot = *Module1.ForwardCharSlotAlt(b);
+  }
+
+  internal static unsafe sbyte* FillChars(
+    sbyte* _First,
+    ulong _Count,
+    sbyte _Ch)
+  {
+    return (sbyte*) memset((void*) _First, (int) _Ch, _Count);
+  }
+
+  internal static unsafe void DestroyBxtyNoop(NativeInterop.awb._Bxty* b)
+  {
+  }
+
+  internal static unsafe void DestroyBufferBase(NativeInterop.awb* b)
+  {
+    Module1.DestroyBxtyNoop((NativeInterop.awb._Bxty*) b);
+  }
+
+  internal static unsafe void DestroyWrapper(NativeInterop.awt* b)
+  {
+    Module1.DestroyBufferBase((NativeInterop.awb*) b);
+  }
+
+  internal static unsafe NativeInterop.avo* CastWrapperToAllocator(NativeInterop.awt* b) => (NativeInterop.avo*) b;
+
+  internal static unsafe NativeInterop.avo* CastStringToAllocatorAlt(NativeInterop.aqz* b)
+  {
+    return Module1.CastWrapperToAllocator((NativeInterop.awt*) b);
+  }
+
+  internal static unsafe void DeallocateBytes(NativeInterop.avo* b, sbyte* _Ptr, ulong _Count)
+  {
+    Module1.pon((void*) _Ptr, _Count);
+  }
+
+  internal static unsafe void DeallocateWithCapacity(NativeInterop.avo* _Al, sbyte* _Old_ptr, ulong _Capacity)
+  {
+    Module1.DeallocateBytes(_Al, _Old_ptr, _Capacity + 1UL);
+  }
+
+  internal static unsafe void ReleaseCharSlotNoop(sbyte** _Obj)
+  {
+  }
+
+  internal static unsafe void ReleaseBxty(NativeInterop.awb._Bxty* b)
+  {
+    Module1.ReleaseCharSlotNoop((sbyte**) b);
+  }
+
+  internal static unsafe void AssignChar(sbyte* _Left, sbyte* _Right)
+  {
+    *_Left = *_Right;
+  }
+
+  internal static unsafe sbyte* ForwardCharPointer(sbyte* _Ptr) => _Ptr;
+
+  internal static unsafe sbyte* GetBufferPointer(NativeInterop.awb* b)
+  {
+    sbyte* yArray = (sbyte*) b;
+    if (Module1.ymn(b))
+      yArray = Module1.ForwardCharPointer((sbyte*) *(long*) b);
+    return yArray;
+  }
+
+  internal static unsafe sbyte* GetStringPointer(NativeInterop.aqz* b)
+  {
+    return Module1.GetBufferPointer((NativeInterop.awb*) b);
+  }
+
+  internal static View GetViewById(Document hDoc, ElementId hViewId)
+  {
+    return (object) hDoc == null || (ElementId) null == hViewId || ElementId.InvalidElementId == hViewId ? (View) null : hDoc.GetElement(hViewId) as View;
+  }
+
+  internal static unsafe FileQueryResult* GetNullQueryResult(ATFPRevitProducerImpl* b) => (FileQueryResult*) null;
+
+  internal static unsafe void HandleObjectIdNoop(ATFPRevitProducerImpl* b, UTF8String* objId)
+  {
+  }
+
+  internal static unsafe ATFPExportWithoutGeometryContext* InitExportContext(ATFPExportWithoutGeometryContext* b, FamilyHandle A_0)
+  {
+    Module1.vht((OptionHandle*) b, A_0);
+    return b;
+  }
+
+  internal static unsafe FamilyHandle* InitContextWithProducer(FamilyHandle* b, ATFPRevitProducerImpl* pCaller)
+  {
+    Module1.AssignRevitProducerImpl((NativeInterop.NativeBlock54*) b, pCaller);
+    return b;
+  }
+
+  internal static unsafe LinkHandle* InitBblWithContext(LinkHandle* b, ATFPExportWithoutGeometryContext* pCaller)
+  {
+    Module1.InitExportContextHolder((NativeInterop.NativeBlock50*) b, pCaller);
+    return b;
+  }
+
+  internal static unsafe ATFPExporterContextNodeProcessor* GetNodeProcessor(NativeInterop.NativeBlock100* b) => (ATFPExporterContextNodeProcessor*) *(long*) b;
+
+  internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessor(NativeInterop.NativeBlock100* b, void* A_0)
+  {
+    Module1.yof(b, (ATFPExporterContextNodeProcessor*) null);
+    return b;
+  }
+
+  internal static unsafe ATFPObjectManager* GetObjectManager(NativeInterop.NativeBlock109* b) => (ATFPObjectManager*) *(long*) b;
+
+  internal static unsafe ATFPObjectManager* GetObjectManagerAlt(NativeInterop.NativeBlock109* b) => (ATFPObjectManager*) *(long*) b;
+
+  internal static unsafe NativeInterop.apk* ResetOptionalEmpty(NativeInterop.apk* b, NativeInterop.nullopt_t A_0)
+  {
+    Module1.yog((NativeInterop.auj*) b);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.apk* ResetOptional(NativeInterop.apk* b)
+  {
+    Module1.wny((NativeInterop.atk*) b);
+    return b;
+  }
+
+  [SecuritySafeCritical]
+  internal static unsafe Autodesk.Revit.ApplicationServices.Application GetApplicationFromHandle(msclr.acf* b)
+  {
+    return (Autodesk.Revit.ApplicationServices.Application) GCHandle.FromIntPtr(new IntPtr(*(long*) b)).Target;
+  }
+
+  internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessorDefault(NativeInterop.NativeBlock100* b)
+  {
+    NativeInterop._Zero_then_variadic_args_t t1 = default(NativeInterop._Zero_then_variadic_args_t);
+    Module1.ujv((NativeInterop.acn*) b, t1);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.NativeBlock100* AssignNodeProcessor(NativeInterop.NativeBlock100* b, NativeInterop.NativeBlock100* _Right)
+  {
+    Module1.yof(b, Module1.yop(_Right));
+    Module1.ForwardAcoPointer(Module1.CastToAco((NativeInterop.acn*) _Right));
+    Module1.CastToAco((NativeInterop.acn*) b);
+    return b;
+  }
+
+  internal static unsafe bool IsNodeEmpty(void* __unnamed000, NativeInterop.NativeBlock100* _Right)
+  {
+    return !Module1.HasNodeValue(_Right);
+  }
+
+  internal static unsafe bool IsNodeNonEmpty(void* __unnamed000, NativeInterop.NativeBlock100* _Right)
+  {
+    return !Module1.IsNodeEmpty((void*) null, _Right);
+  }
+
+  internal static unsafe NativeInterop.NativeBlock50* InitExportContextHolder(NativeInterop.NativeBlock50* b, ATFPExportWithoutGeometryContext* _Val)
+  {
+    *(long*) b = 0L;
+    ATFPExportWithoutGeometryContext* geometryContextImpl = _Val;
+    *(long*) b = (long) Module1.ForwardExportContext(geometryContextImpl);
+    return b;
+  }
+
+  internal static unsafe ATFPExporterContextNodeProcessor* ExchangeNodeProcessor(
+    ATFPExporterContextNodeProcessor** _Val,
+    ATFPExporterContextNodeProcessor** _New_val)
+  {
+    ATFPExporterContextNodeProcessor* voidP = (ATFPExporterContextNodeProcessor*) *_Val;
+    *_Val = (ATFPExporterContextNodeProcessor*) *_New_val;
+    return voidP;
+  }
+
+  internal static unsafe bool HasNodeValue(NativeInterop.NativeBlock100* b) => *(long*) b != 0L;
+
+  internal static unsafe FamilyHandle* ForwardAloPointer(FamilyHandle* _Arg)
+  {
+    FamilyHandle* alo = _Arg;
+    return alo;
+  }
+
+  internal static unsafe NativeInterop.aco* ForwardAcoPointer(NativeInterop.aco* _Arg) => _Arg;
+
+  internal static unsafe ATFPExportWithoutGeometryContext* ForwardExportContext(ATFPExportWithoutGeometryContext* _Val)
+  {
+    return _Val;
+  }
+
+  internal static unsafe ATFPExporterContextNodeProcessor* ExchangeNodeProcessorFromVoid(
+    ATFPExporterContextNodeProcessor** _Val,
+    void** _New_val)
+  {
+    ATFPExporterContextNodeProcessor* voidP = (ATFPExporterContextNodeProcessor*) *_Val;
+    *_Val = (ATFPExporterContextNodeProcessor*) *_New_val;
+    return voidP;
+  }
+
+  internal static unsafe NativeInterop.acp* ConstructObjectManagerHolder(
+    NativeInterop.acp* b,
+    NativeInterop._Zero_then_variadic_args_t __unnamed000,
+    ATFPObjectManager** c)
+  {
+    *(long*) b = *(long*) Module1.ForwardObjectManagerSlot(c);
+    return b;
+  }
+
+  internal static unsafe ATFPObjectManager** ForwardObjectManagerSlot(ATFPObjectManager** _Arg)
+  {
+    ATFPObjectManager** atfpObjectManagerPp = _Arg;
+    return atfpObjectManagerPp;
+  }
+
+  internal static unsafe NativeInterop.lh* CastLfToLh(NativeInterop.NativeBlock95* b) => Module1.CastToHelixHolderBase((NativeInterop.lg*) b);
+
+  internal static unsafe NativeInterop.lu* CastLrToLu(NativeInterop.NativeBlock99* b) => Module1.CastToEllipseHolderBase((NativeInterop.lt*) b);
+
+  internal static unsafe NativeInterop.lz* CastLxToLz(NativeInterop.NativeBlock106* b) => Module1.CastToLineHolderBase((NativeInterop.ly*) b);
+
+  internal static unsafe NativeInterop.mf* CastMcToMf(NativeInterop.NativeBlock107* b) => Module1.ReinterpretAsMf((NativeInterop.me*) b);
+
+  internal static unsafe NativeInterop.mf* ForwardMfPointer(NativeInterop.mf* _Arg)
+  {
+    NativeInterop.mf* mf = _Arg;
+    return mf;
+  }
+
+  internal static unsafe NativeInterop.NodeBufferSlot* ConstructNurbsCurveWrapper(
+    NativeInterop.NodeBufferSlot* b,
+    NativeInterop._One_then_variadic_args_t __unnamed000,
+    NativeInterop.mf* _Val1,
+    ATFPNurbsCurveImpl** c)
+  {
+    Module1.AttachNurbsCurve((NativeInterop.NodeBuffer*) b, Module1.ForwardMfPointer(_Val1));
+    *(long*) b = *(long*) Module1.ForwardNurbsSlot(c);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.lz* ForwardLzPointer(NativeInterop.lz* _Arg)
+  {
+    NativeInterop.lz* lz = _Arg;
+    return lz;
+  }
+
+  internal static unsafe NativeInterop.NodeBufferSlot* ConstructLineWrapper(
+    NativeInterop.NodeBufferSlot* b,
+    NativeInterop._One_then_variadic_args_t __unnamed000,
+    NativeInterop.lz* _Val1,
+    ATFPLineImpl** c)
+  {
+    Module1.AttachLine((NativeInterop.NodeBuffer*) b, Module1.ForwardLzPointer(_Val1));
+    *(long*) b = *(long*) Module1.ForwardLineSlot(c);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.lu* ForwardLuPointer(NativeInterop.lu* _Arg)
+  {
+    NativeInterop.lu* lu = _Arg;
+    return lu;
+  }
+
+  internal static unsafe NativeInterop.NodeBufferSlot* ConstructEllipseWrapper(
+    NativeInterop.NodeBufferSlot* b,
+    NativeInterop._One_then_variadic_args_t __unnamed000,
+    NativeInterop.lu* _Val1,
+    ATFPEllipseImpl** c)
+  {
+    Module1.AttachEllipse((NativeInterop.NodeBuffer*) b, Module1.ForwardLuPointer(_Val1));
+    *(long*) b = *(long*) Module1.ForwardEllipseSlot(c);
+    return b;
+  }
+
+  internal static unsafe NativeInterop.lh* ForwardLhPointer(NativeInterop.lh* _Arg)
+  {
+    NativeInterop.lh* lh = _Arg;
+    return lh;
+  }
+
+  internal static unsafe NativeInterop.NodeBufferSlot* ConstructHelixWrapper(
+    NativeInterop.NodeBufferSlot* b,
+    NativeInterop._One_then_variadic_args_t __unnamed000,
+    NativeInterop.lh* _Val1,
+    ATFPCylindricalHelixImpl** c)
+  {
+    Module1.AttachHelix((NativeInterop.NodeBuffer*) b, Module1.ForwardLhPointer(_Val1));
+    *(long*) b = *(long*) Module1.ForwardHelixSlot(c);
+    return b;
+  }
+
+  internal static unsafe ATFPCylindricalHelixImpl* ExchangeHelixImpl(
+    ATFPCylindricalHelixImpl** _Val,
+    void** _New_val)
+  {
+    ATFPCylindricalHelixImpl* helixImpl = (ATFPCylindricalHelixImpl*) *_Val;
+    *_Val = (ATFPCylindricalHelixImpl*) *_New_val;
+    return helixImpl;
+  }
+
+  internal static unsafe ATFPEllipseImpl* ExchangeEllipseImpl(ATFPEllipseImpl** _Val, void** _New_val)
+  {
+    ATFPEllipseImpl* atfpEllipseImpl = (ATFPEllipseImpl*) *_Val;
+    *_Val = (ATFPEllipseImpl*) *_New_val;
+    return atfpEllipseImpl;
+  }
+
+  internal static unsafe ATFPLineImpl* ExchangeLineImpl(ATFPLineImpl** _Val, void** _New_val)
+  {
+    ATFPLineImpl* atfpLineImpl = (ATFPLineImpl*) *_Val;
+    *_Val = (ATFPLineImpl*) *_New_val;
+    return atfpLineImpl;
+  }
+
+  internal static unsafe ATFPNurbsCurveImpl* ExchangeNurbsCurveImpl(ATFPNurbsCurveImpl** _Val, void** _New_val)
+  {
+    ATFPNurbsCurveImpl* curveImpl = (ATFPNurbsCurveImpl*) *_Val;
+    *_Val = (ATFPNurbsCurveImpl*) *_New_val;
+    return curveImpl;
+  }
+
+  internal static unsafe NativeInterop.NodeBuffer* AttachNurbsCurve(NativeInterop.NodeBuffer* b, NativeInterop.mf* A_0) => b;
+
+  internal static unsafe NativeInterop.NodeBuffer* AttachLine(NativeInterop.NodeBuffer* b, NativeInterop.lz* A_0) => b;
+
+  internal static unsafe NativeInterop.NodeBuffer* AttachEllipse(NativeInterop.NodeBuffer* b, NativeInterop.lu* A_0) => b;
+
+  internal static unsafe NativeInterop.NodeBuffer* AttachHelix(NativeInterop.NodeBuffer* b, NativeInterop.lh* A_0) => b;
+
+  internal static unsafe ATFPNurbsCurveImpl** ForwardNurbsSlot(ATFPNurbsCurveImpl** _Arg)
+  {
+    ATFPNurbsCurveImpl** curveImplPp = _Arg;
+    return curveImplPp;
+  }
+
+  internal static unsafe ATFPLineImpl** ForwardLineSlot(ATFPLineImpl** _Arg)
+  {
+    ATFPLineImpl** atfpLineImplPp = _Arg;
+    return atfpLineImplPp;
+  }
+
+  internal static unsafe ATFPEllipseImpl** ForwardEllipseSlot(ATFPEllipseImpl** _Arg)
+  {
+    ATFPEllipseImpl** atfpEllipseImplPp = _Arg;
+    return atfpEllipseImplPp;
+  }
+
+  internal static unsafe ATFPCylindricalHelixImpl** ForwardHelixSlot(ATFPCylindricalHelixImpl** _Arg)
+  {
+    ATFPCylindricalHelixImpl** helixImplPp = _Arg;
+    return helixImplPp;
+  }
+
+  internal static unsafe ATFPParametersId* InitParametersId(
+    ATFPParametersId* b,
+    UTF8String* parametersId)
+  {
+    Module1.ConcatUtf8((UTF8String*) b, parametersId);
+    return b;
+  }
+
+  internal static unsafe ATFPParametersId* AssignParametersId(
+    ATFPParametersId* b,
+    UTF8String* parametersId)
+  {
+    Module1.JoinUtf8((UTF8String*) b, Module1.PassThroughUtf8(parametersId));
+    return b;
+  }
+
+  internal static unsafe bool IsSameParametersId(ATFPParametersId* b, ATFPParametersId* rhs)
+  {
+    return Module1.AreUtf8Equal((UTF8String*) b, (UTF8String*) rhs);
+  }
+
+  internal static unsafe bool IsDifferentParametersId(ATFPParametersId* b, ATFPParametersId* rhs)
+  {
+    return Module1.AreUtf8Different((UTF8String*) b, (UTF8String*) rhs);
+  }
+
+  internal static unsafe UTF8String* CastParametersIdToUtf8(ATFPParametersId* b) => (UTF8String*) b;
+
+  internal static unsafe ElementId GetViewIdOption(ATFPRevitProducerOptionsImpl* b)
+  {
+    return (ElementId) Module1.GetElementId((msclr.QueueCell*) b);
+  }
+
+  internal static unsafe void SetViewIdOption(ATFPRevitProducerOptionsImpl* b, ElementId hViewId)
+  {
+    Module1.SetElementIdTarget((msclr.QueueCell*) b, hViewId);
+  }
+
+  [SecurityCritical]
+  [DebuggerStepThrough]
+  internal static unsafe msclr.BitCell* SetGeometryObjects(msclr.BitCell* b, IList<GeometryObject> t)
+  {
+    GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
+    handle.Target = (object) t;
+    return b;
+  }
+
+  [SecurityCritical]
+  [DebuggerStepThrough]
+  internal static unsafe msclr.BatchCell* SetMulticategoryFilter(msclr.BatchCell* b, ElementMulticategoryFilter t)
+  {
+    GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
+    handle.Target = (object) t;
+    return b;
+  }
+
+  [DebuggerStepThrough]
+  [SecurityCritical]
+  internal static unsafe msclr.QueueCell* SetElementIdTarget(msclr.QueueCell* b, ElementId t)
+  {
+    GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
+    handle.Target = (object) t;
+    return b;
+  }
+
+  internal static ElementFilter CreateRoomAndSpaceFilter() => (ElementFilter) new LogicalAndFilter((ElementFilter) new ElementClassFilter(typeof(SpatialElement)), (ElementFilter) new LogicalOrFilter((ElementFilter) new RoomFilter(), (ElementFilter) new SpaceFilter()));
+
+  internal static ElementFilter CreateViewParameterFilter(View3D view)
+  {
+    ParameterValueProvider parameterValueProvider = (ParameterValueProvider) null;
+    FilterElementIdRule rule = (FilterElementIdRule) null;
+    Parameter parameter2 = view.get_Parameter((BuiltInParameter) (-1012102));
+    if (null == (object) parameter2 || StorageType.ElementId != parameter2.StorageType)
+      return (ElementFilter) null;
+    ElementId elementId2 = parameter2.AsElementId();
+    if ((ElementId) null == elementId2 || ElementId.InvalidElementId == elementId2)
+      return (ElementFilter) null;
+    ElementId parameterId = new ElementId((BuiltInParameter) (-1012113));
+    parameterValueProvider = new ParameterValueProvider(parameterId);
+    rule = new FilterElementIdRule((FilterableValueProvider) parameterValueProvider, (FilterNumericRuleEvaluator) new FilterNumericEquals(), elementId2);
+    return (ElementFilter) new ElementParameterFilter((FilterRule) rule);
+  }
+
+  internal static List<ElementFilter> CreateViewFilters(View3D view)
+  {
+    ElementFilter elementFilter3 = Module1.CreateRoomAndSpaceFilter();
+    if (null == (object) elementFilter3)
+      return (List<ElementFilter>) null;
+    ElementFilter elementFilter4 = Module1.CreateViewParameterFilter(view);
+    if (null == (object) elementFilter4)
+      return (List<ElementFilter>) null;
+    return new List<ElementFilter>()
+    {
+      elementFilter3,
+      elementFilter4
+    };
+  }
+}

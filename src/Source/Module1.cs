@@ -1,0 +1,1446 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Security;
+using System.Runtime.CompilerServices;
+
+using Autodesk.Revit;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void delete(void* p0, ulong p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void delete(void* p0);
+
+    internal static void ReleaseIfSet(NativeInterop.NativeBlock96* _This)
+    {
+        if (*(long*)_This != 0)
+        {
+            NativeInterop.NativeBlock96Deleter* _First;
+            _First = CastToAfr((NativeInterop.NativeBlock96Pair*)_This);
+            long _Count;
+            _Count = *(long*)_This;
+            InvokeNativeBlock96Deleter(_First, _Count);
+        }
+    }
+
+    internal static NativeInterop.NativeBlock96Deleter* CastToAfr(NativeInterop.NativeBlock96Pair* _Src)
+    {
+
+        NativeInterop.NativeBlock96Deleter* _UFirst;
+        _UFirst = (NativeInterop.NativeBlock96Deleter*)_Src;
+
+        return _UFirst;
+    }
+
+    internal static void ReleaseContainerBase(NativeInterop._Container_base12* @this)
+    {
+    }
+
+    internal static void delete(void* A_0, void* A_1, ClrPlacement.__clr_placement_new_t A_2)
+    {
+    }
+
+    internal static void* PlacementNew(ulong __unnamed000, void* _Where, ClrPlacement.__clr_placement_new_t __unnamed002)
+    {
+        void* result = _Where;
+
+
+        return result;
+    }
+
+    internal static void* DestroyRevitProducerOptions(ATF.RevitProducerOptions* @this, uint A_0)
+    {
+
+        ReleaseRevitProducerOptions(@this);
+        if ((A_0 & 1u) != 0)
+        {
+            delete(@this, 16uL);
+        }
+
+        void* result;
+
+        result = (void*)@this;
+
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPRevitProducerOptionsImpl.OptionalFlag* ResetAchFlag(ATFRevitProducer.ATFPRevitProducerOptionsImpl.OptionalFlag* @this)
+    {
+        *(sbyte*)@this = 0;
+
+
+        return @this;
+    }
+
+    internal static void* DestroyProducerOptionsImpl(ATFRevitProducer.ATFPRevitProducerOptionsImpl* @this, uint A_0)
+    {
+
+        ReleaseProducerOptionsImpl(@this);
+        if ((A_0 & 1u) != 0)
+        {
+            delete(@this, 40uL);
+        }
+
+        void* result;
+
+        result = (void*)@this;
+
+        return result;
+    }
+
+    [SecuritySafeCritical]
+    internal static IList<GeometryObject> GetGeometryObjectList(msclr.BitCell* __unnamed000)
+    {
+        IList<GeometryObject> result;
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)__unnamed000);
+        GCHandle gcHandle;
+        gcHandle = (GCHandle)ptr;
+        result = (IList<GeometryObject>)gcHandle.Target;
+        return result;
+    }
+
+    [SpecialName]
+    internal static msclr.BitCell* AssignGcHandle(msclr.BitCell* _Left, msclr.BitCell* _Right)
+    {
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)_Right);
+        ptr = (nint)GCHandle.Alloc(((GCHandle)ptr).Target);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static msclr.BitCell* AllocNullGcHandle(msclr.BitCell* _Left)
+    {
+
+        nint ptr;
+        ptr = (nint)GCHandle.Alloc(null);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    [SecuritySafeCritical]
+    internal static ElementMulticategoryFilter GetElementMulticategoryFilter(msclr.BatchCell* __unnamed000)
+    {
+        ElementMulticategoryFilter result;
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)__unnamed000);
+        GCHandle gcHandle;
+        gcHandle = (GCHandle)ptr;
+        result = (ElementMulticategoryFilter)gcHandle.Target;
+        return result;
+    }
+
+    [SpecialName]
+    internal static msclr.BatchCell* AssignFilterHandle(msclr.BatchCell* _Left, msclr.BatchCell* _Right)
+    {
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)_Right);
+        ptr = (nint)GCHandle.Alloc(((GCHandle)ptr).Target);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static msclr.BatchCell* AllocFilterHandle(msclr.BatchCell* _Left)
+    {
+
+        nint ptr;
+        ptr = (nint)GCHandle.Alloc(null);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    [SecuritySafeCritical]
+    internal static ElementId GetElementId(msclr.QueueCell* __unnamed000)
+    {
+        ElementId result;
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)__unnamed000);
+        GCHandle gcHandle;
+        gcHandle = (GCHandle)ptr;
+        result = (ElementId)gcHandle.Target;
+        return result;
+    }
+
+    [SpecialName]
+    internal static msclr.QueueCell* AssignElementIdHandle(msclr.QueueCell* _Left, msclr.QueueCell* _Right)
+    {
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)_Right);
+        ptr = (nint)GCHandle.Alloc(((GCHandle)ptr).Target);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    internal static msclr.QueueCell* AllocElementIdHandle(msclr.QueueCell* _Left, ElementId t)
+    {
+
+        nint ptr;
+        ptr = (nint)GCHandle.Alloc(t);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    internal static ATFRevitProducer.ATFPRevitProducerOptionsImpl** ForwardOptionsPointer(ATFRevitProducer.ATFPRevitProducerOptionsImpl** _Arg)
+    {
+
+        ATFRevitProducer.ATFPRevitProducerOptionsImpl** _Arg_Ptr;
+
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static void ReleaseAfx(NativeInterop.NativeBlock85* _This)
+    {
+        if (*(long*)_This != 0)
+        {
+            NativeInterop.NativeBlock85Deleter* _First;
+            _First = CastToAfz((NativeInterop.NativeBlock85Pair*)_This);
+            long _Count;
+            _Count = *(long*)_This;
+            InvokeNativeBlock85Deleter(_First, _Count);
+        }
+    }
+
+    internal static void ReleaseAfw(NativeInterop.NativeBlock86* _This)
+    {
+        if (*(long*)_This != 0)
+        {
+            NativeInterop.NativeBlock86Deleter* _First;
+            _First = CastToAgb((NativeInterop.NativeBlock86Pair*)_This);
+            long _Count;
+            _Count = *(long*)_This;
+            InvokeNativeBlock86Deleter(_First, _Count);
+        }
+    }
+
+    internal static ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* GetSchemaStrategy(NativeInterop.NativeBlock98* _This)
+    {
+        ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* result;
+
+        result = (ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy*)*(long*)_This;
+        return result;
+    }
+
+    internal static void ReleaseAfv(NativeInterop.NativeBlock98* _This)
+    {
+        if (*(long*)_This != 0)
+        {
+            NativeInterop.NativeBlock98Deleter* _First;
+            _First = CastToAgd((NativeInterop.NativeBlock98Pair*)_This);
+            long _Count;
+            _Count = *(long*)_This;
+            InvokeNativeBlock98Deleter(_First, _Count);
+        }
+    }
+
+    internal static ATFRevitProducer.ATFPDelayedProperty.NameStrategy* GetNameStrategy(NativeInterop.NativeBlock97* _This)
+    {
+        ATFRevitProducer.ATFPDelayedProperty.NameStrategy* result;
+
+        result = (ATFRevitProducer.ATFPDelayedProperty.NameStrategy*)*(long*)_This;
+        return result;
+    }
+
+    internal static void ReleaseAfu(NativeInterop.NativeBlock97* _This)
+    {
+        if (*(long*)_This != 0)
+        {
+            NativeInterop.NativeBlock97Deleter* _First;
+            _First = CastToAgf((NativeInterop.NativeBlock97Pair*)_This);
+            long _Count;
+            _Count = *(long*)_This;
+            InvokeNativeBlock97Deleter(_First, _Count);
+        }
+    }
+
+    [SecuritySafeCritical]
+    internal static Element GetElement(msclr.MarkCell* __unnamed000)
+    {
+        Element result;
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)__unnamed000);
+        GCHandle gcHandle;
+        gcHandle = (GCHandle)ptr;
+        result = (Element)gcHandle.Target;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock85Deleter* CastToAfz(NativeInterop.NativeBlock85Pair* _UFirst)
+    {
+
+        NativeInterop.NativeBlock85Deleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.NativeBlock85Deleter*)_UFirst;
+        return _UFirst_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock86Deleter* CastToAgb(NativeInterop.NativeBlock86Pair* _UFirst)
+    {
+
+        NativeInterop.NativeBlock86Deleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.NativeBlock86Deleter*)_UFirst;
+        return _UFirst_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock98Deleter* CastToAgd(NativeInterop.NativeBlock98Pair* _UFirst)
+    {
+
+        NativeInterop.NativeBlock98Deleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.NativeBlock98Deleter*)_UFirst;
+        return _UFirst_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock97Deleter* CastToAgf(NativeInterop.NativeBlock97Pair* _UFirst)
+    {
+
+        NativeInterop.NativeBlock97Deleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.NativeBlock97Deleter*)_UFirst;
+        return _UFirst_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock97* ForwardAfu(NativeInterop.NativeBlock97* _Arg)
+    {
+
+        NativeInterop.NativeBlock97* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock98* ForwardAfv(NativeInterop.NativeBlock98* _Arg)
+    {
+
+        NativeInterop.NativeBlock98* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NotEqualsAfu(void* __unnamed000, NativeInterop.NativeBlock97* _Right)
+    {
+
+        int num;
+        if (!IsAfuNonNull(_Right))
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 0;
+        }
+
+        bool result;
+
+        result = (uint)num != 0;
+
+
+
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NotEqualsAfv(void* __unnamed000, NativeInterop.NativeBlock98* _Right)
+    {
+
+        int num;
+        if (!IsAfvNonNull(_Right))
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 0;
+        }
+
+        bool result;
+
+        result = (uint)num != 0;
+
+
+
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock86* ForwardAfw(NativeInterop.NativeBlock86* _Arg)
+    {
+
+        NativeInterop.NativeBlock86* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock85Deleter* CastToAfzFromAfx(NativeInterop.NativeBlock85* _This)
+    {
+
+        NativeInterop.NativeBlock85Deleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAfz((NativeInterop.NativeBlock85Pair*)_This);
+        return _Arg1_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock86Deleter* CastToAgbFromAfw(NativeInterop.NativeBlock86* _This)
+    {
+
+        NativeInterop.NativeBlock86Deleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAgb((NativeInterop.NativeBlock86Pair*)_This);
+        return _Arg1_Ptr;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsAfvNonNull(NativeInterop.NativeBlock98* _This)
+    {
+        byte b;
+        if (*(long*)_This != 0)
+        {
+            b = 1;
+        }
+        else
+        {
+            b = 0;
+        }
+
+        bool result;
+
+        result = b != 0;
+
+
+
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock98Deleter* CastToAgdFromAfv(NativeInterop.NativeBlock98* _This)
+    {
+
+        NativeInterop.NativeBlock98Deleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAgd((NativeInterop.NativeBlock98Pair*)_This);
+        return _Arg1_Ptr;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsAfuNonNull(NativeInterop.NativeBlock97* _This)
+    {
+        byte b;
+        if (*(long*)_This != 0)
+        {
+            b = 1;
+        }
+        else
+        {
+            b = 0;
+        }
+
+        bool result;
+
+        result = b != 0;
+
+
+
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock97Deleter* CastToAgfFromAfu(NativeInterop.NativeBlock97* _This)
+    {
+
+        NativeInterop.NativeBlock97Deleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAgf((NativeInterop.NativeBlock97Pair*)_This);
+        return _Arg1_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock97Deleter* ForwardAgf(NativeInterop.NativeBlock97Deleter* _Arg)
+    {
+
+        NativeInterop.NativeBlock97Deleter* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock97Pair* ConstructNameStrategyHolder(NativeInterop.NativeBlock97Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock97Deleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** __unnamed002)
+    {
+
+        ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg2_Ptr;
+        _Arg2_Ptr = __unnamed002;
+        ForwardAgf(_Val1);
+        *(long*)_This = *(long*)ForwardNameStrategyPointer(_Arg2_Ptr);
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock98Deleter* ForwardAgd(NativeInterop.NativeBlock98Deleter* _Arg)
+    {
+
+        NativeInterop.NativeBlock98Deleter* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock98Pair* ConstructSchemaStrategyHolder(NativeInterop.NativeBlock98Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock98Deleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** __unnamed002)
+    {
+
+        ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg2_Ptr;
+        _Arg2_Ptr = __unnamed002;
+        ForwardAgd(_Val1);
+        *(long*)_This = *(long*)ForwardSchemaStrategyPointer(_Arg2_Ptr);
+        return _This;
+    }
+
+    internal static ATF.UTF16String* ForwardUtf16String(ATF.UTF16String* _Arg)
+    {
+
+        ATF.UTF16String* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock85Deleter* ForwardAfz(NativeInterop.NativeBlock85Deleter* _Arg)
+    {
+
+        NativeInterop.NativeBlock85Deleter* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock86Pair* ConstructValueWStringHolder(NativeInterop.NativeBlock86Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock85Deleter* _Val1, ATF.ValueWString** __unnamed002)
+    {
+
+        ATF.ValueWString** _Arg2_Ptr;
+        _Arg2_Ptr = __unnamed002;
+        AttachAgb((NativeInterop.NativeBlock86Deleter*)_This, ForwardAfz(_Val1));
+        *(long*)_This = *(long*)ForwardValueWStringPointer(_Arg2_Ptr);
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock86Deleter* ForwardAgb(NativeInterop.NativeBlock86Deleter* _Arg)
+    {
+
+        NativeInterop.NativeBlock86Deleter* _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock86Pair* ConstructIValueHolder(NativeInterop.NativeBlock86Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock86Deleter* _Val1, ATF.IValue** __unnamed002)
+    {
+
+        ATF.IValue** _Arg2_Ptr;
+        _Arg2_Ptr = __unnamed002;
+        ForwardAgb(_Val1);
+        *(long*)_This = *(long*)ForwardIValuePointer(_Arg2_Ptr);
+        return _This;
+    }
+
+    internal static ATF.ValueWString* ExchangeValueWString(ATF.ValueWString** _Val, void** _New_val)
+    {
+        ATF.ValueWString* result;
+
+        ATF.ValueWString* _Old_val;
+        _Old_val = (ATF.ValueWString*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        result = _Old_val;
+        return result;
+    }
+
+    internal static ATF.IValue* ExchangeIValue(ATF.IValue** _Val, void** _New_val)
+    {
+        ATF.IValue* result;
+
+        ATF.IValue* _Old_val;
+        _Old_val = (ATF.IValue*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        result = _Old_val;
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* ExchangeSchemaStrategy(ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* result;
+
+        ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* _Old_val;
+        _Old_val = (ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        result = _Old_val;
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPDelayedProperty.NameStrategy* ExchangeNameStrategy(ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPDelayedProperty.NameStrategy* result;
+
+        ATFRevitProducer.ATFPDelayedProperty.NameStrategy* _Old_val;
+        _Old_val = (ATFRevitProducer.ATFPDelayedProperty.NameStrategy*)*(long*)_Val;
+        *(long*)_Val = *(long*)_New_val;
+        result = _Old_val;
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock86Deleter* AttachAgb(NativeInterop.NativeBlock86Deleter* _This, NativeInterop.NativeBlock85Deleter* __unnamed000)
+    {
+
+        return _This;
+    }
+
+    internal static ATFRevitProducer.ATFPDelayedProperty.NameStrategy** ForwardNameStrategyPointer(ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg)
+    {
+
+        ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** ForwardSchemaStrategyPointer(ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg)
+    {
+
+        ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static NativeInterop.NativeBlock85Pair* ConstructEmptyValueWString(NativeInterop.NativeBlock85Pair* _This, NativeInterop._Zero_then_variadic_args_t __unnamed000, ATF.ValueWString** __unnamed001)
+    {
+
+        ATF.ValueWString** _Arg1_Ptr;
+        _Arg1_Ptr = __unnamed001;
+        *(long*)_This = *(long*)ForwardValueWStringPointerAlt(_Arg1_Ptr);
+        return _This;
+    }
+
+    internal static ATF.ValueWString** ForwardValueWStringPointer(ATF.ValueWString** _Arg)
+    {
+
+        ATF.ValueWString** _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static ATF.IValue** ForwardIValuePointer(ATF.IValue** _Arg)
+    {
+
+        ATF.IValue** _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static ATF.ValueWString** ForwardValueWStringPointerAlt(ATF.ValueWString** _Arg)
+    {
+
+        ATF.ValueWString** _Arg_Ptr;
+        _Arg_Ptr = _Arg;
+        return _Arg_Ptr;
+    }
+
+    internal static void* PlacementNew(ulong __unnamed000, void* _Where, ClrPlacementAlt.__clr_placement_new_t __unnamed002)
+    {
+        void* result = _Where;
+
+
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSpatialElement(Element @object)
+    {
+        bool num = IsSpatialElementType(@object);
+
+        return num;
+    }
+
+    //
+    // Summary:
+    //     Check whether the passed in element is an instance of LinkInstance.
+    //
+    // Parameters:
+    //   hObject:
+    //     object to be checked
+    //
+    // Returns:
+    //     Whether true
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsRevitLinkInstance(Element hObject)
+    {
+        bool num = hObject as RevitLinkInstance != null;
+
+        return num;
+    }
+
+    //
+    // Summary:
+    //     Check whether the passed in element is a SpatialElement.
+    //
+    // Parameters:
+    //   hObject:
+    //     object to be checked
+    //
+    // Returns:
+    //     Whether true
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSpatialElementType(Element hObject)
+    {
+        bool num = hObject as SpatialElement != null;
+
+        return num;
+    }
+
+    internal static ATFRevitProducer.ATFPInstanceCreationResult* SetResultFailed(ATFRevitProducer.ATFPInstanceCreationResult* @this)
+    {
+
+        InitInstanceCreationResult(@this, ATFRevitProducer.ATFPInstanceCreationResult.Enum._Failed, 0);
+        return @this;
+    }
+
+    internal static ATFRevitProducer.ATFPInstanceCreationResult* SetResultRejected(ATFRevitProducer.ATFPInstanceCreationResult* @this)
+    {
+
+        InitInstanceCreationResult(@this, ATFRevitProducer.ATFPInstanceCreationResult.Enum._Rejected, 0);
+        return @this;
+    }
+
+    internal static ATFRevitProducer.ATFPInstanceCreationResult* SetResultDeferred(ATFRevitProducer.ATFPInstanceCreationResult* @this)
+    {
+
+        InitInstanceCreationResult(@this, ATFRevitProducer.ATFPInstanceCreationResult.Enum._Deferred, 0);
+        return @this;
+    }
+
+    internal static ATFRevitProducer.ATFPInstanceCreationResult.Enum GetInstanceCreationResultEnum(ATFRevitProducer.ATFPInstanceCreationResult* @this)
+    {
+        ATFRevitProducer.ATFPInstanceCreationResult.Enum result;
+
+        result = (ATFRevitProducer.ATFPInstanceCreationResult.Enum)(*(int*)@this);
+        return result;
+    }
+
+    internal static string GetInstanceCreationResultName(ATFRevitProducer.ATFPInstanceCreationResult* @this)
+    {
+
+        ATFRevitProducer.ATFPInstanceCreationResult.Enum @enum;
+        string result;
+
+        @enum = (ATFRevitProducer.ATFPInstanceCreationResult.Enum)(*(int*)@this);
+        switch (@enum)
+        {
+            case ATFRevitProducer.ATFPInstanceCreationResult.Enum._Failed:
+
+                result = "Failed";
+                break;
+            case ATFRevitProducer.ATFPInstanceCreationResult.Enum._Created:
+
+                result = "Created";
+                break;
+            case ATFRevitProducer.ATFPInstanceCreationResult.Enum._LookedUp:
+
+                result = "LookedUp";
+                break;
+            case ATFRevitProducer.ATFPInstanceCreationResult.Enum._Rejected:
+
+                result = "Rejected";
+                break;
+            case ATFRevitProducer.ATFPInstanceCreationResult.Enum._Deferred:
+
+                result = "Deferred";
+                break;
+            default:
+
+                result = string.Empty;
+                break;
+        }
+
+
+
+        return result;
+    }
+
+    //
+    // Summary:
+    //     Check whether the passed in view is a View3D.
+    //
+    // Parameters:
+    //   hObject:
+    //     object to be checked
+    //
+    // Returns:
+    //     Whether true
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsView3D(View hObject)
+    {
+        bool num = hObject as View3D != null;
+
+        return num;
+    }
+
+    internal static int GetGeometryObjectTagValue(ATFRevitProducer.ATFPGeometryObjectTag* _This)
+    {
+        int result;
+
+        result = *(int*)_This;
+
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPComponentCreationResult.Enum GetComponentCreationResultEnum(ATFRevitProducer.ATFPComponentCreationResult* @this)
+    {
+        ATFRevitProducer.ATFPComponentCreationResult.Enum result;
+
+        result = (ATFRevitProducer.ATFPComponentCreationResult.Enum)(*(int*)@this);
+        return result;
+    }
+
+    internal static string GetComponentCreationResultName(ATFRevitProducer.ATFPComponentCreationResult* @this)
+    {
+
+        ATFRevitProducer.ATFPComponentCreationResult.Enum @enum;
+        string result;
+
+        @enum = (ATFRevitProducer.ATFPComponentCreationResult.Enum)(*(int*)@this);
+        switch (@enum)
+        {
+            case ATFRevitProducer.ATFPComponentCreationResult.Enum._Failed:
+
+                result = "Failed";
+                break;
+            case ATFRevitProducer.ATFPComponentCreationResult.Enum._FoundViaLookup:
+
+                result = "FoundViaLookup";
+                break;
+            case ATFRevitProducer.ATFPComponentCreationResult.Enum._Created:
+
+                result = "Created";
+                break;
+            case ATFRevitProducer.ATFPComponentCreationResult.Enum._CreatedViaSubstitution:
+
+                result = "CreatedViaSubstitution";
+                break;
+            default:
+
+                result = string.Empty;
+                break;
+        }
+
+
+
+        return result;
+    }
+
+    [SecuritySafeCritical]
+    internal static Transform GetTransform(msclr.RangeCell* __unnamed000)
+    {
+        Transform result;
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)__unnamed000);
+        GCHandle gcHandle;
+        gcHandle = (GCHandle)ptr;
+        result = (Transform)gcHandle.Target;
+        return result;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static void FreeTransformHandle(msclr.RangeCell* _Left)
+    {
+
+        nint ptr;
+        ptr = new System.IntPtr(*(long*)_Left);
+        GCHandle gcHandle;
+        gcHandle = (GCHandle)ptr;
+        gcHandle.Free();
+        *(long*)_Left = 0;
+    }
+
+    internal static msclr.RangeCell* AllocTransformHandle(msclr.RangeCell* _Left, Transform t)
+    {
+
+        nint ptr;
+        ptr = (nint)GCHandle.Alloc(t);
+        *(void**)_Left = ptr.ToPointer();
+        return _Left;
+    }
+
+    internal static string FormatErrorMessage(string hMsg, string hFuncName)
+    {
+        string result;
+
+        result = string.Format("{0}: {1}", hFuncName, hMsg);
+        return result;
+    }
+
+    internal static string GetAssemblyTypeTag()
+    {
+        string result;
+
+        result = "ATFPAssembly";
+        return result;
+    }
+
+    internal static string GetAssemblyWithGroupsTypeTag()
+    {
+        string result;
+
+        result = "ATFPAssemblyWithIGroups";
+        return result;
+    }
+
+    internal static string GetBRepTypeTag()
+    {
+        string result;
+
+        result = "ATFPBRep";
+        return result;
+    }
+
+    internal static string GetCategoryGroupTypeTag()
+    {
+        string result;
+
+        result = "ATFPCategoryGroup";
+        return result;
+    }
+
+    internal static string GetCurveScoTypeTag()
+    {
+        string result;
+
+        result = "ATFPCurveSCO";
+        return result;
+    }
+
+    internal static string GetFamilyGroupTypeTag()
+    {
+        string result;
+
+        result = "ATFPFamilyGroup";
+        return result;
+    }
+
+    internal static string GetFileTypeTag()
+    {
+        string result;
+
+        result = "ATFPFile";
+        return result;
+    }
+
+    internal static string GetInstanceTypeTag()
+    {
+        string result;
+
+        result = "ATFPInstance";
+        return result;
+    }
+
+    internal static string GetPartTypeTag()
+    {
+        string result;
+
+        result = "ATFPPart";
+        return result;
+    }
+
+    internal static string GetPointTypeTag()
+    {
+        string result;
+
+        result = "ATFPPoint";
+        return result;
+    }
+
+    internal static string GetPolygonMeshTypeTag()
+    {
+        string result;
+
+        result = "ATFPPolygonMesh";
+        return result;
+    }
+
+    internal static string GetRenderStyleTypeTag()
+    {
+        string result;
+
+        result = "ATFPRenderStyle";
+        return result;
+    }
+
+    internal static string GetTypeGroupTypeTag()
+    {
+        string result;
+
+        result = "ATFPTypeGroup";
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ContainsInstanceNode(ATFRevitProducer.ATFPExporterContextIElementNode hIElementNode)
+    {
+        IEnumerator efce = null;
+        bool result;
+        ATFRevitProducer.ATFPIExporterContextGeometryNode traversalContext = null;
+        if (null == hIElementNode)
+        {
+            result = false;
+        }
+        else
+        {
+            result = false;
+            efce = hIElementNode.GetEnumerator();
+            try
+            {
+                while (efce.MoveNext())
+                {
+                    traversalContext = (ATFRevitProducer.ATFPIExporterContextGeometryNode)efce.Current;
+                    if (null != traversalContext && ATFRevitProducer.ATFPExporterContextNodeType.GeomNodeInstance == traversalContext.getNodeType())
+                    {
+                        result = true;
+                        break;
+                    }
+                }
+            }
+            finally
+            {
+                if (efce as IDisposable != null)
+                    ((IDisposable)efce).Dispose();
+            }
+        }
+
+
+
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPExporterContextInstanceNode GetSoleInstanceNode(ATFRevitProducer.ATFPExporterContextIElementNode hIElementNode)
+    {
+        ATFRevitProducer.ATFPExporterContextInstanceNode result;
+        IEnumerator efce = null;
+        int childCount = 0;
+        ATFRevitProducer.ATFPExporterContextInstanceNode instanceNode = null;
+        ATFRevitProducer.ATFPIExporterContextGeometryNode traversalContext = null;
+        if (null == hIElementNode)
+        {
+            result = null;
+        }
+        else
+        {
+            childCount = 0;
+            instanceNode = null;
+            efce = hIElementNode.GetEnumerator();
+            try
+            {
+                while (efce.MoveNext())
+                {
+                    traversalContext = (ATFRevitProducer.ATFPIExporterContextGeometryNode)efce.Current;
+                    ++childCount;
+                    if (childCount > 1)
+                    {
+                        instanceNode = null;
+                        break;
+                    }
+                    if (ATFRevitProducer.ATFPExporterContextNodeType.GeomNodeInstance != traversalContext.getNodeType())
+                    {
+                        instanceNode = null;
+                        break;
+                    }
+                    instanceNode = traversalContext as ATFRevitProducer.ATFPExporterContextInstanceNode;
+                }
+            }
+            finally
+            {
+                if (efce as IDisposable != null)
+                    ((IDisposable)efce).Dispose();
+            }
+            result = instanceNode;
+        }
+
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* BuildGeometryObjectTag(NativeInterop.SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag)
+    {
+        ATFRevitProducer.ATFPGeometryObjectTag* result;
+
+        int* _Arg1_Ptr;
+        int* _Arg0_Ptr;
+        _Arg0_Ptr = ForwardIntRvalue(geometryObjectTag);
+        _Arg1_Ptr = ForwardIntRef(elementIdTagValue);
+        result = ConstructGeometryObjectTag(_This, _Arg1_Ptr, _Arg0_Ptr);
+
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* BuildGeometryObjectTagSwapped(NativeInterop.SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag)
+    {
+        ATFRevitProducer.ATFPGeometryObjectTag* result;
+
+        int* _Arg1_Ptr;
+        int* _Arg0_Ptr;
+        _Arg0_Ptr = ForwardIntRef(geometryObjectTag);
+        _Arg1_Ptr = ForwardIntRvalue(elementIdTagValue);
+        result = ConstructGeometryObjectTagSwapped(_This, _Arg1_Ptr, _Arg0_Ptr);
+
+        return result;
+    }
+
+    internal static Detail.Metadata.IntPointerCell* SetPointerValue(Detail.Metadata.IntPointerCell* _This, int* _Ptr)
+    {
+        *(long*)_This = (long)_Ptr;
+        return _This;
+    }
+
+    internal static void DestroyAgu(NativeInterop.NativeBlock58* _This)
+    {
+        DestroyNativeRecord16Byte24((NativeInterop.NativeRecord16Byte24*)_This);
+    }
+
+    internal static Detail.ComponentFinisher* InitComponentFinisher(Detail.ComponentFinisher* _This, ATFRevitProducer.ATFPObjectManager* objectManager)
+    {
+        *(long*)_This = (long)objectManager;
+        return _This;
+    }
+
+    internal static void FinishComponent(Detail.ComponentFinisher* _This)
+    {
+        FinishObjectManagerComponent((ATFRevitProducer.ATFPObjectManager*)(*(long*)_This));
+    }
+
+    internal static Detail.LinkContextSetter* SetLinkContext(Detail.LinkContextSetter* _This, ATFRevitProducer.ATFPObjectManager* objectManager, RevitLinkInstance linkInstance)
+    {
+        Document linkDoc = null;
+        InitObjectManagerRef((NativeInterop.NativeBlock52*)_This, objectManager);
+        linkDoc = linkInstance.GetLinkDocument();
+        if (null == linkDoc)
+        {
+            throw new ArgumentException("Link must have a document.", "hLinkInstance");
+        }
+        PushLinkContext(objectManager, linkInstance);
+        ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* docMgr;
+        Document linkDoc2 = linkInstance.GetLinkDocument();
+        docMgr = GetDocumentManager(objectManager);
+        SetDocument(docMgr, linkDoc2);
+        Detail.LinkContextSetter* result;
+        result = _This;
+        return result;
+    }
+
+    internal static void ClearLinkContext(Detail.LinkContextSetter* _This)
+    {
+        ClearDocument(GetDocumentManager(GetObjectManager(_This)));
+        PopLinkContext(GetObjectManager(_This));
+    }
+
+    internal static ATFRevitProducer.ATFPObjectManager* GetObjectManager(Detail.LinkContextSetter* _This)
+    {
+        ATFRevitProducer.ATFPObjectManager* result;
+
+        result = ReadObjectManagerRef((NativeInterop.NativeBlock52*)_This);
+        return result;
+    }
+
+    internal static ATFRevitProducer.ATFPExporterContextNodeProcessor* InitNodeProcessor(ATFRevitProducer.ATFPExporterContextNodeProcessor* _This, ATFRevitProducer.ATFPObjectManager* pObjectManager)
+    {
+        *(long*)_This = (long)pObjectManager;
+        return _This;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ShouldProcessElement(ATFRevitProducer.ATFPExporterContextNodeProcessor* _This, ATFRevitProducer.ATFPExporterContextIElementNode hElementNode)
+    {
+        bool result;
+        Element currentElem = null;
+        if (!IsNodeExportable(_This, hElementNode))
+        {
+            result = false;
+        }
+        else if (null == hElementNode.getRevitElement())
+        {
+            result = false;
+        }
+        else
+        {
+            currentElem = hElementNode.getRevitElement();
+            result = false;
+            if (((string)null != currentElem.Name))
+            {
+                string valueCopy;
+                valueCopy = currentElem.Name;
+                if (!("ExtentElem" == valueCopy))
+                    result = true;
+            }
+        }
+
+        return result;
+    }
+
+    //
+    // Summary:
+    //     Check whether an exporter context node is exportable.
+    //
+    // Parameters:
+    //   hExportNode:
+    //     A handle to the node to check
+    //
+    // Returns:
+    //     True if the context is exportable otherwise, false.
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsNodeExportable(ATFRevitProducer.ATFPExporterContextNodeProcessor* _This, ATFRevitProducer.ATFPIExporterContextNode hExportNode)
+    {
+        bool result;
+        if (null == hExportNode)
+        {
+            result = false;
+        }
+        else if (IsExportableFilterEnabled(GetObjectManagerOptions((ATFRevitProducer.ATFPObjectManager*)(*(long*)_This))) && !hExportNode.isExportable())
+        {
+            result = false;
+        }
+        else
+        {
+            result = true;
+        }
+
+        return result;
+    }
+
+    internal static NativeInterop.CommonDataRef* AssignQs(NativeInterop.CommonDataRef* __unnamed000, NativeInterop.CommonDataRef* A_0)
+    {
+        AssignQt((NativeInterop.CommonDataRefStorage*)__unnamed000, (NativeInterop.CommonDataRefStorage*)A_0);
+        NativeInterop.CommonDataRef* result = __unnamed000;
+
+        return result;
+    }
+
+    internal static void DestroyAgz(NativeInterop.NativeBlock03* _This)
+    {
+        DestroyAhb((NativeInterop.NativeBlock03Optional*)_This);
+    }
+
+    internal static void DestroyAha(NativeInterop.ConverterOptional* _This)
+    {
+        DestroyAhc((NativeInterop.ConverterOptionalStorage*)_This);
+    }
+
+    internal static void DestroyAhb(NativeInterop.NativeBlock03Optional* _This)
+    {
+        DestroyAhd((NativeInterop.NativeBlock03Storage*)_This);
+    }
+
+    internal static void DestroyAhc(NativeInterop.ConverterOptionalStorage* _This)
+    {
+        DestroyAhe((NativeInterop.ConverterOptionalBase*)_This);
+    }
+
+    internal static void DestroyAhd(NativeInterop.NativeBlock03Storage* _This)
+    {
+        DestroyAhf((NativeInterop.NativeBlock03Base*)_This);
+    }
+
+    internal static void DestroyAhe(NativeInterop.ConverterOptionalBase* _This)
+    {
+        DestroyAhg((NativeInterop.ConverterHolder*)_This);
+    }
+
+    internal static void DestroyAhf(NativeInterop.NativeBlock03Base* _This)
+    {
+        DestroyAhh((NativeInterop.NativeBlock03Holder*)_This);
+    }
+
+    internal static void DestroyAhg(NativeInterop.ConverterHolder* _This)
+    {
+        DestroyAhi((NativeInterop.ConverterSlot*)_This);
+    }
+
+    internal static void DestroyAhh(NativeInterop.NativeBlock03Holder* _This)
+    {
+        DestroyAhj((NativeInterop.NativeBlock03Slot*)_This);
+    }
+
+    internal static void DestroyAhi(NativeInterop.ConverterSlot* _This)
+    {
+        DestroyAhk((NativeInterop.ConverterBase*)_This);
+    }
+
+    internal static void DestroyAhj(NativeInterop.NativeBlock03Slot* _This)
+    {
+        DestroyNativeBlock03Core((NativeInterop.NativeBlock03Core*)_This);
+    }
+
+    internal static void DestroyAhk(NativeInterop.ConverterBase* _This)
+    {
+        DestroyConverterCore((NativeInterop.ConverterCore*)_This);
+    }
+
+    internal static NativeInterop.ConverterOptional* ResetToNullopt(NativeInterop.ConverterOptional* __unnamed000, NativeInterop.nullopt_t A_0)
+    {
+        ResetAhc((NativeInterop.ConverterOptionalStorage*)__unnamed000);
+
+        return __unnamed000;
+    }
+
+    internal static NativeInterop.ConverterOptionalStorage* ResetAhc(NativeInterop.ConverterOptionalStorage* _This)
+    {
+        ResetAhe((NativeInterop.ConverterOptionalBase*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.ConverterOptionalBase* ResetAhe(NativeInterop.ConverterOptionalBase* _This)
+    {
+        ResetAhg((NativeInterop.ConverterHolder*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.ConverterHolder* ResetAhg(NativeInterop.ConverterHolder* _This)
+    {
+        ResetAhi((NativeInterop.ConverterSlot*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.ConverterSlot* ResetAhi(NativeInterop.ConverterSlot* _This)
+    {
+        ResetAhk((NativeInterop.ConverterBase*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.ConverterBase* ResetAhk(NativeInterop.ConverterBase* _This)
+    {
+        ResetConverterCore((NativeInterop.ConverterCore*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock03* ResetAgz(NativeInterop.NativeBlock03* __unnamed000)
+    {
+        ResetAhb((NativeInterop.NativeBlock03Optional*)__unnamed000);
+
+        return __unnamed000;
+    }
+
+    internal static NativeInterop.NativeBlock03Optional* ResetAhb(NativeInterop.NativeBlock03Optional* _This)
+    {
+        ResetAhd((NativeInterop.NativeBlock03Storage*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock03Storage* ResetAhd(NativeInterop.NativeBlock03Storage* _This)
+    {
+        ResetAhf((NativeInterop.NativeBlock03Base*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock03Base* ResetAhf(NativeInterop.NativeBlock03Base* _This)
+    {
+        ResetAhh((NativeInterop.NativeBlock03Holder*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock03Holder* ResetAhh(NativeInterop.NativeBlock03Holder* _This)
+    {
+        ResetAhj((NativeInterop.NativeBlock03Slot*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.NativeBlock03Slot* ResetAhj(NativeInterop.NativeBlock03Slot* _This)
+    {
+        ResetNativeBlock03Core((NativeInterop.NativeBlock03Core*)_This);
+
+        return _This;
+    }
+
+    internal static ATFRevitProducer.ATFPObjectCommonData* GetObjectCommonData(NativeInterop.CommonDataRef* _This)
+    {
+        ATFRevitProducer.ATFPObjectCommonData* result;
+
+        result = ForwardObjectCommonData((ATFRevitProducer.ATFPObjectCommonData*)_This);
+
+        return result;
+    }
+
+    internal static NativeInterop.CommonDataRef* ResetQs(NativeInterop.CommonDataRef* _This)
+    {
+        ResetCommonDataRefStorage((NativeInterop.CommonDataRefStorage*)_This);
+
+        return _This;
+    }
+
+    internal static NativeInterop.CommonDataRefStorage* AssignQt(NativeInterop.CommonDataRefStorage* _This, NativeInterop.CommonDataRefStorage* _That)
+    {
+        AssignCommonDataRefBase((NativeInterop.CommonDataRefBase*)_This, (NativeInterop.CommonDataRefBase*)_That);
+        NativeInterop.CommonDataRefStorage* result = _This;
+
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool NotEqualsAgv(NativeInterop.NativeRecord8Byte31* _This, NativeInterop.NativeRecord8Byte31* _Right)
+    {
+
+        int num;
+        if (!EqualsAgv(_This, _Right))
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 0;
+        }
+
+        bool result;
+
+        result = (uint)num != 0;
+
+
+
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock10* GetAgvSentinelNode(NativeInterop.NativeRecord8Byte31* _This)
+    {
+        NativeInterop.NativeBlock10* result;
+
+        result = (NativeInterop.NativeBlock10*)(*(long*)_This + 28);
+
+        return result;
+    }
+
+    internal static NativeInterop.NativeBlock10* GetAgwSentinelNode(NativeInterop.NativeRecord8ByteConst* _This)
+    {
+        NativeInterop.NativeBlock10* result;
+
+        result = (NativeInterop.NativeBlock10*)(*(long*)_This + 28);
+
+        return result;
+    }
+
+    internal static NativeInterop.NativeRecord8Byte31* BuildAgvFromResult(NativeInterop.NativeRecord16Byte12* __unnamed000, NativeInterop.NativeRecord8Byte31* _Where, ATFRevitProducer.ATFPGeometryCreationResult* _Keyval)
+    {
+        NativeInterop.NativeRecord8Byte31* result;
+
+        NativeInterop.NativeRecord40Byte87* _Cons_val;
+        NativeInterop.NativeInsertPosition* _Iter;
+        _Iter = GetInsertPosition(__unnamed000);
+        _Cons_val = CreateTreeNode(__unnamed000, _Keyval);
+        InitTreeIterator(_Where, _Cons_val, _Iter);
+        result = _Where;
+
+        return result;
+    }
+}

@@ -1,0 +1,1128 @@
+internal partial class Module1
+{
+    internal static System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> AddSectionBoxFilter(Autodesk.Revit.DB.View3D view, Detail.SectionBoxBasedRoomSelection hSectionBoxFilter)
+    {
+        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> filters;
+        Autodesk.Revit.DB.ElementFilter sectionBoxFilter = null;
+        filters = CreateViewFilters(view);
+        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> result;
+        if (null == filters)
+        {
+            result = null;
+        }
+        else
+        {
+            if (null != hSectionBoxFilter)
+            {
+                sectionBoxFilter = hSectionBoxFilter.createElementFilter();
+                if (null != (object)sectionBoxFilter)
+                {
+                    filters.Add(sectionBoxFilter);
+                }
+            }
+            result = filters;
+        }
+
+        return result;
+    }
+    internal static System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> GetHostFilters(Autodesk.Revit.DB.View3D view)
+    {
+        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> filters;
+        filters = AddSectionBoxFilter(view, Detail.SectionBoxBasedRoomSelection.createForHostDocument(view));
+        return filters;
+    }
+    internal static System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> GetLinkedFilters(Autodesk.Revit.DB.View3D view, Autodesk.Revit.DB.RevitLinkInstance linkInstance)
+    {
+        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> filters;
+        filters = AddSectionBoxFilter(view, Detail.SectionBoxBasedRoomSelection.createForLinkedDocument(view, linkInstance));
+        return filters;
+    }
+    internal static Autodesk.Revit.DB.FilteredElementCollector CreateFilteredCollector(Autodesk.Revit.DB.Document hDocument, System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> hFilters)
+    {
+        Autodesk.Revit.DB.FilteredElementCollector collector = null;
+        Autodesk.Revit.DB.FilteredElementCollector result;
+        if (null == (object)hDocument || null == hFilters || 0 == hFilters.Count)
+        {
+            result = null;
+        }
+        else
+        {
+            collector = new Autodesk.Revit.DB.FilteredElementCollector(hDocument);
+            collector.WherePasses((Autodesk.Revit.DB.ElementFilter)new Autodesk.Revit.DB.LogicalAndFilter((System.Collections.Generic.IList<Autodesk.Revit.DB.ElementFilter>)hFilters));
+            result = collector;
+        }
+
+        return result;
+    }
+    internal static Autodesk.Revit.DB.FilteredElementCollector GetRoomCollector(Autodesk.Revit.DB.View3D view, Autodesk.Revit.DB.RevitLinkInstance hLinkInstance)
+    {
+        Autodesk.Revit.DB.FilteredElementCollector collector;
+        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> linkedFilters;
+        if (null == (object)hLinkInstance)
+        {
+            System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> hostFilters = GetHostFilters(view);
+            collector = CreateFilteredCollector(((Autodesk.Revit.DB.Element)view).Document, hostFilters);
+        }
+        else
+        {
+            linkedFilters = GetLinkedFilters(view, hLinkInstance);
+            collector = CreateFilteredCollector(hLinkInstance.GetLinkDocument(), linkedFilters);
+        }
+
+        return collector;
+    }
+    internal static Autodesk.Revit.DB.GeometryElement GetClosedShell(Autodesk.Revit.DB.SpatialElement hSpatialElement)
+    {
+        Autodesk.Revit.DB.GeometryElement shell;
+        Autodesk.Revit.DB.Mechanical.Space space;
+        Autodesk.Revit.DB.Architecture.Room room = null;
+        space = null;
+        room = (object)hSpatialElement as Autodesk.Revit.DB.Architecture.Room;
+        if ((object)room != null)
+        {
+            shell = room.ClosedShell;
+        }
+        else
+        {
+            space = (object)hSpatialElement as Autodesk.Revit.DB.Mechanical.Space;
+            if ((object)space != null)
+            {
+                shell = space.ClosedShell;
+            }
+            else
+            {
+                shell = null;
+            }
+        }
+
+        return shell;
+    }
+    internal static unsafe double* ReadIteratorPointer(NativeInterop.DoubleVectorIterator* self)
+    {
+        double* pointer;
+        pointer = *(double**)self;
+        return pointer;
+    }
+    internal static unsafe void AssignVectorValue(NativeInterop.SlotRecordG* self, double* _Val)
+    {
+        EmplaceVectorValue(self, PassThroughPointer(_Val));
+    }
+    internal static unsafe void DestroyVectorStorage(NativeInterop.SlotRecordG* self)
+    {
+        TidyVector(self);
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* GetVectorAllocator(NativeInterop.SlotRecordG* self)
+    {
+        NativeInterop.DoubleAllocator* allocator;
+        allocator = CastToAllocator((NativeInterop.DoubleVectorPair*)self);
+        return allocator;
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* CastToAllocator(NativeInterop.DoubleVectorPair* self)
+    {
+        NativeInterop.DoubleAllocator* allocator;
+        allocator = (NativeInterop.DoubleAllocator*)self;
+        return allocator;
+    }
+    internal static unsafe void DeallocateDoubles(NativeInterop.DoubleAllocator* self, double* _Ptr, ulong _Count)
+    {
+        DeallocateBytes((void*)_Ptr, _Count * 8ul);
+    }
+    internal static unsafe double* PassThroughPointer(double* _Arg)
+    {
+        double* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* PassThroughAllocator(NativeInterop.DoubleAllocator* _Arg)
+    {
+        NativeInterop.DoubleAllocator* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe double* SwapPointer(double** _Val, void** _New_val)
+    {
+        double* result;
+        double* previous;
+        previous = *_Val;
+        *_Val = *(double**)_New_val;
+        result = previous;
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleVectorPair* ConstructRangeFromThree(NativeInterop.DoubleVectorPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.DoubleAllocator* _Val1, double** first, double** last, double** end)
+    {
+        PassAllocator(_Val1);
+        double* firstValue, lastValue, endValue;
+        endValue = *PassDoublePointerRef(end);
+        lastValue = *PassDoublePointerRef(last);
+        firstValue = *PassDoublePointerRef(first);
+        ConstructVectorPointers((NativeInterop.DoubleVectorValue*)self, firstValue, lastValue, endValue);
+        return self;
+    }
+    internal static unsafe NativeInterop.DoubleVectorPair* ConstructEmpty(NativeInterop.DoubleVectorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        CopyAllocator((NativeInterop.DoubleAllocator*)self);
+        ConstructVectorPointers((NativeInterop.DoubleVectorValue*)self);
+        return self;
+    }
+    internal static unsafe void ValidateRange(double* _First, double* _Last, NativeInterop.DoubleAllocator* _Al)
+    {
+    }
+    [global::System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe NativeInterop.DoubleAllocator* AssignAllocator(NativeInterop.DoubleAllocator* self, NativeInterop.DoubleAllocator* other)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.DoubleVectorIterator* BeginIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
+    {
+        InitFirstIterator(self, iterator);
+        NativeInterop.DoubleVectorIterator* result = iterator;
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleVectorIterator* EndIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
+    {
+        InitBeginIterator(self, iterator);
+        NativeInterop.DoubleVectorIterator* result = iterator;
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* CopyAllocator(NativeInterop.DoubleAllocator* self)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.DoubleVectorIterator* InitBeginIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
+    {
+        NativeInterop.DoubleVectorValue* value = (NativeInterop.DoubleVectorValue*)self;
+        NativeInterop.DoubleVectorIterator* result;
+        NativeInterop.DoubleVectorValue* container;
+        double* first;
+        container = PassBasePointer(value);
+        first = *(double**)value;
+        InitIterator(iterator, first, (NativeInterop._Container_base0*)container);
+        result = iterator;
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleVectorIterator* InitIterator(NativeInterop.DoubleVectorIterator* self, double* _Parg, NativeInterop._Container_base0* _Pvector)
+    {
+        *(double**)self = _Parg;
+        ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Pvector);
+        return self;
+    }
+    internal static unsafe double* GetIteratorPointer(NativeInterop.DoubleVectorIterator* _It)
+    {
+        double* pointer;
+        pointer = DereferenceIterator(_It);
+        return pointer;
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* PassAllocator(NativeInterop.DoubleAllocator* _Arg)
+    {
+        NativeInterop.DoubleAllocator* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe double** PassDoublePointerRef(double** _Arg)
+    {
+        double** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleVectorValue* PassBasePointer(NativeInterop.DoubleVectorValue* _Val)
+    {
+        NativeInterop.DoubleVectorValue* result;
+        result = _Val;
+        return result;
+    }
+    internal static unsafe double* DereferenceIterator(NativeInterop.DoubleVectorIterator* self)
+    {
+        double* pointer;
+        pointer = PassThroughPointerValue(*(double**)self);
+        return pointer;
+    }
+    internal static unsafe void ValidateFillRange(NativeInterop.SlotRecordG* self, double* first, double* last)
+    {
+    }
+    internal static unsafe ulong CalculateGrowth(NativeInterop.SlotRecordG* self, ulong _Newsize)
+    {
+        ulong result;
+        ulong capacity;
+        capacity = GetVectorCapacity(self);
+        ulong geometric, maxSize;
+        maxSize = GetVectorMaxSize(self);
+        if (capacity > maxSize - capacity / 2ul)
+        {
+            result = maxSize;
+        }
+        else
+        {
+            geometric = capacity + capacity / 2ul;
+            if (geometric < _Newsize)
+            {
+                result = _Newsize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+
+        return result;
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* GetAllocatorBase(NativeInterop.SlotRecordG* self)
+    {
+        NativeInterop.DoubleAllocator* allocator;
+        allocator = CastToAllocatorBase((NativeInterop.DoubleVectorPair*)self);
+        return allocator;
+    }
+    internal static unsafe ulong GetMaxSize(NativeInterop.DoubleAllocator* allocator)
+    {
+        ulong maxSize;
+        maxSize = 2305843009213693951ul;
+        return maxSize;
+    }
+    internal static unsafe NativeInterop.DoubleAllocator* CastToAllocatorBase(NativeInterop.DoubleVectorPair* self)
+    {
+        NativeInterop.DoubleAllocator* allocator;
+        allocator = (NativeInterop.DoubleAllocator*)self;
+        return allocator;
+    }
+    internal static unsafe void ValidateIteratorRange(NativeInterop.DoubleVectorIterator* _First, NativeInterop.DoubleVectorIterator* _Last)
+    {
+    }
+    internal static unsafe double* DerefPointer(double** _Val)
+    {
+        double* pointer;
+        pointer = *_Val;
+        return pointer;
+    }
+    internal static unsafe void AssignIterator(NativeInterop.DoubleVectorIterator* _It, double** _UIt)
+    {
+        SetIteratorPointer(_It, *PassPointerReference(_UIt));
+    }
+    internal static unsafe void ConstructElement(double* _Obj, double* value)
+    {
+        *(double*)PlacementNewSized(8ul, (void*)PassThroughDoublePointer(_Obj)) = *PassDoublePointer(value);
+    }
+    internal static unsafe double* AllocateCount(NativeInterop.DoubleAllocator* _Al, ulong* _Count)
+    {
+        double* pointer;
+        pointer = AllocateDoubles(_Al, *_Count);
+        return pointer;
+    }
+    internal static unsafe double* PassDoubleValue(double* _Ptr)
+    {
+        double* result;
+        result = _Ptr;
+        return result;
+    }
+    internal static unsafe void ConstructElementAt(NativeInterop.DoubleAllocator* allocator, double* _Ptr, double* value)
+    {
+        *(double*)PlacementNewSized(8ul, (void*)_Ptr) = *PassDoublePointer(value);
+    }
+    internal static unsafe double* GetPointerValue(double** _It)
+    {
+        double* pointer;
+        pointer = *_It;
+        return pointer;
+    }
+    internal static unsafe double* PassThroughPointerValue(double* _Ptr)
+    {
+        double* result;
+        result = _Ptr;
+        return result;
+    }
+    internal static unsafe void SetIteratorPointer(NativeInterop.DoubleVectorIterator* self, double* _It)
+    {
+        *(double**)self = PassThroughPointerCopy(_It);
+    }
+    internal static unsafe double* AllocateDoubles(NativeInterop.DoubleAllocator* self, ulong _Count)
+    {
+        double* pointer;
+        pointer = (double*)AllocateBytesChecked(ComputePlByteSize(_Count));
+        return pointer;
+    }
+    internal static unsafe double* FindMinElement(double* _First, double* _Last)
+    {
+        double* result;
+        result = (double*)__std_min_element_d((void*)_First, (void*)_Last, false);
+        return result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool CompareLessThan(NativeInterop.DoubleLess* self, double* _Left, double* _Right)
+    {
+        bool isLess;
+        int lessFlag;
+        if (*_Left < *_Right)
+        {
+            lessFlag = 1;
+        }
+        else
+        {
+            lessFlag = 0;
+        }
+
+        isLess = lessFlag != 0;
+        return isLess;
+    }
+    internal static unsafe double** PassPointerReference(double** _Arg)
+    {
+        double** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe double* FindMaxElement(double* _First, double* _Last)
+    {
+        double* result;
+        result = (double*)__std_max_element_d((void*)_First, (void*)_Last, false);
+        return result;
+    }
+    internal static unsafe double* PassThroughDoublePointer(double* _Val)
+    {
+        double* result;
+        result = _Val;
+        return result;
+    }
+    internal static unsafe double* DereferenceDoublePointer(double** _Val)
+    {
+        double* pointer;
+        pointer = *_Val;
+        return pointer;
+    }
+    internal static unsafe double* PassThroughPointerCopy(double* _Ptr)
+    {
+        double* result;
+        result = _Ptr;
+        return result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool ReturnFalse()
+    {
+        bool result;
+        result = false;
+        return result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool IsStatisticsJournalingEnabled()
+    {
+        bool enabled;
+        enabled = Autodesk.Revit.ApplicationServices.Application.IsDebugModeSet("ATFProducer_EnableStatisticsJournaling");
+        return enabled;
+    }
+    internal static string GetJournalingObjectTypeName(ATFRevitProducer.JournalingObjectType objectType)
+    {
+        string name;
+        ATFRevitProducer.JournalingObjectType type;
+        type = objectType;
+        switch (type)
+        {
+            case ATFRevitProducer.JournalingObjectType.Assembly:
+                name = "Assembly";
+                break;
+            case ATFRevitProducer.JournalingObjectType.BRep:
+                name = "BRep";
+                break;
+            case ATFRevitProducer.JournalingObjectType.CategoryGroup:
+                name = "CategoryGroup";
+                break;
+            case ATFRevitProducer.JournalingObjectType.Curve:
+                name = "Curve";
+                break;
+            case ATFRevitProducer.JournalingObjectType.Element:
+                name = "Element";
+                break;
+            case ATFRevitProducer.JournalingObjectType.Face:
+                name = "Face";
+                break;
+            case ATFRevitProducer.JournalingObjectType.FamilyGroup:
+                name = "FamilyGroup";
+                break;
+            case ATFRevitProducer.JournalingObjectType.File:
+                name = "File";
+                break;
+            case ATFRevitProducer.JournalingObjectType.Instance:
+                name = "Instance";
+                break;
+            case ATFRevitProducer.JournalingObjectType.Part:
+                name = "Part";
+                break;
+            case ATFRevitProducer.JournalingObjectType.Point:
+                name = "Point";
+                break;
+            case ATFRevitProducer.JournalingObjectType.PolygonMesh:
+                name = "PolygonMesh";
+                break;
+            case ATFRevitProducer.JournalingObjectType.RenderStyle:
+                name = "RenderStyle";
+                break;
+            case ATFRevitProducer.JournalingObjectType.TypeGroup:
+                name = "TypeGroup";
+                break;
+            default:
+                Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("Invalid object type name for journaling.", "Team Protractors.", "June 2019", 36, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\Source\\ATFPStatistics.cpp");
+                name = "Invalid Name";
+                break;
+        }
+
+        return name;
+    }
+    internal static unsafe NativeInterop.TypeSetIterator* ResetContainer(NativeInterop.TypeSetIterator* self)
+    {
+        NativeInterop.TypeSetIterator* result;
+        ResetListIterator((NativeInterop.TypeSetConstIterator*)self);
+        result = self;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeBlock14* GetListHead(NativeInterop.TypeSetIterator* self)
+    {
+        NativeInterop.NativeBlock14* value;
+        value = GetHeadNodePointer((NativeInterop.TypeSetConstIterator*)self);
+        return value;
+    }
+    internal static unsafe NativeInterop.TypeSetIterator* InitListNode(NativeInterop.TypeSetIterator* self, NativeInterop.NativeRecord40Byte90* node, NativeInterop.TypeTreeValue* container)
+    {
+        SetListNodeIterator((NativeInterop.TypeSetConstIterator*)self, node, container);
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeBlock14* GetHeadNodePointer(NativeInterop.TypeSetConstIterator* self)
+    {
+        NativeInterop.NativeBlock14* value;
+        value = (NativeInterop.NativeBlock14*)(*(byte**)self + 28);
+        return value;
+    }
+    internal static unsafe NativeInterop.TypeSetConstIterator* SetListNodeIterator(NativeInterop.TypeSetConstIterator* self, NativeInterop.NativeRecord40Byte90* _Pnode, NativeInterop.TypeTreeValue* _Plist)
+    {
+        *(NativeInterop.NativeRecord40Byte90**)self = _Pnode;
+        ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeRecord8Byte28* CastToNodeBase(NativeInterop.NativeBlock23* _Pr)
+    {
+        NativeInterop.NativeRecord8Byte28* result;
+        result = (NativeInterop.NativeRecord8Byte28*)_Pr;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.JournalingObjectType* CastToJournalingType(NativeInterop.NativeBlock14* _Pr)
+    {
+        ATFRevitProducer.JournalingObjectType* result;
+        result = (ATFRevitProducer.JournalingObjectType*)_Pr;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeRecord8Byte28* InitMapNode(NativeInterop.NativeRecord8Byte28* self, NativeInterop.NativeRecord40Byte84* node, NativeInterop.HandleListValue* container)
+    {
+        InitMapIterator((NativeInterop.NativeRecord8Byte132*)self, node, container);
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeRecord8Byte132* InitMapIterator(NativeInterop.NativeRecord8Byte132* self, NativeInterop.NativeRecord40Byte84* _Pnode, NativeInterop.HandleListValue* _Plist)
+    {
+        *(NativeInterop.NativeRecord40Byte84**)self = _Pnode;
+        ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
+        return self;
+    }
+    internal static unsafe void ClearMapNode(NativeInterop.NativeRecord16Byte122* self)
+    {
+        ClearMapNodeBase((NativeInterop.HandleListConstIterator*)self);
+    }
+    internal static unsafe NativeInterop.TypeNodeAllocator* GetNodeAllocator(NativeInterop.NativeRecord16Byte15* self)
+    {
+        NativeInterop.TypeNodeAllocator* allocator;
+        allocator = CastToNodeAllocator((NativeInterop.TypeNodeAllocatorPair*)self);
+        return allocator;
+    }
+    internal static unsafe ulong GetMaxNodeCount(NativeInterop.TypeNodeAllocator* allocator)
+    {
+        ulong maxCount;
+        maxCount = 461168601842738790ul;
+        return maxCount;
+    }
+    internal static unsafe void DeallocateNodes(NativeInterop.TypeNodeAllocator* self, NativeInterop.NativeRecord40Byte90* _Ptr, ulong _Count)
+    {
+        DeallocateBytes((void*)_Ptr, _Count * 40ul);
+    }
+    internal static unsafe NativeInterop.TypeNodeAllocator* CastToNodeAllocator(NativeInterop.TypeNodeAllocatorPair* self)
+    {
+        NativeInterop.TypeNodeAllocator* allocator;
+        allocator = (NativeInterop.TypeNodeAllocator*)self;
+        return allocator;
+    }
+    internal static unsafe ATFRevitProducer.JournalingObjectType* PassThroughJournalingType(ATFRevitProducer.JournalingObjectType* _Arg)
+    {
+        ATFRevitProducer.JournalingObjectType* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeBlock74* InitTypeIterator(NativeInterop.NativeBlock74* self, ATFRevitProducer.JournalingObjectType* value)
+    {
+        NativeInterop.NativeBlock74* result;
+        InitTypeIteratorExact(self, PassThroughJournalingType(value));
+        result = self;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeRecord40Byte90* SwapNodePointer(NativeInterop.NativeRecord40Byte90** _Val, void** _New_val)
+    {
+        NativeInterop.NativeRecord40Byte90* result;
+        NativeInterop.NativeRecord40Byte90* previous;
+        previous = *_Val;
+        *_Val = *(NativeInterop.NativeRecord40Byte90**)_New_val;
+        result = previous;
+        return result;
+    }
+    internal static unsafe msclr.HashCell* PassThroughGcHandle(msclr.HashCell* _Val)
+    {
+        msclr.HashCell* result;
+        result = _Val;
+        return result;
+    }
+    [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool CompareJournalingTypes(NativeInterop.TypeLess* self, ATFRevitProducer.JournalingObjectType* _Left, ATFRevitProducer.JournalingObjectType* _Right)
+    {
+        bool isLess;
+        int lessFlag;
+        if (*(int*)_Left < *(int*)_Right)
+        {
+            lessFlag = 1;
+        }
+        else
+        {
+            lessFlag = 0;
+        }
+
+        isLess = lessFlag != 0;
+        return isLess;
+    }
+    internal static unsafe NativeInterop.TypeTreeValue* GetNodeListAllocator(NativeInterop.NativeRecord16Byte15* self)
+    {
+        NativeInterop.TypeTreeValue* value;
+        value = PassThroughListHead((NativeInterop.TypeTreeValue*)self);
+        return value;
+    }
+    internal static unsafe NativeInterop.TypeLess* GetMapAllocator(NativeInterop.NativeRecord16Byte15* self)
+    {
+        NativeInterop.TypeLess* comparer;
+        comparer = CastToMapAllocator((NativeInterop.TypeLessPair*)self);
+        return comparer;
+    }
+    internal static unsafe void ClearTreeHead(NativeInterop.NativeRecord16Byte116* self)
+    {
+        ClearTreeHeadBase((NativeInterop.TypeTreeHead*)self);
+    }
+    internal static unsafe NativeInterop.TypeLess* CastToMapAllocator(NativeInterop.TypeLessPair* self)
+    {
+        NativeInterop.TypeLess* comparer;
+        comparer = (NativeInterop.TypeLess*)self;
+        return comparer;
+    }
+    internal static unsafe NativeInterop.HandleAllocator* GetListAllocator(NativeInterop.NativeRecord16Byte25* self)
+    {
+        NativeInterop.HandleAllocator* allocator;
+        allocator = CastToListAllocator((NativeInterop.HandleAllocatorPair*)self);
+        return allocator;
+    }
+    internal static unsafe ulong GetMaxListSize(NativeInterop.HandleAllocator* allocator)
+    {
+        ulong maxCount;
+        maxCount = 461168601842738790ul;
+        return maxCount;
+    }
+    internal static unsafe void DeallocateListNodes(NativeInterop.HandleAllocator* self, NativeInterop.NativeRecord40Byte84* _Ptr, ulong _Count)
+    {
+        DeallocateBytes((void*)_Ptr, _Count * 40ul);
+    }
+    internal static unsafe NativeInterop.HandleAllocator* CastToListAllocator(NativeInterop.HandleAllocatorPair* self)
+    {
+        NativeInterop.HandleAllocator* allocator;
+        allocator = (NativeInterop.HandleAllocator*)self;
+        return allocator;
+    }
+    internal static unsafe NativeInterop.NativeRecord8Byte28* PassThroughNodeIterator(NativeInterop.NativeRecord8Byte28* _Arg)
+    {
+        NativeInterop.NativeRecord8Byte28* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.JournalingObjectType* CastToTypeNode(NativeInterop.NativeBlock14* _Val)
+    {
+        ATFRevitProducer.JournalingObjectType* result;
+        result = (ATFRevitProducer.JournalingObjectType*)_Val;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeBlock74* InitTypeIteratorExact(NativeInterop.NativeBlock74* self, ATFRevitProducer.JournalingObjectType* _This_arg)
+    {
+        NativeInterop._Exact_args_t tag = default;
+        InitExactTypeIterator(self, tag, _This_arg);
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeBlock74* PassThroughTypeIterator(NativeInterop.NativeBlock74* _Arg)
+    {
+        NativeInterop.NativeBlock74* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe void CopyNodePointer(NativeInterop.NativeRecord40Byte90** _Obj, NativeInterop.NativeRecord40Byte90** source)
+    {
+        *(NativeInterop.NativeRecord40Byte90**)PlacementNewSized(8ul, (void*)AsAetSlotTarget(_Obj)) = *PassNodeRef(source);
+    }
+    internal static unsafe NativeInterop.NativeRecord40Byte90** PassNodePointerRef(NativeInterop.NativeRecord40Byte90** _Arg)
+    {
+        NativeInterop.NativeRecord40Byte90** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeRecord40Byte84* SwapListNodePointer(NativeInterop.NativeRecord40Byte84** _Val, void** _New_val)
+    {
+        NativeInterop.NativeRecord40Byte84* result;
+        NativeInterop.NativeRecord40Byte84* previous;
+        previous = *_Val;
+        *_Val = *(NativeInterop.NativeRecord40Byte84**)_New_val;
+        result = previous;
+        return result;
+    }
+    internal static unsafe NativeInterop.TypeTreeValue* PassThroughListHead(NativeInterop.TypeTreeValue* _Val)
+    {
+        NativeInterop.TypeTreeValue* result;
+        result = _Val;
+        return result;
+    }
+    internal static unsafe NativeInterop.HandleListValue* GetListNodeAllocator(NativeInterop.NativeRecord16Byte25* self)
+    {
+        NativeInterop.HandleListValue* value;
+        value = PassThroughNodeList((NativeInterop.HandleListValue*)self);
+        return value;
+    }
+    internal static unsafe ATFRevitProducer.FaceComparator* GetHandleAllocator(NativeInterop.NativeRecord16Byte25* self)
+    {
+        ATFRevitProducer.FaceComparator* comparator;
+        comparator = CastToHandleType((NativeInterop.FaceComparatorPair*)self);
+        return comparator;
+    }
+    internal static unsafe msclr.HashCell* PassThroughHandle(msclr.HashCell* _Val)
+    {
+        msclr.HashCell* result;
+        result = _Val;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.FaceComparator* CastToHandleType(NativeInterop.FaceComparatorPair* self)
+    {
+        ATFRevitProducer.FaceComparator* comparator;
+        comparator = (ATFRevitProducer.FaceComparator*)self;
+        return comparator;
+    }
+    internal static unsafe NativeInterop.NativeRecord40Byte84** PassListNodeRef(NativeInterop.NativeRecord40Byte84** _Arg)
+    {
+        NativeInterop.NativeRecord40Byte84** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe void ConstructHandleElement(NativeInterop.HandleAllocator* allocator, msclr.HashCell* _Ptr, msclr.HashCell* source)
+    {
+        CopyFaceHandle((msclr.HashCell*)PlacementNewSized(8ul, (void*)_Ptr), ForwardFaceHandleRef(source));
+    }
+    internal static unsafe void CopyListNodePointer(NativeInterop.NativeRecord40Byte84** _Obj, NativeInterop.NativeRecord40Byte84** source)
+    {
+        *(NativeInterop.NativeRecord40Byte84**)PlacementNewSized(8ul, (void*)AsAesSlotTarget(_Obj)) = *PassListNodeRef(source);
+    }
+    internal static unsafe NativeInterop.NativeRecord40Byte84** PassListNodePointer(NativeInterop.NativeRecord40Byte84** _Arg)
+    {
+        NativeInterop.NativeRecord40Byte84** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeBlock74* InitExactTypeIterator(NativeInterop.NativeBlock74* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.JournalingObjectType* _This_arg)
+    {
+        NativeInterop._Exact_args_t pairTag = default;
+        ForwardPairExact((NativeInterop.PairBase*)self, pairTag);
+        SetTypeValue((NativeInterop.TypePointerTuple*)self, PassThroughJournalingType(_This_arg));
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeRecord40Byte90** PassNodeRef(NativeInterop.NativeRecord40Byte90** _Arg)
+    {
+        NativeInterop.NativeRecord40Byte90** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.HandleListValue* PassThroughNodeList(NativeInterop.HandleListValue* _Val)
+    {
+        NativeInterop.HandleListValue* result;
+        result = _Val;
+        return result;
+    }
+    internal static unsafe NativeInterop.TypePointerTuple* SetTypeValue(NativeInterop.TypePointerTuple* self, ATFRevitProducer.JournalingObjectType* _Arg)
+    {
+        *(ATFRevitProducer.JournalingObjectType**)self = PassThroughJournalingType(_Arg);
+        return self;
+    }
+    internal static unsafe ATFRevitProducer.JournalingObjectType* GetTypeIteratorValue(NativeInterop.NativeBlock74* _Tuple)
+    {
+        ATFRevitProducer.JournalingObjectType* value;
+        value = *(ATFRevitProducer.JournalingObjectType**)_Tuple;
+        return value;
+    }
+    internal static unsafe NativeInterop.NativeBlock74* PassThroughTypeTuple(NativeInterop.NativeBlock74* _Arg)
+    {
+        NativeInterop.NativeBlock74* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, CrtDetails.__clr_placement_new_t tag)
+    {
+        void* result;
+        result = _Where;
+        return result;
+    }
+    internal static unsafe NativeInterop.SurfaceHandle* InitDefaultValue(NativeInterop.SurfaceHandle* self, void* unused)
+    {
+        NativeInterop._Zero_then_variadic_args_t tag = default;
+        ZeroInitHf((NativeInterop.SetCell*)self, tag);
+        return self;
+    }
+    internal static unsafe NativeInterop.RuledSurfaceDeleter* GetNodeBase(NativeInterop.NativeBlock118* self)
+    {
+        NativeInterop.RuledSurfaceDeleter* deleter;
+        deleter = ReinterpretRuledIter((NativeInterop.RuledSurfaceDeleterPair*)self);
+        return deleter;
+    }
+    internal static unsafe NativeInterop.PlaneDeleter* GetMtAllocator(NativeInterop.NativeBlock112* self)
+    {
+        NativeInterop.PlaneDeleter* deleter;
+        deleter = ReinterpretPlaneIter((NativeInterop.PlaneDeleterPair*)self);
+        return deleter;
+    }
+    internal static unsafe NativeInterop.PlaneDeleter* PassThroughMt(NativeInterop.PlaneDeleter* _Arg)
+    {
+        NativeInterop.PlaneDeleter* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructPlaneWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PlaneDeleter* _Val1, ATFRevitProducer.ATFPPlaneImpl** pointer)
+    {
+        SetPlaneArgument((NativeInterop.SetSlot*)self, PassThroughMt(_Val1));
+        *(ATFRevitProducer.ATFPPlaneImpl**)self = *PassPlanePointerRef(pointer);
+        return self;
+    }
+    internal static unsafe NativeInterop.RuledSurfaceDeleter* PassThroughNd(NativeInterop.RuledSurfaceDeleter* _Arg)
+    {
+        NativeInterop.RuledSurfaceDeleter* result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructRuledSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RuledSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRuledSurfaceImpl** pointer)
+    {
+        SetRuledSurfaceArgument((NativeInterop.SetSlot*)self, PassThroughNd(_Val1));
+        *(ATFRevitProducer.ATFPRuledSurfaceImpl**)self = *PassRuledSurfacePointerRef(pointer);
+        return self;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructCylinderWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.CylinderDeleter* _Val1, ATFRevitProducer.ATFPCylinderImpl** pointer)
+    {
+        SetCylinderArgument((NativeInterop.SetSlot*)self, ForwardHolderPointer(_Val1));
+        *(ATFRevitProducer.ATFPCylinderImpl**)self = *ForwardCylinderSlot(pointer);
+        return self;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructConeWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.ConeDeleter* _Val1, ATFRevitProducer.ATFPConeImpl** pointer)
+    {
+        SetConeArgument((NativeInterop.SetSlot*)self, ForwardConeImplPointer(_Val1));
+        *(ATFRevitProducer.ATFPConeImpl**)self = *ForwardConeImplPointerPointer(pointer);
+        return self;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructRevolvedSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RevolvedSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRevolvedSurfaceImpl** pointer)
+    {
+        SetRevolvedArgument((NativeInterop.SetSlot*)self, ForwardRevolvedIter(_Val1));
+        *(ATFRevitProducer.ATFPRevolvedSurfaceImpl**)self = *RevolvedSurfacePtrRef(pointer);
+        return self;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructNurbsSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.NurbsSurfaceDeleter* _Val1, ATFRevitProducer.ATFPNurbsSurfaceImpl** pointer)
+    {
+        SetNurbsArgument((NativeInterop.SetSlot*)self, ForwardSurfaceIter(_Val1));
+        *(ATFRevitProducer.ATFPNurbsSurfaceImpl**)self = *SurfacePtrRef(pointer);
+        return self;
+    }
+    internal static unsafe NativeInterop.SetCell* ConstructOffsetSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.OffsetSurfaceDeleter* _Val1, ATFRevitProducer.ATFPOffsetSurfaceImpl** pointer)
+    {
+        SetOffsetArgument((NativeInterop.SetSlot*)self, ForwardOffsetIter(_Val1));
+        *(ATFRevitProducer.ATFPOffsetSurfaceImpl**)self = *OffsetSurfacePtrRef(pointer);
+        return self;
+    }
+    internal static unsafe ATFRevitProducer.ATFPRuledSurfaceImpl* SwapRuledSurfacePointer(ATFRevitProducer.ATFPRuledSurfaceImpl** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPRuledSurfaceImpl* result;
+        ATFRevitProducer.ATFPRuledSurfaceImpl* previous;
+        previous = *_Val;
+        *_Val = *(ATFRevitProducer.ATFPRuledSurfaceImpl**)_New_val;
+        result = previous;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.ATFPPlaneImpl* SwapPlanePointer(ATFRevitProducer.ATFPPlaneImpl** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPPlaneImpl* result;
+        ATFRevitProducer.ATFPPlaneImpl* previous;
+        previous = *_Val;
+        *_Val = *(ATFRevitProducer.ATFPPlaneImpl**)_New_val;
+        result = previous;
+        return result;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetPlaneArgument(NativeInterop.SetSlot* self, NativeInterop.PlaneDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetRuledSurfaceArgument(NativeInterop.SetSlot* self, NativeInterop.RuledSurfaceDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetCylinderArgument(NativeInterop.SetSlot* self, NativeInterop.CylinderDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetConeArgument(NativeInterop.SetSlot* self, NativeInterop.ConeDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetRevolvedArgument(NativeInterop.SetSlot* self, NativeInterop.RevolvedSurfaceDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetNurbsArgument(NativeInterop.SetSlot* self, NativeInterop.NurbsSurfaceDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe NativeInterop.SetSlot* SetOffsetArgument(NativeInterop.SetSlot* self, NativeInterop.OffsetSurfaceDeleter* deleter)
+    {
+        return self;
+    }
+    internal static unsafe ATFRevitProducer.ATFPPlaneImpl** PassPlanePointerRef(ATFRevitProducer.ATFPPlaneImpl** _Arg)
+    {
+        ATFRevitProducer.ATFPPlaneImpl** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.ATFPRuledSurfaceImpl** PassRuledSurfacePointerRef(ATFRevitProducer.ATFPRuledSurfaceImpl** _Arg)
+    {
+        ATFRevitProducer.ATFPRuledSurfaceImpl** result;
+        result = _Arg;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.LevelHandle* InitUniverseHandle(ATFRevitProducer.LevelHandle* self, ATFRevitProducer.ATFPUniverse* pCaller)
+    {
+        ATFRevitProducer.LevelHandle* result;
+        SetUniversePointer((NativeInterop.NativeBlock56*)self, pCaller);
+        result = self;
+        return result;
+    }
+    internal static unsafe NativeInterop.NativeBlock56* SetUniversePointer(NativeInterop.NativeBlock56* self, ATFRevitProducer.ATFPUniverse* _Val)
+    {
+        *(ATFRevitProducer.ATFPUniverse**)self = null;
+        ATFRevitProducer.ATFPUniverse* universe;
+        universe = _Val;
+        *(ATFRevitProducer.ATFPUniverse**)self = PassThroughUniverse(universe);
+        return self;
+    }
+    internal static unsafe ATFRevitProducer.ATFPUniverse* PassThroughUniverse(ATFRevitProducer.ATFPUniverse* _Val)
+    {
+        ATFRevitProducer.ATFPUniverse* result;
+        result = _Val;
+        return result;
+    }
+    internal static unsafe ATFRevitProducer.ATFPUtils.Helpers.CacheKeyHandle* SetBdgPointer(ATFRevitProducer.ATFPUtils.Helpers.CacheKeyHandle* self, CacheKeyDetails.CacheKeyEntry* entry)
+    {
+        *(CacheKeyDetails.CacheKeyEntry**)self = entry;
+        return self;
+    }
+    internal static unsafe string ConvertUtf16ToString(ATF.UTF16String* str)
+    {
+        string result;
+        if (IsUtf16Empty(str))
+        {
+            result = string.Empty;
+        }
+        else
+        {
+            result = new string(GetUtf16Chars(str));
+        }
+
+        return result;
+    }
+    internal static unsafe ATF.DataReturnCodeEnum GetXyzComponents(Autodesk.Revit.DB.XYZ hXyz, double* x, double* y, double* z)
+    {
+        ATF.DataReturnCodeEnum result;
+        if (null == (object)hXyz)
+        {
+            result = ATF.DataReturnCodeEnum.Failure;
+        }
+        else
+        {
+            *x = hXyz.X;
+            *y = hXyz.Y;
+            *z = hXyz.Z;
+            result = ATF.DataReturnCodeEnum.Success;
+        }
+
+        return result;
+    }
+    internal static Autodesk.Revit.DB.Category GetElementCategory(Autodesk.Revit.DB.Element hElem)
+    {
+        Autodesk.Revit.DB.Category result;
+        Autodesk.Revit.DB.Category category = null;
+        Autodesk.Revit.DB.Document document = null;
+        if (null == (object)hElem)
+        {
+            result = null;
+        }
+        else
+        {
+            category = hElem.Category;
+            if (null == (object)category)
+            {
+                result = null;
+            }
+            else
+            {
+                if (category.IsValid)
+                {
+                    result = category;
+                }
+                else
+                {
+                    document = hElem.Document;
+                    if (null == (object)document)
+                    {
+                        result = null;
+                    }
+                    else
+                    {
+                        result = Autodesk.Revit.DB.Category.GetCategory(document, Autodesk.Revit.DB.BuiltInCategory.OST_GenericModel);
+                    }
+                }
+            }
+        }
+
+        return result;
+    }
+    internal static Autodesk.Revit.DB.ElementType GetElementType(Autodesk.Revit.DB.Element hElem)
+    {
+        Autodesk.Revit.DB.ElementType result;
+        Autodesk.Revit.DB.Document document;
+        Autodesk.Revit.DB.ElementType elementType = null;
+        document = null;
+        if (null == (object)hElem)
+        {
+            result = null;
+        }
+        else
+        {
+            elementType = (object)hElem as Autodesk.Revit.DB.ElementType;
+            if (null != (object)elementType)
+            {
+                result = elementType;
+            }
+            else
+            {
+                document = hElem.Document;
+                if (null == (object)document)
+                {
+                    result = null;
+                }
+                else
+                {
+                    result = (object)document.GetElement(hElem.GetTypeId()) as Autodesk.Revit.DB.ElementType;
+                }
+            }
+        }
+
+        return result;
+    }
+    internal static string FormatLinkElementId(Autodesk.Revit.DB.LinkElementId hLinkElementId)
+    {
+        string result;
+        if ((Autodesk.Revit.DB.LinkElementId)null == hLinkElementId || (Autodesk.Revit.DB.ElementId)null == hLinkElementId.HostElementId || (Autodesk.Revit.DB.ElementId)null == hLinkElementId.LinkInstanceId || (Autodesk.Revit.DB.ElementId)null == hLinkElementId.LinkedElementId)
+        {
+            result = "NULL!";
+        }
+        else
+        {
+            string instanceIdText, linkedIdText;
+            Autodesk.Revit.DB.ElementId linkInstanceId = hLinkElementId.LinkInstanceId;
+            if (Autodesk.Revit.DB.ElementId.InvalidElementId == linkInstanceId)
+            {
+                result = hLinkElementId.HostElementId.ToString();
+            }
+            else
+            {
+                linkedIdText = hLinkElementId.LinkedElementId.ToString();
+                instanceIdText = hLinkElementId.LinkInstanceId.ToString();
+                result = string.Format("{0}_{1}", (object)instanceIdText, (object)linkedIdText);
+            }
+        }
+
+        return result;
+    }
+    internal static void InitializeTolerances(Autodesk.Revit.ApplicationServices.Application hApplication)
+    {
+        if (null != (object)hApplication)
+        {
+            if (angleTolerance < 0d)
+            {
+                angleTolerance = hApplication.AngleTolerance;
+            }
+
+            if (shortCurveTolerance < 0d)
+            {
+                shortCurveTolerance = hApplication.ShortCurveTolerance;
+            }
+
+            if (vertexTolerance < 0d)
+            {
+                vertexTolerance = hApplication.VertexTolerance;
+            }
+        }
+
+    }
+    internal static double GetAngleTolerance()
+    {
+        double tolerance;
+        tolerance = angleTolerance;
+        return tolerance;
+    }
+    internal static double GetShortCurveTolerance()
+    {
+        double tolerance;
+        tolerance = shortCurveTolerance;
+        return tolerance;
+    }
+    internal static double GetVertexTolerance()
+    {
+        double tolerance;
+        tolerance = vertexTolerance;
+        return tolerance;
+    }
+    internal static unsafe sbyte* ReleaseBdfPointer(msclr.interop.details.InteropCell* self)
+    {
+        sbyte* result;
+        sbyte* buffer;
+        buffer = *(sbyte**)self;
+        *(sbyte**)self = null;
+        result = buffer;
+        return result;
+    }
+    internal static unsafe sbyte* GetBdfPointer(msclr.interop.details.InteropCell* self)
+    {
+        sbyte* buffer;
+        buffer = *(sbyte**)self;
+        return buffer;
+    }
+    internal static unsafe void FreeBdfPointer(msclr.interop.details.InteropCell* self)
+    {
+        ReleaseBlockHandle(*(void**)self);
+    }
+    internal static unsafe msclr.interop.details.InteropCell* AllocateBdf(msclr.interop.details.InteropCell* self, ulong _size)
+    {
+        msclr.interop.details.InteropCell* result;
+        sbyte* buffer = (sbyte*)AllocateBuffer(_size);
+        *(sbyte**)self = buffer;
+        result = self;
+        return result;
+    }
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, InteropDetails.__clr_placement_new_t tag)
+    {
+        void* result;
+        result = _Where;
+        return result;
+    }
+    internal static unsafe void DestroyExceptionPtr(NativeInterop.exception_ptr* self)
+    {
+        __ExceptionPtrDestroy((void*)self);
+    }
+}

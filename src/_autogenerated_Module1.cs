@@ -1,0 +1,1321 @@
+using ATF;
+using ATFRevitProducer;
+using Autodesk.Revit.DB;
+using msclr;
+using NativeInterop;
+using System;
+using System.Buffers;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.IO.Compression;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+
+internal partial class Module1
+{
+    internal static unsafe NativeInterop.CurveCreatorPair* ConstructPolyLineSize(NativeInterop.CurveCreatorPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PolyLineDeleter* _Val1, ATFRevitProducer.ATFPPolyLine** polyLine)
+    {
+        PassPuPointerWithSize((NativeInterop.CurveCreatorDeleter*)(self), PassThroughPs(_Val1));
+        long basePointer;
+        long polyLineAddress = *(long*)PassPolyLinePointer(polyLine);
+        if (polyLineAddress != 0)
+        {
+            basePointer = (long)(polyLineAddress + 40);
+        }
+        else
+        {
+            basePointer = 0;
+        }
+
+        *(long*)(self) = basePointer;
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103* PassPlPointer(NativeInterop.NativeBlock103* _Arg)
+    {
+        NativeInterop.NativeBlock103* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.PlAllocator* PassPxPointer(NativeInterop.PlAllocator* _Arg)
+    {
+        NativeInterop.PlAllocator* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103** PassPlPointerPointer(NativeInterop.NativeBlock103** _Arg)
+    {
+        NativeInterop.NativeBlock103** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103* PassPlPointerCopy(NativeInterop.NativeBlock103* _Ptr)
+    {
+        NativeInterop.NativeBlock103* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void DestroyPlArray(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr)
+    {
+        DeallocateBlock(_Ptr, 0);
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPPolyLine* ExchangePolyLinePointer(ATFRevitProducer.ATFPPolyLine** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPPolyLine* result;
+        ATFRevitProducer.ATFPPolyLine* previous = (ATFRevitProducer.ATFPPolyLine*)*(long*)_Val;
+        *(long*)(_Val) = *(long*)_New_val;
+        result = previous;
+        return result;
+    }
+
+    internal static unsafe void* DeallocateBlock(NativeInterop.NativeBlock103* self, uint flags)
+    {
+        ReleaseCurvePointer(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)8));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void NoOpPlRange(NativeInterop.SlotRecordM* self, NativeInterop.NativeBlock103* first, NativeInterop.NativeBlock103* last)
+    {
+        return;
+    }
+
+    internal static unsafe ulong ComputeGrowCapacity(NativeInterop.SlotRecordM* self, ulong _Newsize)
+    {
+        ulong result;
+        ulong oldCapacity = GetPlCapacity(self);
+        ulong geometric;
+        ulong maxSize = GetPlMaxSize(self);
+        if (oldCapacity > (ulong)(maxSize - oldCapacity / 2))
+        {
+            result = maxSize;
+        }
+        else
+        {
+            geometric = (ulong)(oldCapacity + oldCapacity / 2);
+            if (geometric < _Newsize)
+            {
+                result = _Newsize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+
+        return result;
+    }
+
+    internal static unsafe NativeInterop.PlAllocator* ToPxPointer(NativeInterop.SlotRecordM* self)
+    {
+        NativeInterop.PlAllocator* result = CastToPx((NativeInterop.PlAllocatorPair*)(self));
+        return result;
+    }
+
+    internal static unsafe ulong GetMaxElementCount(NativeInterop.PlAllocator* allocator)
+    {
+        ulong result = unchecked(2305843009213693951);
+        return (ulong)(result);
+    }
+
+    internal static unsafe NativeInterop.PlAllocator* CastToPx(NativeInterop.PlAllocatorPair* self)
+    {
+        NativeInterop.PlAllocator* result = (NativeInterop.PlAllocator*)(self);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.CurveCreatorDeleter* PassPuPointer(NativeInterop.CurveCreatorDeleter* self, NativeInterop.NodeBuffer* other)
+    {
+        return self;
+    }
+
+    internal static unsafe NativeInterop.CurveCreatorDeleter* PassPuPointerWithSize(NativeInterop.CurveCreatorDeleter* self, NativeInterop.PolyLineDeleter* other)
+    {
+        return self;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPCurveSCO** PassCurveScoPointer(ATFRevitProducer.ATFPCurveSCO** _Arg)
+    {
+        ATFRevitProducer.ATFPCurveSCO** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPPolyLine** PassPolyLinePointer(ATFRevitProducer.ATFPPolyLine** _Arg)
+    {
+        ATFRevitProducer.ATFPPolyLine** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void ConstructPlNode(NativeInterop.NativeBlock103* _Obj, NativeInterop.NativeBlock103* source)
+    {
+        ConstructPlCopy((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(PassPlValue((NativeInterop.NativeBlock103*)(_Obj))))), PassPlPointer(source));
+        return;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103* AllocatePlArray(NativeInterop.PlAllocator* _Al, ulong* _Count)
+    {
+        NativeInterop.NativeBlock103* result = AllocatePlStorage(_Al, unchecked((ulong)*(long*)(_Count)));
+        return result;
+    }
+
+    internal static unsafe void ConstructPlNodeAt(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr, NativeInterop.NativeBlock103* source)
+    {
+        ConstructPlCopy((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(_Ptr))), PassPlPointer(source));
+        return;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103* DereferencePlIterator(NativeInterop.NativeBlock103** _It)
+    {
+        NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)*(long*)(_It);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103* AllocatePlStorage(NativeInterop.PlAllocator* self, ulong _Count)
+    {
+        NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)(AllocateBytesChecked(ComputePlByteSize(_Count)));
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock103* PassPlValue(NativeInterop.NativeBlock103* _Val)
+    {
+        NativeInterop.NativeBlock103* result = _Val;
+        return result;
+    }
+
+    internal static ulong ComputePlByteSize(ulong _Count)
+    {
+        ulong byteSize;
+        if (_Count > (ulong)2305843009213693951)
+        {
+            ThrowBadArrayLength();
+        }
+
+        byteSize = (ulong)(_Count * unchecked((ulong)8));
+        return byteSize;
+    }
+
+    internal static unsafe NativeInterop.CurveCreatorDeleter* ToPuPointer(NativeInterop.NativeBlock103* self)
+    {
+        NativeInterop.CurveCreatorDeleter* result = CastToPu((NativeInterop.CurveCreatorPair*)(self));
+        return result;
+    }
+
+    internal static unsafe NativeInterop.CurveCreatorDeleter* PassPuValue(NativeInterop.CurveCreatorDeleter* _Arg)
+    {
+        NativeInterop.CurveCreatorDeleter* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.CurveCreatorPair* ConstructFromCurveCreator(NativeInterop.CurveCreatorPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.CurveCreatorDeleter* _Val1, ATFRevitProducer.ATFPICurveCreator** creator)
+    {
+        PassPuValue(_Val1);
+        *(long*)(self) = *(long*)(PassCurveCreatorPointer(creator));
+        return self;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPICurveCreator* ExchangeCurveCreatorPointer(ATFRevitProducer.ATFPICurveCreator** _Val, void** _New_val)
+    {
+        ATFRevitProducer.ATFPICurveCreator* result;
+        ATFRevitProducer.ATFPICurveCreator* previous = (ATFRevitProducer.ATFPICurveCreator*)*(long*)(_Val);
+        *(long*)(_Val) = *(long*)(_New_val);
+        result = previous;
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPICurveCreator** PassCurveCreatorPointer(ATFRevitProducer.ATFPICurveCreator** _Arg)
+    {
+        ATFRevitProducer.ATFPICurveCreator** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void NoOpContainerBase(NativeInterop._Container_base0* self, NativeInterop._Container_base0* other)
+    {
+        return;
+    }
+
+    internal static unsafe void NoOpContainerAllocator(NativeInterop._Container_base0* self, NativeInterop._Fake_allocator* allocator)
+    {
+        return;
+    }
+
+    internal static unsafe void* DeallocateFileChildAdder(Detail.ATFPFileChildAdder* self, uint flags)
+    {
+        DestroyFileChildAdder(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)16));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroyFileChildAdder(Detail.ATFPFileChildAdder* self)
+    {
+        DestroyChildAdder((ATFRevitProducer.ATFPChildAdder*)(self));
+        return;
+    }
+
+    internal static unsafe ATF.FileChildId* AppendFileChildId(NativeInterop.SlotRecordB* self, ATF.FileChildId* childId)
+    {
+        ATF.FileChildId* result;
+        ATF.FileChildId* appended = EmplaceFileChildId(self, PassFileChildIdPointer(childId));
+        result = appended;
+        return result;
+    }
+
+    internal static unsafe ATF.UTF8String* ToReferencedFileName(ATFRevitProducer.ATFPFile.ReferencedFileData* self)
+    {
+        ATF.UTF8String* result = (ATF.UTF8String*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroyQsBlock(NativeInterop.FileOptionalLayer1* self)
+    {
+        DestroyQtBlock((NativeInterop.FileOptionalLayer2*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyQtBlock(NativeInterop.FileOptionalLayer2* self)
+    {
+        DestroyQuBlock((NativeInterop.FileOptionalLayer3*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyQuBlock(NativeInterop.FileOptionalLayer3* self)
+    {
+        DestroyQvBlock((NativeInterop.FileOptionalLayer4*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyQvBlock(NativeInterop.FileOptionalLayer4* self)
+    {
+        DestroyQwBlock((NativeInterop.FileOptionalLayer5*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyQwBlock(NativeInterop.FileOptionalLayer5* self)
+    {
+        DestroyQxBlock((NativeInterop.FileOptionalLayer6*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyQxBlock(NativeInterop.FileOptionalLayer6* self)
+    {
+        DestroyRfBlock((NativeInterop.FileOptionalBase*)(self));
+        return;
+    }
+
+    internal static unsafe void* DeallocateFile(ATFRevitProducer.ATFPFile* self, uint flags)
+    {
+        DestroyFileContents(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)264));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroyQyBlock(NativeInterop.TimeOptionalLayer1* self)
+    {
+        DestroyQzBlock((NativeInterop.TimeOptionalLayer2*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyQzBlock(NativeInterop.TimeOptionalLayer2* self)
+    {
+        DestroyRaBlock((NativeInterop.TimeOptionalLayer3*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyRaBlock(NativeInterop.TimeOptionalLayer3* self)
+    {
+        DestroyRbBlock((NativeInterop.TimeOptionalLayer4*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyRbBlock(NativeInterop.TimeOptionalLayer4* self)
+    {
+        DestroyRcBlock((NativeInterop.TimeOptionalLayer5*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyRcBlock(NativeInterop.TimeOptionalLayer5* self)
+    {
+        DestroyRdBlock((NativeInterop.TimeOptionalLayer6*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyRdBlock(NativeInterop.TimeOptionalLayer6* self)
+    {
+        DestroyRjBlock((NativeInterop.TimeOptionalBase*)(self));
+        return;
+    }
+
+    internal static unsafe ATF.FileProperties* GetFileProperties(ATFRevitProducer.ATFPFile* self)
+    {
+        ATF.FileProperties* result = (ATF.FileProperties*)(0);
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* AddReferencedFile(NativeInterop.SlotRecordD* self, ATF.UTF8String* utf8Text, ATF.UTF16String* utf16Text)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result;
+        ATFRevitProducer.ATFPFile.ReferencedFileData* added;
+        ATF.UTF8String* forwardedUtf8;
+        ATF.UTF16String* forwardedUtf16 = PassUtf16PointerAlias(utf16Text);
+        forwardedUtf8 = PassUtf8Pointer(utf8Text);
+        added = EmplaceReferencedFileBack(self, forwardedUtf8, (ATF.UTF16String*)(forwardedUtf16));
+        result = added;
+        return result;
+    }
+
+    internal static unsafe void ClearFileBlock(NativeInterop.NativeBlock102* self)
+    {
+        if (*(long*)(self) != 0)
+        {
+            NativeInterop.FileDeleter* deleter = ToRqPointer((NativeInterop.FilePointerPair*)(self));
+            long fileAddress = *(long*)(self);
+            ReleaseFileHandle((NativeInterop.FileDeleter*)(deleter), (ATFRevitProducer.ATFPFile*)(fileAddress));
+        }
+
+        return;
+    }
+
+    internal static unsafe void ClearFileChildBlock(NativeInterop.NativeBlock121* self)
+    {
+        if (*(long*)(self) != 0)
+        {
+            NativeInterop.FileChildDeleter* deleter = ToRsPointer((NativeInterop.FileChildPointerPair*)(self));
+            long adderAddress = *(long*)(self);
+            ReleaseFileChildHandle((NativeInterop.FileChildDeleter*)(deleter), (Detail.ATFPFileChildAdder*)(adderAddress));
+        }
+
+        return;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock05* ResetOptionalToNull(NativeInterop.NativeBlock05* self, NativeInterop.nullopt_t tag)
+    {
+        ResetOptionalBlock((NativeInterop.UnitOptionalLayer*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.UnitOptionalLayer* ResetOptionalBlock(NativeInterop.UnitOptionalLayer* self)
+    {
+        ResetRtBlock((NativeInterop.UnitOptionalBase*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock05* ResetOptional(NativeInterop.NativeBlock05* self)
+    {
+        ResetOptionalBlock((NativeInterop.UnitOptionalLayer*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.TimeOptionalLayer1* ResetQyBlock(NativeInterop.TimeOptionalLayer1* self)
+    {
+        ResetQzBlock((NativeInterop.TimeOptionalLayer2*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.TimeOptionalLayer2* ResetQzBlock(NativeInterop.TimeOptionalLayer2* self)
+    {
+        ResetRaBlock((NativeInterop.TimeOptionalLayer3*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.TimeOptionalLayer3* ResetRaBlock(NativeInterop.TimeOptionalLayer3* self)
+    {
+        ResetRbBlock((NativeInterop.TimeOptionalLayer4*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.TimeOptionalLayer4* ResetRbBlock(NativeInterop.TimeOptionalLayer4* self)
+    {
+        ResetRcBlock((NativeInterop.TimeOptionalLayer5*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.TimeOptionalLayer5* ResetRcBlock(NativeInterop.TimeOptionalLayer5* self)
+    {
+        ResetRdBlock((NativeInterop.TimeOptionalLayer6*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.TimeOptionalLayer6* ResetRdBlock(NativeInterop.TimeOptionalLayer6* self)
+    {
+        ResetRjBlock((NativeInterop.TimeOptionalBase*)(self));
+        return self;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* GetReferencedFileAt(NativeInterop.SlotRecordD* self, ulong _Pos)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result;
+        NativeInterop.ReferencedFileVectorValue* vectorValue = (NativeInterop.ReferencedFileVectorValue*)(self);
+        result = (ATFRevitProducer.ATFPFile.ReferencedFileData*)(*(long*)(vectorValue) + (long)(_Pos * unchecked((ulong)32)));
+        return result;
+    }
+
+    internal static unsafe void ClearReferencedFiles(NativeInterop.SlotRecordD* self)
+    {
+        ClearReferencedFileStorage(self);
+        return;
+    }
+
+    internal static unsafe void ClearChildAdderBlock(NativeInterop.NativeBlock91* self)
+    {
+        if (*(long*)(self) != 0)
+        {
+            NativeInterop.ChildAdderDeleter* deleter = ToRxPointer((NativeInterop.ChildAdderPointerPair*)(self));
+            long adderAddress = *(long*)(self);
+            ReleaseChildAdderHandle((NativeInterop.ChildAdderDeleter*)(deleter), (ATFRevitProducer.ATFPChildAdder*)(adderAddress));
+        }
+
+        return;
+    }
+
+    internal static unsafe void* DeallocateObjectCommonData(ATFRevitProducer.ATFPObjectCommonData* self, uint flags)
+    {
+        DestroyObjectCommonData(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)128));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void* DeallocateTime(ATF.Time* self, uint flags)
+    {
+        ReleaseTime(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)8));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroyRnBlock(Detail.StateRecord* self)
+    {
+        DestroyRoBlock((Detail.ItemRecord*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyRoBlock(Detail.ItemRecord* self)
+    {
+        DestroySchemaRecord((Detail.SchemaRecord*)(self));
+        return;
+    }
+
+    internal static unsafe NativeInterop.FileDeleter* ToRqPointer(NativeInterop.FilePointerPair* self)
+    {
+        NativeInterop.FileDeleter* result = (NativeInterop.FileDeleter*)(self);
+        return result;
+    }
+
+    internal static unsafe void ReleaseFileHandle(NativeInterop.FileDeleter* self, ATFRevitProducer.ATFPFile* _Ptr)
+    {
+        ATFRevitProducer.ATFPFile* file = _Ptr;
+        void* released;
+        if (file != null)
+        {
+            released = DeallocateFile(file, (uint)1);
+        }
+        else
+        {
+            released = null;
+        }
+
+        return;
+    }
+
+    internal static unsafe NativeInterop.FileChildDeleter* ToRsPointer(NativeInterop.FileChildPointerPair* self)
+    {
+        NativeInterop.FileChildDeleter* result = (NativeInterop.FileChildDeleter*)(self);
+        return result;
+    }
+
+    internal static unsafe void ReleaseFileChildHandle(NativeInterop.FileChildDeleter* self, Detail.ATFPFileChildAdder* _Ptr)
+    {
+        Detail.ATFPFileChildAdder* adder = _Ptr;
+        void* released;
+        if (adder != null)
+        {
+            released = DeallocateFileChildAdder(adder, (uint)1);
+        }
+        else
+        {
+            released = null;
+        }
+
+        return;
+    }
+
+    internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileVector(NativeInterop.SlotRecordD* self)
+    {
+        NativeInterop.ReferencedFileAllocator* result = ToRvPointer((NativeInterop.ReferencedFileAllocatorPair*)(self));
+        return result;
+    }
+
+    internal static unsafe void ClearFileChildIds(NativeInterop.SlotRecordB* self)
+    {
+        ClearFileChildStorage(self);
+        return;
+    }
+
+    internal static unsafe NativeInterop.ChildAdderDeleter* ToRxPointer(NativeInterop.ChildAdderPointerPair* self)
+    {
+        NativeInterop.ChildAdderDeleter* result = (NativeInterop.ChildAdderDeleter*)(self);
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPChildAdder* GetChildAdderPointer(NativeInterop.NativeBlock91* self)
+    {
+        ATFRevitProducer.ATFPChildAdder* result = (ATFRevitProducer.ATFPChildAdder*)*(long*)(self);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.ReferencedFileAllocator* ToRvPointer(NativeInterop.ReferencedFileAllocatorPair* self)
+    {
+        NativeInterop.ReferencedFileAllocator* result = (NativeInterop.ReferencedFileAllocator*)(self);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileStorage(NativeInterop.SlotRecordD* self)
+    {
+        NativeInterop.ReferencedFileAllocator* result = CastToRv((NativeInterop.ReferencedFileAllocatorPair*)(self));
+        return result;
+    }
+
+    internal static unsafe ulong GetMaxReferencedFileCount(NativeInterop.ReferencedFileAllocator* allocator)
+    {
+        ulong result = unchecked(576460752303423487);
+        return (ulong)(result);
+    }
+
+    internal static unsafe void DeallocateReferencedFiles(NativeInterop.ReferencedFileAllocator* self, ATFRevitProducer.ATFPFile.ReferencedFileData* _Ptr, ulong _Count)
+    {
+        FreeBytes((void*)(_Ptr), (ulong)(_Count * unchecked((ulong)32)));
+        return;
+    }
+
+    internal static unsafe NativeInterop.ReferencedFileAllocator* CastToRv(NativeInterop.ReferencedFileAllocatorPair* self)
+    {
+        NativeInterop.ReferencedFileAllocator* result = (NativeInterop.ReferencedFileAllocator*)(self);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.FileChildAllocator* GetFileChildStorage(NativeInterop.SlotRecordB* self)
+    {
+        NativeInterop.FileChildAllocator* result = ToSdPointer((NativeInterop.FileChildAllocatorPair*)(self));
+        return result;
+    }
+
+    internal static unsafe void DeallocateFileChildIds(NativeInterop.FileChildAllocator* self, ATF.FileChildId* _Ptr, ulong _Count)
+    {
+        FreeBytes((void*)(_Ptr), (ulong)(_Count * unchecked((ulong)16)));
+        return;
+    }
+
+    internal static unsafe NativeInterop.FileChildAllocator* ToSdPointer(NativeInterop.FileChildAllocatorPair* self)
+    {
+        NativeInterop.FileChildAllocator* result = (NativeInterop.FileChildAllocator*)(self);
+        return result;
+    }
+
+    internal static unsafe ATF.FileChildId* PassFileChildIdPointer(ATF.FileChildId* _Arg)
+    {
+        ATF.FileChildId* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock05* AssignUnitType(NativeInterop.NativeBlock05* self, ATF.UnitTypeEnum* _Right)
+    {
+        ATF.UnitTypeEnum* unitType = PassUnitTypePointer(_Right);
+        EmplaceUnitType((NativeInterop.UnitOptionalLayer*)(self), (NativeInterop.in_place_t)(UnitInPlaceTag), (ATF.UnitTypeEnum*)(unitType));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock91* ResetChildAdder(NativeInterop.NativeBlock91* self, void* unused)
+    {
+        NativeInterop._Zero_then_variadic_args_t tag;
+        ZeroChildAdderBlock((NativeInterop.ChildAdderPointerPair*)(self), tag);
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock102* ResetFileBlock(NativeInterop.NativeBlock102* self, void* unused)
+    {
+        NativeInterop._Zero_then_variadic_args_t tag;
+        ZeroFileBlock((NativeInterop.FilePointerPair*)(self), tag);
+        return self;
+    }
+
+    internal static unsafe ATF.UTF16String* PassUtf16Pointer(ATF.UTF16String* _Arg)
+    {
+        ATF.UTF16String* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NativeBlock126* AssignUtf8String(NativeInterop.NativeBlock126* self, ATF.UTF8String* _Obj)
+    {
+        EmplaceUtf8Name((NativeInterop.NameOptionalLayer1*)(self), (NativeInterop.InPlaceNameTag)(NameInPlaceTag), (ATF.UTF8String*)(_Obj));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.FileOptionalLayer1* PassQsPointer(NativeInterop.FileOptionalLayer1* _Arg)
+    {
+        NativeInterop.FileOptionalLayer1* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ATF.Time* ConstructTimeFromBlock(NativeInterop.TimeOptionalLayer1* self, ATF.Time* time)
+    {
+        ResetRjStorage((NativeInterop.TimeOptionalBase*)(self));
+        ATF.Time* result = EmplaceTime((NativeInterop.TimeOptionalLayer6*)(self), PassTimePointer(time));
+        return result;
+    }
+
+    internal static unsafe ATF.UTF8String* PassUtf8Pointer(ATF.UTF8String* _Arg)
+    {
+        ATF.UTF8String* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ATF.UTF16String* PassUtf16PointerAlias(ATF.UTF16String* _Arg)
+    {
+        ATF.UTF16String* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.ReferencedFileAllocatorPair* ResetReferencedFileStorage(NativeInterop.ReferencedFileAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        PassRvPointer((NativeInterop.ReferencedFileAllocator*)(self));
+        InitializeReferencedFileVector((NativeInterop.ReferencedFileVectorValue*)(self));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.FileChildDeleter* GetFileChildHandle(NativeInterop.NativeBlock121* self)
+    {
+        NativeInterop.FileChildDeleter* result = ToRsPointer((NativeInterop.FileChildPointerPair*)(self));
+        return result;
+    }
+
+    internal static unsafe NativeInterop.ReferencedFileAllocator* PassRvPointer(NativeInterop.ReferencedFileAllocator* self)
+    {
+        return self;
+    }
+
+    internal static unsafe ATF.UnitTypeEnum* PassUnitTypePointer(ATF.UnitTypeEnum* _Arg)
+    {
+        ATF.UnitTypeEnum* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.UnitOptionalLayer* EmplaceUnitType(NativeInterop.UnitOptionalLayer* self, NativeInterop.in_place_t tag, ATF.UnitTypeEnum* unitType)
+    {
+        EmplaceUnitTypeValue((NativeInterop.UnitOptionalBase*)(self), tag, unitType);
+        return self;
+    }
+
+    internal static unsafe NativeInterop.ChildAdderPointerPair* ZeroChildAdderBlock(NativeInterop.ChildAdderPointerPair* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        *(long*)(self) = 0;
+        return self;
+    }
+
+    internal static unsafe NativeInterop.SlotRecordB** PassQmPointerPointer(NativeInterop.SlotRecordB** _Arg)
+    {
+        NativeInterop.SlotRecordB** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.FileChildDeleter* PassRsPointer(NativeInterop.FileChildDeleter* _Arg)
+    {
+        NativeInterop.FileChildDeleter* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.ChildAdderPointerPair* ConstructChildAdderFromHandle(NativeInterop.ChildAdderPointerPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.FileChildDeleter* _Val1, Detail.ATFPFileChildAdder** adder)
+    {
+        PassRxPointer((NativeInterop.ChildAdderDeleter*)(self), PassRsPointer(_Val1));
+        *(long*)(self) = *(long*)(PassChildAdderPointerPointer(adder));
+        return self;
+    }
+
+    internal static unsafe NativeInterop.FilePointerPair* ZeroFileBlock(NativeInterop.FilePointerPair* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        *(long*)(self) = 0;
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NameOptionalLayer1* EmplaceUtf8Name(NativeInterop.NameOptionalLayer1* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    {
+        EmplaceNtName((NativeInterop.NameOptionalLayer2*)(self), tag, value);
+        return self;
+    }
+
+    internal static unsafe NativeInterop.FilePointerPair* ConstructFileFromPointer(NativeInterop.FilePointerPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPFile** file)
+    {
+        *(long*)(self) = *(long*)(PassFilePointerPointer(file));
+        return self;
+    }
+
+    internal static unsafe ATF.Time* PassTimePointer(ATF.Time* _Arg)
+    {
+        ATF.Time* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* PassReferencedFileDataPointer(ATFRevitProducer.ATFPFile.ReferencedFileData* _Ptr)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void DestroyReferencedFileData(NativeInterop.ReferencedFileAllocator* allocator, ATFRevitProducer.ATFPFile.ReferencedFileData* _Ptr)
+    {
+        DeallocateReferencedFileData(_Ptr, 0);
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* AllocateReferencedFiles(NativeInterop.ReferencedFileAllocator* _Al, ulong* _Count)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result = AllocateReferencedFileStorage(_Al, unchecked((ulong)*(long*)(_Count)));
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* DereferenceFileDataIterator(ATFRevitProducer.ATFPFile.ReferencedFileData** _It)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result = (ATFRevitProducer.ATFPFile.ReferencedFileData*)*(long*)(_It);
+        return result;
+    }
+
+    internal static unsafe ATF.FileChildId* PassFileChildIdValue(ATF.FileChildId* _Ptr)
+    {
+        ATF.FileChildId* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe Detail.ATFPFileChildAdder* ExchangeChildAdderPointer(Detail.ATFPFileChildAdder** _Val, void** _New_val)
+    {
+        Detail.ATFPFileChildAdder* result;
+        Detail.ATFPFileChildAdder* previous = (Detail.ATFPFileChildAdder*)*(long*)(_Val);
+        *(long*)(_Val) = *(long*)(_New_val);
+        result = previous;
+        return result;
+    }
+
+    internal static unsafe NativeInterop.FileChildAllocatorPair* ResetFileChildStorage(NativeInterop.FileChildAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
+    {
+        PassSdPointer((NativeInterop.FileChildAllocator*)(self));
+        InitializeFileChildVector((NativeInterop.FileChildVectorValue*)(self));
+        return self;
+    }
+
+    internal static unsafe void* DeallocateReferencedFileData(ATFRevitProducer.ATFPFile.ReferencedFileData* self, uint flags)
+    {
+        DestroyReferencedFileContents(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)32));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void NoOpReferencedFileRange(NativeInterop.SlotRecordD* self, ATFRevitProducer.ATFPFile.ReferencedFileData* first, ATFRevitProducer.ATFPFile.ReferencedFileData* last)
+    {
+        return;
+    }
+
+    internal static unsafe ulong ComputeReferencedFileGrowth(NativeInterop.SlotRecordD* self, ulong _Newsize)
+    {
+        ulong result;
+        ulong oldCapacity = GetReferencedFileCapacity(self);
+        ulong geometric;
+        ulong maxSize = GetReferencedFileMaxSize(self);
+        if (oldCapacity > (ulong)(maxSize - oldCapacity / 2))
+        {
+            result = maxSize;
+        }
+        else
+        {
+            geometric = (ulong)(oldCapacity + oldCapacity / 2);
+            if (geometric < _Newsize)
+            {
+                result = _Newsize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* AllocateReferencedFileStorage(NativeInterop.ReferencedFileAllocator* self, ulong _Count)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result = (ATFRevitProducer.ATFPFile.ReferencedFileData*)(AllocateBytesChecked(ComputeReferencedFileByteSize(_Count)));
+        return result;
+    }
+
+    internal static unsafe void NoOpFileChildRange(NativeInterop.SlotRecordB* self, ATF.FileChildId* first, ATF.FileChildId* last)
+    {
+        return;
+    }
+
+    internal static unsafe ulong ComputeFileChildGrowth(NativeInterop.SlotRecordB* self, ulong _Newsize)
+    {
+        ulong result;
+        ulong oldCapacity = GetFileChildCapacity(self);
+        ulong geometric;
+        ulong maxSize = GetFileChildMaxSize(self);
+        if (oldCapacity > (ulong)(maxSize - oldCapacity / 2))
+        {
+            result = maxSize;
+        }
+        else
+        {
+            geometric = (ulong)(oldCapacity + oldCapacity / 2);
+            if (geometric < _Newsize)
+            {
+                result = _Newsize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+
+        return result;
+    }
+
+    internal static unsafe NativeInterop.FileChildAllocator* PassSdPointer(NativeInterop.FileChildAllocator* self)
+    {
+        return self;
+    }
+
+    internal static unsafe NativeInterop.FileChildAllocator* GetFileChildAllocator(NativeInterop.SlotRecordB* self)
+    {
+        NativeInterop.FileChildAllocator* result = CastToSd((NativeInterop.FileChildAllocatorPair*)(self));
+        return result;
+    }
+
+    internal static unsafe ulong GetMaxFileChildCount(NativeInterop.FileChildAllocator* allocator)
+    {
+        ulong result = unchecked(1152921504606846975);
+        return (ulong)(result);
+    }
+
+    internal static unsafe NativeInterop.FileChildAllocator* CastToSd(NativeInterop.FileChildAllocatorPair* self)
+    {
+        NativeInterop.FileChildAllocator* result = (NativeInterop.FileChildAllocator*)(self);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.ChildAdderDeleter* PassRxPointer(NativeInterop.ChildAdderDeleter* self, NativeInterop.FileChildDeleter* other)
+    {
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NameOptionalLayer2* EmplaceNtName(NativeInterop.NameOptionalLayer2* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    {
+        EmplaceNvName((NativeInterop.NameOptionalLayer3*)(self), tag, value);
+        return self;
+    }
+
+    internal static unsafe ATF.FileChildId* AllocateFileChildIds(NativeInterop.FileChildAllocator* _Al, ulong* _Count)
+    {
+        ATF.FileChildId* result = AllocateFileChildStorage(_Al, unchecked((ulong)*(long*)(_Count)));
+        return result;
+    }
+
+    internal static unsafe ATF.FileChildId* DereferenceFileChildIterator(ATF.FileChildId** _It)
+    {
+        ATF.FileChildId* result = (ATF.FileChildId*)*(long*)(_It);
+        return result;
+    }
+
+    internal static unsafe NativeInterop.FileChildPointerPair* ConstructFileChildFromAdder(NativeInterop.FileChildPointerPair* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.ATFPFileChildAdder** adder)
+    {
+        *(long*)(self) = *(long*)(PassChildAdderIterator(adder));
+        return self;
+    }
+
+    internal static unsafe Detail.ATFPFileChildAdder** PassChildAdderPointerPointer(Detail.ATFPFileChildAdder** _Arg)
+    {
+        Detail.ATFPFileChildAdder** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile** PassFilePointerPointer(ATFRevitProducer.ATFPFile** _Arg)
+    {
+        ATFRevitProducer.ATFPFile** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void ConstructTimeCopy(ATF.Time* _Obj, ATF.Time* source)
+    {
+        AddTime((ATF.Time*)(PlacementNewSized(unchecked((ulong)8), (void*)(PassTimeValue(_Obj)))), PassTimePointer(source));
+        return;
+    }
+
+    internal static unsafe void EmplaceReferencedFile(NativeInterop.ReferencedFileAllocator* allocator, ATFRevitProducer.ATFPFile.ReferencedFileData* _Ptr, ATF.UTF8String* utf8Text, ATF.UTF16String* utf16Text)
+    {
+        void* storage = PlacementNewSized(unchecked((ulong)32), (void*)(_Ptr));
+        ATF.UTF8String* forwardedUtf8;
+        ATF.UTF16String* forwardedUtf16 = PassUtf16PointerAlias(utf16Text);
+        forwardedUtf8 = PassUtf8Pointer(utf8Text);
+        ConstructReferencedFileData((ATFRevitProducer.ATFPFile.ReferencedFileData*)(storage), forwardedUtf8, (ATF.UTF16String*)(forwardedUtf16));
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* PassReferencedFileDataValue(ATFRevitProducer.ATFPFile.ReferencedFileData* _Arg)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result = _Arg;
+        return result;
+    }
+
+    internal static ulong ComputeReferencedFileByteSize(ulong _Count)
+    {
+        ulong byteSize;
+        if (_Count > (ulong)576460752303423487)
+        {
+            ThrowBadArrayLength();
+        }
+
+        byteSize = (ulong)(_Count * unchecked((ulong)32));
+        return byteSize;
+    }
+
+    internal static unsafe ATF.FileChildId* AllocateFileChildStorage(NativeInterop.FileChildAllocator* self, ulong _Count)
+    {
+        ATF.FileChildId* result = (ATF.FileChildId*)(AllocateBytesChecked(ComputeFileChildByteSize(_Count)));
+        return result;
+    }
+
+    internal static unsafe NativeInterop.NameOptionalLayer3* EmplaceNvName(NativeInterop.NameOptionalLayer3* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    {
+        EmplaceNxName((NativeInterop.NameOptionalLayer4*)(self), tag, value);
+        return self;
+    }
+
+    internal static unsafe ATF.FileChildId* PassFileChildIdAlias(ATF.FileChildId* _Val)
+    {
+        ATF.FileChildId* result = _Val;
+        return result;
+    }
+
+    internal static unsafe ATF.FileChildId* PassFileChildIdCopy(ATF.FileChildId* _Arg)
+    {
+        ATF.FileChildId* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Detail.ATFPFileChildAdder** PassChildAdderIterator(Detail.ATFPFileChildAdder** _Arg)
+    {
+        Detail.ATFPFileChildAdder** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ATF.Time* PassTimeValue(ATF.Time* _Val)
+    {
+        ATF.Time* result = _Val;
+        return result;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* PassReferencedFileDataAlias(ATFRevitProducer.ATFPFile.ReferencedFileData* _Arg)
+    {
+        ATFRevitProducer.ATFPFile.ReferencedFileData* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void EmplaceReferencedFileCopy(NativeInterop.ReferencedFileAllocator* allocator, ATFRevitProducer.ATFPFile.ReferencedFileData* _Ptr, ATFRevitProducer.ATFPFile.ReferencedFileData* source)
+    {
+        ConstructReferencedFileData((ATFRevitProducer.ATFPFile.ReferencedFileData*)(PlacementNewSized(unchecked((ulong)32), (void*)(_Ptr))), PassReferencedFileDataAlias(source));
+        return;
+    }
+
+    internal static ulong ComputeFileChildByteSize(ulong _Count)
+    {
+        ulong byteSize;
+        if (_Count > (ulong)1152921504606846975)
+        {
+            ThrowBadArrayLength();
+        }
+
+        byteSize = (ulong)(_Count * unchecked((ulong)16));
+        return byteSize;
+    }
+
+    internal static unsafe NativeInterop.NameOptionalLayer4* EmplaceNxName(NativeInterop.NameOptionalLayer4* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    {
+        EmplaceOcName((NativeInterop.NameOptionalLayer5*)(self), tag, value);
+        return self;
+    }
+
+    internal static unsafe NativeInterop.NameOptionalLayer5* EmplaceOcName(NativeInterop.NameOptionalLayer5* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    {
+        EmplaceOdName((NativeInterop.DeallocatableBuffer*)(self), tag, value);
+        return self;
+    }
+
+    internal static unsafe void DestroySuBlock(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* self)
+    {
+        ReleaseCategoryGroup(*(long*)(self));
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* AssignSuCategoryGroup(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* self, ATFRevitProducer.ATFPCategoryGroup* _This)
+    {
+        *(long*)(self) = (long)(_This);
+        return self;
+    }
+
+    internal static unsafe void DestroySvBlock(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* self)
+    {
+        ReleaseCategoryGroup(*(long*)(self));
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* AssignSvCategoryGroup(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* self, ATFRevitProducer.ATFPCategoryGroup* _This)
+    {
+        *(long*)(self) = (long)(_This);
+        return self;
+    }
+
+    internal static unsafe void* DeallocateCategoryGroup(ATFRevitProducer.ATFPCategoryGroup* self, uint flags)
+    {
+        DestroyCategoryGroupContents(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)368));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroySyBlock(NativeInterop.ListHolder* self)
+    {
+        ClearListNodes((NativeInterop.NodeList*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTbBlock(NativeInterop.MapHolderB* self)
+    {
+        DestroyTfBlock((NativeInterop.MapLayer1*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTcBlock(NativeInterop.MapHolder* self)
+    {
+        ClearMapNodes((NativeInterop.NativeRecord16Byte21*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTdBlock(NativeInterop.SetHolder* self)
+    {
+        ClearSetNodes((NativeInterop.NativeRecord16Byte18*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTeBlock(Detail.OptionRecord* self)
+    {
+        DestroyTgBlock((Detail.GroupRecord*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyStBlock(NativeInterop.NativeBlock57* self)
+    {
+        ClearSetTree((NativeInterop.NativeRecord16Byte23*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTfBlock(NativeInterop.MapLayer1* self)
+    {
+        DestroyThBlock((NativeInterop.MapLayer2*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTgBlock(Detail.GroupRecord* self)
+    {
+        DestroyNameRecord((Detail.NameRecord*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyThBlock(NativeInterop.MapLayer2* self)
+    {
+        DestroyTjBlock((NativeInterop.MapLayer3*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTjBlock(NativeInterop.MapLayer3* self)
+    {
+        DestroyTkBlock((NativeInterop.MapLayer4*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTkBlock(NativeInterop.MapLayer4* self)
+    {
+        DestroyTlBlock((NativeInterop.MapLayer5*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTlBlock(NativeInterop.MapLayer5* self)
+    {
+        ClearTreeNodes((NativeInterop.TreeNodeList*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTnBlock(ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* self)
+    {
+        ReleaseFamilyGroup(*(long*)(self));
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* AssignTnFamilyGroup(ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* self, ATFRevitProducer.ATFPFamilyGroup* _This)
+    {
+        *(long*)(self) = (long)(_This);
+        return self;
+    }
+
+    internal static unsafe void* DeallocateFamilyGroup(ATFRevitProducer.ATFPFamilyGroup* self, uint flags)
+    {
+        DestroyFamilyGroupContents(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)264));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroyTqBlock(NativeInterop.NativeBlock01* self)
+    {
+        DestroyTrBlock((NativeInterop.TypeOptionalLayer1*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTrBlock(NativeInterop.TypeOptionalLayer1* self)
+    {
+        DestroyTsBlock((NativeInterop.TypeOptionalLayer2*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTsBlock(NativeInterop.TypeOptionalLayer2* self)
+    {
+        DestroyTtBlock((NativeInterop.TypeOptionalLayer3*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTtBlock(NativeInterop.TypeOptionalLayer3* self)
+    {
+        DestroyTuBlock((NativeInterop.TypeOptionalLayer4*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTuBlock(NativeInterop.TypeOptionalLayer4* self)
+    {
+        DestroyTvBlock((NativeInterop.TypeOptionalLayer5*)(self));
+        return;
+    }
+
+    internal static unsafe void DestroyTvBlock(NativeInterop.TypeOptionalLayer5* self)
+    {
+        DestroyTyBlock((NativeInterop.TypeOptionalBase*)(self));
+        return;
+    }
+
+    internal static unsafe void* DeallocateTypeGroup(ATFRevitProducer.ATFPTypeGroup* self, uint flags)
+    {
+        DestroyTypeGroupContents(self);
+        if ((flags & (uint)1) != 0)
+        {
+            delete((void*)(self), unchecked((ulong)184));
+        }
+
+        void* result = (void*)(self);
+        return result;
+    }
+
+    internal static unsafe void DestroyTypeGroupContents(ATFRevitProducer.ATFPTypeGroup* self)
+    {
+        DestroyGroupBlockThree((ATFRevitProducer.Group.GroupBlockThree*)(self));
+        return;
+    }
+
+    internal static unsafe ATFRevitProducer.ATFPTypeGroup* DereferenceTypeGroupPointer(NativeInterop.NativeBlock119* self)
+    {
+        ATFRevitProducer.ATFPTypeGroup* result = (ATFRevitProducer.ATFPTypeGroup*)*(long*)(self);
+        return result;
+    }
+
+    internal static unsafe void ClearTypeGroupBlock(NativeInterop.NativeBlock119* self)
+    {
+        if (*(long*)(self) != 0)
+        {
+            NativeInterop.TypeGroupDeleter* deleter = CastToSetNode((NativeInterop.TypeGroupPointerPair*)(self));
+            long groupAddress = *(long*)(self);
+            AssignTypeGroupPointer((NativeInterop.TypeGroupDeleter*)(deleter), (ATFRevitProducer.ATFPTypeGroup*)(groupAddress));
+        }
+
+        return;
+    }
+
+    internal static unsafe void ClearToBlock(NativeInterop.NativeBlock101* self)
+    {
+        if (*(long*)(self) != 0)
+        {
+            NativeInterop.FamilyGroupDeleter* deleter = CastToFamilyNode((NativeInterop.FamilyGroupPointerPair*)(self));
+            long groupAddress = *(long*)(self);
+            AssignFamilyGroupPointer((NativeInterop.FamilyGroupDeleter*)(deleter), (ATFRevitProducer.ATFPFamilyGroup*)(groupAddress));
+        }
+
+        return;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void FreeGcHandle(msclr.ProbeCell* self)
+    {
+        nint handlePointer = new System.IntPtr(*(long*)(self));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
+        handle.Free();
+        *(long*)(self) = 0;
+        return;
+    }
+
+    internal static unsafe msclr.ProbeCell* AllocateGcHandle(msclr.ProbeCell* self, Autodesk.Revit.DB.ElementType elementType)
+    {
+        nint handlePointer = (nint)(System.Runtime.InteropServices.GCHandle.Alloc((object)elementType));
+        *(long*)(self) = (long)handlePointer.ToPointer();
+        return self;
+    }
+
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void FreeGcHandleUc(msclr.IndexCell* self)
+    {
+        nint handlePointer = new System.IntPtr(*(long*)(self));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
+        handle.Free();
+        *(long*)(self) = 0;
+        return;
+    }
+}
