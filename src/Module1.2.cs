@@ -70,14 +70,6 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe void* PlacementNewSized(
-    ulong _Size,
-    void* _Where)
-  {
-    void* result = _Where;
-    return result;
-  }
-
   internal static long MaxInt64()
   {
     long result = long.MaxValue;
@@ -109,33 +101,6 @@ internal partial class Module1
     DestroyException((NativeInterop.exception*)self);
   }
 
-  internal static unsafe void* AllocateBytes(ulong _Bytes)
-  {
-    void* result = AllocateMemory(_Bytes);
-    return result;
-  }
-
-  internal static unsafe void* AllocateBytesChecked(ulong _Bytes)
-  {
-    void* result;
-    if (_Bytes == 0ul)
-    {
-      result = null;
-    }
-    else
-    {
-      if (_Bytes >= 4096ul)
-      {
-        result = AllocateLargeBytes(_Bytes);
-      }
-      else
-      {
-        result = AllocateBytes(_Bytes);
-      }
-    }
-    return result;
-  }
-
   internal static unsafe void ReleaseContainerBase(NativeInterop._Container_base0* self)
   {
   }
@@ -150,10 +115,6 @@ internal partial class Module1
     NativeInterop._Container_base0* container)
   {
     return self;
-  }
-
-  internal static unsafe void ReleaseIterator(NativeInterop._Iterator_base0* self, void* container)
-  {
   }
 
   internal static int MaxInt32()

@@ -4,20 +4,6 @@ using System.Security;
 
 internal unsafe partial class Module1
 {
-    internal static ATF.UTF8String* AsUtf8String(NativeInterop.ObjectRef* self)
-    {
-        ATF.UTF8String* result = (ATF.UTF8String*)self;
-        return result;
-    }
-
-    internal static NativeInterop.NativeBlock46* AssignUtf16Value(NativeInterop.NativeBlock46* self, ATF.UTF16String* _Val)
-    {
-        *(long*)self = 0L;
-        ATF.UTF16String* value = _Val;
-        *(long*)self = (long)IdentityUtf16String(value);
-        return self;
-    }
-
     internal static NativeInterop.NativeBlock126* InsertChangeKey(NativeInterop.NativeBlock126* self, ATFRevitProducerUtil.PartialChangeKey* _Obj)
     {
         InsertPartialKey((NativeInterop.nr*)self, jrv, _Obj);
@@ -135,12 +121,6 @@ internal unsafe partial class Module1
     internal static ATFRevitProducerUtil.PartialChangeKey* AsPartialChangeKey(NativeInterop.oj* self)
     {
         ATFRevitProducerUtil.PartialChangeKey* result = (ATFRevitProducerUtil.PartialChangeKey*)self;
-        return result;
-    }
-
-    internal static ATF.UTF16String* IdentityUtf16String(ATF.UTF16String* _Val)
-    {
-        ATF.UTF16String* result = _Val;
         return result;
     }
 
@@ -432,17 +412,6 @@ internal unsafe partial class Module1
         return self;
     }
 
-    [SecuritySafeCritical]
-    internal static Autodesk.Revit.DB.Document GetDocumentFromHandle(msclr.acg* self)
-    {
-        Autodesk.Revit.DB.Document document;
-        System.IntPtr pointer = new System.IntPtr(*(long*)self);
-        System.Runtime.InteropServices.GCHandle handle;
-        handle = (System.Runtime.InteropServices.GCHandle)pointer;
-        document = (Autodesk.Revit.DB.Document)handle.Target;
-        return document;
-    }
-
     internal static msclr.acg* AllocDocumentHandle(msclr.acg* self, Autodesk.Revit.DB.Document t)
     {
         nint pointer;
@@ -581,11 +550,6 @@ internal unsafe partial class Module1
     {
         Autodesk.Revit.DB.Document result = GetDocumentFromHandle(GetDocumentHandleSlot((NativeInterop.NativeBlock68*)self));
         return result;
-    }
-
-    internal static void ClearDocument(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
-    {
-        ClearDocumentHandle((NativeInterop.NativeBlock68*)self);
     }
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* ResetDocumentManager(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
@@ -790,11 +754,6 @@ internal unsafe partial class Module1
     {
         ATFRevitProducer.ATFPIChildCollector** result = GetChildCollectorAt(self, 0ul);
         return result;
-    }
-
-    internal static void ClearDocumentHandle(NativeInterop.NativeBlock68* self)
-    {
-        PopAdeItem((NativeInterop.ade*)self);
     }
 
     internal static void SetDocumentHandle(NativeInterop.NativeBlock68* self, msclr.acg* _Val)

@@ -359,10 +359,6 @@ internal partial class Module1
 
   internal static unsafe ulong* MaxPointer(ulong* _Left, ulong* _Right) => (ulong) *_Left >= (ulong) *_Right ? _Left : _Right;
 
-  internal static ulong ForwardCount(ulong _Count) => _Count;
-
-  internal static unsafe sbyte* AllocateBytes(NativeInterop.avo* b, ulong _Count) => (sbyte*) Module1.AllocateBytesChecked(Module1.ForwardCount(_Count));
-
   internal static unsafe sbyte* AllocateFromCount(NativeInterop.avo* _Al, ulong* _Count) => Module1.AllocateBytes(_Al, (ulong) *_Count);
 
   internal static unsafe sbyte* AllocateWithTemporaryCount(NativeInterop.avo* _Al, ulong* _Capacity)

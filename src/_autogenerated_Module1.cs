@@ -189,18 +189,6 @@ internal partial class Module1
         return result;
     }
 
-    internal static ulong ComputePlByteSize(ulong _Count)
-    {
-        ulong byteSize;
-        if (_Count > (ulong)2305843009213693951)
-        {
-            ThrowBadArrayLength();
-        }
-
-        byteSize = (ulong)(_Count * unchecked((ulong)8));
-        return byteSize;
-    }
-
     internal static unsafe NativeInterop.CurveCreatorDeleter* ToPuPointer(NativeInterop.NativeBlock103* self)
     {
         NativeInterop.CurveCreatorDeleter* result = CastToPu((NativeInterop.CurveCreatorPair*)(self));

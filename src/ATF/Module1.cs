@@ -370,12 +370,6 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeRecord48Byte91** IdentityAabPointer(NativeRecord48Byte91** _Val)
-	{
-		NativeRecord48Byte91** result = _Val;
-		return result;
-	}
-
 	internal unsafe static NativeRecord48Byte91** IdentityAabPointerArg(NativeRecord48Byte91** _Arg)
 	{
 		NativeRecord48Byte91** result = _Arg;

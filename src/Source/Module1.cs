@@ -13,13 +13,11 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0, ulong p1);
+    internal static void delete(void* p0, ulong p1) => delete(p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void delete(void* p0);
+    internal static void delete(void* p0) => Marshal.FreeHGlobal((IntPtr)p0);
 
     internal static void ReleaseIfSet(NativeInterop.NativeBlock96* _This)
     {
@@ -103,7 +101,7 @@ internal unsafe partial class Module1
     {
         IList<GeometryObject> result;
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)__unnamed000);
         GCHandle gcHandle;
         gcHandle = (GCHandle)ptr;
@@ -115,9 +113,9 @@ internal unsafe partial class Module1
     internal static msclr.BitCell* AssignGcHandle(msclr.BitCell* _Left, msclr.BitCell* _Right)
     {
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)_Right);
-        ptr = (nint)GCHandle.Alloc(((GCHandle)ptr).Target);
+        ptr = (System.IntPtr)GCHandle.Alloc(((GCHandle)ptr).Target);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -127,8 +125,8 @@ internal unsafe partial class Module1
     internal static msclr.BitCell* AllocNullGcHandle(msclr.BitCell* _Left)
     {
 
-        nint ptr;
-        ptr = (nint)GCHandle.Alloc(null);
+        System.IntPtr ptr;
+        ptr = (System.IntPtr)GCHandle.Alloc(null);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -138,7 +136,7 @@ internal unsafe partial class Module1
     {
         ElementMulticategoryFilter result;
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)__unnamed000);
         GCHandle gcHandle;
         gcHandle = (GCHandle)ptr;
@@ -150,9 +148,9 @@ internal unsafe partial class Module1
     internal static msclr.BatchCell* AssignFilterHandle(msclr.BatchCell* _Left, msclr.BatchCell* _Right)
     {
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)_Right);
-        ptr = (nint)GCHandle.Alloc(((GCHandle)ptr).Target);
+        ptr = (System.IntPtr)GCHandle.Alloc(((GCHandle)ptr).Target);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -162,8 +160,8 @@ internal unsafe partial class Module1
     internal static msclr.BatchCell* AllocFilterHandle(msclr.BatchCell* _Left)
     {
 
-        nint ptr;
-        ptr = (nint)GCHandle.Alloc(null);
+        System.IntPtr ptr;
+        ptr = (System.IntPtr)GCHandle.Alloc(null);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -173,7 +171,7 @@ internal unsafe partial class Module1
     {
         ElementId result;
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)__unnamed000);
         GCHandle gcHandle;
         gcHandle = (GCHandle)ptr;
@@ -185,9 +183,9 @@ internal unsafe partial class Module1
     internal static msclr.QueueCell* AssignElementIdHandle(msclr.QueueCell* _Left, msclr.QueueCell* _Right)
     {
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)_Right);
-        ptr = (nint)GCHandle.Alloc(((GCHandle)ptr).Target);
+        ptr = (System.IntPtr)GCHandle.Alloc(((GCHandle)ptr).Target);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -195,8 +193,8 @@ internal unsafe partial class Module1
     internal static msclr.QueueCell* AllocElementIdHandle(msclr.QueueCell* _Left, ElementId t)
     {
 
-        nint ptr;
-        ptr = (nint)GCHandle.Alloc(t);
+        System.IntPtr ptr;
+        ptr = (System.IntPtr)GCHandle.Alloc(t);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -279,7 +277,7 @@ internal unsafe partial class Module1
     {
         Element result;
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)__unnamed000);
         GCHandle gcHandle;
         gcHandle = (GCHandle)ptr;
@@ -841,7 +839,7 @@ internal unsafe partial class Module1
     {
         Transform result;
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)__unnamed000);
         GCHandle gcHandle;
         gcHandle = (GCHandle)ptr;
@@ -854,7 +852,7 @@ internal unsafe partial class Module1
     internal static void FreeTransformHandle(msclr.RangeCell* _Left)
     {
 
-        nint ptr;
+        System.IntPtr ptr;
         ptr = new System.IntPtr(*(long*)_Left);
         GCHandle gcHandle;
         gcHandle = (GCHandle)ptr;
@@ -865,8 +863,8 @@ internal unsafe partial class Module1
     internal static msclr.RangeCell* AllocTransformHandle(msclr.RangeCell* _Left, Transform t)
     {
 
-        nint ptr;
-        ptr = (nint)GCHandle.Alloc(t);
+        System.IntPtr ptr;
+        ptr = (System.IntPtr)GCHandle.Alloc(t);
         *(void**)_Left = ptr.ToPointer();
         return _Left;
     }
@@ -1002,7 +1000,7 @@ internal unsafe partial class Module1
                 while (efce.MoveNext())
                 {
                     traversalContext = (ATFRevitProducer.ATFPIExporterContextGeometryNode)efce.Current;
-                    if (null != traversalContext && ATFRevitProducer.ATFPExporterContextNodeType.GeomNodeInstance == traversalContext.getNodeType())
+                    if (null != traversalContext && ATFRevitProducer.ATFPExporterContextNodeType.kInstance == traversalContext.getNodeType())
                     {
                         result = true;
                         break;
@@ -1048,7 +1046,7 @@ internal unsafe partial class Module1
                         instanceNode = null;
                         break;
                     }
-                    if (ATFRevitProducer.ATFPExporterContextNodeType.GeomNodeInstance != traversalContext.getNodeType())
+                    if (ATFRevitProducer.ATFPExporterContextNodeType.kInstance != traversalContext.getNodeType())
                     {
                         instanceNode = null;
                         break;
@@ -1438,7 +1436,7 @@ internal unsafe partial class Module1
         NativeInterop.NativeInsertPosition* _Iter;
         _Iter = GetInsertPosition(__unnamed000);
         _Cons_val = CreateTreeNode(__unnamed000, _Keyval);
-        InitTreeIterator(_Where, _Cons_val, _Iter);
+        InitTreeIterator((NativeInterop.TreeIterator*)_Where, (NativeInterop.NativeRecord48Byte91*)_Cons_val, (NativeInterop.ListHeadPointer*)_Iter);
         result = _Where;
 
         return result;

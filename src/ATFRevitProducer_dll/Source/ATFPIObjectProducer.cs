@@ -22,5 +22,10 @@ namespace ATFRevitProducer
         }
 
         protected ATFPRevitProducerImpl* getRevitProducerImpl() => m_pRevitProducerImpl;
+
+        protected ATFPIObjectProducer(ATFPRevitProducerImpl* pRevitProducerImpl)
+        {
+            m_pRevitProducerImpl = pRevitProducerImpl;
+        }
     }
 };

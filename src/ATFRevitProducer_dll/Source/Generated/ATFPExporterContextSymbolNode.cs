@@ -14,7 +14,7 @@ namespace ATFRevitProducer
 
             const char k_separatorChar = ' ';
 
-            if (hUniqueId.Contains(k_separatorChar))
+            if (hUniqueId.IndexOf(k_separatorChar) >= 0)
             {
                 var idTokens = hUniqueId.Split(k_separatorChar);
                 

@@ -360,8 +360,6 @@ internal partial class Module1
 
     internal unsafe static ATFPRevitProducerImpl** PassThroughImplPointer(ATFPRevitProducerImpl** _Arg) => _Arg;
 
-    internal unsafe static ATFPObjectCommonData* PassThroughCommonDataAlt(ATFPObjectCommonData* _Arg) => _Arg;
-
     internal unsafe static ATFPBRep* PassThroughBRepAlt(ATFPBRep* _Val) => _Val;
 
     internal unsafe static ATFPBodyData* ExchangeBodyData(ATFPBodyData** _Val, void** _New_val)

@@ -274,14 +274,6 @@ internal partial class Module1
         r0.Free();
         *(long*) _Val = 0L;
     }
-    [DebuggerStepThrough]
-    [SecurityCritical]
-    internal static unsafe void ReleaseAcgHandle(DocumentCell* _Val)
-    {
-        GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
-        r0.Free();
-        *(long*) _Val = 0L;
-    }
     internal static unsafe DocumentCell* AssignAcgHandle(DocumentCell* _this, DocumentCell* _Right)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Right));
@@ -458,16 +450,6 @@ internal partial class Module1
             FreeAdcMap(_this);
         }
     }
-    internal static unsafe DocumentQueueBase* CastToAdq(DocumentQueue* _this)
-    {
-        DocumentQueueBase* r0 = (DocumentQueueBase*)_this;
-        return r0;
-    }
-    internal static unsafe DocumentCellAllocator* GetAdrBase(DocumentQueue* _this)
-    {
-        DocumentCellAllocator* r0 = CastToAdr2((DocumentCellAllocatorSource*)_this);
-        return r0;
-    }
     internal static unsafe void ClearAdeContainer(DocumentQueue* _this)
     {
         ResetAdeBase(_this);
@@ -567,26 +549,9 @@ internal partial class Module1
         bool r0 = *(long*) GetAdcSize(_this) == 0L;
         return r0;
     }
-    internal static unsafe DocumentCellAllocator* CastToAdr2(DocumentCellAllocatorSource* _this)
-    {
-        DocumentCellAllocator* r0 = (DocumentCellAllocator*)_this;
-        return r0;
-    }
     internal static unsafe void ResetAdeBase(DocumentQueue* _this)
     {
         ReleaseContainerBase((_Container_base12*)CastToAdq(_this));
-    }
-    internal static unsafe void PopAdeItem(DocumentQueue* _this)
-    {
-        ulong _Index = (ulong)(*(long*) GetAdeOffset(_this) + *(long*) GetAdeSizeSlot(_this) - 1L);
-        DocumentCell* _Item = GetAdeBlockItem(CastToAdq(_this), _Index);
-        ReleaseAdrItems(GetAdrBase(_this), _Item);
-        ulong* _Size = GetAdeSizeSlot(_this);
-        *_Size = *_Size - 1;
-        if (*_Size == 0)
-        {
-            *(long*) GetAdeOffset(_this) = 0L;
-        }
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsAdeEmpty(DocumentQueue* _this)
@@ -715,10 +680,6 @@ internal partial class Module1
     {
         return _this;
     }
-    internal static unsafe void ReleaseAdrItems(DocumentCellAllocator* __unnamed000, DocumentCell* _Ptr)
-    {
-        DestroyAcgHandle(_Ptr, 0);
-    }
     internal static unsafe ATFPIChildCollector** PassThroughChildCollectorPointer(ATFPIChildCollector** _Ptr)
     {
         ATFPIChildCollector** r0 = _Ptr;
@@ -728,15 +689,6 @@ internal partial class Module1
     {
         DocumentCell* r0 = _Ptr;
         return r0;
-    }
-    internal static unsafe void* DestroyAcgHandle(DocumentCell* _this, uint flags)
-    {
-        ReleaseAcgHandle(_this);
-        if ((flags & 1) != 0)
-        {
-            delete(_this, 8);
-        }
-        return (void*)_this;
     }
     internal static unsafe void DeallocateContainerProxy(ProxyAllocator* _Al, _Container_proxy* _Ptr)
     {

@@ -1,0 +1,62 @@
+// ATFPExporterContextNodeProcessor (a pointer to the object manager) and the producer's processor: they take finished
+// element nodes from the exporter context and the other producers to the object manager.
+using System.Collections.Generic;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
+using ATFRevitProducer;
+
+internal unsafe partial class Module1
+{
+    internal static ATFPInstanceCreationResult* ProcessElementNode(ATFPExporterContextNodeProcessor* _This, ATFPInstanceCreationResult* pResult, ATFPExporterContextIElementNode hElementNode)
+    {
+        if (!ShouldProcessElement(_This, hElementNode))
+            return SetResultRejected(pResult);
+
+        Application.PostInHouseDbgWarn("The node processor has no object manager that can create the element's instance.", "ATFRevitProducer", "2026-12-10", 0, "Module1.ExporterContextNodeProcessor.cs");
+        return SetResultFailed(pResult);
+    }
+
+    internal static ATFPInstanceCreationResult* ProcessLinkNode(ATFPExporterContextNodeProcessor* _This, ATFPInstanceCreationResult* pResult, ATFPExporterContextLinkNode hLinkNode)
+    {
+        ATFPObjectManager* pObjectManager = (ATFPObjectManager*)(*(long*)_This);
+        if (null == pObjectManager || !IsNodeExportable(_This, hLinkNode))
+            return SetResultRejected(pResult);
+
+        Detail.LinkContextSetter linkContext;
+        SetLinkContext(&linkContext, pObjectManager, hLinkNode.getRevitLinkInstance());
+        SetResultRejected(pResult);
+        foreach (ATFPExporterContextIElementNode hChild in hLinkNode)
+        {
+            ATFPInstanceCreationResult childResult;
+            ProcessElementNode(_This, &childResult, hChild);
+            if (GetInstanceCreationResultEnum(&childResult) == ATFPInstanceCreationResult.Enum._Created)
+                InitInstanceCreationResult(pResult, ATFPInstanceCreationResult.Enum._Created, 0);
+        }
+        ClearLinkContext(&linkContext);
+        return pResult;
+    }
+
+    internal static void InitInstanceCreationResult(ATFPInstanceCreationResult* _This, ATFPInstanceCreationResult.Enum value, int instanceId)
+    {
+        *(int*)_This = (int)value;
+        *((int*)_This + 1) = instanceId;
+    }
+
+    internal static void ProcessGeometryObjects(ATFPExporterContextNodeProcessor* _This, IList<GeometryObject> hGeometryObjects)
+    {
+        if (null == hGeometryObjects || 0 == hGeometryObjects.Count)
+            return;
+
+        Application.PostInHouseDbgWarn("The node processor has no object manager that can create the geometry's part.", "ATFRevitProducer", "2026-12-10", 0, "Module1.ExporterContextNodeProcessor.cs");
+    }
+
+    /// <summary>
+    /// The processor: [0] the object manager. Each node is processed when its element ends, so awaiting finishes the component.
+    /// </summary>
+    internal static void AwaitProcessing(ATFPRevitProducerProcessor* _This)
+    {
+        ATFPObjectManager* pObjectManager = (ATFPObjectManager*)(*(long*)_This);
+        if (null != pObjectManager)
+            FinishObjectManagerComponent(pObjectManager);
+    }
+}
