@@ -276,11 +276,6 @@ internal static unsafe ATFRevitProducer.ATFPOffsetSurfaceImpl** OffsetSurfacePtr
 ATFRevitProducer.ATFPOffsetSurfaceImpl** result = _Arg;
 return result;
 }
-internal static unsafe void* PlacementNew(ulong size, void* _Where, ClrPlacement.__clr_placement_new_t tag)
-{
-void* result = _Where;
-return result;
-}
 internal static unsafe void* DestroyPlaneImpl(ATFRevitProducer.ATFPPlaneImpl* self, uint flags)
 {
 DestructPlaneBase(self);
