@@ -496,7 +496,7 @@ internal partial class Module1
 
   internal static unsafe void ReleaseConeSurface(ATFRevitProducer.ATFPConeImpl* self)
   {
-    ReleaseSurface((ATFRevitProducer.ATFPSurface*)self);
+    DestructSurface((ATFRevitProducer.ATFPSurface*)self);
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetConeCenter(
@@ -881,7 +881,7 @@ internal partial class Module1
 
   internal static unsafe void ReleaseCylinderSurface(ATFRevitProducer.ATFPCylinderImpl* self)
   {
-    ReleaseSurface((ATFRevitProducer.ATFPSurface*)self);
+    DestructSurface((ATFRevitProducer.ATFPSurface*)self);
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetCylinderCenter(

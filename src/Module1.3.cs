@@ -340,7 +340,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyTn(ATFPFamilyGroup.tn* _Obj)
     {
-        DestroyTnBlock(_Obj);
+        DestroyTnBlock((ATFPFamilyGroup.FamilyGroupCleanup*)_Obj);
     }
 
     internal static unsafe ATFPFamilyGroup.tn* PassTn(ATFPFamilyGroup.tn* _Arg)
@@ -357,7 +357,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySv(ATFPCategoryGroup.sv* _Obj)
     {
-        DestroySvBlock(_Obj);
+        DestroySvBlock((ATFPCategoryGroup.CategoryGroupRelease*)_Obj);
     }
 
     internal static unsafe ATFPCategoryGroup.sv* PassSv(ATFPCategoryGroup.sv* _Arg)
@@ -374,7 +374,7 @@ internal partial class Module1
 
     internal static unsafe void DestroySu(ATFPCategoryGroup.su* _Obj)
     {
-        DestroySuBlock(_Obj);
+        DestroySuBlock((ATFPCategoryGroup.CategoryGroupCleanup*)_Obj);
     }
 
     internal static unsafe ATFPCategoryGroup.su* PassSu(ATFPCategoryGroup.su* _Arg)
@@ -1076,7 +1076,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.zn* deleter = AsZnPointer((NativeInterop.zm*)self);
+            NativeInterop.zn* deleter = (NativeInterop.zn*)AsZnPointer((NativeInterop.GroupsAssemblyPtrHolder*)self);
             long pointer = *(long*)self;
             stk(deleter, pointer);
         }
@@ -1122,7 +1122,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.zp* deleter = AsZpPointer((NativeInterop.zo*)self);
+            NativeInterop.zp* deleter = (NativeInterop.zp*)AsZpPointer((NativeInterop.AssemblyPtrHolder*)self);
             long pointer = *(long*)self;
             stn(deleter, pointer);
         }
@@ -1132,9 +1132,9 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.zr* deleter = AsZrPointer((NativeInterop.zq*)self);
+            NativeInterop.zr* deleter = (NativeInterop.zr*)AsZrPointer((NativeInterop.ChildAdderPtrHolder*)self);
             Detail.ATFPAssemblyChildAdder* adder = *(Detail.ATFPAssemblyChildAdder**)self;
-            AttachChildAdder(deleter, adder);
+            AttachChildAdder((NativeInterop.ChildAdderPtrStorage*)deleter, adder);
         }
     }
 

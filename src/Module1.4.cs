@@ -249,7 +249,7 @@ internal unsafe partial class Module1
 
     internal static ATF.UTF8String* VisitUtf8Arg(Detail.ChangeKeyVisitor* _Obj, ATF.UTF8String* _Arg1)
     {
-        ATF.UTF8String* result = PassChangeKey(_Obj, _Arg1);
+        ATF.UTF8String* result = PassChangeKey((ATFRevitProducer.Detail.ChangeKeyVisitor*)_Obj, _Arg1);
         return result;
     }
 
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
 
     internal static ATF.UTF8String* VisitPartialKeyArg(Detail.ChangeKeyVisitor* _Obj, ATFRevitProducerUtil.PartialChangeKey* _Arg1)
     {
-        ATF.UTF8String* result = ConvertPartialKey(_Obj, _Arg1);
+        ATF.UTF8String* result = ConvertPartialKey((ATFRevitProducer.Detail.ChangeKeyVisitor*)_Obj, _Arg1);
         return result;
     }
 
@@ -414,8 +414,8 @@ internal unsafe partial class Module1
 
     internal static msclr.acg* AllocDocumentHandle(msclr.acg* self, Autodesk.Revit.DB.Document t)
     {
-        nint pointer;
-        pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr pointer;
+        pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)self = (long)pointer.ToPointer();
         return self;
     }
@@ -472,10 +472,10 @@ internal unsafe partial class Module1
     internal static msclr.MarkCell* CopyElementHandle(msclr.MarkCell* self, msclr.MarkCell* r)
     {
         System.IntPtr source = new System.IntPtr(*(long*)r);
-        nint pointer;
+        System.IntPtr pointer;
         System.Runtime.InteropServices.GCHandle handle;
         handle = (System.Runtime.InteropServices.GCHandle)source;
-        pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(handle.Target);
+        pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(handle.Target);
         *(long*)self = (long)pointer.ToPointer();
         return self;
     }
@@ -648,7 +648,7 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte79* result;
         NativeInterop.NativeRecord48Byte95* node;
-        NativeInterop.adk* list = GetAdkBase(self);
+        NativeInterop.adk* list = (NativeInterop.adk*)GetAdkBase(self);
         node = vjo(self, _Keyval);
         InsertIteratorNode(where, node, list);
         result = where;
@@ -677,7 +677,7 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte73* result;
         NativeInterop.NativeRecord56Byte85* node;
-        NativeInterop.adm* list = GetAdmBase(self);
+        NativeInterop.adm* list = (NativeInterop.adm*)GetAdmBase(self);
         node = vjq(self, _Keyval);
         InsertMapNodeAlt(where, node, list);
         result = where;
@@ -717,20 +717,20 @@ internal unsafe partial class Module1
 
     internal static msclr.CellWrapper* AllocLinkInstanceHandle(msclr.CellWrapper* self, Autodesk.Revit.DB.RevitLinkInstance t)
     {
-        nint pointer;
-        pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc(t);
+        System.IntPtr pointer;
+        pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)self = (long)pointer.ToPointer();
         return self;
     }
 
     internal static void ClearChildCollection(NativeInterop.adc* self)
     {
-        NativeInterop.ado* map = CastToAdo(self);
+        NativeInterop.ado* map = (NativeInterop.ado*)CastToAdo((NativeInterop.ChildCollectorQueue*)self);
         ulong* size;
         ATFRevitProducer.ATFPIChildCollector** slot;
         ulong offset = (ulong)(*(long*)tou(self));
         slot = tow(map, offset);
-        ReleaseAdpChildren(GetAdpBase(self), slot);
+        ReleaseAdpChildren(GetAdpBase((NativeInterop.ChildCollectorQueue*)self), slot);
         size = abvh(self);
         *(long*)size = *(long*)size - 1L;
         if (*(long*)size == 0L)
@@ -746,7 +746,7 @@ internal unsafe partial class Module1
 
     internal static void SetChildCollectionValue(NativeInterop.adc* self, ATFRevitProducer.ATFPIChildCollector** _Val)
     {
-        ResetAdcBase(self);
+        ResetAdcBase((NativeInterop.ChildCollectorQueue*)self);
         vjr(self, _Val);
     }
 
@@ -906,7 +906,7 @@ internal unsafe partial class Module1
     internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectorAt(NativeInterop.adc* self, ulong _Pos)
     {
         ATFRevitProducer.ATFPIChildCollector** result;
-        NativeInterop.ado* map = CastToAdo(self);
+        NativeInterop.ado* map = (NativeInterop.ado*)CastToAdo((NativeInterop.ChildCollectorQueue*)self);
         ulong index = (ulong)(*(long*)tou(self)) + _Pos;
         result = viz(map, index);
         return result;
@@ -914,7 +914,7 @@ internal unsafe partial class Module1
 
     internal static void SetDocumentNode(NativeInterop.ade* self, msclr.acg* _Val)
     {
-        ResetAdeBase(self);
+        ResetAdeBase((NativeInterop.DocumentQueue*)self);
         vkb(self, IdentityDocumentHandle(_Val));
     }
 
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
     internal static msclr.acg* GetDocumentHandleAt(NativeInterop.ade* self, ulong _Pos)
     {
         msclr.acg* result;
-        NativeInterop.adq* map = CastToAdqPointer(self);
+        NativeInterop.adq* map = (NativeInterop.adq*)CastToAdqPointer((NativeInterop.DocumentQueue*)self);
         ulong index = (ulong)(*(long*)abvk(self)) + _Pos;
         result = vje(map, index);
         return result;

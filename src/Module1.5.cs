@@ -313,7 +313,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.afw* wmy(NativeInterop.asi* self)
     {
-        NativeInterop.afw* result = ForwardAfw(((NativeInterop.afw*)self));
+        NativeInterop.afw* result = (NativeInterop.afw*)ForwardAfw(((NativeInterop.NativeBlock86*)self));
         return result;
     }
     internal static unsafe NativeInterop.NativeBlock96* wmz(NativeInterop.ask* self)
@@ -342,7 +342,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.SignalCell* wnc(msclr.SignalCell* self, Detail.RevitParameter t)
     {
-        nint handlePointer = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(((object)t)));
+        System.IntPtr handlePointer = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(((object)t)));
         *((long*)self) = handlePointer.ToInt64();
         return self;
     }
@@ -550,7 +550,7 @@ internal partial class Module1
 
     internal static unsafe void* wqf(NativeInterop.afw* self, uint flags)
     {
-        ReleaseAfw(self);
+        ReleaseAfw((NativeInterop.NativeBlock86*)self);
         if ((flags & 1u) != 0u) delete((void*)self, 8UL);
         void* result = (void*)self;
         return result;

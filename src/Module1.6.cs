@@ -339,7 +339,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonObjectStorage(nlohmann.aym* self, NativeInterop.SlotRecordI* @object)
 	{
-		wra(*(long*) self, @object, 1ul);
+		wra((NativeInterop.aut*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.aym* AssignJsonObjectStorage(nlohmann.aym* self, NativeInterop.aut* allocator)
 	{
@@ -348,7 +348,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.ea.__l2.ayn* self, NativeInterop.SlotRecordI* @object)
 	{
-		wra(*(long*) self, @object, 1ul);
+		wra((NativeInterop.aut*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.ea.__l2.ayn* AssignJsonArrayStorage(nlohmann.ea.__l2.ayn* self, NativeInterop.aut* allocator)
 	{
@@ -357,7 +357,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonStringStorage(nlohmann.ayo* self, NativeInterop.auw* @object)
 	{
-		wrc(*(long*) self, @object, 1ul);
+		wrc((NativeInterop.auv*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.ayo* AssignJsonStringStorage(nlohmann.ayo* self, NativeInterop.auv* allocator)
 	{
@@ -366,7 +366,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonBinaryStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.aqz* @object)
 	{
-		wtg(*(long*) self, @object, 1ul);
+		wtg((NativeInterop.avc*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.dx.__l2.ayp* AssignJsonBinaryStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.avc* allocator)
 	{
@@ -424,7 +424,7 @@ internal partial class Module1
 	{
 		long target = *(long*) self;
 		var converted = xab(_Val);
-		wsb(target, converted);
+		wsb((NativeInterop.SlotRecordI*) target, converted);
 		return self;
 	}
 	internal static unsafe NativeInterop.app* OffsetAppByLong(NativeInterop.app* self, long _Off)
@@ -446,7 +446,7 @@ internal partial class Module1
 	{
 		var container = NullContainerBase((NativeInterop._Iterator_base0*) self);
 		long pointer = *(long*) self;
-		wtk(result, pointer, (NativeInterop.avg*) container);
+		wtk(result, (NativeInterop.NativeRecord80Byte97*) pointer, (NativeInterop.avg*) container);
 		return result;
 	}
 	internal static unsafe nlohmann.arh* AllocateJsonNodes(NativeInterop.avk* self, ulong _Count)

@@ -522,8 +522,8 @@ internal partial class Module1
   internal static unsafe NativeInterop.NativeBlock100* AssignNodeProcessor(NativeInterop.NativeBlock100* b, NativeInterop.NativeBlock100* _Right)
   {
     Module1.yof(b, Module1.yop(_Right));
-    Module1.ForwardAcoPointer(Module1.CastToAco((NativeInterop.acn*) _Right));
-    Module1.CastToAco((NativeInterop.acn*) b);
+    Module1.ForwardAcoPointer((NativeInterop.aco*) Module1.CastToAco((NativeInterop.NodeProcessorPointerPair*) _Right));
+    Module1.CastToAco((NativeInterop.NodeProcessorPointerPair*) b);
     return b;
   }
 
@@ -593,13 +593,13 @@ internal partial class Module1
     return atfpObjectManagerPp;
   }
 
-  internal static unsafe NativeInterop.lh* CastLfToLh(NativeInterop.NativeBlock95* b) => Module1.CastToHelixHolderBase((NativeInterop.lg*) b);
+  internal static unsafe NativeInterop.lh* CastLfToLh(NativeInterop.NativeBlock95* b) => (NativeInterop.lh*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
 
-  internal static unsafe NativeInterop.lu* CastLrToLu(NativeInterop.NativeBlock99* b) => Module1.CastToEllipseHolderBase((NativeInterop.lt*) b);
+  internal static unsafe NativeInterop.lu* CastLrToLu(NativeInterop.NativeBlock99* b) => (NativeInterop.lu*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
 
-  internal static unsafe NativeInterop.lz* CastLxToLz(NativeInterop.NativeBlock106* b) => Module1.CastToLineHolderBase((NativeInterop.ly*) b);
+  internal static unsafe NativeInterop.lz* CastLxToLz(NativeInterop.NativeBlock106* b) => (NativeInterop.lz*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
 
-  internal static unsafe NativeInterop.mf* CastMcToMf(NativeInterop.NativeBlock107* b) => Module1.ReinterpretAsMf((NativeInterop.me*) b);
+  internal static unsafe NativeInterop.mf* CastMcToMf(NativeInterop.NativeBlock107* b) => (NativeInterop.mf*) Module1.ReinterpretAsMf((NativeInterop.CurvePtrPair*) b);
 
   internal static unsafe NativeInterop.mf* ForwardMfPointer(NativeInterop.mf* _Arg)
   {

@@ -1,7 +1,6 @@
 // ATFPExporterContextNodeProcessor (a pointer to the object manager) and the producer's processor: they take finished
 // element nodes from the exporter context and the other producers to the object manager.
 using System.Collections.Generic;
-using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using ATFRevitProducer;
 
@@ -12,8 +11,7 @@ internal unsafe partial class Module1
         if (!ShouldProcessElement(_This, hElementNode))
             return SetResultRejected(pResult);
 
-        Application.PostInHouseDbgWarn("The node processor has no object manager that can create the element's instance.", "ATFRevitProducer", "2026-12-10", 0, "Module1.ExporterContextNodeProcessor.cs");
-        return SetResultFailed(pResult);
+        return CreateElementInstance((ATFPObjectManager*)(*(long*)_This), pResult, hElementNode);
     }
 
     internal static ATFPInstanceCreationResult* ProcessLinkNode(ATFPExporterContextNodeProcessor* _This, ATFPInstanceCreationResult* pResult, ATFPExporterContextLinkNode hLinkNode)
@@ -33,6 +31,7 @@ internal unsafe partial class Module1
                 InitInstanceCreationResult(pResult, ATFPInstanceCreationResult.Enum._Created, 0);
         }
         ClearLinkContext(&linkContext);
+        CreateLinkInstance(pObjectManager, hLinkNode.getRevitLinkInstance());
         return pResult;
     }
 
@@ -47,7 +46,7 @@ internal unsafe partial class Module1
         if (null == hGeometryObjects || 0 == hGeometryObjects.Count)
             return;
 
-        Application.PostInHouseDbgWarn("The node processor has no object manager that can create the geometry's part.", "ATFRevitProducer", "2026-12-10", 0, "Module1.ExporterContextNodeProcessor.cs");
+        CreateGeometryPart((ATFPObjectManager*)(*(long*)_This), hGeometryObjects);
     }
 
     /// <summary>

@@ -62,8 +62,6 @@ internal unsafe partial class Module1
     internal static ATFPGeometryObjectTag* ConstructGeometryObjectTagSwapped(SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag) =>
         ConstructGeometryObjectTag(_This, elementIdTagValue, geometryObjectTag);
 
-    internal static void ForwardPairExact(PairBase* _This, _Exact_args_t __unnamed000) { *(long*)_This = 0; }
-
     internal static ATFPObjectCommonData* ForwardObjectCommonData(ATFPObjectCommonData* _This) => (ATFPObjectCommonData*)(*(long*)_This);
 
     internal static void AssignCommonDataRefBase(CommonDataRefBase* _This, CommonDataRefBase* _That) { *(long*)_This = *(long*)_That; }

@@ -1,10 +1,12 @@
 // ATFPObjectManager: its document manager (a deque of document handles), its link contexts and its options.
 // Layout: [0] the ATFPRevitProducerImpl*, [8] the document manager (40 bytes), [48] the link instances (GC handle of a
-// stack), [56] the component being built.
+// stack), [56] the component being built, [64] the component collector (GC handle of the objects made so far, by key),
+// [72] the object collector (an ATF::ObjectCollector on the host's objects).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;
+using ATF;
 using ATFRevitProducer;
 using NativeInterop;
 
@@ -65,4 +67,146 @@ internal unsafe partial class Module1
 
     internal static msclr.DocumentCell* GetAdeBlockItem(DocumentQueueBase* self, ulong index) =>
         (msclr.DocumentCell*)(*(long*)((byte*)self + 8)) + index % *(ulong*)((byte*)self + 16);
+
+    internal const int k_componentCollectorOffset = 64, k_objectCollectorOffset = 72;
+
+    internal static ATFPObjectManager* ConstructObjectManager(ATFPObjectManager* self, ATFPRevitProducerImpl* pRevitProducerImpl)
+    {
+        for (int offset = 0; offset < 312; offset += 8)
+            *(long*)((byte*)self + offset) = 0;
+        *(ATFPRevitProducerImpl**)self = pRevitProducerImpl;
+        *(long*)((byte*)self + k_componentCollectorOffset) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(new Dictionary<string, CollectedObject>()));
+        return self;
+    }
+
+    internal static void SetObjectCollector(ATFPObjectManager* self, ObjectCollector* collector, Document document)
+    {
+        ObjectCollector.Construct((ObjectCollector*)((byte*)self + k_objectCollectorOffset), collector);
+        SetDocument(GetDocumentManager(self), document);
+    }
+
+    internal static void ReleaseObjectCollector(ObjectCollector* self) => ObjectCollector.Destroy(self);
+
+    private static Dictionary<string, CollectedObject> GetComponents(ATFPObjectManager* self) =>
+        (Dictionary<string, CollectedObject>)GCHandle.FromIntPtr(new IntPtr(*(long*)((byte*)self + k_componentCollectorOffset))).Target;
+
+    /// <summary>
+    /// Allocates an ATF object of the given size with its common data's name, and hands it to the collector under its parent.
+    /// </summary>
+    private static CollectedObject CollectObject(ATFPObjectManager* self, string typeTag, string name, int size, CollectedObject parent)
+    {
+        byte* atfObject = (byte*)AllocateMemory((ulong)size);
+        for (int offset = 0; offset < size; offset += 8)
+            *(long*)(atfObject + offset) = 0;
+        UTF8String.Construct((UTF8String*)(atfObject + 8), name);
+        return ObjectCollector.Add((ObjectCollector*)((byte*)self + k_objectCollectorOffset), typeTag, name, atfObject, parent);
+    }
+
+    private static CollectedObject LookupOrCollect(ATFPObjectManager* self, string key, string typeTag, string name, int size, CollectedObject parent)
+    {
+        var components = GetComponents(self);
+        if (!components.TryGetValue(key, out CollectedObject collected))
+            components[key] = collected = CollectObject(self, typeTag, name, size, parent);
+        return collected;
+    }
+
+    /// <summary>The file of a document and its assembly, which holds the category groups.</summary>
+    private static CollectedObject GetDocumentAssembly(ATFPObjectManager* self, Document document)
+    {
+        CollectedObject file = LookupOrCollect(self, "file " + document.GetHashCode(), GetFileTypeTag(), document.Title, 136, null);
+        return LookupOrCollect(self, "assembly " + document.GetHashCode(), GetAssemblyWithGroupsTypeTag(), document.Title, 136, file);
+    }
+
+    private static double[] GetTransformValues(Transform transform) => null == transform ? GetTransformValues(Transform.Identity) : new[]
+    {
+        transform.Origin.X, transform.Origin.Y, transform.Origin.Z, transform.BasisX.X, transform.BasisX.Y, transform.BasisX.Z,
+        transform.BasisY.X, transform.BasisY.Y, transform.BasisY.Z, transform.BasisZ.X, transform.BasisZ.Y, transform.BasisZ.Z
+    };
+
+    /// <summary>
+    /// Turns an element node into ATF objects: the element's instance, in its type group (under its family and category
+    /// groups in its document's assembly), of a part that holds its geometry. A symbol shared by uncut family instances
+    /// is one part, looked up for each instance after the first.
+    /// </summary>
+    internal static ATFPInstanceCreationResult* CreateElementInstance(ATFPObjectManager* self, ATFPInstanceCreationResult* pResult, ATFPExporterContextIElementNode hElementNode)
+    {
+        Element hElement = hElementNode.getRevitElement();
+        Document hDocument = hElement.Document;
+        ElementType hType = hDocument.GetElement(hElement.GetTypeId()) as ElementType;
+        string categoryName = hElement.Category?.Name ?? string.Empty;
+        string familyName = string.IsNullOrEmpty(hType?.FamilyName) ? categoryName : hType.FamilyName;
+        string typeName = hType?.Name ?? hElement.Name;
+
+        CollectedObject assembly = GetDocumentAssembly(self, hDocument);
+        string groupKey = "group " + hDocument.GetHashCode() + " " + categoryName;
+        CollectedObject categoryGroup = LookupOrCollect(self, groupKey, GetCategoryGroupTypeTag(), categoryName, 136, assembly);
+        CollectedObject familyGroup = LookupOrCollect(self, groupKey += "/" + familyName, GetFamilyGroupTypeTag(), familyName, 136, categoryGroup);
+        CollectedObject typeGroup = LookupOrCollect(self, groupKey += "/" + typeName, GetTypeGroupTypeTag(), typeName, 136, familyGroup);
+
+        ATFPExporterContextIElementNode hPartNode = hElementNode;
+        Transform hTransform = null;
+        string partKey = "part " + hElement.UniqueId + " " + hElementNode.getAdditionalDisambiguatingData();
+        ATFPExporterContextInstanceNode hInstanceNode = GetSoleInstanceNode(hElementNode);
+        if (null != hInstanceNode && null != hInstanceNode.getSymbol())
+        {
+            hPartNode = hInstanceNode.getSymbol();
+            hTransform = hInstanceNode.getRevitTransform();
+            if (hPartNode is ATFPExporterContextSymbolNode)
+                partKey = "part " + hPartNode.getRevitElement().UniqueId + " " + hPartNode.getAdditionalDisambiguatingData();
+        }
+
+        var components = GetComponents(self);
+        bool lookedUp = components.TryGetValue(partKey, out CollectedObject part);
+        if (!lookedUp)
+        {
+            components[partKey] = part = CollectObject(self, GetPartTypeTag(), hPartNode.getRevitElement().Name, 208, assembly);
+            foreach (ATFPIExporterContextGeometryNode hGeometryNode in hPartNode)
+                AddPartGeometryNode(self, part, hGeometryNode);
+        }
+
+        CollectedObject instance = CollectObject(self, GetInstanceTypeTag(), hElement.Name, 208, typeGroup);
+        instance.Component = part;
+        instance.Transform = GetTransformValues(hTransform);
+        InitInstanceCreationResult(pResult, lookedUp ? ATFPInstanceCreationResult.Enum._LookedUp : ATFPInstanceCreationResult.Enum._Created, hElement.Id.IntegerValue);
+        return pResult;
+    }
+
+    /// <summary>
+    /// After a link's elements are made in the link document's assembly: the link instance, an instance of that assembly.
+    /// </summary>
+    internal static void CreateLinkInstance(ATFPObjectManager* self, RevitLinkInstance hLinkInstance)
+    {
+        CollectedObject hostAssembly = GetDocumentAssembly(self, hLinkInstance.Document);
+        CollectedObject instance = CollectObject(self, GetInstanceTypeTag(), hLinkInstance.Name, 208, hostAssembly);
+        instance.Component = GetDocumentAssembly(self, hLinkInstance.GetLinkDocument());
+        instance.Transform = GetTransformValues(hLinkInstance.GetTotalTransform());
+    }
+
+    /// <summary>Adds the ATF geometry of a geometry node to a part, under the type tag of its kind.</summary>
+    private static void AddPartGeometryNode(ATFPObjectManager* self, CollectedObject part, ATFPIExporterContextGeometryNode hGeometryNode)
+    {
+        string typeTag;
+        switch (hGeometryNode.getNodeType())
+        {
+            case ATFPExporterContextNodeType.kSolid: typeTag = GetBRepTypeTag(); break;
+            case ATFPExporterContextNodeType.kPolymesh: typeTag = GetPolygonMeshTypeTag(); break;
+            case ATFPExporterContextNodeType.kCurve: typeTag = GetCurveScoTypeTag(); break;
+            case ATFPExporterContextNodeType.kPoint: typeTag = GetPointTypeTag(); break;
+            case ATFPExporterContextNodeType.kPolyLine: typeTag = "ATFPPolyLine"; break;
+            default: return;
+        }
+        ObjectCollector.Add((ObjectCollector*)((byte*)self + k_objectCollectorOffset), typeTag, hGeometryNode.getRevitGeometryId().ToString(), null, part);
+    }
+
+    /// <summary>A part of the current document's assembly that holds the given geometry objects.</summary>
+    internal static void CreateGeometryPart(ATFPObjectManager* self, IList<GeometryObject> hGeometryObjects)
+    {
+        CollectedObject part = CollectObject(self, GetPartTypeTag(), string.Empty, 208, GetDocumentAssembly(self, GetDocument(GetDocumentManager(self))));
+        foreach (GeometryObject hGeometryObject in hGeometryObjects)
+        {
+            ATFPIExporterContextGeometryNode hGeometryNode = CreateGeometryNode(hGeometryObject);
+            if (null != hGeometryNode && hGeometryNode.isExportable())
+                AddPartGeometryNode(self, part, hGeometryNode);
+        }
+    }
 }

@@ -96,7 +96,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::msclr.HashCell* AllocFaceHandle(global::msclr.HashCell* b, Face t)
 	{
-		nint c = (IntPtr)GCHandle.Alloc((object)t);
+		IntPtr c = (IntPtr)GCHandle.Alloc((object)t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
@@ -111,7 +111,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::msclr.SlotCell* AllocEdgeHandle(global::msclr.SlotCell* b, Edge t)
 	{
-		nint c = (IntPtr)GCHandle.Alloc((object)t);
+		IntPtr c = (IntPtr)GCHandle.Alloc((object)t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
@@ -195,7 +195,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::msclr.PairCell* AllocVertexInfoHandle(global::msclr.PairCell* b, Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> t)
 	{
-		nint c = (IntPtr)GCHandle.Alloc((object)t);
+		IntPtr c = (IntPtr)GCHandle.Alloc((object)t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
@@ -770,7 +770,7 @@ internal partial class Module1
 	internal static unsafe global::msclr.HashCell* CopyFaceHandle(global::msclr.HashCell* b, global::msclr.HashCell* r)
 	{
 		nint c = new IntPtr(*(long*)r);
-		nint e;
+		IntPtr e;
 		GCHandle f = (GCHandle)c;
 		e = (IntPtr)GCHandle.Alloc(f.Target);
 		*(long*)b = (long)e.ToPointer();

@@ -4,7 +4,6 @@ using Autodesk.Revit.DB;
 using msclr;
 using NativeInterop;
 using System;
-using System.Buffers;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.IO.Compression;
@@ -191,7 +190,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.CurveCreatorDeleter* ToPuPointer(NativeInterop.NativeBlock103* self)
     {
-        NativeInterop.CurveCreatorDeleter* result = CastToPu((NativeInterop.CurveCreatorPair*)(self));
+        NativeInterop.CurveCreatorDeleter* result = (NativeInterop.CurveCreatorDeleter*)CastToPu((NativeInterop.CurvePointerPair*)(self));
         return result;
     }
 
@@ -1291,7 +1290,7 @@ internal partial class Module1
 
     internal static unsafe msclr.ProbeCell* AllocateGcHandle(msclr.ProbeCell* self, Autodesk.Revit.DB.ElementType elementType)
     {
-        nint handlePointer = (nint)(System.Runtime.InteropServices.GCHandle.Alloc((object)elementType));
+        System.IntPtr handlePointer = (System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc((object)elementType));
         *(long*)(self) = (long)handlePointer.ToPointer();
         return self;
     }

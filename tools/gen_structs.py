@@ -23,13 +23,17 @@ for f in files:
         # drop trailing member accesses (enum members, methods): stop at the first segment that is declared by hand
         keep = []
         for p in parts:
-            if p in declared or p == 'Enum': break
+            if p in declared or p == 'Enum' or p.startswith('k_'): break
             keep.append(p)
         if keep:
             names[ns].add('.'.join(keep))
-    for m in re.finditer(r'(?<![\w.])(ATFP\w+)\b', text):
-        if m.group(1) not in declared:
-            names['ATFRevitProducer'].add(m.group(1))
+    for m in re.finditer(r'(?<![\w."])(ATFP\w+(?:\.\w+)*)', text):
+        keep = []
+        for p in m.group(1).split('.'):
+            if p in declared or p == 'Enum' or p.startswith('k_'): break
+            keep.append(p)
+        if keep:
+            names['ATFRevitProducer'].add('.'.join(keep))
 for line in open(os.path.join(HERE, 'extra.txt')):
     if line.strip():
         ns, path = line.strip().split('.', 1)
@@ -74,7 +78,13 @@ def emit(tree, ns, prefix, indent, in_struct):
         else:
             lines.append(head + ' }')
     return lines
-for ns in sorted(names):
+gtree = {}
+for p in sorted(names.get('global', ())):
+    node = gtree
+    for part in p.split('.'):
+        node = node.setdefault(part, {})
+out += emit(gtree, 'global', '', '', True) + ['']
+for ns in sorted(n for n in names if n != 'global'):
     tree = {}
     for p in sorted(names[ns]):
         node = tree

@@ -1134,7 +1134,7 @@ internal partial class Module1
 
 	internal unsafe static PolygonOptionalDestruct* EmplaceAay(PolygonOptionalDestruct* self, in_place_t tag, ATFPPolygon* polygon)
 	{
-		ConstructFromPolygon((PolygonOptionalStorage*)self, tag, polygon);
+		ConstructFromPolygon((PolygonOptional*)self, tag, polygon);
 		return self;
 	}
 }

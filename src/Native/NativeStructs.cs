@@ -1,34 +1,106 @@
 // Native C++ types of the decompiled code (std:: containers, msclr::gcroot cells, records of the C++ classes), used
 // through pointers: each is an unmanaged struct of the size the code implies, read and written through raw offsets.
 
+internal unsafe partial struct a { private fixed byte m_bytes[8];
+    internal unsafe partial struct fn { private fixed byte m_bytes[8]; }
+}
+internal unsafe partial struct type_info { private fixed byte m_bytes[8]; }
+internal unsafe partial struct vr { private fixed byte m_bytes[8]; }
+
 namespace ATFRevitProducer
 {
     internal unsafe partial struct ATFPAssembly { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPAssemblyWithIGroups { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPBRep { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPCategoryGroup { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPBodyCache { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPBodyData { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPCategoryGroup { private fixed byte m_bytes[8];
+        internal unsafe partial struct CategoryGroupCleanup { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct CategoryGroupRelease { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct su { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct sv { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPChildAdder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPComponentCreationResult { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPCone { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPConeImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPCurve { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct ATFPCurveSCO { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPCylinder { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPCylinderImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPCylindricalHelix { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPCylindricalHelixImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPDelayedProperty { private fixed byte m_bytes[8];
         internal unsafe partial struct NameStrategy { private fixed byte m_bytes[8]; }
         internal unsafe partial struct SchemaStrategy { private fixed byte m_bytes[8]; }
     }
-    internal unsafe partial struct ATFPExporterContextNode { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPEdge { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPEllipse { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPEllipseImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPExportWithoutGeometryContext { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPExporterContextNode { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct ATFPExporterContextNodeProcessor { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPFamilyGroup { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPFile { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPFamilyGroup { private fixed byte m_bytes[8];
+        internal unsafe partial struct FamilyGroupCleanup { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct tn { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPFile { private fixed byte m_bytes[8];
+        internal unsafe partial struct ReferencedFileData { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct ATFPGeometryConverter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPGeometryCreationResult { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPGeometryCreationResult { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct ATFPGeometryObjectTag { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPIChildCollector { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPICurve { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPICurveCreator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPISurface { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPIdManager { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPInstance { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPInstanceCreationResult { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPIntCurve { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPIntCurveImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPLine { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPLineImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPNurbsCurve { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPNurbsCurveImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPNurbsSurfaceImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPObjectChangeKeyCreation { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct ATFPObjectCommonData { private fixed byte m_bytes[128]; }
     internal unsafe partial struct ATFPObjectManager { private fixed byte m_bytes[312];
+        internal unsafe partial struct ATFPComponentCollector { private fixed byte m_bytes[8]; }
         internal unsafe partial struct ATFPDocumentManager { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct ATFPLinkManager { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct ATFPObjectCollector { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct ATFPProcessingStack { private fixed byte m_bytes[8]; }
     }
+    internal unsafe partial struct ATFPOffsetSurfaceImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPParametersId { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPPart { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPPoint { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPPolygonMesh { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPPlane { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPPlaneImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPPoint { private fixed byte m_bytes[184]; }
+    internal unsafe partial struct ATFPPolyLine { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPPolygon { private fixed byte m_bytes[32]; }
+    internal unsafe partial struct ATFPPolygonMesh { private fixed byte m_bytes[232];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPPropertyManager { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPRenderStyle { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPRevitProducerContext { private fixed byte m_bytes[80]; }
     internal unsafe partial struct ATFPRevitProducerImpl { private fixed byte m_bytes[120]; }
@@ -36,18 +108,65 @@ namespace ATFRevitProducer
         internal unsafe partial struct OptionalFlag { private fixed byte m_bytes[2]; }
     }
     internal unsafe partial struct ATFPRevitProducerProcessor { private fixed byte m_bytes[80]; }
+    internal unsafe partial struct ATFPRevolvedSurface { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPRevolvedSurfaceImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPRuledSurfaceImpl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPShell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPStatistics { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct ATFPSurface { private fixed byte m_bytes[8];
+        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct ATFPTypeGroup { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPUniverse { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPUtils { private fixed byte m_bytes[8];
+        internal unsafe partial struct Helpers { private fixed byte m_bytes[8];
+            internal unsafe partial struct CacheKeyHandle { private fixed byte m_bytes[8]; }
+        }
+    }
+    internal unsafe partial struct ATFPVertexInfo { private fixed byte m_bytes[8]; }
     namespace Detail
     {
         internal unsafe partial struct ChangeKeyVisitor { private fixed byte m_bytes[8]; }
         internal unsafe partial struct FoldLabelIntoChangeKey { private fixed byte m_bytes[8]; }
     }
+    internal unsafe partial struct DocumentHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeComparator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceComparator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileQueryResult { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Group { private fixed byte m_bytes[8];
+        internal unsafe partial struct Detail { private fixed byte m_bytes[8];
+            internal unsafe partial struct GroupDetailOne { private fixed byte m_bytes[8];
+                internal unsafe partial struct Node { private fixed byte m_bytes[8]; }
+            }
+        }
+        internal unsafe partial struct GroupBlockThree { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct GroupHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LevelHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LinkHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OptionHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParameterHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ViewHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct WorksetHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct amb { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ud { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yj { private fixed byte m_bytes[8]; }
 }
 
 namespace ATFRevitProducerUtil
 {
     internal unsafe partial struct PartialChangeKey { private fixed byte m_bytes[8]; }
+}
+
+namespace CacheKeyDetails
+{
+    internal unsafe partial struct CacheKeyEntry { private fixed byte m_bytes[8]; }
 }
 
 namespace ClrPlacement
@@ -60,23 +179,140 @@ namespace ClrPlacementAlt
     internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
 }
 
+namespace ClrPlacementSecondary
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace ClrSupport
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace CrtDetails
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
 namespace Detail
 {
+    internal unsafe partial struct ATFPAssemblyChildAdder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPDelayedAPIProperty { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPDelayedElementTypeProperty { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPDelayedGenericElementProperty { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPDelayedMaterialProperty { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPDelayedParameterProperty { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPDelayedPropertyWithGenericElementCreation { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPFileChildAdder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ATFPPartChildAdder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BindingRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BufferRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CacheRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVisitor { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ComponentFinisher { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ContextRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CursorRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EntryRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FilterRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FoldLabelIntoChangeKey { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FrameRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FullReferenceParameter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GroupRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ItemRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LabelRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LinkContextSetter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MappingRecord { private fixed byte m_bytes[8]; }
     namespace Metadata
     {
         internal unsafe partial struct IntPointerCell { private fixed byte m_bytes[8]; }
     }
+    internal unsafe partial struct NameRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OptionRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersConverter { private fixed byte m_bytes[8];
+        internal unsafe partial struct CreationResult { private fixed byte m_bytes[8]; }
+    }
+    namespace ParentSchemas
+    {
+        internal unsafe partial struct NonUnifiedParameter { private fixed byte m_bytes[8];
+            internal unsafe partial struct dv { private fixed byte m_bytes[8];
+                internal unsafe partial struct __l2 { private fixed byte m_bytes[8];
+                    internal unsafe partial struct apj { private fixed byte m_bytes[8]; }
+                }
+            }
+        }
+        internal unsafe partial struct Support { private fixed byte m_bytes[8];
+            internal unsafe partial struct ParentSchemaRecord { private fixed byte m_bytes[8]; }
+        }
+    }
+    internal unsafe partial struct PayloadRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct QueryRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ReaderRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ResolverRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitDocumentProvider { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitElementProvider { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SchemaRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ScopeRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SingleParameter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SourceRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StateRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TargetRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TokenRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct WriterRecord { private fixed byte m_bytes[8]; }
+    namespace dp
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct ValueValidator { private fixed byte m_bytes[8]; }
+        }
+    }
+}
+
+namespace InteropDetails
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
 }
 
 namespace NativeInterop
 {
+    internal unsafe partial struct AssemblyPtrHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyPtrStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BRepDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BRepPointerBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BlockAllocator02 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BlockBase02 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BlockPair02 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BlockValue02 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BodyCacheCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BodyCacheSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BodyDataDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BodyDataOwner { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BodyDataPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CallbackSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CallbackTarget { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CategoryIdSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderCompressedPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderDeleterHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderPtrHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderPtrStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorAllocatorSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorMapAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorQueue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorQueueBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildIdAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildIdAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildIdVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CommonDataRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CommonDataRefBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CommonDataRefStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentCollectorStore { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ConeDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ConeImplDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ConeImplPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterCore { private fixed byte m_bytes[16]; }
     internal unsafe partial struct ConverterHolder { private fixed byte m_bytes[8]; }
@@ -85,14 +321,107 @@ namespace NativeInterop
     internal unsafe partial struct ConverterOptionalStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterSlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CreationResultSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveBuffer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveCreatorDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveCreatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurvePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurvePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveScoDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveScoPointerBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveVectorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CylinderDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CylinderHolderPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DeallocatableBuffer { private fixed byte m_bytes[16]; }
     internal unsafe partial struct DocumentCellAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCellAllocatorSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentMapAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentQueue { private fixed byte m_bytes[40]; }
     internal unsafe partial struct DocumentQueueBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DoubleAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DoubleLess { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DoubleVectorIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DoubleVectorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DoubleVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeAllocatorCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeHandleSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeNodeIteratorBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ElementIdComparer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EllipseDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EllipseHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceAllocatorCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceComparatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceEntryCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceNodeList { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceSetIteratorBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileOptionalLayer6 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FilePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GroupList { private fixed byte m_bytes[64]; }
+    internal unsafe partial struct GroupListEntry { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct GroupListNode { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GroupsAssemblyPtrHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GroupsAssemblyPtrStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HandleAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HandleAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HandleListConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HandleListValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HelixDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HelixHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IdMapDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IdMapPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InPlaceNameTag { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct IndexTag { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IntCurveCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IntCurveSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IntHolderCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct KeyStorageBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct KeyStorageLeaf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct KeyStorageNode { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct KeyStorageStep { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct KeyStorageStepB { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LineDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LineHolderPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ListHeadPointer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ListHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapHolderB { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MapNodeBufferBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MarkerRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MeshDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MeshPtrHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock01 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock02 { private fixed byte m_bytes[40]; }
     internal unsafe partial struct NativeBlock03 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock03Base { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock03Core { private fixed byte m_bytes[16]; }
@@ -100,26 +429,94 @@ namespace NativeInterop
     internal unsafe partial struct NativeBlock03Optional { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock03Slot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock03Storage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock04 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock05 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock08 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock09 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock10 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock100 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock101 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock102 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock103 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock104 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock105 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock106 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock107 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock108 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock109 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock11 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock110 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock111 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock112 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock113 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock114 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock115 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock116 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock117 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock118 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock119 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock12 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock120 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock121 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock122 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock123 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock126 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock14 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock15 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock16 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock17 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock18 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock19 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock20 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock23 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock45 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock46 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock47 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock48 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock49 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock50 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock51 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock52 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock53 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock54 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock55 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock56 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock57 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock58 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock59 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock61 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock62 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock64 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock68 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock70 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock71 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock72 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock73 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock74 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock75 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock76 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock77 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock79 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock80 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock81 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock82 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock83 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock84 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock85 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock85Deleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock85Pair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock86 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock86Deleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock86Pair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock87 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock88 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock89 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock90 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock91 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock92 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock93 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock94 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock95 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock96 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock96Deleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock96Pair { private fixed byte m_bytes[8]; }
@@ -129,38 +526,487 @@ namespace NativeInterop
     internal unsafe partial struct NativeBlock98 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock98Deleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock98Pair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeBlock99 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeInsertPosition { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord16Byte10 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte11 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte116 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte118 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord16Byte12 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte120 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte121 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte122 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord16Byte123 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte124 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte126 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte129 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte13 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte14 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte15 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord16Byte16 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte17 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte18 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte19 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte20 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte21 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte22 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte23 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord16Byte24 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NativeRecord16Byte25 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord32Byte83 { private fixed byte m_bytes[32]; }
+    internal unsafe partial struct NativeRecord40Byte84 { private fixed byte m_bytes[40]; }
     internal unsafe partial struct NativeRecord40Byte87 { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct NativeRecord40Byte90 { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct NativeRecord48Byte82 { private fixed byte m_bytes[48]; }
     internal unsafe partial struct NativeRecord48Byte91 { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct NativeRecord48Byte92 { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct NativeRecord48Byte93 { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct NativeRecord48Byte94 { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct NativeRecord48Byte95 { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct NativeRecord48Byte96 { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct NativeRecord56Byte85 { private fixed byte m_bytes[56]; }
+    internal unsafe partial struct NativeRecord56Byte88 { private fixed byte m_bytes[56]; }
+    internal unsafe partial struct NativeRecord64Byte86 { private fixed byte m_bytes[64]; }
+    internal unsafe partial struct NativeRecord72Byte89 { private fixed byte m_bytes[72]; }
+    internal unsafe partial struct NativeRecord80Byte97 { private fixed byte m_bytes[80]; }
+    internal unsafe partial struct NativeRecord8Byte03 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte132 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte133 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte26 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte28 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte29 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte30 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeRecord8Byte31 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte32 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeRecord8Byte33 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte34 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte36 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte37 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte39 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte73 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte74 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeRecord8Byte75 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte76 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte77 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte78 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte79 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte80 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NativeRecord8Byte81 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeRecord8ByteConst { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeBuffer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeBufferCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeBufferSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeList { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeProcessorDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeProcessorPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NurbsCurveDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NurbsSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectManagerDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectManagerPointerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectRef { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OffsetDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OffsetPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OffsetSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OptionalBodyData { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PairBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartialKeySlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartialKeyTag { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PlAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PlAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PlaneDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PlanePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PointDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PointPtrHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolyLineDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolyLinePointerBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolyLinePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolygonAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolygonAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolygonOptional { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonOptionalBase { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonOptionalCopy { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonOptionalDestruct { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonOptionalMove { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonOptionalStorage { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ProxyAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator10 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator11 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator13 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator14 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator15 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator20 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocator25 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource10 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource11 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource13 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource14 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource15 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource20 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordAllocatorSource25 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold10 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold11 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold13 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold14 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold15 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold20 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordScaffold25 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordStore11 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordStore13 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordStore14 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordStore15 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RecordStore20 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ReferencedFileAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ReferencedFileAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ReferencedFileVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ReleaseCallback { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RenderStyleDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RenderStylePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevolvedDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevolvedPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevolvedSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RuledDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RuledPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RuledSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SetCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SetHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SetNodeBufferBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SetRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SetSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotAllocatorSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordA { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordB { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordC { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordD { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotRecordE { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordF { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordG { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordH { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordI { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordK { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordL { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordM { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordN { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotRecordWide { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StringLessComparer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StylesMapDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StylesMapPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SurfaceBuffer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SurfaceHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SurfacePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TagAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimeOptionalLayer6 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TraceRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeHeadSource { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeNodeCore { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TreeNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeSizeHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeSizeSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeLess { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeLessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeNodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeNodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypePointerTuple { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeSetConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeSetIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeTreeHead { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UnitOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UnitOptionalLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8Tag { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct VariantStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VariantStorageLeaf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VariantStorageNode { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VariantStorageStep { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VariantStorageStepB { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VariantValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VariantValueBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VertexEntryCell { private fixed byte m_bytes[8]; }
+    namespace VisitHelpers
+    {
+        internal unsafe partial struct LambdaScope { private fixed byte m_bytes[8];
+            internal unsafe partial struct KeyVisitor { private fixed byte m_bytes[8]; }
+        }
+    }
     internal unsafe partial struct _Container_base0 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _Container_base12 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct _Container_proxy { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _Exact_args_t { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct _Fake_allocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct _Fake_proxy_ptr_impl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _Iterator_base0 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct _Nontrivial_dummy_type { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _One_then_variadic_args_t { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct _Ref_count_base { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct _System_error { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _Zero_then_variadic_args_t { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct acn { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aco { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct acp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct acr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct acy { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ade { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adk { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adm { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ado { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adq { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ady { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct adz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aea { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aeb { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aec { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aee { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aef { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aei { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aej { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aek { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct afm { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct afo { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct afq { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct afr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct afs { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct afw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aga { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct agb { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct agc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct age { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct akl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct akw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct akx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aky { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct akz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ala { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct alb { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct alz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ami { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ann { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ano { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ans { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct anu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct anv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct anw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct anx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct any { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aod { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aoe { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aof { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aoi { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aok { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct apa { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct apb { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct apk { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct apo { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct app { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct apt { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct aqd { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct aqg { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aqp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aqq { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aqv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aqx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aqz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ard { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arj { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ark { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arm { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arn { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aro { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ars { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct art { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aru { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct arz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct asg { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ash { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct asi { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ask { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aso { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct asz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atk { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atn { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atq { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ats { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct att { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct atx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct auj { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aum { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aup { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aut { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct auv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct auw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avg { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avh { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avj { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avk { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avm { private fixed byte m_bytes[8]; }
     internal unsafe partial struct avo { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avs { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avt { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct avz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awb { private fixed byte m_bytes[8];
+        internal unsafe partial struct _Bxty { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct awc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awd { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awe { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awf { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct awg { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awn { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awt { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct awz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct axu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ayx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aza { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azb { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azd { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aze { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azh { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct azs { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct bad_alloc { private fixed byte m_bytes[24]; }
+    internal unsafe partial struct bad_array_new_length { private fixed byte m_bytes[24]; }
+    internal unsafe partial struct bad_optional_access { private fixed byte m_bytes[24]; }
+    internal unsafe partial struct bad_variant_access { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ban { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ec { private fixed byte m_bytes[8];
+        internal unsafe partial struct __l3 { private fixed byte m_bytes[8];
+            internal unsafe partial struct aty { private fixed byte m_bytes[8]; }
+        }
+    }
+    internal unsafe partial struct et { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct exception { private fixed byte m_bytes[24]; }
+    internal unsafe partial struct exception_ptr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct in_place_t { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct ios_base { private fixed byte m_bytes[8];
+        internal unsafe partial struct failure { private fixed byte m_bytes[8]; }
+    }
+    internal unsafe partial struct lh { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct lu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct lz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct mf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct monostate { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct nl { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct nr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct nt { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct nu { private fixed byte m_bytes[8]; }
     internal unsafe partial struct nullopt_t { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct nv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct nw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct nx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ny { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct nz { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct oa { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct oc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct oj { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct piecewise_construct_t { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct ql { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct qs { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct qt { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct qu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct qv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct qw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct qx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct rf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct runtime_error { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct rw { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct rx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct system_error { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct tr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ts { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct tt { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct tu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct tv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ty { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vi { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vk { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vl { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vm { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vq { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vs { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vu { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct vx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct we { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct wf { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yc { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yd { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yn { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yo { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yq { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yt { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yv { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct yx { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct zh { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct zn { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct zp { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct zr { private fixed byte m_bytes[8]; }
+}
+
+namespace ax
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace bi
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace bl
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace cl
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace cp
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
 }
 
 namespace dk
@@ -172,12 +1018,99 @@ namespace msclr
 {
     internal unsafe partial struct BatchCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BitCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CellWrapper { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChunkCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CountCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FlagCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GuardCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct HashCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IndexCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct KeyCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LatchCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LinkCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LockCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MarkCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MonitorCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PairCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PoolCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ProbeCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct QueueCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RangeCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RelayCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RouteCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SegmentCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SignalCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SlotCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SpanCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StackCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TableCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ThreadCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TicketCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TimerCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct WrapperCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct acf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct acg { private fixed byte m_bytes[8]; }
+    namespace interop
+    {
+        namespace details
+        {
+            internal unsafe partial struct InteropCell { private fixed byte m_bytes[8]; }
+        }
+    }
+}
+
+namespace nlohmann
+{
+    internal unsafe partial struct arh { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct aym { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ayo { private fixed byte m_bytes[8]; }
+    namespace detail
+    {
+        internal unsafe partial struct ari { private fixed byte m_bytes[8]; }
+        namespace atl
+        {
+            internal unsafe partial struct parse_event_t { private fixed byte m_bytes[8]; }
+        }
+        internal unsafe partial struct atm { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct atp { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct auy { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct ayc { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct exception { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct input_adapter { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct input_adapter_protocol { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct input_buffer_adapter { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct invalid_iterator { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct other_error { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct out_of_range { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct parse_error { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct position_t { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct primitive_iterator_t { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct to_json_fn { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct type_error { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct value_t { private fixed byte m_bytes[8]; }
+    }
+    namespace dx
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct ayp { private fixed byte m_bytes[8]; }
+        }
+    }
+    namespace dy
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct bal { private fixed byte m_bytes[8]; }
+        }
+    }
+    namespace ea
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct ayn { private fixed byte m_bytes[8]; }
+        }
+    }
 }

@@ -774,13 +774,13 @@ internal partial class Module1
     internal static unsafe NativeInterop.RuledSurfaceDeleter* GetNodeBase(NativeInterop.NativeBlock118* self)
     {
         NativeInterop.RuledSurfaceDeleter* deleter;
-        deleter = ReinterpretRuledIter((NativeInterop.RuledSurfaceDeleterPair*)self);
+        deleter = (NativeInterop.RuledSurfaceDeleter*)ReinterpretRuledIter((NativeInterop.RuledPtrPair*)self);
         return deleter;
     }
     internal static unsafe NativeInterop.PlaneDeleter* GetMtAllocator(NativeInterop.NativeBlock112* self)
     {
         NativeInterop.PlaneDeleter* deleter;
-        deleter = ReinterpretPlaneIter((NativeInterop.PlaneDeleterPair*)self);
+        deleter = ReinterpretPlaneIter((NativeInterop.PlanePtrPair*)self);
         return deleter;
     }
     internal static unsafe NativeInterop.PlaneDeleter* PassThroughMt(NativeInterop.PlaneDeleter* _Arg)
@@ -815,25 +815,25 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.SetCell* ConstructConeWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.ConeDeleter* _Val1, ATFRevitProducer.ATFPConeImpl** pointer)
     {
-        SetConeArgument((NativeInterop.SetSlot*)self, ForwardConeImplPointer(_Val1));
+        SetConeArgument((NativeInterop.SetSlot*)self, (NativeInterop.ConeDeleter*)ForwardConeImplPointer((NativeInterop.ConeImplDeleter*)_Val1));
         *(ATFRevitProducer.ATFPConeImpl**)self = *ForwardConeImplPointerPointer(pointer);
         return self;
     }
     internal static unsafe NativeInterop.SetCell* ConstructRevolvedSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RevolvedSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRevolvedSurfaceImpl** pointer)
     {
-        SetRevolvedArgument((NativeInterop.SetSlot*)self, ForwardRevolvedIter(_Val1));
+        SetRevolvedArgument((NativeInterop.SetSlot*)self, (NativeInterop.RevolvedSurfaceDeleter*)ForwardRevolvedIter((NativeInterop.RevolvedDeleter*)_Val1));
         *(ATFRevitProducer.ATFPRevolvedSurfaceImpl**)self = *RevolvedSurfacePtrRef(pointer);
         return self;
     }
     internal static unsafe NativeInterop.SetCell* ConstructNurbsSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.NurbsSurfaceDeleter* _Val1, ATFRevitProducer.ATFPNurbsSurfaceImpl** pointer)
     {
-        SetNurbsArgument((NativeInterop.SetSlot*)self, ForwardSurfaceIter(_Val1));
+        SetNurbsArgument((NativeInterop.SetSlot*)self, (NativeInterop.NurbsSurfaceDeleter*)ForwardSurfaceIter((NativeInterop.SurfaceDeleter*)_Val1));
         *(ATFRevitProducer.ATFPNurbsSurfaceImpl**)self = *SurfacePtrRef(pointer);
         return self;
     }
     internal static unsafe NativeInterop.SetCell* ConstructOffsetSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.OffsetSurfaceDeleter* _Val1, ATFRevitProducer.ATFPOffsetSurfaceImpl** pointer)
     {
-        SetOffsetArgument((NativeInterop.SetSlot*)self, ForwardOffsetIter(_Val1));
+        SetOffsetArgument((NativeInterop.SetSlot*)self, (NativeInterop.OffsetSurfaceDeleter*)ForwardOffsetIter((NativeInterop.OffsetDeleter*)_Val1));
         *(ATFRevitProducer.ATFPOffsetSurfaceImpl**)self = *OffsetSurfacePtrRef(pointer);
         return self;
     }

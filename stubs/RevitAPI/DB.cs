@@ -192,7 +192,9 @@ namespace Autodesk.Revit.DB
         public GeometryElement Geometry { get; set; }
 
         public virtual ElementId GetTypeId() => m_typeId;
-        public void ChangeTypeId(ElementId typeId) => m_typeId = typeId ?? ElementId.InvalidElementId;
+        public void ChangeTypeId(ElementId typeId) { m_typeId = typeId ?? ElementId.InvalidElementId; ++VersionId; }
+        // Counts the element's changes (type and parameter edits).
+        public int VersionId { get; private set; }
         public virtual GeometryElement get_Geometry(Options options) => Geometry;
         // World-aligned box around the element's geometry (instance transforms applied), null without geometry.
         public virtual BoundingBoxXYZ get_BoundingBox(View view) => get_Geometry(new Options { View = view })?.ComputeBoundingBox(Transform.Identity);
@@ -202,7 +204,7 @@ namespace Autodesk.Revit.DB
         public Parameter SetParameter(BuiltInParameter parameterId, int value) => Set(parameterId, StorageType.Integer, value);
         public Parameter SetParameter(BuiltInParameter parameterId, double value) => Set(parameterId, StorageType.Double, value);
         public Parameter SetParameter(BuiltInParameter parameterId, string value) => Set(parameterId, StorageType.String, value);
-        private Parameter Set(BuiltInParameter id, StorageType type, object value) => m_parameters[id] = new Parameter(this, id, type, value);
+        private Parameter Set(BuiltInParameter id, StorageType type, object value) { ++VersionId; return m_parameters[id] = new Parameter(this, id, type, value); }
         public override string ToString() => $"{GetType().Name} {Id} '{Name}'";
     }
 

@@ -158,6 +158,8 @@ namespace Autodesk.Revit.DB
             }
         }
 
+        // Instances are walked into their symbol's geometry and solids into their faces' tessellation; meshes, curves,
+        // points and polylines are left to the context, which reads them from the element's geometry.
         private void WalkGeometry(IEnumerable<GeometryObject> objects)
         {
             foreach (var obj in objects)
@@ -183,9 +185,6 @@ namespace Autodesk.Revit.DB
                                 m_context.OnPolymesh(new PolymeshTopology(face.Triangulate()));
                             m_context.OnFaceEnd(faceNode);
                         }
-                        break;
-                    case Mesh mesh:
-                        m_context.OnPolymesh(new PolymeshTopology(mesh));
                         break;
                 }
             }

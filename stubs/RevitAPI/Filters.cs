@@ -87,6 +87,23 @@ namespace Autodesk.Revit.DB
         }
     }
 
+    // Elements whose bounding box meets the outline (within the tolerance).
+    public class BoundingBoxIntersectsFilter : ElementFilter
+    {
+        public BoundingBoxIntersectsFilter(Outline outline) : this(outline, 0, false) { }
+        public BoundingBoxIntersectsFilter(Outline outline, double tolerance, bool inverted = false) : base(inverted) { Outline = outline; Tolerance = tolerance; }
+        public Outline Outline { get; }
+        public double Tolerance { get; }
+        protected override bool Matches(Element element)
+        {
+            var box = element.get_BoundingBox(null);
+            return box != null &&
+                box.Min.X <= Outline.MaximumPoint.X + Tolerance && box.Max.X >= Outline.MinimumPoint.X - Tolerance &&
+                box.Min.Y <= Outline.MaximumPoint.Y + Tolerance && box.Max.Y >= Outline.MinimumPoint.Y - Tolerance &&
+                box.Min.Z <= Outline.MaximumPoint.Z + Tolerance && box.Max.Z >= Outline.MinimumPoint.Z - Tolerance;
+        }
+    }
+
     public class RoomFilter : ElementFilter
     {
         public RoomFilter() { }

@@ -26,7 +26,7 @@ namespace Detail
                 return RenderNodeAction.Skip;
 
             ExporterContext.pushIElementNode(hNode);
-            Module1.ExportGeometryElement(ExporterContext, RevitElement.get_Geometry(new Options()));
+            Module1.ExportGeometryElement(ExporterContext, Module1.GetClosedShell((SpatialElement) RevitElement));
             return RenderNodeAction.Proceed;
         }
     }

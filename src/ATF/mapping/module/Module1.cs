@@ -246,8 +246,8 @@ internal partial class Module1
 	{
 		if ((nint)self != (nint)IdentityAdh(_Right))
 		{
-			adx* rightBase = GetAdxBase(_Right);
-			NoOpSwapAdx(GetAdxBase(self), rightBase);
+			adx* rightBase = (adx*)GetAdxBase(_Right);
+			NoOpSwapAdx((adx*)GetAdxBase(self), rightBase);
 			vxw(self, _Right);
 			any* rightValue = GetAnyFromAdh(_Right);
 			vyc(GetAnyFromAdh(self), rightValue);
@@ -767,7 +767,7 @@ internal partial class Module1
 
 	internal static unsafe afr* GetAfrFromAfn(NativeBlock96* self)
 	{
-		afr* result = CastToAfr((afq*)self);
+		afr* result = (afr*)CastToAfr((NativeBlock96Pair*)(afq*)self);
 		return result;
 	}
 

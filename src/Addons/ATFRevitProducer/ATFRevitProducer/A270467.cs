@@ -666,7 +666,7 @@ internal partial class Module1
     internal unsafe static void DeallocateCurves(NativeInterop.CurveAllocator* b, NativeInterop.NativeBlock103* _Ptr, ulong _Count)
     {
         ulong _Bytes = _Count * 8UL;
-        Module1.DeallocateBytes((void*)_Ptr, _Bytes);
+        Module1.DeallocateBytes(null, (sbyte*)_Ptr, _Bytes);
     }
 
     internal unsafe static NativeInterop.NativeBlock93* InitEmptyCurveSco(NativeInterop.NativeBlock93* b, void* A_0)
@@ -705,7 +705,7 @@ internal partial class Module1
         NativeInterop.NativeBlock103** _Val3,
         NativeInterop.NativeBlock103** _Val4)
     {
-        Module1.PassPxPointer(_Val1);
+        Module1.PassPxPointer((NativeInterop.PlAllocator*)_Val1);
         long num3 = *(long*)Module1.PassPlPointerPointer(_Val4);
         long num2 = *(long*)Module1.PassPlPointerPointer(_Val3);
         long num1 = *(long*)Module1.PassPlPointerPointer(_Val2);
@@ -749,7 +749,7 @@ internal partial class Module1
         NativeInterop.NodeBuffer* _Val1,
         ATFPICurve** _Val2)
     {
-        Module1.PassPuPointer((NativeInterop.CurveDeleter*)b, Module1.ForwardCurveControl(_Val1));
+        Module1.PassPuPointer((NativeInterop.CurveCreatorDeleter*)b, Module1.ForwardCurveControl(_Val1));
         *(long*)b = *(long*)Module1.ForwardCurvePointerRef(_Val2);
         return b;
     }

@@ -293,7 +293,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.FlagCell* AllocXyzHandle(msclr.FlagCell* cell, global::Autodesk.Revit.DB.XYZ t)
     {
-        nint pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -350,7 +350,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.StackCell* AllocEdgeArrayArrayHandle(msclr.StackCell* cell, global::Autodesk.Revit.DB.EdgeArrayArray t)
     {
-        nint pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -595,7 +595,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.RouteCell* AllocEdgeArrayHandle(msclr.RouteCell* cell, global::Autodesk.Revit.DB.EdgeArray t)
     {
-        nint pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -627,7 +627,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.LatchCell* AllocLumpInfoHandle(msclr.LatchCell* cell, ATFPRevitLumpInfo t)
     {
-        nint pointer = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -772,9 +772,9 @@ internal partial class Module1
     {
         if (*(long*)holder != 0L)
         {
-            NativeInterop.NurbsCurveDeleter* deleter = ReinterpretAsMf((NativeInterop.NurbsHolderPair*)holder);
+            NativeInterop.NurbsCurveDeleter* deleter = (NativeInterop.NurbsCurveDeleter*)ReinterpretAsMf((NativeInterop.CurvePtrPair*)holder);
             ATFPNurbsCurveImpl* curve = *(ATFPNurbsCurveImpl**)holder;
-            ReleaseCurveImpl(deleter, curve);
+            ReleaseCurveImpl((NativeInterop.CurveDeleter*)deleter, curve);
         }
     }
     [System.Security.SecuritySafeCritical]

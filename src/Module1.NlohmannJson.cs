@@ -1,0 +1,765 @@
+// nlohmann::basic_json and the std:: containers under it (MSVC layouts): the json value {value_t type at 0, json_value at 8},
+// std::string (32 bytes: 16-byte buffer or pointer, size at 16, capacity at 24), array_t std::vector<basic_json>
+// {first, last, end}, object_t std::map<std::string, basic_json> {head, size} with 80-byte nodes, binary_t (a byte vector
+// and its subtype, 32 bytes), to_json, optional/bitset/vector<bool>/vector<uint> helpers used by the property values.
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+	// value_t: null 0, object 1, array 2, string 3, boolean 4, number_integer 5, number_unsigned 6, number_float 7, binary 8.
+	private const byte JsonNull = 0, JsonObject = 1, JsonArray = 2, JsonString = 3, JsonBoolean = 4, JsonInteger = 5,
+		JsonUnsigned = 6, JsonFloat = 7, JsonBinary = 8;
+
+	// nlohmann::detail::to_json, the function object handed to the to_json overloads.
+	internal static nlohmann.detail.to_json_fn lts;
+
+	// ---- std::string ----
+
+	private static ulong StdStringSize(NativeInterop.aqz* self)
+	{
+		return *(ulong*)((byte*)self + 16);
+	}
+
+	private static sbyte* StdStringData(NativeInterop.aqz* self)
+	{
+		return *(ulong*)((byte*)self + 24) > 15ul ? (sbyte*)*(long*)self : (sbyte*)self;
+	}
+
+	private static void StdStringConstruct(NativeInterop.aqz* self, sbyte* data, ulong length)
+	{
+		sbyte* target;
+		if (length < 16ul)
+		{
+			target = (sbyte*)self;
+			*(ulong*)((byte*)self + 24) = 15ul;
+		}
+		else
+		{
+			target = (sbyte*)AllocateBytesChecked(length + 1ul);
+			*(long*)self = (long)target;
+			*(ulong*)((byte*)self + 24) = length;
+		}
+		if (0ul != length)
+		{
+			Buffer.MemoryCopy(data, target, length, length);
+		}
+		target[length] = 0;
+		*(ulong*)((byte*)self + 16) = length;
+	}
+
+	private static void StdStringDestroy(NativeInterop.aqz* self)
+	{
+		ulong capacity = *(ulong*)((byte*)self + 24);
+		if (capacity > 15ul)
+		{
+			pon((void*)*(long*)self, capacity + 1ul);
+		}
+		yln((NativeInterop.awb*)self);
+	}
+
+	// std::_String_val(): an empty string in the small buffer.
+	internal static void yln(NativeInterop.awb* self)
+	{
+		*(long*)self = 0L;
+		*(long*)((byte*)self + 8) = 0L;
+		*(ulong*)((byte*)self + 16) = 0ul;
+		*(ulong*)((byte*)self + 24) = 15ul;
+	}
+
+	// std::string(const char*)
+	internal static void xgk(NativeInterop.aqz* self, sbyte* value)
+	{
+		ulong length = 0ul;
+		while (0 != value[length])
+		{
+			++length;
+		}
+		StdStringConstruct(self, value, length);
+	}
+
+	// Constructs the string at self from a C string.
+	internal static void ybp(NativeInterop.NativeBlock79* self, sbyte* value)
+	{
+		xgk((NativeInterop.aqz*)self, value);
+	}
+
+	// c_str()
+	internal static sbyte* xjg(NativeInterop.aqz* self)
+	{
+		return StdStringData(self);
+	}
+
+	// char_traits<char>::compare
+	internal static int xgl(sbyte* _Left, sbyte* _Right, ulong _Count)
+	{
+		for (ulong i = 0ul; i < _Count; ++i)
+		{
+			if (_Left[i] != _Right[i])
+			{
+				return (byte)_Left[i] < (byte)_Right[i] ? -1 : 1;
+			}
+		}
+		return 0;
+	}
+
+	// nlohmann::detail::output_string_adapter(std::string&): {vtable, string&}.
+	internal static void xxo(nlohmann.detail.auy* self, NativeInterop.aqz* value)
+	{
+		*(long*)self = 0L;
+		*(long*)((byte*)self + 8) = (long)value;
+	}
+
+	// ---- basic_json values ----
+
+	private static void JsonDestroyValue(nlohmann.arh* self)
+	{
+		byte type = *(byte*)self;
+		void* value = (void*)*(long*)((byte*)self + 8);
+		switch (type)
+		{
+			case JsonObject:
+				if (null != value)
+				{
+					xqr((NativeInterop.auw*)value);
+					pon(value, 16ul);
+				}
+				break;
+			case JsonArray:
+				if (null != value)
+				{
+					wsd((NativeInterop.SlotRecordI*)value);
+					pon(value, 24ul);
+				}
+				break;
+			case JsonString:
+				if (null != value)
+				{
+					StdStringDestroy((NativeInterop.aqz*)value);
+					pon(value, 32ul);
+				}
+				break;
+			case JsonBinary:
+				if (null != value)
+				{
+					JsonBinaryDestroy((byte*)value);
+					pon(value, 32ul);
+				}
+				break;
+		}
+		*(byte*)self = JsonNull;
+		*(long*)((byte*)self + 8) = 0L;
+	}
+
+	// binary_t: std::vector<uint8_t> {first, last, end}, subtype at 24, has-subtype at 25.
+	private static void JsonBinaryDestroy(byte* binary)
+	{
+		long first = *(long*)binary;
+		if (0L != first)
+		{
+			pon((void*)first, (ulong)(*(long*)(binary + 16) - first));
+		}
+		*(long*)binary = 0L;
+		*(long*)(binary + 8) = 0L;
+		*(long*)(binary + 16) = 0L;
+	}
+
+	private static byte* JsonBinaryCopy(byte* source)
+	{
+		byte* copy = (byte*)AllocateBytesChecked(32ul);
+		long first = *(long*)source;
+		ulong size = (ulong)(*(long*)(source + 8) - first);
+		byte* data = 0ul == size ? null : (byte*)AllocateBytesChecked(size);
+		if (0ul != size)
+		{
+			Buffer.MemoryCopy((void*)first, data, size, size);
+		}
+		*(long*)copy = (long)data;
+		*(long*)(copy + 8) = (long)(data + size);
+		*(long*)(copy + 16) = (long)(data + size);
+		*(long*)(copy + 24) = *(long*)(source + 24);
+		return copy;
+	}
+
+	private static NativeInterop.aqz* JsonStringCopy(NativeInterop.aqz* source)
+	{
+		var copy = (NativeInterop.aqz*)AllocateBytesChecked(32ul);
+		StdStringConstruct(copy, StdStringData(source), StdStringSize(source));
+		return copy;
+	}
+
+	// basic_json(const basic_json&): the value is copied deeply.
+	private static void JsonCopyValue(nlohmann.arh* self, nlohmann.arh* source)
+	{
+		byte type = *(byte*)source;
+		long value = *(long*)((byte*)source + 8);
+		*(byte*)self = type;
+		*(long*)((byte*)self + 8) = value;
+		if (0L == value)
+		{
+			return;
+		}
+		switch (type)
+		{
+			case JsonObject:
+				{
+					var copy = (NativeInterop.auw*)AllocateBytesChecked(16ul);
+					xqr(copy, (NativeInterop.auw*)value);
+					*(long*)((byte*)self + 8) = (long)copy;
+					break;
+				}
+			case JsonArray:
+				{
+					var copy = (NativeInterop.SlotRecordI*)AllocateBytesChecked(24ul);
+					wsd(copy, (NativeInterop.SlotRecordI*)value);
+					*(long*)((byte*)self + 8) = (long)copy;
+					break;
+				}
+			case JsonString:
+				*(long*)((byte*)self + 8) = (long)JsonStringCopy((NativeInterop.aqz*)value);
+				break;
+			case JsonBinary:
+				*(long*)((byte*)self + 8) = (long)JsonBinaryCopy((byte*)value);
+				break;
+		}
+	}
+
+	// Constructs a json at self as a copy of value.
+	internal static void abwj(nlohmann.arh* self, nlohmann.arh* value)
+	{
+		JsonCopyValue(self, value);
+	}
+
+	// basic_json::get_impl_ptr(string_t*): the string held, or null for another type.
+	internal static NativeInterop.aqz* xxv(nlohmann.arh* self, long unused)
+	{
+		return JsonString == *(byte*)self ? (NativeInterop.aqz*)*(long*)((byte*)self + 8) : null;
+	}
+
+	// ---- to_json ----
+
+	internal static void xys(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, double* value)
+	{
+		JsonDestroyValue(j);
+		*(byte*)j = JsonFloat;
+		*(double*)((byte*)j + 8) = *value;
+	}
+
+	internal static void xyu(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, long* value)
+	{
+		JsonDestroyValue(j);
+		*(byte*)j = JsonInteger;
+		*(long*)((byte*)j + 8) = *value;
+	}
+
+	internal static void xyv(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
+	{
+		var copy = JsonStringCopy(value);
+		JsonDestroyValue(j);
+		*(byte*)j = JsonString;
+		*(long*)((byte*)j + 8) = (long)copy;
+	}
+
+	internal static void xyw(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, bool* value)
+	{
+		JsonDestroyValue(j);
+		*(byte*)j = JsonBoolean;
+		*(long*)((byte*)j + 8) = *value ? 1L : 0L;
+	}
+
+	internal static void xzb(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
+	{
+		xyv(fn, j, value);
+	}
+
+	// ---- array_t: std::vector<basic_json> ----
+
+	// capacity()
+	internal static ulong wtx(NativeInterop.SlotRecordI* self)
+	{
+		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 16L);
+	}
+
+	// max_size()
+	internal static ulong wty(NativeInterop.SlotRecordI* self)
+	{
+		return 1152921504606846975ul;
+	}
+
+	// ~vector(): each json is destroyed and the buffer given back.
+	internal static void wsd(NativeInterop.SlotRecordI* self)
+	{
+		byte* first = (byte*)*(long*)self;
+		if (null != first)
+		{
+			byte* last = (byte*)*(long*)((byte*)self + 8);
+			for (byte* element = first; element < last; element += 16)
+			{
+				JsonDestroyValue((nlohmann.arh*)element);
+			}
+			pon(first, wtx(self) * 16ul);
+		}
+		*(long*)self = 0L;
+		*(long*)((byte*)self + 8) = 0L;
+		*(long*)((byte*)self + 16) = 0L;
+	}
+
+	// vector(const vector&)
+	internal static void wsd(NativeInterop.SlotRecordI* self, NativeInterop.SlotRecordI* source)
+	{
+		byte* first = (byte*)*(long*)source;
+		ulong count = (ulong)((*(long*)((byte*)source + 8) - (long)first) / 16L);
+		byte* copy = (byte*)AllocateJsonNodes(null, count);
+		for (ulong i = 0ul; i < count; ++i)
+		{
+			JsonCopyValue((nlohmann.arh*)(copy + i * 16ul), (nlohmann.arh*)(first + i * 16ul));
+		}
+		*(long*)self = (long)copy;
+		*(long*)((byte*)self + 8) = (long)(copy + count * 16ul);
+		*(long*)((byte*)self + 16) = (long)(copy + count * 16ul);
+	}
+
+	// The slot for a new last element, the buffer grown when full (json values move bitwise).
+	private static nlohmann.arh* JsonArrayEmplaceSlot(NativeInterop.SlotRecordI* self)
+	{
+		byte* first = (byte*)*(long*)self;
+		byte* last = (byte*)*(long*)((byte*)self + 8);
+		byte* end = (byte*)*(long*)((byte*)self + 16);
+		if (last == end)
+		{
+			ulong size = (ulong)((last - first) / 16);
+			ulong capacity = ComputeAulGrowth(self, size + 1ul);
+			byte* grown = (byte*)AllocateJsonNodes(null, capacity);
+			if (0ul != size)
+			{
+				Buffer.MemoryCopy(first, grown, size * 16ul, size * 16ul);
+			}
+			if (null != first)
+			{
+				pon(first, (ulong)(end - first));
+			}
+			first = grown;
+			last = grown + size * 16ul;
+			*(long*)self = (long)grown;
+			*(long*)((byte*)self + 16) = (long)(grown + capacity * 16ul);
+		}
+		*(long*)((byte*)self + 8) = (long)(last + 16);
+		*(byte*)last = JsonNull;
+		*(long*)(last + 8) = 0L;
+		return (nlohmann.arh*)last;
+	}
+
+	// emplace_back(value_t): a json of that type with its default value.
+	internal static nlohmann.arh* xur(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
+	{
+		var j = JsonArrayEmplaceSlot(self);
+		byte type = *(byte*)value;
+		*(byte*)j = type;
+		switch (type)
+		{
+			case JsonObject:
+				{
+					var map = (NativeInterop.auw*)AllocateBytesChecked(16ul);
+					xzh((NativeInterop.avu*)map, default(NativeInterop._Zero_then_variadic_args_t));
+					*(long*)((byte*)j + 8) = (long)map;
+					break;
+				}
+			case JsonArray:
+				{
+					var vector = (byte*)AllocateBytesChecked(24ul);
+					for (int i = 0; i < 24; ++i)
+					{
+						vector[i] = 0;
+					}
+					*(long*)((byte*)j + 8) = (long)vector;
+					break;
+				}
+			case JsonString:
+				{
+					var text = (NativeInterop.aqz*)AllocateBytesChecked(32ul);
+					yln((NativeInterop.awb*)text);
+					*(long*)((byte*)j + 8) = (long)text;
+					break;
+				}
+			case JsonBinary:
+				{
+					var binary = (byte*)AllocateBytesChecked(32ul);
+					for (int i = 0; i < 32; ++i)
+					{
+						binary[i] = 0;
+					}
+					*(long*)((byte*)j + 8) = (long)binary;
+					break;
+				}
+		}
+		return j;
+	}
+
+	internal static nlohmann.arh* xth(NativeInterop.SlotRecordI* self, int* value)
+	{
+		var j = JsonArrayEmplaceSlot(self);
+		*(byte*)j = JsonInteger;
+		*(long*)((byte*)j + 8) = *value;
+		return j;
+	}
+
+	internal static nlohmann.arh* xus(NativeInterop.SlotRecordI* self, NativeInterop.aqz* value)
+	{
+		var copy = JsonStringCopy(value);
+		var j = JsonArrayEmplaceSlot(self);
+		*(byte*)j = JsonString;
+		*(long*)((byte*)j + 8) = (long)copy;
+		return j;
+	}
+
+	internal static nlohmann.arh* xuv(NativeInterop.SlotRecordI* self, double* value)
+	{
+		var j = JsonArrayEmplaceSlot(self);
+		*(byte*)j = JsonFloat;
+		*(double*)((byte*)j + 8) = *value;
+		return j;
+	}
+
+	internal static nlohmann.arh* xuy(NativeInterop.SlotRecordI* self, ulong* value)
+	{
+		var j = JsonArrayEmplaceSlot(self);
+		*(byte*)j = JsonUnsigned;
+		*(ulong*)((byte*)j + 8) = *value;
+		return j;
+	}
+
+	internal static nlohmann.arh* xvb(NativeInterop.SlotRecordI* self, long* value)
+	{
+		var j = JsonArrayEmplaceSlot(self);
+		*(byte*)j = JsonInteger;
+		*(long*)((byte*)j + 8) = *value;
+		return j;
+	}
+
+	internal static nlohmann.arh* xvd(NativeInterop.SlotRecordI* self, bool* value)
+	{
+		var j = JsonArrayEmplaceSlot(self);
+		*(byte*)j = JsonBoolean;
+		*(long*)((byte*)j + 8) = *value ? 1L : 0L;
+		return j;
+	}
+
+	// emplace_back(nullptr)
+	internal static nlohmann.arh* xve(NativeInterop.SlotRecordI* self, void** value)
+	{
+		return JsonArrayEmplaceSlot(self);
+	}
+
+	// The unique_ptr that holds a new array_t while it is built ({deleter, pointer}): gives the storage back when still set.
+	internal static void xrk(NativeInterop.aze* self)
+	{
+		long array = *(long*)((byte*)self + 8);
+		if (0L != array)
+		{
+			ReleaseJsonObjectStorage((nlohmann.aym*)self, (NativeInterop.SlotRecordI*)array);
+			*(long*)((byte*)self + 8) = 0L;
+		}
+	}
+
+	// Its construction: no array held yet.
+	internal static void xwx(NativeInterop.aze* self)
+	{
+		*(long*)((byte*)self + 8) = 0L;
+	}
+
+	// ---- object_t: std::map<std::string, basic_json>, nodes of 80 bytes (pair<const string, json> at 32) ----
+
+	// The map's _Tree_val: the head sentinel, no element.
+	internal static void xzh(NativeInterop.avu* self, NativeInterop._Zero_then_variadic_args_t tag)
+	{
+		*(long*)self = (long)BuyTreeHeadNode(80ul);
+		*(ulong*)((byte*)self + 8) = 0ul;
+	}
+
+	internal static NativeInterop.azf* ycc(NativeInterop.azf* _Arg)
+	{
+		return _Arg;
+	}
+
+	private static void JsonTreeErase(byte* node)
+	{
+		while (0 == node[25])
+		{
+			JsonTreeErase((byte*)*(long*)(node + 16));
+			byte* left = (byte*)*(long*)node;
+			xxb((NativeInterop.NativeBlock45*)(node + 32));
+			pon(node, 80ul);
+			node = left;
+		}
+	}
+
+	private static byte* JsonTreeCopy(byte* source, byte* parent, byte* head)
+	{
+		if (0 != source[25])
+		{
+			return head;
+		}
+		byte* node = (byte*)AllocateBytesChecked(80ul);
+		*(long*)(node + 8) = (long)parent;
+		node[24] = source[24];
+		node[25] = 0;
+		StdStringConstruct((NativeInterop.aqz*)(node + 32), StdStringData((NativeInterop.aqz*)(source + 32)), StdStringSize((NativeInterop.aqz*)(source + 32)));
+		JsonCopyValue((nlohmann.arh*)(node + 64), (nlohmann.arh*)(source + 64));
+		*(long*)node = (long)JsonTreeCopy((byte*)*(long*)source, node, head);
+		*(long*)(node + 16) = (long)JsonTreeCopy((byte*)*(long*)(source + 16), node, head);
+		return node;
+	}
+
+	// ~map()
+	internal static void xqr(NativeInterop.auw* self)
+	{
+		byte* head = (byte*)*(long*)self;
+		if (null == head)
+		{
+			return;
+		}
+		JsonTreeErase((byte*)*(long*)(head + 8));
+		pon(head, 80ul);
+		*(long*)self = 0L;
+		*(ulong*)((byte*)self + 8) = 0ul;
+	}
+
+	// map(const map&): the tree is copied node by node with its colours.
+	internal static void xqr(NativeInterop.auw* self, NativeInterop.auw* source)
+	{
+		byte* head = (byte*)BuyTreeHeadNode(80ul);
+		byte* sourceHead = (byte*)*(long*)source;
+		if (null != sourceHead)
+		{
+			byte* root = JsonTreeCopy((byte*)*(long*)(sourceHead + 8), head, head);
+			*(long*)(head + 8) = (long)root;
+			if (root != head)
+			{
+				byte* leftmost = root;
+				while (0 == ((byte*)*(long*)leftmost)[25])
+				{
+					leftmost = (byte*)*(long*)leftmost;
+				}
+				byte* rightmost = root;
+				while (0 == ((byte*)*(long*)(rightmost + 16))[25])
+				{
+					rightmost = (byte*)*(long*)(rightmost + 16);
+				}
+				*(long*)head = (long)leftmost;
+				*(long*)(head + 16) = (long)rightmost;
+			}
+		}
+		*(long*)self = (long)head;
+		*(ulong*)((byte*)self + 8) = null == sourceHead ? 0ul : *(ulong*)((byte*)source + 8);
+	}
+
+	// ~pair<const std::string, basic_json>()
+	internal static void xxb(NativeInterop.NativeBlock45* self)
+	{
+		JsonDestroyValue((nlohmann.arh*)((byte*)self + 32));
+		StdStringDestroy((NativeInterop.aqz*)self);
+	}
+
+	// Tree iterator ++: to the next node in key order.
+	internal static void xrn(NativeInterop.aqx* self)
+	{
+		byte* node = (byte*)*(long*)self;
+		byte* right = (byte*)*(long*)(node + 16);
+		if (0 == right[25])
+		{
+			node = right;
+			while (0 == ((byte*)*(long*)node)[25])
+			{
+				node = (byte*)*(long*)node;
+			}
+		}
+		else
+		{
+			byte* parent;
+			while (0 == (parent = (byte*)*(long*)(node + 8))[25] && node == (byte*)*(long*)(parent + 16))
+			{
+				node = parent;
+			}
+			node = parent;
+		}
+		*(long*)self = (long)node;
+	}
+
+	// The unique_ptr that holds a new object_t while it is built ({deleter, pointer}): gives the storage back when still set.
+	internal static void xrj(NativeInterop.ayx* self)
+	{
+		long map = *(long*)((byte*)self + 8);
+		if (0L != map)
+		{
+			ReleaseJsonStringStorage((nlohmann.ayo*)self, (NativeInterop.auw*)map);
+			*(long*)((byte*)self + 8) = 0L;
+		}
+	}
+
+	// ---- std::vector<char> and std::vector<uint> ----
+
+	// vector<char>::capacity()
+	internal static ulong xrr(NativeInterop.SlotRecordF* self)
+	{
+		return (ulong)(*(long*)((byte*)self + 16) - *(long*)self);
+	}
+
+	// vector<char>::max_size()
+	internal static ulong xqy(NativeInterop.SlotRecordF* self)
+	{
+		return (ulong)long.MaxValue;
+	}
+
+	// vector<uint>::capacity()
+	internal static ulong xrs(NativeInterop.SlotRecordN* self)
+	{
+		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 4L);
+	}
+
+	// allocator<uint>::allocate
+	internal static uint* xxw(NativeInterop.awd* self, ulong _Count)
+	{
+		return (uint*)AllocateBytesChecked(ComputeByteSize(_Count));
+	}
+
+	// std::copy of uint: returns the end of the copied range.
+	internal static uint* xwn(uint* _First, uint* _Last, uint* _Dest)
+	{
+		long count = _Last - _First;
+		if (count > 0L)
+		{
+			Buffer.MemoryCopy(_First, _Dest, count * 4L, count * 4L);
+		}
+		return _Dest + count;
+	}
+
+	// ---- std::bitset::reference {bitset*, position} (32-bit words) ----
+
+	internal static uint* xgs(NativeInterop.awz* self)
+	{
+		ulong position = *(ulong*)((byte*)self + 8);
+		return (uint*)*(long*)self + position / 32ul;
+	}
+
+	internal static uint xgr(NativeInterop.awz* self)
+	{
+		ulong position = *(ulong*)((byte*)self + 8);
+		return 1u << (int)(position % 32ul);
+	}
+
+	// reference::operator bool
+	internal static bool xdo(NativeInterop.awz* self)
+	{
+		return 0u != (*xgs(self) & xgr(self));
+	}
+
+	// ---- std::vector<bool> iterators {uint* word, offset} ----
+
+	internal static bool xqh(NativeInterop.apt* self, NativeInterop.apt* _Right)
+	{
+		return *(long*)self == *(long*)_Right && *(ulong*)((byte*)self + 8) == *(ulong*)((byte*)_Right + 8);
+	}
+
+	// ++
+	internal static void xru(NativeInterop.apt* self)
+	{
+		ulong* offset = (ulong*)((byte*)self + 8);
+		if (*offset < 31ul)
+		{
+			++*offset;
+		}
+		else
+		{
+			*offset = 0ul;
+			*(long*)self += 4L;
+		}
+	}
+
+	// --
+	internal static void xrt(NativeInterop.apt* self)
+	{
+		ulong* offset = (ulong*)((byte*)self + 8);
+		if (0ul != *offset)
+		{
+			--*offset;
+		}
+		else
+		{
+			*offset = 31ul;
+			*(long*)self -= 4L;
+		}
+	}
+
+	// std::copy over vector<bool> iterators: the bits of [_First, _Last) to _Dest; self receives the end of the copy.
+	internal static void yby(NativeInterop.aqd* self, NativeInterop.aqd _First, NativeInterop.aqd _Last, NativeInterop.aqd _Dest)
+	{
+		var first = (NativeInterop.apt*)&_First;
+		var last = (NativeInterop.apt*)&_Last;
+		var dest = (NativeInterop.apt*)&_Dest;
+		while (!xqh(first, last))
+		{
+			uint* sourceWord = (uint*)*(long*)first;
+			uint sourceMask = 1u << (int)*(ulong*)((byte*)first + 8);
+			uint* destWord = (uint*)*(long*)dest;
+			uint destMask = 1u << (int)*(ulong*)((byte*)dest + 8);
+			if (0u != (*sourceWord & sourceMask))
+			{
+				*destWord |= destMask;
+			}
+			else
+			{
+				*destWord &= ~destMask;
+			}
+			xru(first);
+			xru(dest);
+		}
+		*self = _Dest;
+	}
+
+	// ---- optionals and handle forwards ----
+
+	// std::optional<bool>: value at 0, engaged at 1.
+	internal static void xsh(NativeInterop.auj* self, NativeInterop.in_place_t tag, bool* value)
+	{
+		*(bool*)self = *value;
+		*((byte*)self + 1) = 1;
+	}
+
+	// std::optional<ATF::UTF16String>: the string (16 bytes) at 0, engaged at 16.
+	internal static void xyt(NativeInterop.aru* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	{
+		ATF.UTF16String.Construct((ATF.UTF16String*)self, new string(ATF.UTF16String.GetChars(value)));
+		*((byte*)self + 16) = 1;
+	}
+
+	internal static long* xzv(ATF.PropertySchema** _Arg)
+	{
+		return (long*)_Arg;
+	}
+
+	internal static long* xzy(ATF.ValueJSON** _Arg)
+	{
+		return (long*)_Arg;
+	}
+
+	internal static long* xzz(ATF.ValueId** _Arg)
+	{
+		return (long*)_Arg;
+	}
+
+	internal static long* yab(ATF.PropertySingle** _Arg)
+	{
+		return (long*)_Arg;
+	}
+
+	// std::addressof
+	internal static void* yac(nlohmann.arh* _Val)
+	{
+		return _Val;
+	}
+
+	internal static void* yak(sbyte* _Val)
+	{
+		return _Val;
+	}
+}

@@ -1,0 +1,61 @@
+// nlohmann::basic_json construction (layouts as in Module1.NlohmannJson.cs): from a json_ref ([0] the owned value, 16 bytes;
+// [16] the referenced value, null when the value is owned), from an int, and the nodes of object_t (std::map<std::string,
+// basic_json>: 80-byte nodes [0] left, [8] parent, [16] right, [24] colour, [25] is-nil, [32] the pair {string, json at 32}).
+using nlohmann;
+using NativeInterop;
+
+internal unsafe partial class Module1
+{
+    /// <summary>basic_json(const json_ref&amp;): json_ref::moved_or_copied, the owned value moved or the referenced one copied.</summary>
+    internal static void xib(nlohmann.detail.ayc* @ref, arh* self)
+    {
+        arh* referenced = (arh*)*(long*)((byte*)@ref + 16);
+        if (null == referenced)
+        {
+            *(byte*)self = *(byte*)@ref;
+            *(long*)((byte*)self + 8) = *(long*)((byte*)@ref + 8);
+            *(byte*)@ref = JsonNull;
+            *(long*)((byte*)@ref + 8) = 0L;
+        }
+        else
+        {
+            abwj(self, referenced);
+        }
+    }
+
+    /// <summary>json = int (to_json for number_integer): the old value is destroyed.</summary>
+    internal static void ygh(arh* self, int val)
+    {
+        JsonDestroyValue(self);
+        *(byte*)self = JsonInteger;
+        *(long*)((byte*)self + 8) = val;
+    }
+
+    /// <summary>_Tree_node::_Buynode: a red node with head as its links, holding a copy of the pair.</summary>
+    internal static NativeRecord80Byte97* yia(avl* _Al, long _Myhead, NativeBlock45* _Val)
+    {
+        byte* node = (byte*)AllocateBytesChecked(80ul);
+        *(long*)node = _Myhead;
+        *(long*)(node + 8) = _Myhead;
+        *(long*)(node + 16) = _Myhead;
+        node[24] = 0;
+        node[25] = 0;
+        ConstructNodeInPlace(_Al, (NativeBlock45*)(node + 32), _Val);
+        return (NativeRecord80Byte97*)node;
+    }
+
+    /// <summary>pair&lt;const std::string, basic_json&gt;(const pair&amp;): copies of the key and of the value.</summary>
+    internal static void yif(NativeBlock45* self, NativeBlock45* _Right)
+    {
+        yln((awb*)self);
+        yjw((aqz*)self, (aqz*)_Right);
+        abwj((arh*)((byte*)self + 32), (arh*)((byte*)_Right + 32));
+    }
+
+    /// <summary>unique_ptr&lt;ValueJSON&gt;(unique_ptr&amp;&amp;) in a variant's storage: takes the pointer over.</summary>
+    internal static void yic(afw* self, NativeBlock84* _Right)
+    {
+        *(long*)self = *(long*)_Right;
+        *(long*)_Right = 0L;
+    }
+}

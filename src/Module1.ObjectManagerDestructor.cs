@@ -1,0 +1,198 @@
+// ATFPObjectManager's destructor and the teardown of its members: the object collector, the component collector and link
+// stack (GC handles), the document manager (deque), and the deques and maps of its sub-managers.
+// Layout of the object manager as in Module1.ObjectManager.cs: [8] the document manager, [48] the link stack handle, [56] the
+// component being built (not owned), [64] the component collector handle, [72] the object collector.
+// Deques as in Module1.ObjectManager.cs: [0] the container proxy, [8] the map (a ring of 8-byte items), [16] its size, [24]
+// the offset of the first item, [32] the count. Maps as in Module1.ObjectManagerSubManagers.cs: [0] the first node, [8] the
+// count; a node is [0] the next node, [32] its value (key, then mapped value).
+using System;
+using System.Runtime.InteropServices;
+using ATF;
+using ATFRevitProducer;
+using NativeInterop;
+using msclr;
+
+internal unsafe partial class Module1
+{
+    private const int k_linkStackOffset = 48, k_mapNodeValueOffset = 32;
+
+    /// <summary>~ATFPObjectManager: destroys its members in the reverse order of their construction.</summary>
+    internal static void FinalizeObjectManager(ATFPObjectManager* self)
+    {
+        DisposeObjectCollector((ATFPObjectManager.ATFPObjectCollector*)((byte*)self + k_objectCollectorOffset));
+        FreeObjectManagerHandle((long*)((byte*)self + k_componentCollectorOffset));
+        FreeObjectManagerHandle((long*)((byte*)self + k_linkStackOffset));
+        DisposeDocumentManager(GetDocumentManager(self));
+    }
+
+    /// <summary>Frees the GC handle of a slot when it holds one.</summary>
+    private static void FreeObjectManagerHandle(long* slot)
+    {
+        if (0 != *slot)
+            ReleaseAdbHandle((CellWrapper*)slot);
+    }
+
+    // The deques.
+
+    /// <summary>~deque of child collectors: pops every item, frees the map, then the container proxy.</summary>
+    internal static void DisposeAdcContainer(ChildCollectorQueue* self)
+    {
+        ClearAdcContainer(self);
+        FreeDequeProxy((byte*)self);
+    }
+
+    /// <summary>~deque of document handles: pops (and frees) every handle, frees the map, then the container proxy.</summary>
+    internal static void DisposeAdeContainer(DocumentQueue* self)
+    {
+        ClearAdeContainer(self);
+        FreeDequeProxy((byte*)self);
+    }
+
+    private static void FreeDequeProxy(byte* deque)
+    {
+        if (0 == *(long*)deque)
+            return;
+        void* none = null;
+        ProxyAllocator allocator;
+        FreeContainerProxy(&allocator, SwapContainerProxy((_Container_proxy**)deque, &none));
+    }
+
+    internal static long* GetAdcMap(ChildCollectorQueue* self) => (long*)((byte*)self + 8);
+
+    internal static long* GetAdcOffset(ChildCollectorQueue* self) => (long*)((byte*)self + 24);
+
+    internal static ulong* GetAdcSizeSlot(ChildCollectorQueue* self) => (ulong*)((byte*)self + 32);
+
+    internal static long* GetAdcSize(ChildCollectorQueue* self) => (long*)((byte*)self + 32);
+
+    internal static ATFPIChildCollector** GetAdcBlockItem(ChildCollectorQueueBase* self, ulong index) =>
+        (ATFPIChildCollector**)(*(long*)((byte*)self + 8)) + index % *(ulong*)((byte*)self + 16);
+
+    /// <summary>Frees the deque's map and leaves it without one.</summary>
+    internal static void FreeAdcMap(ChildCollectorQueue* self)
+    {
+        ChildCollectorMapAllocator allocator;
+        FreeAelBuffer(&allocator, (ATFPIChildCollector***)*GetAdcMap(self), *(ulong*)((byte*)self + 16));
+        *GetAdcMap(self) = 0;
+        *(ulong*)((byte*)self + 16) = 0;
+        *GetAdcOffset(self) = 0;
+    }
+
+    internal static long* GetAdeMap(DocumentQueue* self) => (long*)((byte*)self + 8);
+
+    internal static long* GetAdeSize(DocumentQueue* self) => (long*)((byte*)self + 32);
+
+    /// <summary>Frees the deque's map and leaves it without one.</summary>
+    internal static void FreeAdeMap(DocumentQueue* self)
+    {
+        DocumentMapAllocator allocator;
+        FreeAemBuffer(&allocator, (DocumentCell**)*GetAdeMap(self), *(ulong*)((byte*)self + 16));
+        *GetAdeMap(self) = 0;
+        *(ulong*)((byte*)self + 16) = 0;
+        *GetAdeOffset(self) = 0;
+    }
+
+    // The maps: each frees every node, after destroying the node's value, and leaves the map empty.
+
+    private static void ResetMapHead(void* map)
+    {
+        *(long*)map = 0;
+        *(long*)((byte*)map + 8) = 0;
+    }
+
+    internal static void ReleaseAdkNodes(RecordScaffold20* self, RecordAllocator20* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            DestroyAffItem(allocator, (NativeBlock19*)(node + k_mapNodeValueOffset));
+            DeallocateAeqBlock(allocator, (NativeRecord48Byte95*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    internal static void ReleaseAdmNodes(RecordScaffold10* self, RecordAllocator10* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            DestroyAfgItem(allocator, (NativeBlock08*)(node + k_mapNodeValueOffset));
+            DeallocateAerBlock(allocator, (NativeRecord56Byte85*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    internal static void ReleaseAdsNodes(RecordScaffold25* self, RecordAllocator25* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            DestroyGsItem(allocator, (HashCell*)(node + k_mapNodeValueOffset));
+            DeallocateAesBlock(allocator, (NativeRecord40Byte84*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    internal static void ReleaseAduNodes(RecordScaffold15* self, RecordAllocator15* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            ReleaseAfhItem(allocator, (NativeBlock14*)(node + k_mapNodeValueOffset));
+            DeallocateAetBlock(allocator, (NativeRecord40Byte90*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    internal static void ReleaseAdwNodes(RecordScaffold14* self, RecordAllocator14* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            DestroyAfiItem(allocator, (NativeBlock12*)(node + k_mapNodeValueOffset));
+            DeallocateAeuBlock(allocator, (NativeRecord72Byte89*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    internal static void ReleaseAdyNodes(RecordScaffold13* self, RecordAllocator13* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            DestroyAfjItem(allocator, (NativeBlock11*)(node + k_mapNodeValueOffset));
+            DeallocateAevBlock(allocator, (NativeRecord56Byte88*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    internal static void ReleaseAeaNodes(RecordScaffold11* self, RecordAllocator11* allocator)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            DestroyAfkItem(allocator, (NativeBlock09*)(node + k_mapNodeValueOffset));
+            DeallocateAewBlock(allocator, (NativeRecord64Byte86*)node, 1);
+            node = next;
+        }
+        ResetMapHead(self);
+    }
+
+    // The values of the parameter maps: the key (an ATFPParametersId or a UTF-8 name) is the value's only owning member; the
+    // mapped values are ids and pointers that the map does not own.
+
+    /// <summary>~pair&lt;const ATFPParametersId, ...&gt; of the 40-byte map values.</summary>
+    internal static void ReleaseAfiContents(NativeBlock12* self) => ReleaseUtf8((UTF8String*)self);
+
+    /// <summary>~pair&lt;const ATFPParametersId, ...&gt; of the 24-byte map values.</summary>
+    internal static void ReleaseAfjContents(NativeBlock11* self) => ReleaseUtf8((UTF8String*)self);
+
+    /// <summary>~pair&lt;const UTF8String, ...&gt; of the 32-byte map values.</summary>
+    internal static void ReleaseAfkContents(NativeBlock09* self) => ReleaseUtf8((UTF8String*)self);
+}

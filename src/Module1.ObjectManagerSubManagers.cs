@@ -1,0 +1,184 @@
+// ATFPObjectManager's sub-managers: the processing stack (a deque of ATFPIChildCollector*, pushed and popped at the front),
+// the document manager (a deque of document GC handles, see Module1.ObjectManager.cs), the component collector (UTF-8 key ->
+// component) and the link map (link GC handle -> value), and the object manager's own accessors.
+// Deques as in Module1.ObjectManager.cs: [8] the map (a ring of 8-byte items), [16] its size, [24] the offset of the first
+// item, [32] the count. Maps as in Module1.GeometryConverter.cs: [0] the first node, [8] the count; a node is [0] the next
+// node, [32] the key, then the value.
+using System;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.DB;
+using ATF;
+using ATFRevitProducer;
+using NativeInterop;
+
+internal unsafe partial class Module1
+{
+    private const int k_dequeMapOffset = 8, k_dequeMapSizeOffset = 16, k_dequeOffsetOffset = 24, k_dequeSizeOffset = 32, k_dequeBytes = 40;
+
+    // The processing stack.
+
+    internal static ulong* tou(adc* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
+
+    internal static ulong* abvh(adc* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
+
+    internal static ATFPIChildCollector** tow(ado* self, ulong index) =>
+        (ATFPIChildCollector**)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
+
+    internal static ATFPIChildCollector** viz(ado* self, ulong index) => tow(self, index);
+
+    /// <summary>Constructs the processing stack empty.</summary>
+    internal static void vho(adc* self) => vlf((ado*)self);
+
+    /// <summary>Constructs a deque of child collectors empty.</summary>
+    internal static void vlf(ado* self)
+    {
+        for (int offset = 0; offset < k_dequeBytes; offset += 8)
+            *(long*)((byte*)self + offset) = 0;
+    }
+
+    /// <summary>Pushes a child collector on the front of the processing stack, growing its ring when full.</summary>
+    internal static void vjr(adc* self, ATFPIChildCollector** _Val)
+    {
+        ulong* mapSize = (ulong*)((byte*)self + k_dequeMapSizeOffset);
+        ulong size = *abvh(self);
+        if (size == *mapSize)
+        {
+            ulong newMapSize = 0 == *mapSize ? 4 : *mapSize * 2;
+            ATFPIChildCollector** newMap = (ATFPIChildCollector**)AllocateMemory(newMapSize * 8);
+            for (ulong index = 0; index < size; ++index)
+                newMap[index] = *tow((ado*)self, *tou(self) + index);
+            if (0 != *(long*)((byte*)self + k_dequeMapOffset))
+                delete((void*)*(long*)((byte*)self + k_dequeMapOffset));
+            *(long*)((byte*)self + k_dequeMapOffset) = (long)newMap;
+            *mapSize = newMapSize;
+            *tou(self) = 0;
+        }
+        ulong first = *tou(self) % *mapSize;
+        first = (0 == first ? *mapSize : first) - 1;
+        *tow((ado*)self, first) = *_Val;
+        *tou(self) = first;
+        *abvh(self) = size + 1;
+    }
+
+    /// <summary>The child collector on top of the processing stack, null when it is empty.</summary>
+    private static ATFPIChildCollector* PeekChildCollector(adc* self) => 0 == *abvh(self) ? null : *tow((ado*)self, *tou(self));
+
+    internal static ATFPAssemblyWithIGroups* veu(ATFPObjectManager.ATFPProcessingStack* self) => (ATFPAssemblyWithIGroups*)PeekChildCollector((adc*)self);
+
+    internal static ATFPFile* vmr(adc* container) => (ATFPFile*)PeekChildCollector(container);
+
+    internal static IComponent* vms(adc* container) => (IComponent*)PeekChildCollector(container);
+
+    internal static void AsAdpPointer(adp* self) { }
+
+    // The document manager.
+
+    internal static long* abvk(ade* self) => (long*)((byte*)self + k_dequeOffsetOffset);
+
+    internal static long* tpa(ade* self) => (long*)((byte*)self + k_dequeSizeOffset);
+
+    internal static msclr.acg* vje(adq* self, ulong index) => (msclr.acg*)GetAdeBlockItem((DocumentQueueBase*)self, index);
+
+    /// <summary>Constructs the document manager empty.</summary>
+    internal static void vhs(ade* self) => vlk((adq*)self);
+
+    /// <summary>Constructs a deque of document handles empty.</summary>
+    internal static void vlk(adq* self)
+    {
+        for (int offset = 0; offset < k_dequeBytes; offset += 8)
+            *(long*)((byte*)self + offset) = 0;
+    }
+
+    /// <summary>Pushes (a new handle on) the document of a handle on the back of the document manager.</summary>
+    internal static void vkb(ade* self, msclr.acg* _Val) => SetDocument((ATFPObjectManager.ATFPDocumentManager*)self, GetDocumentFromHandle(_Val));
+
+    internal static void AsAdrPointer(adr* self) { }
+
+    // The component collector and the link map.
+
+    /// <summary>Constructs the component collector's map empty.</summary>
+    internal static void vhe(acr* self)
+    {
+        *(long*)self = 0;
+        *(long*)((byte*)self + 8) = 0;
+    }
+
+    /// <summary>Clears the component collector's map: releases each node's key and the node.</summary>
+    internal static void vhg(NativeRecord16Byte10* self)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node;)
+        {
+            byte* next = (byte*)*(long*)node;
+            ReleaseUtf8((UTF8String*)(node + 32));
+            delete(node, 56);
+            node = next;
+        }
+        *(long*)self = 0;
+        *(long*)((byte*)self + 8) = 0;
+    }
+
+    /// <summary>The component collector's node of a key: the existing one, or a new one ([32] key copy, [48] no component).</summary>
+    internal static NativeRecord56Byte85* vjq(NativeRecord16Byte10* self, UTF8String* _Keyval)
+    {
+        for (byte* node = (byte*)*(long*)self; null != node; node = (byte*)*(long*)node)
+            if (AreUtf8Equal((UTF8String*)(node + 32), _Keyval))
+                return (NativeRecord56Byte85*)node;
+        byte* created = (byte*)AllocateMemory(56);
+        *(long*)created = *(long*)self;
+        for (int offset = 8; offset < 32; offset += 8)
+            *(long*)(created + offset) = 0;
+        JoinUtf8((UTF8String*)(created + 32), _Keyval);
+        *(long*)(created + 48) = 0;
+        *(long*)self = (long)created;
+        ++*(long*)((byte*)self + 8);
+        return (NativeRecord56Byte85*)created;
+    }
+
+    /// <summary>The link map's node of a link: the existing one, or a new one ([32] a new handle on the link, [40] no value).</summary>
+    internal static NativeRecord48Byte95* vjo(NativeRecord16Byte20* self, msclr.LinkCell* _Keyval)
+    {
+        object link = 0 == *(long*)_Keyval ? null : GCHandle.FromIntPtr(new IntPtr(*(long*)_Keyval)).Target;
+        for (byte* node = (byte*)*(long*)self; null != node; node = (byte*)*(long*)node)
+            if (ReferenceEquals(GCHandle.FromIntPtr(new IntPtr(*(long*)(node + 32))).Target, link))
+                return (NativeRecord48Byte95*)node;
+        byte* created = (byte*)AllocateMemory(48);
+        *(long*)created = *(long*)self;
+        for (int offset = 8; offset < 32; offset += 8)
+            *(long*)(created + offset) = 0;
+        *(long*)(created + 32) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(link));
+        *(long*)(created + 40) = 0;
+        *(long*)self = (long)created;
+        ++*(long*)((byte*)self + 8);
+        return (NativeRecord48Byte95*)created;
+    }
+
+    /// <summary>Constructs the link map of a compressed pair empty.</summary>
+    internal static void ResetAdl(aec* self, _Zero_then_variadic_args_t tag)
+    {
+        *(long*)self = 0;
+        *(long*)((byte*)self + 8) = 0;
+    }
+
+    internal static adk* AsAdkPointer(adk* self) => self;
+
+    internal static adm* AsAdmPointer(adm* self) => self;
+
+    internal static void AsAmbPointer(amb* self) { }
+
+    // The object manager.
+
+    internal static long AsProducerImplPointer(ATFPRevitProducerImpl* value) => (long)value;
+
+    internal static ATFPRevitProducerImpl* uey(OptionHandle* self) => *(ATFPRevitProducerImpl**)self;
+
+    internal static ATFPObjectManager* uez(NativeBlock52* self) => ReadObjectManagerRef(self);
+
+    /// <summary>The assembly (with its groups) of the object manager's current document, null without a document.</summary>
+    internal static ATFPAssemblyWithIGroups* vfu(ATFPObjectManager* self)
+    {
+        if (0 == *tpa((ade*)GetDocumentManager(self)))
+            return null;
+        CollectedObject assembly = GetDocumentAssembly(self, GetDocument(GetDocumentManager(self)));
+        return (ATFPAssemblyWithIGroups*)assembly.Object.ToPointer();
+    }
+}

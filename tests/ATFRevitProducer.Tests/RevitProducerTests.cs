@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using System.Linq;
+using ATF;
+using Autodesk.Revit.ApplicationServices;
+using Autodesk.Revit.DB;
+using Xunit;
+
+public unsafe class RevitProducerTests
+{
+    /// <summary>Runs the start on the model's 3D view, as the host does, and returns what the ATF side received.</summary>
+    private static List<CollectedObject> Produce(Document document, View3D view)
+    {
+        ATF.RevitProducerOptions* options = Module1.CreateRevitProducerOptions(document);
+        Module1.SetViewIdOption(Module1.GetRevitProducerOptionsImpl(options), view.Id);
+        Module1.SetExportableFilterEnabled(Module1.GetRevitProducerOptionsImpl(options), true);
+        ATF.RevitProducer* producer = Module1.CreateRevitProducer(options, new Application());
+        ObjectCollector collector;
+        ObjectCollector.Construct(&collector);
+        Module1.ProduceATFObjects(producer, &collector);
+        var objects = ObjectCollector.GetObjects(&collector);
+        Module1.DestroyRevitProducer(producer, 1);
+        Module1.DestroyRevitProducerOptions(options, 1);
+        ObjectCollector.Destroy(&collector);
+        return objects;
+    }
+
+    private static GeometryElement Box(XYZ min, XYZ max) => new GeometryElement(new GeometryObject[] { Solid.CreateBox(min, max) });
+
+    [Fact]
+    public void ElementsOfTheViewBecomeInstancesOfPartsUnderTheirGroups()
+    {
+        var document = new Document("model");
+        var walls = Category.GetCategory(document, BuiltInCategory.OST_Walls);
+        var wallType = document.AddElement(new ElementType { Name = "Generic - 200mm", FamilyName = "Basic Wall" });
+        var wall = document.AddElement(new Element { Name = "Wall A", Category = walls, Geometry = Box(XYZ.Zero, new XYZ(10, 0.2, 3)) });
+        wall.ChangeTypeId(wallType.Id);
+        var view = document.AddElement(new View3D());
+
+        var objects = Produce(document, view);
+
+        var instance = Assert.Single(objects, o => o.TypeTag == "ATFPInstance");
+        Assert.Equal("Wall A", instance.Name);
+        Assert.Equal(new[] { "ATFPTypeGroup", "ATFPFamilyGroup", "ATFPCategoryGroup", "ATFPAssemblyWithIGroups", "ATFPFile" },
+            new[] { instance.Parent, instance.Parent.Parent, instance.Parent.Parent.Parent, instance.Parent.Parent.Parent.Parent, instance.Parent.Parent.Parent.Parent.Parent }.Select(o => o.TypeTag));
+        Assert.Equal(new[] { "Generic - 200mm", "Basic Wall", walls.Name }, new[] { instance.Parent.Name, instance.Parent.Parent.Name, instance.Parent.Parent.Parent.Name });
+        Assert.Equal("ATFPPart", instance.Component.TypeTag);
+        Assert.Equal("ATFPBRep", Assert.Single(instance.Component.Children).TypeTag);
+    }
+
+    [Fact]
+    public void ExtentElemAndElementsWithoutGeometryAreNotProduced()
+    {
+        var document = new Document("model");
+        document.AddElement(new Element { Name = "ExtentElem", Geometry = Box(XYZ.Zero, new XYZ(1, 1, 1)) });
+        document.AddElement(new Element { Name = "Empty", Geometry = new GeometryElement() });
+        var view = document.AddElement(new View3D());
+
+        Assert.DoesNotContain(Produce(document, view), o => o.TypeTag == "ATFPInstance");
+    }
+
+    [Fact]
+    public void UncutInstancesShareTheirSymbolsPartWhileACutOneGetsItsOwn()
+    {
+        var document = new Document("model");
+        var symbol = document.AddElement(new FamilySymbol("Table", "Standard", Box(XYZ.Zero, new XYZ(1, 1, 1))));
+        document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(1, 1, 0))) { Name = "inside 1" });
+        document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(4, 1, 0))) { Name = "inside 2" });
+        document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(9.5, 1, 0))) { Name = "cut" });
+        var view = document.AddElement(new View3D());
+        view.SetSectionBox(new BoundingBoxXYZ(new XYZ(0, 0, -1), new XYZ(10, 10, 10)));
+
+        var instances = Produce(document, view).Where(o => o.TypeTag == "ATFPInstance").ToDictionary(o => o.Name);
+
+        Assert.Same(instances["inside 1"].Component, instances["inside 2"].Component);
+        Assert.NotSame(instances["inside 1"].Component, instances["cut"].Component);
+        Assert.Equal(4, instances["inside 2"].Transform[0]);
+    }
+}
