@@ -70,6 +70,9 @@ internal unsafe partial class Module1
 
     internal const int k_componentCollectorOffset = 64, k_objectCollectorOffset = 72;
 
+    /// <summary>Where the assembly with groups and the type group keep their child ids (a vector of AssemblyChildId); a part keeps its own at [136].</summary>
+    internal const int k_assemblyChildIdsOffset = 136, k_typeGroupChildIdsOffset = 152, k_partChildIdsOffset = 136;
+
     internal static ATFPObjectManager* ConstructObjectManager(ATFPObjectManager* self, ATFPRevitProducerImpl* pRevitProducerImpl)
     {
         for (int offset = 0; offset < 312; offset += 8)
@@ -110,11 +113,20 @@ internal unsafe partial class Module1
         return collected;
     }
 
+    /// <summary>An instance, handed to the collector under its parent and added to the parent's child ids.</summary>
+    private static CollectedObject CollectInstance(ATFPObjectManager* self, string name, CollectedObject parent, int childIdsOffset)
+    {
+        CollectedObject instance = CollectObject(self, GetInstanceTypeTag(), name, 208, parent);
+        IInstance* atfInstance = (IInstance*)instance.Object;
+        AddAssemblyInstance((NativeInterop.SlotRecordA*)((byte*)parent.Object + childIdsOffset), &atfInstance);
+        return instance;
+    }
+
     /// <summary>The file of a document and its assembly, which holds the category groups.</summary>
     private static CollectedObject GetDocumentAssembly(ATFPObjectManager* self, Document document)
     {
-        CollectedObject file = LookupOrCollect(self, "file " + document.GetHashCode(), GetFileTypeTag(), document.Title, 136, null);
-        return LookupOrCollect(self, "assembly " + document.GetHashCode(), GetAssemblyWithGroupsTypeTag(), document.Title, 136, file);
+        CollectedObject file = LookupOrCollect(self, "file " + document.GetHashCode(), GetFileTypeTag(), document.Title, 264, null);
+        return LookupOrCollect(self, "assembly " + document.GetHashCode(), GetAssemblyWithGroupsTypeTag(), document.Title, k_assemblyChildIdsOffset + 24, file);
     }
 
     private static double[] GetTransformValues(Transform transform) => null == transform ? GetTransformValues(Transform.Identity) : new[]
@@ -139,9 +151,9 @@ internal unsafe partial class Module1
 
         CollectedObject assembly = GetDocumentAssembly(self, hDocument);
         string groupKey = "group " + hDocument.GetHashCode() + " " + categoryName;
-        CollectedObject categoryGroup = LookupOrCollect(self, groupKey, GetCategoryGroupTypeTag(), categoryName, 136, assembly);
-        CollectedObject familyGroup = LookupOrCollect(self, groupKey += "/" + familyName, GetFamilyGroupTypeTag(), familyName, 136, categoryGroup);
-        CollectedObject typeGroup = LookupOrCollect(self, groupKey += "/" + typeName, GetTypeGroupTypeTag(), typeName, 136, familyGroup);
+        CollectedObject categoryGroup = LookupOrCollect(self, groupKey, GetCategoryGroupTypeTag(), categoryName, 368, assembly);
+        CollectedObject familyGroup = LookupOrCollect(self, groupKey += "/" + familyName, GetFamilyGroupTypeTag(), familyName, 264, categoryGroup);
+        CollectedObject typeGroup = LookupOrCollect(self, groupKey += "/" + typeName, GetTypeGroupTypeTag(), typeName, k_typeGroupChildIdsOffset + 24, familyGroup);
 
         ATFPExporterContextIElementNode hPartNode = hElementNode;
         Transform hTransform = null;
@@ -164,7 +176,7 @@ internal unsafe partial class Module1
                 AddPartGeometryNode(self, part, hGeometryNode);
         }
 
-        CollectedObject instance = CollectObject(self, GetInstanceTypeTag(), hElement.Name, 208, typeGroup);
+        CollectedObject instance = CollectInstance(self, hElement.Name, typeGroup, k_typeGroupChildIdsOffset);
         instance.Component = part;
         instance.Transform = GetTransformValues(hTransform);
         InitInstanceCreationResult(pResult, lookedUp ? ATFPInstanceCreationResult.Enum._LookedUp : ATFPInstanceCreationResult.Enum._Created, hElement.Id.IntegerValue);
@@ -177,7 +189,7 @@ internal unsafe partial class Module1
     internal static void CreateLinkInstance(ATFPObjectManager* self, RevitLinkInstance hLinkInstance)
     {
         CollectedObject hostAssembly = GetDocumentAssembly(self, hLinkInstance.Document);
-        CollectedObject instance = CollectObject(self, GetInstanceTypeTag(), hLinkInstance.Name, 208, hostAssembly);
+        CollectedObject instance = CollectInstance(self, hLinkInstance.Name, hostAssembly, k_assemblyChildIdsOffset);
         instance.Component = GetDocumentAssembly(self, hLinkInstance.GetLinkDocument());
         instance.Transform = GetTransformValues(hLinkInstance.GetTotalTransform());
     }
