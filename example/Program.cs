@@ -20,6 +20,14 @@ internal static unsafe class Program
             wall.ChangeTypeId(wallType.Id);
         }
 
+        document.AddElement(new Element { Name = "Round Column", Category = Category.GetCategory(document, BuiltInCategory.OST_Columns), Geometry = new GeometryElement(new GeometryObject[] { Solid.CreateCylinder(new XYZ(3, 5, 0), 0.3, 3) }) });
+        document.AddElement(new Element { Name = "Model Line", Category = genericModels, Geometry = new GeometryElement(new GeometryObject[] { Line.CreateBound(new XYZ(1, 7, 0), new XYZ(6, 7, 0)) }) });
+        document.AddElement(new Element
+        {
+            Name = "Survey Marks", Category = genericModels,
+            Geometry = new GeometryElement(new GeometryObject[] { Point.Create(new XYZ(9, 9, 0)), PolyLine.Create(new[] { new XYZ(8, 8, 0), new XYZ(10, 8, 0), new XYZ(10, 10, 0) }) })
+        });
+
         var table = document.AddElement(new FamilySymbol("Table", "1200 x 600", new GeometryElement(new GeometryObject[] { Solid.CreateBox(XYZ.Zero, new XYZ(1.2, 0.6, 0.75)) })) { Category = genericModels });
         document.AddElement(new FamilyInstance(table, Transform.CreateTranslation(new XYZ(2, 2, 0))) { Name = "Table 1", Category = genericModels });
         document.AddElement(new FamilyInstance(table, Transform.CreateTranslation(new XYZ(5, 2, 0))) { Name = "Table 2", Category = genericModels });
@@ -57,13 +65,104 @@ internal static unsafe class Program
         ObjectCollector.Destroy(&collector);
     }
 
+    /// <summary>Each face's surface of a BRep, read back through the surface getters.</summary>
+    static void PrintBRep(IntPtr brep, int depth)
+    {
+        string V(double a, double b, double c) => "(" + a.ToString("0.###") + ", " + b.ToString("0.###") + ", " + c.ToString("0.###") + ")";
+        foreach (IntPtr surface in Module1.GetBRepFaceSurfaces((ATFRevitProducer.ATFPBRep*)brep))
+        {
+            double x, y, z, i, j, k, r = 0;
+            string line;
+            switch (*(long*)surface)
+            {
+                case Module1.k_planeSurfaceKind:
+                    Module1.GetPlaneCenter((ATFRevitProducer.ATFPPlaneImpl*)surface, &x, &y, &z);
+                    Module1.GetPlaneNormal((ATFRevitProducer.ATFPPlaneImpl*)surface, &i, &j, &k);
+                    line = "plane centre " + V(x, y, z) + " normal " + V(i, j, k);
+                    break;
+                case Module1.k_cylinderSurfaceKind:
+                    Module1.GetCylinderCenter((ATFRevitProducer.ATFPCylinderImpl*)surface, &x, &y, &z);
+                    Module1.GetCylinderMajorAxis((ATFRevitProducer.ATFPCylinderImpl*)surface, &i, &j, &k);
+                    r = Math.Sqrt(i * i + j * j + k * k);
+                    Module1.GetCylinderCenterAxis((ATFRevitProducer.ATFPCylinderImpl*)surface, &i, &j, &k);
+                    line = "cylinder centre " + V(x, y, z) + " axis " + V(i, j, k) + " radius " + r.ToString("0.###");
+                    break;
+                case Module1.k_coneSurfaceKind:
+                    Module1.GetConeCenter((ATFRevitProducer.ATFPConeImpl*)surface, &x, &y, &z);
+                    Module1.GetConeCenterAxis((ATFRevitProducer.ATFPConeImpl*)surface, &i, &j, &k);
+                    Module1.GetConeHalfAngle((ATFRevitProducer.ATFPConeImpl*)surface, &r);
+                    line = "cone centre " + V(x, y, z) + " axis " + V(i, j, k) + " half angle " + r.ToString("0.###");
+                    break;
+                default:
+                    line = "surface of kind " + *(long*)surface;
+                    break;
+            }
+            Console.WriteLine(new string(' ', 2 * depth) + line);
+        }
+    }
+
     private static void Print(CollectedObject collected, int depth)
     {
         string line = new string(' ', 2 * depth) + collected.TypeTag + " \"" + collected.Name + "\"";
         if (null != collected.Component)
             line += " of " + collected.Component.TypeTag + " \"" + collected.Component.Name + "\" at (" + string.Join(", ", collected.Transform[0], collected.Transform[1], collected.Transform[2]) + ")";
         Console.WriteLine(line);
+        PrintGeometry(collected, depth + 1);
         foreach (var child in collected.Children)
             Print(child, depth + 1);
+    }
+
+    private static string V(double x, double y, double z) => "(" + x.ToString("0.###") + ", " + y.ToString("0.###") + ", " + z.ToString("0.###") + ")";
+
+    private static string V(XYZ point) => V(point.X, point.Y, point.Z);
+
+    /// <summary>The geometry of a part, read back through the getters.</summary>
+    private static void PrintGeometry(CollectedObject collected, int depth)
+    {
+        string indent = new string(' ', 2 * depth);
+        double x, y, z, i, j, k;
+        switch (collected.TypeTag)
+        {
+            case "ATFPBRep":
+                PrintBRep(collected.Object, depth);
+                break;
+            case "ATFPPolygonMesh":
+                var mesh = (ATFRevitProducer.ATFPPolygonMesh*)collected.Object;
+                long* polygons = (long*)((byte*)mesh + Module1.k_meshPolygonsOffset);
+                Console.WriteLine(indent + "mesh of " + Module1.GetMeshVertexCount(mesh) + " vertices, " + (polygons[1] - polygons[0]) / 40 + " triangles");
+                break;
+            case "ATFPPoint":
+                var point = (ATFRevitProducer.ATFPPoint*)collected.Object;
+                Console.WriteLine(indent + "point " + V(Module1.GetPointX(point), Module1.GetPointY(point), Module1.GetPointZ(point)));
+                break;
+            case "ATFPCurveSCO":
+                byte* sco = (byte*)collected.Object;
+                var polyLine = *(ATFRevitProducer.ATFPPolyLine**)(sco + Module1.k_curveScoPolyLineOffset);
+                if (null != polyLine)
+                {
+                    var points = new System.Collections.Generic.List<string>();
+                    for (int index = 0; DataReturnCodeEnum.Success == Module1.GetPointCoordinates(polyLine, index, &x, &y, &z); ++index)
+                        points.Add(V(x, y, z));
+                    Console.WriteLine(indent + "polyline " + string.Join(" ", points));
+                }
+                var curves = (long*)(sco + Module1.k_curveScoCreatorsOffset);
+                for (long* curve = (long*)curves[0]; curve != (long*)curves[1]; ++curve)
+                {
+                    var impl = (ATFRevitProducer.ATFPCurve*)*curve;
+                    Curve revitCurve = Module1.GetRevitCurve(impl);
+                    string ends = " from " + V(revitCurve.GetEndPoint(0)) + " to " + V(revitCurve.GetEndPoint(1));
+                    if (Module1.k_lineCurveKind == *(long*)impl)
+                    {
+                        Module1.GetLineOrigin((ATFRevitProducer.ATFPLineImpl*)impl, &x, &y, &z);
+                        Module1.GetLineDirection((ATFRevitProducer.ATFPLineImpl*)impl, &i, &j, &k);
+                        Console.WriteLine(indent + "line origin " + V(x, y, z) + " direction " + V(i, j, k) + ends);
+                    }
+                    else
+                    {
+                        Console.WriteLine(indent + "curve of kind " + *(long*)impl + ends);
+                    }
+                }
+                break;
+        }
     }
 }

@@ -153,13 +153,15 @@ internal unsafe partial class Module1
     internal static void phz(NativeInterop.NodeBuffer* self, long _Ptr) => DeleteCurveObject((ATFPICurve*)_Ptr);
 
     /// <summary>
-    /// default_delete of the curve SCO's unique_ptr&lt;ATFPICurveCreator&gt;: the creator is the ATFPICurveCreator base of an
-    /// ATFPPolyLine, 40 bytes into it.
+    /// default_delete of the curve SCO's unique_ptr&lt;ATFPICurveCreator&gt;: the creator is a curve impl, or the ATFPICurveCreator
+    /// base of an ATFPPolyLine, 40 bytes into it (holding k_polyLineCreatorKind).
     /// </summary>
     internal static void ResetCurvePointer(NativeInterop.CurveDeleter* self, ATFPICurve* _Ptr)
     {
-        if (null != _Ptr)
+        if (null != _Ptr && k_polyLineCreatorKind == *(long*)_Ptr)
             DeletePolyLine((ATFPPolyLine*)((byte*)_Ptr - 40), 1u);
+        else
+            DeleteCurveObject(_Ptr);
     }
 
     /// <summary>unique_ptr&lt;ATFPICurve&gt;::reset.</summary>

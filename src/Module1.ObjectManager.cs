@@ -194,7 +194,10 @@ internal unsafe partial class Module1
         instance.Transform = GetTransformValues(hLinkInstance.GetTotalTransform());
     }
 
-    /// <summary>Adds the ATF geometry of a geometry node to a part, under the type tag of its kind.</summary>
+    /// <summary>
+    /// Has the geometry converter make the ATF geometry of a geometry node, and adds it to the part (its child ids, and the
+    /// collector under the type tag of its kind).
+    /// </summary>
     private static void AddPartGeometryNode(ATFPObjectManager* self, CollectedObject part, ATFPIExporterContextGeometryNode hGeometryNode)
     {
         string typeTag;
@@ -204,10 +207,16 @@ internal unsafe partial class Module1
             case ATFPExporterContextNodeType.kPolymesh: typeTag = GetPolygonMeshTypeTag(); break;
             case ATFPExporterContextNodeType.kCurve: typeTag = GetCurveScoTypeTag(); break;
             case ATFPExporterContextNodeType.kPoint: typeTag = GetPointTypeTag(); break;
-            case ATFPExporterContextNodeType.kPolyLine: typeTag = "ATFPPolyLine"; break;
+            case ATFPExporterContextNodeType.kPolyLine: typeTag = GetCurveScoTypeTag(); break;
             default: return;
         }
-        ObjectCollector.Add((ObjectCollector*)((byte*)self + k_objectCollectorOffset), typeTag, hGeometryNode.getRevitGeometryId().ToString(), null, part);
+        ATFPGeometryCreationResult result;
+        IGeometry* geometry = CreateGeometry(hGeometryNode, &result);
+        if (ATFPGeometryCreationResult.Enum._OK != GetCreationResultEnum(&result))
+            return;
+
+        AddPartGeometry((NativeInterop.SlotRecordC*)((byte*)part.Object + k_partChildIdsOffset), &geometry);
+        ObjectCollector.Add((ObjectCollector*)((byte*)self + k_objectCollectorOffset), typeTag, hGeometryNode.getRevitGeometryId().ToString(), geometry, part);
     }
 
     /// <summary>A part of the current document's assembly that holds the given geometry objects.</summary>

@@ -7,12 +7,14 @@ using Xunit;
 
 public unsafe class RevitProducerTests
 {
-    /// <summary>Runs the start on the model's 3D view, as the host does, and returns what the ATF side received.</summary>
-    private static List<CollectedObject> Produce(Document document, View3D view)
+    /// <summary>Runs the start as the host does, on the model's 3D view (or with the options that setOptions sets), and returns what the ATF side received.</summary>
+    private static List<CollectedObject> Produce(Document document, View3D view, SetOptions setOptions = null)
     {
         ATF.RevitProducerOptions* options = Module1.CreateRevitProducerOptions(document);
-        Module1.SetViewIdOption(Module1.GetRevitProducerOptionsImpl(options), view.Id);
+        if (null != view)
+            Module1.SetViewIdOption(Module1.GetRevitProducerOptionsImpl(options), view.Id);
         Module1.SetExportableFilterEnabled(Module1.GetRevitProducerOptionsImpl(options), true);
+        setOptions?.Invoke((byte*)Module1.GetRevitProducerOptionsImpl(options));
         ATF.RevitProducer* producer = Module1.CreateRevitProducer(options, new Application());
         ObjectCollector collector;
         ObjectCollector.Construct(&collector);
@@ -23,6 +25,8 @@ public unsafe class RevitProducerTests
         ObjectCollector.Destroy(&collector);
         return objects;
     }
+
+    private delegate void SetOptions(byte* options);
 
     private static GeometryElement Box(XYZ min, XYZ max) => new GeometryElement(new GeometryObject[] { Solid.CreateBox(min, max) });
 
@@ -74,5 +78,32 @@ public unsafe class RevitProducerTests
         Assert.Same(instances["inside 1"].Component, instances["inside 2"].Component);
         Assert.NotSame(instances["inside 1"].Component, instances["cut"].Component);
         Assert.Equal(4, instances["inside 2"].Transform[0]);
+    }
+
+    [Fact]
+    public void WithoutAViewTheElementsOfTheFilteredCategoriesAreProduced()
+    {
+        var document = new Document("model");
+        var walls = Category.GetCategory(document, BuiltInCategory.OST_Walls);
+        document.AddElement(new Element { Name = "Wall", Category = walls, Geometry = Box(XYZ.Zero, new XYZ(1, 1, 1)) });
+        document.AddElement(new Element { Name = "Roof", Category = Category.GetCategory(document, BuiltInCategory.OST_Roofs), Geometry = Box(XYZ.Zero, new XYZ(1, 1, 1)) });
+        var filter = new ElementMulticategoryFilter(new[] { BuiltInCategory.OST_Walls });
+
+        var objects = Produce(document, null, options => Module1.SetMulticategoryFilter((msclr.BatchCell*)(options + 16), filter));
+
+        Assert.Equal(new[] { "Wall" }, objects.Where(o => o.TypeTag == "ATFPInstance").Select(o => o.Name));
+    }
+
+    [Fact]
+    public void AListOfGeometryObjectsBecomesOnePart()
+    {
+        var document = new Document("model");
+        IList<GeometryObject> geometry = new GeometryObject[] { Solid.CreateBox(XYZ.Zero, new XYZ(1, 1, 1)), Line.CreateBound(XYZ.Zero, new XYZ(1, 0, 0)) };
+
+        var objects = Produce(document, null, options => Module1.SetGeometryObjects((msclr.BitCell*)(options + 8), geometry));
+
+        var part = Assert.Single(objects, o => o.TypeTag == "ATFPPart");
+        Assert.Equal("model", part.Parent.Name);
+        Assert.Equal(2, part.Children.Count);
     }
 }

@@ -67,8 +67,10 @@ internal partial class Module1
     }
     internal static unsafe ATF.DataReturnCodeEnum GetPointCoordinates(ATFPPolyLine* obj, int index, double* i, double* j, double* k)
     {
-        ATF.DataReturnCodeEnum r0 = ATF.DataReturnCodeEnum.DATA_NOT_READY;
-        return r0;
+        Autodesk.Revit.DB.PolyLine polyLine = ResolvePolyLine((WrapperCell*)((byte*)obj + k_polyLineHandleOffset));
+        if (index < 0 || index >= polyLine.NumberOfCoordinates)
+            return ATF.DataReturnCodeEnum.IndexOutOfRange;
+        return GetXyzComponents(polyLine.GetCoordinate(index), i, j, k);
     }
     [SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.PolyLine ResolvePolyLine(WrapperCell* _Arg)
