@@ -41,6 +41,7 @@ internal unsafe partial class Module1
         for (int offset = 0; offset < 120; offset += 8)
             *(long*)((byte*)impl + offset) = 0;
         *(long*)impl = (long)GCHandle.ToIntPtr(GCHandle.Alloc(hApplication));
+        InitializeTolerances(hApplication);
         *(ATFPRevitProducerOptionsImpl**)((byte*)impl + ATFPRevitProducerImpl.k_optionsOffset) = GetRevitProducerOptionsImpl(options);
         ATFPObjectManager* objectManager = ConstructObjectManager((ATFPObjectManager*)AllocateMemory(312), impl);
         *(ATFPObjectManager**)((byte*)impl + ATFPRevitProducerImpl.k_objectManagerOffset) = objectManager;
