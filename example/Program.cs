@@ -31,6 +31,8 @@ internal static unsafe class Program
         var table = document.AddElement(new FamilySymbol("Table", "1200 x 600", new GeometryElement(new GeometryObject[] { Solid.CreateBox(XYZ.Zero, new XYZ(1.2, 0.6, 0.75)) })) { Category = genericModels });
         document.AddElement(new FamilyInstance(table, Transform.CreateTranslation(new XYZ(2, 2, 0))) { Name = "Table 1", Category = genericModels });
         document.AddElement(new FamilyInstance(table, Transform.CreateTranslation(new XYZ(5, 2, 0))) { Name = "Table 2", Category = genericModels });
+        var canopy = HermiteSurface.Create(new[] { new XYZ(6, 4, 3), new XYZ(7, 4, 3.5), new XYZ(8, 4, 3), new XYZ(6, 5, 3), new XYZ(7, 5, 3.5), new XYZ(8, 5, 3) }, 3);
+        document.AddElement(new Element { Name = "Canopy", Category = genericModels, Geometry = new GeometryElement(new GeometryObject[] { new Solid(new[] { new Face(canopy, null, true, new BoundingBoxUV(0, 0, 2, 1)) }) }) });
         document.AddElement(new Element { Name = "ExtentElem", Category = genericModels, Geometry = new GeometryElement(new GeometryObject[] { Solid.CreateBox(XYZ.Zero, new XYZ(20, 20, 20)) }) });
         document.AddElement(new Element
         {
@@ -38,7 +40,9 @@ internal static unsafe class Program
             Geometry = new GeometryElement(new GeometryObject[] { new Mesh(new[] { new XYZ(0, 0, 0), new XYZ(4, 0, 0), new XYZ(4, 4, 0), new XYZ(0, 4, 0) }, new[] { 0, 1, 2, 0, 2, 3 }) })
         });
 
-        document.AddElement(new Room { Name = "Office", Category = Category.GetCategory(document, BuiltInCategory.OST_Rooms), ClosedShell = new GeometryElement(new GeometryObject[] { Solid.CreateBox(new XYZ(0.2, 0.2, 0), new XYZ(10, 8, 3)) }) });
+        var phase = document.AddElement(new Phase("New Construction"));
+        document.AddElement(new Room { Name = "Office", Category = Category.GetCategory(document, BuiltInCategory.OST_Rooms), ClosedShell = new GeometryElement(new GeometryObject[] { Solid.CreateBox(new XYZ(0.2, 0.2, 0), new XYZ(10, 8, 3)) }) })
+            .SetParameter(BuiltInParameter.ELEMENT_PHASE, phase.Id);
 
         var linked = new Document("Linked");
         linked.AddElement(new Element { Name = "Column", Category = Category.GetCategory(linked, BuiltInCategory.OST_GenericModel), Geometry = new GeometryElement(new GeometryObject[] { Solid.CreateCylinder(XYZ.Zero, 0.3, 3) }) });
@@ -46,6 +50,7 @@ internal static unsafe class Program
 
         var view = document.AddElement(new View3D { Name = "{3D}" });
         view.SetSectionBox(new BoundingBoxXYZ(new XYZ(-1, -1, -1), new XYZ(12, 12, 5)));
+        view.SetParameter(BuiltInParameter.VIEW_PHASE, phase.Id);
 
         ATF.RevitProducerOptions* options = Module1.CreateRevitProducerOptions(document);
         Module1.SetViewIdOption(Module1.GetRevitProducerOptionsImpl(options), view.Id);
@@ -92,6 +97,14 @@ internal static unsafe class Program
                     Module1.GetConeCenterAxis((ATFRevitProducer.ATFPConeImpl*)surface, &i, &j, &k);
                     Module1.GetConeHalfAngle((ATFRevitProducer.ATFPConeImpl*)surface, &r);
                     line = "cone centre " + V(x, y, z) + " axis " + V(i, j, k) + " half angle " + r.ToString("0.###");
+                    break;
+                case Module1.k_nurbsSurfaceKind:
+                    NurbsSurfaceData nurbs = Module1.GetNurbsSurfaceData((msclr.TimerCell*)((byte*)surface + Module1.k_surfaceExtraOffset));
+                    bool closedU, closedV;
+                    Module1.GetClosedFlags((ATFRevitProducer.ATFPNurbsSurfaceImpl*)surface, &closedU, &closedV);
+                    XYZ first = nurbs.GetControlPoints()[0];
+                    line = "NURBS surface degrees " + nurbs.DegreeU + " x " + nurbs.DegreeV + ", " + (nurbs.GetKnotsU().Count - nurbs.DegreeU - 1) + " x " + (nurbs.GetKnotsV().Count - nurbs.DegreeV - 1) +
+                           " control points from " + V(first.X, first.Y, first.Z) + ", knots u " + string.Join(" ", nurbs.GetKnotsU()) + (closedU || closedV ? ", closed" : ", open");
                     break;
                 default:
                     line = "surface of kind " + *(long*)surface;

@@ -133,7 +133,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The surface factory: the impl of the Revit surface's kind, on the surface with the identity uv-transform, its
-    /// orientation flag set by computeAndSetATFSurfOrientMatchesRevitSurfOrient. Null for a kind it cannot make.
+    /// orientation flag set by computeAndSetATFSurfOrientMatchesRevitSurfOrient (a HermiteSurface as NURBS, holding the
+    /// NurbsSurfaceData that ExportUtils gives for it). Null for a kind it cannot make.
     /// </summary>
     internal static ATFPISurface* CreateSurfaceImpl(Surface hSurface, IBaseData* owner)
     {
@@ -147,6 +148,7 @@ internal unsafe partial class Module1
             case RevolvedSurface _: size = 48; kind = k_revolvedSurfaceKind; break;
             case RuledSurface _: size = 56; kind = k_ruledSurfaceKind; break;
             case OffsetSurface _: size = 48; kind = k_offsetSurfaceKind; break;
+            case HermiteSurface _: size = 48; kind = k_nurbsSurfaceKind; break;
             default: return null;
         }
         byte* impl = AllocateZeroed(size);
@@ -167,6 +169,10 @@ internal unsafe partial class Module1
         else if (hSurface is OffsetSurface offset)
         {
             extra[0] = (long)CreateSurfaceImpl(offset.GetBasisSurface(), owner);
+        }
+        else if (hSurface is HermiteSurface)
+        {
+            StoreNurbsSurfaceData((msclr.TimerCell*)extra, ExportUtils.GetNurbsSurfaceDataForSurface(hSurface));
         }
         if (!ComputeSurfaceOrientation((ATFPSurface*)impl) || (hSurface is OffsetSurface && 0L == extra[0]))
         {

@@ -57,7 +57,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Produces the ATF objects into the collector: the 3D view's export when the options name a view, else the
-    /// options' geometry objects when there are some, else the elements that the options' filter lets through.
+    /// options' geometry objects when a list is given (even an empty one), else the elements that the options' filter lets through.
     /// </summary>
     internal static void ProduceATFObjects(ATF.RevitProducer* producer, ATF.ObjectCollector* collector)
     {
@@ -70,7 +70,7 @@ internal unsafe partial class Module1
         ATFPIObjectProducer hObjectProducer;
         if (null != hViewId && ElementId.InvalidElementId != hViewId)
             hObjectProducer = new Detail.ATFPExporterContextObjectProducer(impl);
-        else if (null != hGeometryObjects && hGeometryObjects.Count > 0)
+        else if (null != hGeometryObjects)
             hObjectProducer = new Detail.ATFPGeometrySerializationObjectProducer(impl);
         else
             hObjectProducer = new Detail.ATFPElementCollectorProducer(impl);

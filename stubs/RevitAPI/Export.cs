@@ -91,8 +91,9 @@ namespace Autodesk.Revit.DB
         public IList<XYZ> GetPoints() => m_mesh.Vertices.ToList();
     }
 
-    // Walks the view's document: elements in the order they were added (not views, not types) that have geometry,
-    // are links or are rooms/spaces; links are walked into, instances into their symbol geometry, solids face by face.
+    // Walks the view's document: elements in the order they were added (not views, types, rooms or spaces) that have
+    // geometry or are links, less those whose box lies wholly outside the view's active section box; links are walked
+    // into, instances into their symbol geometry, solids face by face.
     public class CustomExporter : IDisposable
     {
         private readonly Document m_document;
@@ -116,7 +117,7 @@ namespace Autodesk.Revit.DB
             try
             {
                 if (m_context.OnViewBegin(new ViewNode(view)) == RenderNodeAction.Proceed)
-                    WalkDocument(m_document, new HashSet<Document> { m_document });
+                    WalkDocument(m_document, new HashSet<Document> { m_document }, view, Transform.Identity);
                 m_context.OnViewEnd(view.Id);
             }
             finally
@@ -129,15 +130,15 @@ namespace Autodesk.Revit.DB
 
         private bool Canceled() => m_canceled || (m_canceled = m_context.IsCanceled());
 
-        private void WalkDocument(Document document, HashSet<Document> open)
+        private void WalkDocument(Document document, HashSet<Document> open, View3D view, Transform toHost)
         {
             foreach (var element in document.Elements.ToList())
             {
                 if (Canceled()) return;
-                if (element is View || element is ElementType) continue;
+                if (element is View || element is ElementType || element is SpatialElement) continue;
                 var geometry = element.get_Geometry(new Options());
                 var link = element as RevitLinkInstance;
-                if (geometry == null && link == null && !(element is SpatialElement)) continue;
+                if (geometry == null && link == null || IsOutsideSectionBox(element, view, toHost)) continue;
                 if (m_context.OnElementBegin(element.Id) == RenderNodeAction.Proceed)
                 {
                     if (link != null)
@@ -146,7 +147,7 @@ namespace Autodesk.Revit.DB
                         var node = new LinkNode(link);
                         if (m_context.OnLinkBegin(node) == RenderNodeAction.Proceed && linkDocument != null && open.Add(linkDocument))
                         {
-                            WalkDocument(linkDocument, open);
+                            WalkDocument(linkDocument, open, view, toHost.Multiply(link.GetTotalTransform()));
                             open.Remove(linkDocument);
                         }
                         m_context.OnLinkEnd(node);
@@ -156,6 +157,18 @@ namespace Autodesk.Revit.DB
                 }
                 m_context.OnElementEnd(element.Id);
             }
+        }
+
+        // The element's box, taken into the section box's coordinates, misses the active section box.
+        private static bool IsOutsideSectionBox(Element element, View3D view, Transform toHost)
+        {
+            var box = element.get_BoundingBox(null);
+            var section = view.GetSectionBox();
+            if (box == null || !view.IsSectionBoxActive || section == null) return false;
+            var toSection = section.Transform.Inverse.Multiply(toHost);
+            var corners = Enumerable.Range(0, 8).Select(c => toSection.OfPoint(new XYZ((c & 1) == 0 ? box.Min.X : box.Max.X, (c & 2) == 0 ? box.Min.Y : box.Max.Y, (c & 4) == 0 ? box.Min.Z : box.Max.Z))).ToList();
+            XYZ min = corners.Aggregate(XYZ.Min), max = corners.Aggregate(XYZ.Max);
+            return max.X < section.Min.X || max.Y < section.Min.Y || max.Z < section.Min.Z || min.X > section.Max.X || min.Y > section.Max.Y || min.Z > section.Max.Z;
         }
 
         // Instances are walked into their symbol's geometry and solids into their faces' tessellation; meshes, curves,

@@ -1,4 +1,4 @@
-// Stand-in for the Revit API (Autodesk.Revit.DB surfaces, faces, edges, solids): a small in-memory model written from this project's own calls.
+// Stand-in for the Revit API (Autodesk.Revit.DB surfaces, faces, edges, solids, ExportUtils' NURBS data of a surface): a small in-memory model written from this project's own calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -178,6 +178,63 @@ namespace Autodesk.Revit.DB
         internal override int USegments(double du) => m_basis.USegments(du);
         internal override int VSegments(double dv) => m_basis.VSegments(dv);
         internal override Surface TransformedBy(Transform t) => Oriented(new OffsetSurface(m_basis.TransformedBy(t), m_offset * t.Scale, m_sameOrientation), t);
+    }
+
+    // The bicubic surface through a grid of points, countU points a row: grid point (i, j) lies at (u, v) = (i, j), with
+    // the central differences of the grid (one-sided at its border) as its u and v tangents and no twist.
+    public class HermiteSurface : Surface
+    {
+        private readonly XYZ[,] m_points;
+        private HermiteSurface(XYZ[,] points) { m_points = points; }
+        public static HermiteSurface Create(IList<XYZ> points, int countU)
+        {
+            if (points == null || countU < 2 || points.Count < 2 * countU || points.Count % countU != 0)
+                throw new RevitArgumentException("The points must make a grid of at least 2 x 2 points, countU a row.");
+            var grid = new XYZ[countU, points.Count / countU];
+            for (int k = 0; k < points.Count; ++k) grid[k % countU, k / countU] = points[k];
+            return new HermiteSurface(grid);
+        }
+        private int CountU => m_points.GetLength(0);
+        private int CountV => m_points.GetLength(1);
+        // Control point (k, l) of the Bezier pieces: the nearest grid point moved by thirds of its tangents.
+        private XYZ ControlPoint(int k, int l)
+        {
+            int i = (k + 1) / 3, j = (l + 1) / 3;
+            int i0 = Math.Max(i - 1, 0), i1 = Math.Min(i + 1, CountU - 1), j0 = Math.Max(j - 1, 0), j1 = Math.Min(j + 1, CountV - 1);
+            XYZ tu = (m_points[i1, j] - m_points[i0, j]) / (i1 - i0), tv = (m_points[i, j1] - m_points[i, j0]) / (j1 - j0);
+            return m_points[i, j] + tu * ((k - 3 * i) / 3.0) + tv * ((l - 3 * j) / 3.0);
+        }
+        internal override XYZ EvaluateAt(double u, double v)
+        {
+            int i = Math.Max(0, Math.Min(CountU - 2, (int)Math.Floor(u))), j = Math.Max(0, Math.Min(CountV - 2, (int)Math.Floor(v)));
+            double[] bu = Bernstein(u - i), bv = Bernstein(v - j);
+            XYZ p = XYZ.Zero;
+            for (int a = 0; a < 4; ++a)
+                for (int b = 0; b < 4; ++b) p += ControlPoint(3 * i + a, 3 * j + b) * (bu[a] * bv[b]);
+            return p;
+        }
+        private static double[] Bernstein(double s) => new[] { (1 - s) * (1 - s) * (1 - s), 3 * s * (1 - s) * (1 - s), 3 * s * s * (1 - s), s * s * s };
+        internal override Surface TransformedBy(Transform t)
+        {
+            var grid = new XYZ[CountU, CountV];
+            for (int i = 0; i < CountU; ++i) for (int j = 0; j < CountV; ++j) grid[i, j] = t.OfPoint(m_points[i, j]);
+            return Oriented(new HermiteSurface(grid), t);
+        }
+        // Degree 3 both ways, the Bezier pieces joined at knots of multiplicity 3; control points u fastest, no weights.
+        internal NurbsSurfaceData GetNurbsSurfaceData()
+        {
+            var points = new List<XYZ>();
+            for (int l = 0; l <= 3 * (CountV - 1); ++l) for (int k = 0; k <= 3 * (CountU - 1); ++k) points.Add(ControlPoint(k, l));
+            return new NurbsSurfaceData(3, 3, Knots(CountU), Knots(CountV), points, null, !OrientationMatchesParametricOrientation);
+        }
+        private static List<double> Knots(int count) =>
+            new[] { 0.0 }.Concat(Enumerable.Range(0, count).SelectMany(i => Enumerable.Repeat((double)i, 3))).Concat(new[] { count - 1.0 }).ToList();
+    }
+
+    public static class ExportUtils
+    {
+        public static NurbsSurfaceData GetNurbsSurfaceDataForSurface(Surface surface) =>
+            (surface as HermiteSurface)?.GetNurbsSurfaceData() ?? throw new RevitArgumentException("The surface has no NURBS form.");
     }
 
     public class NurbsSurfaceData

@@ -3,6 +3,7 @@ using System.Linq;
 using ATF;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Architecture;
 using Xunit;
 
 public unsafe class RevitProducerTests
@@ -80,6 +81,41 @@ public unsafe class RevitProducerTests
         Assert.Equal(4, instances["inside 2"].Transform[0]);
     }
 
+    private static Room AddRoom(Document document, string name, XYZ min, ElementId phaseId)
+    {
+        var room = document.AddElement(new Room { Name = name, ClosedShell = Box(min, min + new XYZ(2, 2, 3)) });
+        room.SetParameter(BuiltInParameter.ELEMENT_PHASE, phaseId);
+        return room;
+    }
+
+    private static View3D AddPhasedView(Document document, ElementId phaseId)
+    {
+        var view = document.AddElement(new View3D());
+        view.SetSectionBox(new BoundingBoxXYZ(new XYZ(0, 0, -1), new XYZ(10, 10, 10)));
+        view.SetParameter(BuiltInParameter.VIEW_PHASE, phaseId);
+        return view;
+    }
+
+    private static SetOptions Quantities(bool userCanExportQuantities) =>
+        options => Module1.SetQuantityOptions((ATFRevitProducer.ATFPRevitProducerOptionsImpl*)options, true, userCanExportQuantities);
+
+    [Fact]
+    public void RoomsOfTheViewsPhaseInTheSectionBoxBecomeInstancesOnlyWhenQuantitiesAreAllowed()
+    {
+        var document = new Document("model");
+        var phase = document.AddElement(new Phase("New Construction"));
+        AddRoom(document, "Office", new XYZ(1, 1, 0), phase.Id);
+        AddRoom(document, "Old office", new XYZ(4, 1, 0), document.AddElement(new Phase("Existing")).Id);
+        AddRoom(document, "Outside", new XYZ(20, 1, 0), phase.Id);
+        document.AddElement(new Element { Name = "Far wall", Geometry = Box(new XYZ(30, 0, 0), new XYZ(31, 1, 1)) });
+        var view = AddPhasedView(document, phase.Id);
+
+        var instance = Assert.Single(Produce(document, view, Quantities(true)), o => o.TypeTag == "ATFPInstance");
+        Assert.Equal("Office", instance.Name);
+        Assert.Equal("ATFPBRep", Assert.Single(instance.Component.Children).TypeTag);
+        Assert.DoesNotContain(Produce(document, view, Quantities(false)), o => o.TypeTag == "ATFPInstance");
+    }
+
     [Fact]
     public void WithoutAViewTheElementsOfTheFilteredCategoriesAreProduced()
     {
@@ -105,5 +141,48 @@ public unsafe class RevitProducerTests
         var part = Assert.Single(objects, o => o.TypeTag == "ATFPPart");
         Assert.Equal("model", part.Parent.Name);
         Assert.Equal(2, part.Children.Count);
+    }
+
+    [Fact]
+    public void WithoutAViewAFamilyInstanceOfAFilteredCategoryBecomesAnInstanceOfAPartHoldingItsGeometry()
+    {
+        var document = new Document("model");
+        var genericModels = Category.GetCategory(document, BuiltInCategory.OST_GenericModel);
+        var symbol = document.AddElement(new FamilySymbol("Table", "Standard", Box(XYZ.Zero, new XYZ(1, 1, 1))));
+        document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(4, 0, 0))) { Name = "Table 1", Category = genericModels });
+        document.AddElement(new Element { Name = "Wall", Category = Category.GetCategory(document, BuiltInCategory.OST_Walls), Geometry = Box(XYZ.Zero, new XYZ(1, 1, 1)) });
+        var filter = new ElementMulticategoryFilter(new[] { BuiltInCategory.OST_GenericModel });
+
+        var objects = Produce(document, null, options => Module1.SetMulticategoryFilter((msclr.BatchCell*)(options + 16), filter));
+
+        var instance = Assert.Single(objects, o => o.TypeTag == "ATFPInstance");
+        Assert.Equal("Table 1", instance.Name);
+        Assert.Equal("ATFPBRep", Assert.Single(instance.Component.Children).TypeTag);
+    }
+
+    [Fact]
+    public void AnEmptyListOfGeometryObjectsProducesNothing()
+    {
+        IList<GeometryObject> geometry = new GeometryObject[0];
+
+        var objects = Produce(new Document("model"), null, options => Module1.SetGeometryObjects((msclr.BitCell*)(options + 8), geometry));
+
+        Assert.Empty(objects);
+    }
+
+    [Fact]
+    public void ASolidWithAFaceOnAHermiteSurfaceBecomesABRepWithANurbsSurfaceHoldingItsData()
+    {
+        var surface = HermiteSurface.Create(new[] { new XYZ(0, 0, 0), new XYZ(1, 0, 1), new XYZ(2, 0, 0), new XYZ(0, 1, 0), new XYZ(1, 1, 1), new XYZ(2, 1, 0) }, 3);
+        IList<GeometryObject> geometry = new GeometryObject[] { new Solid(new[] { new Face(surface, null, true, new BoundingBoxUV(0, 0, 2, 1)) }) };
+
+        var brep = Assert.Single(Produce(new Document("model"), null, options => Module1.SetGeometryObjects((msclr.BitCell*)(options + 8), geometry)), o => o.TypeTag == "ATFPBRep");
+
+        byte* nurbs = (byte*)Assert.Single(Module1.GetBRepFaceSurfaces((ATFRevitProducer.ATFPBRep*)brep.Object));
+        Assert.Equal(Module1.k_nurbsSurfaceKind, *(long*)nurbs);
+        NurbsSurfaceData data = Module1.GetNurbsSurfaceData((msclr.TimerCell*)(nurbs + Module1.k_surfaceExtraOffset)), expected = ExportUtils.GetNurbsSurfaceDataForSurface(surface);
+        Assert.Equal(new[] { 3, 3 }, new[] { data.DegreeU, data.DegreeV });
+        Assert.Equal(expected.GetKnotsU(), data.GetKnotsU());
+        Assert.Equal(expected.GetControlPoints().Select(p => p.ToString()), data.GetControlPoints().Select(p => p.ToString()));
     }
 }

@@ -11,6 +11,7 @@ namespace ATFRevitProducer
     internal sealed unsafe class ATFPExporterContext : IExportContext
     {
         private ATFPRevitProducerImpl* m_pRevitProducerImpl;
+        private View3D m_hView3D;
         private Stack<Document> m_hDocuments;
         private ElementId m_hLinkInstanceId;
         private Stack<ATFPExporterContextIElementNode> m_hIElementNodes;
@@ -74,7 +75,10 @@ namespace ATFRevitProducer
 
         public RenderNodeAction OnViewBegin(ViewNode node) => RenderNodeAction.Proceed;
 
-        public void OnViewEnd(ElementId elementId) { }
+        public void OnViewEnd(ElementId elementId)
+        {
+            exportRooms(null);
+        }
 
         public RenderNodeAction OnElementBegin(ElementId elementId)
         {
@@ -130,6 +134,7 @@ namespace ATFRevitProducer
 
         public void OnLinkEnd(LinkNode node)
         {
+            exportRooms(topLinkNode()?.getRevitLinkInstance());
             m_hShareableGeometryDetector?.exitDocument();
             m_hDocuments.Pop();
         }
@@ -146,9 +151,27 @@ namespace ATFRevitProducer
             aapx()?.subsumeIfExportable(ATFPExporterContextPolymeshNode.create(node));
         }
 
+        /// <summary>
+        /// Revit's export draws no rooms or spaces: those of the view that the room collector selects, in the host document
+        /// or in the link instance's document, go through the element callbacks as the export's elements do.
+        /// </summary>
+        private void exportRooms(RevitLinkInstance hLinkInstance)
+        {
+            var hRoomCollector = Module1.GetRoomCollector(m_hView3D, hLinkInstance);
+            if (null == hRoomCollector)
+                return;
+
+            foreach (Element hRoom in hRoomCollector)
+            {
+                OnElementBegin(hRoom.Id);
+                OnElementEnd(hRoom.Id);
+            }
+        }
+
         private ATFPExporterContext(ATFPRevitProducerImpl* pRevitProducerImpl, View3D hView3D)
         {
             m_pRevitProducerImpl = pRevitProducerImpl;
+            m_hView3D = hView3D;
             m_hDocuments = new Stack<Document>();
             m_hDocuments.Push(hView3D.Document);
             m_hIElementNodes = new Stack<ATFPExporterContextIElementNode>();

@@ -52,11 +52,26 @@ namespace Detail
                     continue;
 
                 foreach (GeometryObject hGeometryObject in hGeometryElement)
-                    hElementNode.subsumeIfExportable(Module1.CreateGeometryNode(hGeometryObject));
+                    subsumeGeometry(hElementNode, hGeometryObject);
 
                 ATFRevitProducer.ATFPInstanceCreationResult result;
                 Module1.ProcessElementNode(pRevitProducerImpl->getNodeProcessor(), &result, hElementNode);
             }
+        }
+
+        /// <summary>
+        /// Subsumes the geometry node of the object, or for a GeometryInstance (a family instance's symbol) those of its instance geometry.
+        /// </summary>
+        private static void subsumeGeometry(ATFRevitProducer.ATFPExporterContextElementNode hElementNode, GeometryObject hGeometryObject)
+        {
+            var hGeometryInstance = hGeometryObject as GeometryInstance;
+            if (null == hGeometryInstance)
+            {
+                hElementNode.subsumeIfExportable(Module1.CreateGeometryNode(hGeometryObject));
+                return;
+            }
+            foreach (GeometryObject hInstanceObject in hGeometryInstance.GetInstanceGeometry())
+                subsumeGeometry(hElementNode, hInstanceObject);
         }
 
         private static unsafe ATFRevitProducer.ATFPRevitProducerOptionsImpl* getFilterSettings(ATFRevitProducer.ATFPRevitProducerImpl* pRevitProducerImpl) =>
