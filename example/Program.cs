@@ -44,9 +44,10 @@ internal static unsafe class Program
         document.AddElement(new Room { Name = "Office", Category = Category.GetCategory(document, BuiltInCategory.OST_Rooms), ClosedShell = new GeometryElement(new GeometryObject[] { Solid.CreateBox(new XYZ(0.2, 0.2, 0), new XYZ(10, 8, 3)) }) })
             .SetParameter(BuiltInParameter.ELEMENT_PHASE, phase.Id);
 
-        var linked = new Document("Linked");
+        var linked = new Document("Linked") { PathName = "/projects/Linked.rvt" };
         linked.AddElement(new Element { Name = "Column", Category = Category.GetCategory(linked, BuiltInCategory.OST_GenericModel), Geometry = new GeometryElement(new GeometryObject[] { Solid.CreateCylinder(XYZ.Zero, 0.3, 3) }) });
-        document.AddElement(new RevitLinkInstance(linked, Transform.CreateTranslation(new XYZ(8, 6, 0))) { Name = "Link" });
+        document.AddElement(new RevitLinkInstance(linked, Transform.CreateTranslation(new XYZ(8, 6, 0))) { Name = "Link 1" });
+        document.AddElement(new RevitLinkInstance(linked, Transform.CreateTranslation(new XYZ(11, 6, 0))) { Name = "Link 2" });
 
         var view = document.AddElement(new View3D { Name = "{3D}" });
         view.SetSectionBox(new BoundingBoxXYZ(new XYZ(-1, -1, -1), new XYZ(12, 12, 5)));
@@ -120,6 +121,16 @@ internal static unsafe class Program
         if (null != collected.Component)
             line += " of " + collected.Component.TypeTag + " \"" + collected.Component.Name + "\" at (" + string.Join(", ", collected.Transform[0], collected.Transform[1], collected.Transform[2]) + ")";
         Console.WriteLine(line);
+        if ("ATFPFile" == collected.TypeTag)
+        {
+            var referencedFiles = (NativeInterop.SlotRecordD*)((byte*)collected.Object + Module1.k_fileReferencedFilesOffset);
+            for (ulong index = 0; index < (ulong)(((long*)referencedFiles)[1] - ((long*)referencedFiles)[0]) / 32; ++index)
+            {
+                var referencedFile = Module1.GetReferencedFileAt(referencedFiles, index);
+                Console.WriteLine(new string(' ', 2 * depth + 2) + "referenced file \"" + UTF8String.ToString(Module1.ToReferencedFileName(referencedFile)) +
+                    "\" at " + Module1.ConvertUtf16ToString((UTF16String*)((byte*)referencedFile + 16)));
+            }
+        }
         PrintGeometry(collected, depth + 1);
         foreach (var child in collected.Children)
             Print(child, depth + 1);

@@ -20,6 +20,14 @@ internal unsafe partial class Module1
         if (null == pObjectManager || !IsNodeExportable(_This, hLinkNode))
             return SetResultRejected(pResult);
 
+        // A linked document shown by several link instances is produced once; each link instance is an instance of its assembly.
+        if (IsDocumentProduced(pObjectManager, hLinkNode.getRevitLinkInstance().GetLinkDocument()))
+        {
+            InitInstanceCreationResult(pResult, ATFPInstanceCreationResult.Enum._LookedUp, 0);
+            CreateLinkInstance(pObjectManager, hLinkNode.getRevitLinkInstance());
+            return pResult;
+        }
+
         Detail.LinkContextSetter linkContext;
         SetLinkContext(&linkContext, pObjectManager, hLinkNode.getRevitLinkInstance());
         SetResultRejected(pResult);
@@ -31,6 +39,7 @@ internal unsafe partial class Module1
                 InitInstanceCreationResult(pResult, ATFPInstanceCreationResult.Enum._Created, 0);
         }
         ClearLinkContext(&linkContext);
+        AddLinkReferencedFile(pObjectManager, hLinkNode.getRevitLinkInstance());
         CreateLinkInstance(pObjectManager, hLinkNode.getRevitLinkInstance());
         return pResult;
     }

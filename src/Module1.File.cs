@@ -13,7 +13,7 @@ internal unsafe partial class Module1
     /// <summary>in_place_t of the optional unit type.</summary>
     internal static in_place_t UnitInPlaceTag;
 
-    private const int k_fileCommonDataOffset = 8, k_fileReferencedFilesOffset = 144, k_fileChildIdsOffset = 168,
+    internal const int k_fileCommonDataOffset = 8, k_fileReferencedFilesOffset = 144, k_fileChildIdsOffset = 168,
         k_fileCreationTimeOffset = 192, k_fileModificationTimeOffset = 208, k_fileChildAdderOffset = 232;
 
     /// <summary>ATFPFile's destructor: destroys its members in the reverse order.</summary>

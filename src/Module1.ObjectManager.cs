@@ -129,6 +129,9 @@ internal unsafe partial class Module1
         return LookupOrCollect(self, "assembly " + document.GetHashCode(), GetAssemblyWithGroupsTypeTag(), document.Title, k_assemblyChildIdsOffset + 24, file);
     }
 
+    /// <summary>Whether the document's file was made.</summary>
+    internal static bool IsDocumentProduced(ATFPObjectManager* self, Document document) => GetComponents(self).ContainsKey("file " + document.GetHashCode());
+
     private static double[] GetTransformValues(Transform transform) => null == transform ? GetTransformValues(Transform.Identity) : new[]
     {
         transform.Origin.X, transform.Origin.Y, transform.Origin.Z, transform.BasisX.X, transform.BasisX.Y, transform.BasisX.Z,
@@ -192,6 +195,19 @@ internal unsafe partial class Module1
         CollectedObject instance = CollectInstance(self, hLinkInstance.Name, hostAssembly, k_assemblyChildIdsOffset);
         instance.Component = GetDocumentAssembly(self, hLinkInstance.GetLinkDocument());
         instance.Transform = GetTransformValues(hLinkInstance.GetTotalTransform());
+    }
+
+    /// <summary>The host file's referenced file of the link's document: the document's title as its name, its path as its path.</summary>
+    internal static void AddLinkReferencedFile(ATFPObjectManager* self, RevitLinkInstance hLinkInstance)
+    {
+        CollectedObject hostFile = GetDocumentAssembly(self, hLinkInstance.Document).Parent;
+        UTF8String name;
+        UTF16String path;
+        UTF8String.Construct(&name, hLinkInstance.GetLinkDocument().Title);
+        UTF16String.Construct(&path, hLinkInstance.GetLinkDocument().PathName);
+        AddReferencedFile((SlotRecordD*)((byte*)hostFile.Object + k_fileReferencedFilesOffset), &name, &path);
+        ReleaseUtf16(&path);
+        ReleaseUtf8(&name);
     }
 
     /// <summary>

@@ -103,6 +103,8 @@ namespace Autodesk.Revit.DB
         public Document() : this("Untitled") { }
         public Document(string title) { Title = title; }
         public string Title { get; set; }
+        // Where the document is stored; empty for a new document.
+        public string PathName { get; set; } = "";
         public int NumberOfSaves { get; set; }
         public IList<Element> Elements => m_elements.AsReadOnly();
 

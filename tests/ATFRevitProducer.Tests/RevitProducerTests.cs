@@ -117,6 +117,31 @@ public unsafe class RevitProducerTests
     }
 
     [Fact]
+    public void ADocumentShownByTwoLinksIsProducedOnceWithItsRoomAndReferencedOnceByTheHostFile()
+    {
+        var document = new Document("host");
+        var phase = document.AddElement(new Phase("New Construction"));
+        var linked = new Document("linked") { PathName = "/projects/linked.rvt" };
+        linked.AddElement(new Element { Name = "Column", Geometry = Box(XYZ.Zero, new XYZ(1, 1, 3)) });
+        AddRoom(linked, "Lobby", new XYZ(1, 0, 0), phase.Id);
+        document.AddElement(new RevitLinkInstance(linked, Transform.CreateTranslation(new XYZ(1, 1, 0))) { Name = "Link 1" });
+        document.AddElement(new RevitLinkInstance(linked, Transform.CreateTranslation(new XYZ(5, 1, 0))) { Name = "Link 2" });
+
+        var objects = Produce(document, AddPhasedView(document, phase.Id), Quantities(true));
+
+        CollectedObject FileOf(CollectedObject o) => null == o.Parent ? o : FileOf(o.Parent);
+        Assert.Equal(new[] { "Column", "Lobby" }, objects.Where(o => o.TypeTag == "ATFPInstance" && FileOf(o).Name == "linked").Select(o => o.Name));
+        var links = objects.Where(o => o.Component?.TypeTag == "ATFPAssemblyWithIGroups").ToList();
+        Assert.Equal(new double[] { 1, 5 }, links.Select(o => o.Transform[0]));
+        Assert.Same(links[0].Component, links[1].Component);
+        var referencedFiles = (NativeInterop.SlotRecordD*)((byte*)Assert.Single(objects, o => o.Name == "host" && o.TypeTag == "ATFPFile").Object + Module1.k_fileReferencedFilesOffset);
+        Assert.Equal(32, ((long*)referencedFiles)[1] - ((long*)referencedFiles)[0]);
+        var referencedFile = Module1.GetReferencedFileAt(referencedFiles, 0);
+        Assert.Equal("linked", UTF8String.ToString(Module1.ToReferencedFileName(referencedFile)));
+        Assert.Equal("/projects/linked.rvt", Module1.ConvertUtf16ToString((UTF16String*)((byte*)referencedFile + 16)));
+    }
+
+    [Fact]
     public void WithoutAViewTheElementsOfTheFilteredCategoriesAreProduced()
     {
         var document = new Document("model");
