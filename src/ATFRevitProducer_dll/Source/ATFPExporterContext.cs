@@ -134,7 +134,8 @@ namespace ATFRevitProducer
 
         public void OnLinkEnd(LinkNode node)
         {
-            exportRooms(topLinkNode()?.getRevitLinkInstance());
+            if (null != topLinkNode())
+                exportRooms(topLinkNode().getRevitLinkInstance());
             m_hShareableGeometryDetector?.exitDocument();
             m_hDocuments.Pop();
         }
