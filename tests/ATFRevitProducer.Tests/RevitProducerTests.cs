@@ -81,12 +81,8 @@ public unsafe class RevitProducerTests
         Assert.Equal(4, instances["inside 2"].Transform[0]);
     }
 
-    private static Room AddRoom(Document document, string name, XYZ min, ElementId phaseId)
-    {
-        var room = document.AddElement(new Room { Name = name, ClosedShell = Box(min, min + new XYZ(2, 2, 3)) });
-        room.SetParameter(BuiltInParameter.ELEMENT_PHASE, phaseId);
-        return room;
-    }
+    private static void AddRoom(Document document, string name, XYZ min, ElementId phaseId) =>
+        document.AddElement(new Room { Name = name, ClosedShell = Box(min, min + new XYZ(2, 2, 3)) }).SetParameter(BuiltInParameter.ELEMENT_PHASE, phaseId);
 
     private static View3D AddPhasedView(Document document, ElementId phaseId)
     {
