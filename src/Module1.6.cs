@@ -281,6 +281,8 @@ internal partial class Module1
 	internal static unsafe NativeInterop.aum* AdvanceAumIterator(NativeInterop.aum* self, NativeInterop.NativeRecord8Byte81* _It, int _Off)
 	{
 		CopyIteratorToAum(_It, self);
+		for (int i = 0; i < _Off; ++i)
+			wua((NativeInterop.aqx*) self);
 		return self;
 	}
 	internal static unsafe void OffsetAppPointer(NativeInterop.app* _Where, int _Off)

@@ -420,7 +420,7 @@ internal partial class Module1
 	internal static unsafe bool IsNotEqualSurface(void* __unnamed000, global::NativeInterop.SurfaceHandle* _Right)
 	{
 		int c;
-		if (!HasSurface(_Right))
+		if (HasSurface(_Right))
 		{
 			c = 1;
 		}
@@ -448,7 +448,7 @@ internal partial class Module1
 	internal static unsafe bool IsNotEqualIntCurve(void* __unnamed000, global::NativeInterop.NativeBlock105* _Right)
 	{
 		int c;
-		if (!HasIntCurve(_Right))
+		if (HasIntCurve(_Right))
 		{
 			c = 1;
 		}

@@ -180,7 +180,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.DoubleVectorIterator* EndIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
     {
-        InitBeginIterator(self, iterator);
+        InitIterator(iterator, ((double**)self)[1], (NativeInterop._Container_base0*)self);
         NativeInterop.DoubleVectorIterator* result = iterator;
         return result;
     }

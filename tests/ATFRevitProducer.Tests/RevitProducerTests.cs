@@ -71,10 +71,13 @@ public unsafe class RevitProducerTests
         document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(1, 1, 0))) { Name = "inside 1" });
         document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(4, 1, 0))) { Name = "inside 2" });
         document.AddElement(new FamilyInstance(symbol, Transform.CreateTranslation(new XYZ(9.5, 1, 0))) { Name = "cut" });
+        document.AddElement(new FamilyInstance(new FamilySymbol("Lamp", "Standard", Box(XYZ.Zero, new XYZ(1, 1, 1))), Transform.Identity) { Name = "type not in the model" });
         var view = document.AddElement(new View3D());
         view.SetSectionBox(new BoundingBoxXYZ(new XYZ(0, 0, -1), new XYZ(10, 10, 10)));
 
         var instances = Produce(document, view).Where(o => o.TypeTag == "ATFPInstance").ToDictionary(o => o.Name);
+
+        Assert.Equal(new[] { "cut", "inside 1", "inside 2" }, instances.Keys.OrderBy(name => name));
 
         Assert.Same(instances["inside 1"].Component, instances["inside 2"].Component);
         Assert.NotSame(instances["inside 1"].Component, instances["cut"].Component);

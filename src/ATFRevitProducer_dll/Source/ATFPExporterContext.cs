@@ -100,7 +100,10 @@ namespace ATFRevitProducer
             var hElementNode = aapx();
             var hSymbol = getDocument().GetElement(node.GetSymbolGeometryId().SymbolId);
             if (null == hInstanceNode || null == hElementNode || null == hSymbol)
+            {
+                m_hInstanceNodes.Push(null);
                 return RenderNodeAction.Skip;
+            }
 
             ATFPExporterContextIElementNode hSymbolNode;
             var hElementId = hElementNode.getRevitElement().Id;
@@ -110,7 +113,10 @@ namespace ATFRevitProducer
                 hSymbolNode = ATFPExporterContextIndependentSymbolNode.create(hSymbol, createLinkElementId(hSymbol.Id), hElementNode, hElementId.IntegerValue);
 
             if (null == hSymbolNode)
+            {
+                m_hInstanceNodes.Push(null);
                 return RenderNodeAction.Skip;
+            }
 
             m_hInstanceNodes.Push(hInstanceNode);
             pushIElementNode(hSymbolNode);
@@ -121,6 +127,9 @@ namespace ATFRevitProducer
         public void OnInstanceEnd(InstanceNode node)
         {
             var hInstanceNode = m_hInstanceNodes.Pop();
+            if (null == hInstanceNode)
+                return;
+
             hInstanceNode.setSymbol(popIElementNode());
             aapx()?.subsumeIfExportable(hInstanceNode);
         }

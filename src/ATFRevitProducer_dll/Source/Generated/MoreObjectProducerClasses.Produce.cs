@@ -18,7 +18,8 @@ namespace Detail
             if (null == hExporterContext)
                 return;
 
-            new CustomExporter(hDocument, hExporterContext).Export(hView3D);
+            using (var hExporter = new CustomExporter(hDocument, hExporterContext))
+                hExporter.Export(hView3D);
         }
     }
 
