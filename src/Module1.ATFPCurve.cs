@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     internal static bool ApplyTransform(ATFPCurve* self, Transform1D t, [MarshalAs(UnmanagedType.U1)] bool bSetDomain)
     {
         Curve curve = GetRevitCurve(self);
-        if (null == (object)curve || null == t)
+        if (null == curve || null == t)
         {
             Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPCurve::applyTransform: null curve or transform.", "Geometry Group", "May 2019", 0,
                 "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\BRep\\ATFPCurve.cpp");
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
         if (null == points)
         {
             NurbSpline spline = GetNurbSpline(self);
-            points = null == (object)spline ? new List<XYZ>() : new List<XYZ>(spline.CtrlPoints);
+            points = null == spline ? new List<XYZ>() : new List<XYZ>(spline.CtrlPoints);
             SetPointListHandleTarget(cell, points);
         }
         return points;

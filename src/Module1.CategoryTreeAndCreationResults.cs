@@ -225,47 +225,41 @@ internal unsafe partial class Module1
 
     internal static ATFPIExporterContextGeometryNode CreateGeometryNode(Autodesk.Revit.DB.GeometryObject hGeometry)
     {
-        Autodesk.Revit.DB.Solid solid0 = null;
-        ATFPExporterContextSolidNode ekSolidNode1 = null;
-        Autodesk.Revit.DB.Mesh mesh2 = null;
-        Autodesk.Revit.DB.Curve curve3 = null;
-        Autodesk.Revit.DB.Point point4 = null;
-        Autodesk.Revit.DB.PolyLine polyLine5 = null;
-        solid0 = hGeometry as Autodesk.Revit.DB.Solid;
-        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)solid0)
+        Autodesk.Revit.DB.Solid solid = hGeometry as Autodesk.Revit.DB.Solid;
+        if (null != solid)
         {
-            ekSolidNode1 = ATFPExporterContextSolidNode.create(solid0);
-            if (null == ekSolidNode1)
+            ATFPExporterContextSolidNode hSolidNode = ATFPExporterContextSolidNode.create(solid);
+            if (null == hSolidNode)
             {
                 return null;
             }
 
-            ekSolidNode1.setVisible();
-            return ekSolidNode1;
+            hSolidNode.setVisible();
+            return hSolidNode;
         }
 
-        mesh2 = hGeometry as Autodesk.Revit.DB.Mesh;
-        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)mesh2)
+        Autodesk.Revit.DB.Mesh mesh = hGeometry as Autodesk.Revit.DB.Mesh;
+        if (null != mesh)
         {
-            return ATFPExporterContextPolymeshNode.create(mesh2);
+            return ATFPExporterContextPolymeshNode.create(mesh);
         }
 
-        curve3 = hGeometry as Autodesk.Revit.DB.Curve;
-        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)curve3)
+        Autodesk.Revit.DB.Curve curve = hGeometry as Autodesk.Revit.DB.Curve;
+        if (null != curve)
         {
-            return ATFPExporterContextCurveNode.create(curve3);
+            return ATFPExporterContextCurveNode.create(curve);
         }
 
-        point4 = hGeometry as Autodesk.Revit.DB.Point;
-        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)point4)
+        Autodesk.Revit.DB.Point point = hGeometry as Autodesk.Revit.DB.Point;
+        if (null != point)
         {
-            return ATFPExporterContextPointNode.create(point4);
+            return ATFPExporterContextPointNode.create(point);
         }
 
-        polyLine5 = hGeometry as Autodesk.Revit.DB.PolyLine;
-        if ((Autodesk.Revit.DB.GeometryObject)null != (Autodesk.Revit.DB.GeometryObject)polyLine5)
+        Autodesk.Revit.DB.PolyLine polyLine = hGeometry as Autodesk.Revit.DB.PolyLine;
+        if (null != polyLine)
         {
-            return ATFPExporterContextPolyLineNode.create(polyLine5);
+            return ATFPExporterContextPolyLineNode.create(polyLine);
         }
 
         return null;
@@ -273,59 +267,26 @@ internal unsafe partial class Module1
 
     internal static void ExportGeometryElement(ATFPExporterContext exporterContext, Autodesk.Revit.DB.GeometryElement hGeometryElement)
     {
-        IEnumerator<Autodesk.Revit.DB.GeometryObject> enumerator4;
-        ATFPExporterContextIElementNode ekrootNode0 = null;
-        enumerator4 = null;
-        Autodesk.Revit.DB.GeometryObject hCurGeomObj1 = null;
-        if ((Autodesk.Revit.DB.GeometryObject)null == (Autodesk.Revit.DB.GeometryObject)hGeometryElement)
+        if (null == hGeometryElement)
             return;
-        ekrootNode0 = exporterContext.aapx();
-        if (null == ekrootNode0)
+        ATFPExporterContextIElementNode hRootNode = exporterContext.topIElementNode();
+        if (null == hRootNode)
             return;
-        enumerator4 = hGeometryElement.GetEnumerator();
-        try
-        {
-            while (enumerator4.MoveNext())
-            {
-                hCurGeomObj1 = enumerator4.Current;
-                ekrootNode0.subsumeIfExportable(CreateGeometryNode(hCurGeomObj1));
-            }
-        }
-        finally
-        {
-            if (enumerator4 != null)
-            {
-                enumerator4.Dispose();
-            }
-        }
+        foreach (Autodesk.Revit.DB.GeometryObject hCurGeomObj in hGeometryElement)
+            hRootNode.subsumeIfExportable(CreateGeometryNode(hCurGeomObj));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool AreStringsEqualIgnoreCase(string hStr1, string hStr2)
     {
-        bool flag1;
-        if ((string)null == hStr1)
-        {
-            flag1 = (string)null == hStr2;
-        }
-        else
-        {
-            int flag0;
-            if (0 == string.Compare(hStr1, hStr2, StringComparison.OrdinalIgnoreCase))
-                flag0 = 1;
-            else
-                flag0 = 0;
-            flag1 = flag0 != 0;
-        }
-
-        bool flag_00 = flag1;
-        return flag_00;
+        if (null == hStr1)
+            return null == hStr2;
+        return 0 == string.Compare(hStr1, hStr2, StringComparison.OrdinalIgnoreCase);
     }
 
     internal static ATFPExporterContextNodeType GetExporterNodeType(ATFPGeometryConverter* _This)
     {
-        ATFPExporterContextNodeType _Result = uqs(_This).getNodeType();
-        return _Result;
+        return uqs(_This).getNodeType();
     }
 
     [SecuritySafeCritical]

@@ -311,7 +311,7 @@ internal unsafe partial class Module1
         Autodesk.Revit.DB.DocumentVersion version = null;
         version = Autodesk.Revit.DB.Document.GetDocumentVersion(uzr(self));
         int saves;
-        if (null == (object)version)
+        if (null == version)
         {
             Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("createChangeKeyForRevitDocument: the Revit document version is null.", "Protractors team", "October 2019", 111, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\Source\\ATFPObjectChangeKeyCreation.cpp");
             saves = 0;
@@ -534,7 +534,7 @@ internal unsafe partial class Module1
     internal static bool HasLinkInstance(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self)
     {
         int flag;
-        if (null != (object)GetLinkInstance(self))
+        if (null != GetLinkInstance(self))
         {
             flag = 1;
         }

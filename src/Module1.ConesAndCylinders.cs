@@ -155,8 +155,7 @@ internal partial class Module1
     {
       lumps.Clear();
     }
-    if ((Autodesk.Revit.DB.GeometryObject)null ==
-      (Autodesk.Revit.DB.GeometryObject)hBrep)
+    if (null == hBrep)
     {
       succeeded = false;
     }
@@ -268,7 +267,7 @@ internal partial class Module1
     msclr.PoolCell* self,
     ATFRevitProducer.ATFPIdManager value)
   {
-    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)value);
+    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
     *(long*)self = (long)handlePtr;
     return self;
   }
@@ -296,7 +295,7 @@ internal partial class Module1
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
       (System.Runtime.InteropServices.GCHandle)handlePtr;
-    handle.Target = (object)lumps;
+    handle.Target = lumps;
     result = self;
     return result;
   }
@@ -316,7 +315,7 @@ internal partial class Module1
     msclr.GuardCell* self,
     System.Collections.Generic.List<ATFRevitProducer.ATFPRevitLumpInfo> value)
   {
-    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)value);
+    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
     *(long*)self = (long)handlePtr;
     return self;
   }
@@ -360,7 +359,7 @@ internal partial class Module1
     msclr.TicketCell* self,
     Autodesk.Revit.DB.Solid value)
   {
-    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)value);
+    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
     *(long*)self = (long)handlePtr;
     return self;
   }
@@ -509,7 +508,7 @@ internal partial class Module1
     cone = GetConicalSurface(self);
     Autodesk.Revit.DB.XYZ offset;
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cone)
+    if (null == cone)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPConeImpl::Center: failed to get Revit ConicalSurface.",
         "Geometry Crew",
@@ -535,7 +534,7 @@ internal partial class Module1
     Autodesk.Revit.DB.ConicalSurface cone = null;
     cone = GetConicalSurface(self);
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cone)
+    if (null == cone)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPConeImpl::CenterAxis: failed to get Revit ConicalSurface.",
         "Geometry Crew",
@@ -560,7 +559,7 @@ internal partial class Module1
     cone = GetConicalSurface(self);
     double cosine, sine;
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cone)
+    if (null == cone)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPConeImpl::MajorAxis: failed to get Revit ConicalSurface.",
         "Geometry Crew",
@@ -606,7 +605,7 @@ internal partial class Module1
     Autodesk.Revit.DB.ConicalSurface cone = null;
     cone = GetConicalSurface(self);
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cone)
+    if (null == cone)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPConeImpl::AngleConst: failed to get Revit ConicalSurface.",
         "Geometry Crew",
@@ -810,7 +809,7 @@ internal partial class Module1
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
       (System.Runtime.InteropServices.GCHandle)handlePtr;
-    handle.Target = (object)value;
+    handle.Target = value;
     result = self;
     return result;
   }
@@ -830,7 +829,7 @@ internal partial class Module1
     msclr.KeyCell* self,
     Autodesk.Revit.DB.Transform1D value)
   {
-    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)value);
+    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
     *(long*)self = (long)handlePtr;
     return self;
   }
@@ -861,7 +860,7 @@ internal partial class Module1
     msclr.TableCell* self,
     Autodesk.Revit.DB.Curve value)
   {
-    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc((object)value);
+    nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
     *(long*)self = (long)handlePtr;
     return self;
   }
@@ -893,7 +892,7 @@ internal partial class Module1
     Autodesk.Revit.DB.CylindricalSurface cylinder = null;
     cylinder = GetCylindricalSurface(self);
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cylinder)
+    if (null == cylinder)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPCylinderImpl::Center: failed to get Revit CylindricalSurface.",
         "Geometry Crew",
@@ -917,7 +916,7 @@ internal partial class Module1
     Autodesk.Revit.DB.CylindricalSurface cylinder = null;
     cylinder = GetCylindricalSurface(self);
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cylinder)
+    if (null == cylinder)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPCylinderImpl::CenterAxis: failed to get Revit CylindricalSurface.",
         "Geometry Crew",
@@ -941,7 +940,7 @@ internal partial class Module1
     Autodesk.Revit.DB.CylindricalSurface cylinder = null;
     cylinder = GetCylindricalSurface(self);
     ATF.DataReturnCodeEnum code;
-    if (null == (object)cylinder)
+    if (null == cylinder)
     {
       Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPCylinderImpl::MajorAxis: failed to get Revit CylindricalSurface.",
         "Geometry Crew",

@@ -293,7 +293,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.FlagCell* AllocXyzHandle(msclr.FlagCell* cell, global::Autodesk.Revit.DB.XYZ t)
     {
-        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -350,7 +350,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.StackCell* AllocEdgeArrayArrayHandle(msclr.StackCell* cell, global::Autodesk.Revit.DB.EdgeArrayArray t)
     {
-        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -595,7 +595,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.RouteCell* AllocEdgeArrayHandle(msclr.RouteCell* cell, global::Autodesk.Revit.DB.EdgeArray t)
     {
-        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -627,7 +627,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.LatchCell* AllocLumpInfoHandle(msclr.LatchCell* cell, ATFPRevitLumpInfo t)
     {
-        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)t);
+        System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
@@ -792,7 +792,7 @@ internal partial class Module1
         msclr.LockCell* result;
         nint pointer = new System.IntPtr(*(long*)cell);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
-        handle.Target = (object)t;
+        handle.Target = t;
         result = cell;
         return result;
     }

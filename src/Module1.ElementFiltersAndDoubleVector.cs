@@ -15,7 +15,7 @@ internal partial class Module1
             if (null != hSectionBoxFilter)
             {
                 sectionBoxFilter = hSectionBoxFilter.createElementFilter();
-                if (null != (object)sectionBoxFilter)
+                if (null != sectionBoxFilter)
                 {
                     filters.Add(sectionBoxFilter);
                 }
@@ -41,7 +41,7 @@ internal partial class Module1
     {
         Autodesk.Revit.DB.FilteredElementCollector collector = null;
         Autodesk.Revit.DB.FilteredElementCollector result;
-        if (null == (object)hDocument || null == hFilters || 0 == hFilters.Count)
+        if (null == hDocument || null == hFilters || 0 == hFilters.Count)
         {
             result = null;
         }
@@ -58,7 +58,7 @@ internal partial class Module1
     {
         Autodesk.Revit.DB.FilteredElementCollector collector;
         System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> linkedFilters;
-        if (null == (object)hLinkInstance)
+        if (null == hLinkInstance)
         {
             System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> hostFilters = GetHostFilters(view);
             collector = CreateFilteredCollector(((Autodesk.Revit.DB.Element)view).Document, hostFilters);
@@ -77,15 +77,15 @@ internal partial class Module1
         Autodesk.Revit.DB.Mechanical.Space space;
         Autodesk.Revit.DB.Architecture.Room room = null;
         space = null;
-        room = (object)hSpatialElement as Autodesk.Revit.DB.Architecture.Room;
-        if ((object)room != null)
+        room = hSpatialElement as Autodesk.Revit.DB.Architecture.Room;
+        if (room != null)
         {
             shell = room.ClosedShell;
         }
         else
         {
-            space = (object)hSpatialElement as Autodesk.Revit.DB.Mechanical.Space;
-            if ((object)space != null)
+            space = hSpatialElement as Autodesk.Revit.DB.Mechanical.Space;
+            if (space != null)
             {
                 shell = space.ClosedShell;
             }
@@ -938,7 +938,7 @@ internal partial class Module1
     internal static unsafe ATF.DataReturnCodeEnum GetXyzComponents(Autodesk.Revit.DB.XYZ hXyz, double* x, double* y, double* z)
     {
         ATF.DataReturnCodeEnum result;
-        if (null == (object)hXyz)
+        if (null == hXyz)
         {
             result = ATF.DataReturnCodeEnum.Failure;
         }
@@ -957,14 +957,14 @@ internal partial class Module1
         Autodesk.Revit.DB.Category result;
         Autodesk.Revit.DB.Category category = null;
         Autodesk.Revit.DB.Document document = null;
-        if (null == (object)hElem)
+        if (null == hElem)
         {
             result = null;
         }
         else
         {
             category = hElem.Category;
-            if (null == (object)category)
+            if (null == category)
             {
                 result = null;
             }
@@ -977,7 +977,7 @@ internal partial class Module1
                 else
                 {
                     document = hElem.Document;
-                    if (null == (object)document)
+                    if (null == document)
                     {
                         result = null;
                     }
@@ -997,21 +997,21 @@ internal partial class Module1
         Autodesk.Revit.DB.Document document;
         Autodesk.Revit.DB.ElementType elementType = null;
         document = null;
-        if (null == (object)hElem)
+        if (null == hElem)
         {
             result = null;
         }
         else
         {
-            elementType = (object)hElem as Autodesk.Revit.DB.ElementType;
-            if (null != (object)elementType)
+            elementType = hElem as Autodesk.Revit.DB.ElementType;
+            if (null != elementType)
             {
                 result = elementType;
             }
             else
             {
                 document = hElem.Document;
-                if (null == (object)document)
+                if (null == document)
                 {
                     result = null;
                 }
@@ -1027,7 +1027,7 @@ internal partial class Module1
     internal static string FormatLinkElementId(Autodesk.Revit.DB.LinkElementId hLinkElementId)
     {
         string result;
-        if ((Autodesk.Revit.DB.LinkElementId)null == hLinkElementId || (Autodesk.Revit.DB.ElementId)null == hLinkElementId.HostElementId || (Autodesk.Revit.DB.ElementId)null == hLinkElementId.LinkInstanceId || (Autodesk.Revit.DB.ElementId)null == hLinkElementId.LinkedElementId)
+        if (null == hLinkElementId || null == hLinkElementId.HostElementId || null == hLinkElementId.LinkInstanceId || null == hLinkElementId.LinkedElementId)
         {
             result = "NULL!";
         }
@@ -1043,7 +1043,7 @@ internal partial class Module1
             {
                 linkedIdText = hLinkElementId.LinkedElementId.ToString();
                 instanceIdText = hLinkElementId.LinkInstanceId.ToString();
-                result = string.Format("{0}_{1}", (object)instanceIdText, (object)linkedIdText);
+                result = string.Format("{0}_{1}", instanceIdText, linkedIdText);
             }
         }
 
@@ -1051,7 +1051,7 @@ internal partial class Module1
     }
     internal static void InitializeTolerances(Autodesk.Revit.ApplicationServices.Application hApplication)
     {
-        if (null != (object)hApplication)
+        if (null != hApplication)
         {
             if (angleTolerance < 0d)
             {

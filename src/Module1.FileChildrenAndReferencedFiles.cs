@@ -1290,7 +1290,7 @@ internal partial class Module1
 
     internal static unsafe msclr.ProbeCell* AllocateGcHandle(msclr.ProbeCell* self, Autodesk.Revit.DB.ElementType elementType)
     {
-        System.IntPtr handlePointer = (System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc((object)elementType));
+        System.IntPtr handlePointer = (System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(elementType));
         *(long*)(self) = (long)handlePointer.ToPointer();
         return self;
     }

@@ -774,7 +774,7 @@ internal partial class Module1
   internal static unsafe msclr.BitCell* SetGeometryObjects(msclr.BitCell* b, IList<GeometryObject> t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
-    handle.Target = (object) t;
+    handle.Target = t;
     return b;
   }
 
@@ -783,7 +783,7 @@ internal partial class Module1
   internal static unsafe msclr.BatchCell* SetMulticategoryFilter(msclr.BatchCell* b, ElementMulticategoryFilter t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
-    handle.Target = (object) t;
+    handle.Target = t;
     return b;
   }
 
@@ -792,7 +792,7 @@ internal partial class Module1
   internal static unsafe msclr.QueueCell* SetElementIdTarget(msclr.QueueCell* b, ElementId t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
-    handle.Target = (object) t;
+    handle.Target = t;
     return b;
   }
 
@@ -803,7 +803,7 @@ internal partial class Module1
     ParameterValueProvider parameterValueProvider = (ParameterValueProvider) null;
     FilterElementIdRule rule = (FilterElementIdRule) null;
     Parameter parameter2 = view.get_Parameter((BuiltInParameter) (-1012102));
-    if (null == (object) parameter2 || StorageType.ElementId != parameter2.StorageType)
+    if (null == parameter2 || StorageType.ElementId != parameter2.StorageType)
       return (ElementFilter) null;
     ElementId elementId2 = parameter2.AsElementId();
     if ((ElementId) null == elementId2 || ElementId.InvalidElementId == elementId2)
@@ -817,10 +817,10 @@ internal partial class Module1
   internal static List<ElementFilter> CreateViewFilters(View3D view)
   {
     ElementFilter elementFilter3 = Module1.CreateRoomAndSpaceFilter();
-    if (null == (object) elementFilter3)
+    if (null == elementFilter3)
       return (List<ElementFilter>) null;
     ElementFilter elementFilter4 = Module1.CreateViewParameterFilter(view);
-    if (null == (object) elementFilter4)
+    if (null == elementFilter4)
       return (List<ElementFilter>) null;
     return new List<ElementFilter>()
     {

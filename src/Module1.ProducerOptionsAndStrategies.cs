@@ -1169,7 +1169,7 @@ internal unsafe partial class Module1
         {
             currentElem = hElementNode.getRevitElement();
             result = false;
-            if (((string)null != currentElem.Name))
+            if (null != currentElem.Name)
             {
                 string valueCopy;
                 valueCopy = currentElem.Name;

@@ -342,7 +342,7 @@ internal partial class Module1
     }
     internal static unsafe msclr.SignalCell* wnc(msclr.SignalCell* self, Detail.RevitParameter t)
     {
-        System.IntPtr handlePointer = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(((object)t)));
+        System.IntPtr handlePointer = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t));
         *((long*)self) = handlePointer.ToInt64();
         return self;
     }

@@ -18,9 +18,8 @@ internal partial class Module1
     internal unsafe static bool ComputeSurfaceOrientation(
         ATFPSurface* b)
     {
-        Transform2D transform2D = (Transform2D)null;
-        transform2D = Module1.GetUvTransform(b);
-        if ((object)(Transform2D)null == (object)transform2D)
+        Transform2D transform2D = Module1.GetUvTransform(b);
+        if (null == transform2D)
         {
             Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPSurface::computeAndSetATFSurfOrientMatchesRevitSurfOrient: null uv-transform.", "Geometry Group", "May 2019", 106, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\BRep\\ATFPSurface.cpp");
             return false;
@@ -40,20 +39,14 @@ internal partial class Module1
         ATFPSurface* b,
         [MarshalAs(UnmanagedType.U1)] bool bATFParamOrientMatchesRevitParamOrient)
     {
-        bool flag1 = true;
-        Surface surface = (Surface)null;
-        surface = Module1.GetRevitSurface(b);
-        if ((object)(Surface)null == (object)surface)
+        Surface surface = Module1.GetRevitSurface(b);
+        if (null == surface)
         {
             Autodesk.Revit.ApplicationServices.Application.PostInHouseDbgWarn("ATFPSurface::computeAndSetATFSurfOrientMatchesRevitSurfOrient: the Revit surface is null.", "Geometry Group", "May 2019", 125, "F:\\Ship26.1\\2026_px64\\RevitAdditions\\Source\\Addons\\ATFRevitProducer\\ATFRevitProducer\\atf\\BRep\\ATFPSurface.cpp");
             return false;
         }
-        int num1 = flag1 ? 1 : 0;
-        int num2 = bATFParamOrientMatchesRevitParamOrient ? 1 : 0;
-        int num3 = num1 == num2 ? 1 : 0;
         bool orientationMatchesParametricOrientation = surface.OrientationMatchesParametricOrientation;
-        int num4 = (num3 != 0) == orientationMatchesParametricOrientation ? 1 : 0;
-        Module1.SetOrientationMatches(b, num4 != 0);
+        Module1.SetOrientationMatches(b, bATFParamOrientMatchesRevitParamOrient == orientationMatchesParametricOrientation);
         return true;
     }
 
@@ -72,7 +65,7 @@ internal partial class Module1
         Transform2D t)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
-        gcHandle.Target = (object)t;
+        gcHandle.Target = t;
         return b;
     }
 
@@ -91,7 +84,7 @@ internal partial class Module1
     internal unsafe static msclr.ValueCell* AllocTransform2DHandle(
         msclr.ValueCell* b)
     {
-        GCHandle gcHandle = GCHandle.Alloc((object)null);
+        GCHandle gcHandle = GCHandle.Alloc(null);
         *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
         return b;
     }
@@ -118,7 +111,7 @@ internal partial class Module1
         msclr.SpanCell* b,
         Surface t)
     {
-        GCHandle gcHandle = GCHandle.Alloc((object)t);
+        GCHandle gcHandle = GCHandle.Alloc(t);
         *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
         return b;
     }
@@ -145,7 +138,7 @@ internal partial class Module1
         msclr.MonitorCell* b,
         ATFPVertexInfo t)
     {
-        GCHandle gcHandle = GCHandle.Alloc((object)t);
+        GCHandle gcHandle = GCHandle.Alloc(t);
         *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
         return b;
     }

@@ -96,7 +96,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::msclr.HashCell* AllocFaceHandle(global::msclr.HashCell* b, Face t)
 	{
-		IntPtr c = (IntPtr)GCHandle.Alloc((object)t);
+		IntPtr c = (IntPtr)GCHandle.Alloc(t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
@@ -111,7 +111,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::msclr.SlotCell* AllocEdgeHandle(global::msclr.SlotCell* b, Edge t)
 	{
-		IntPtr c = (IntPtr)GCHandle.Alloc((object)t);
+		IntPtr c = (IntPtr)GCHandle.Alloc(t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
@@ -195,7 +195,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::msclr.PairCell* AllocVertexInfoHandle(global::msclr.PairCell* b, Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> t)
 	{
-		IntPtr c = (IntPtr)GCHandle.Alloc((object)t);
+		IntPtr c = (IntPtr)GCHandle.Alloc(t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}

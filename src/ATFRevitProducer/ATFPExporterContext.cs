@@ -49,7 +49,7 @@ namespace ATFRevitProducer
         /// <summary>
         /// The element node on top of the stack: the one that receives geometry.
         /// </summary>
-        public ATFPExporterContextIElementNode aapx() => m_hIElementNodes.Count > 0 ? m_hIElementNodes.Peek() : null;
+        public ATFPExporterContextIElementNode topIElementNode() => m_hIElementNodes.Count > 0 ? m_hIElementNodes.Peek() : null;
 
         public void pushLinkNode(ATFPExporterContextLinkNode hLinkNode) { m_hLinkNodes.Push(hLinkNode); }
 
@@ -97,7 +97,7 @@ namespace ATFRevitProducer
         public RenderNodeAction OnInstanceBegin(InstanceNode node)
         {
             var hInstanceNode = ATFPExporterContextInstanceNode.create(node);
-            var hElementNode = aapx();
+            var hElementNode = topIElementNode();
             var hSymbol = getDocument().GetElement(node.GetSymbolGeometryId().SymbolId);
             if (null == hInstanceNode || null == hElementNode || null == hSymbol)
             {
@@ -131,7 +131,7 @@ namespace ATFRevitProducer
                 return;
 
             hInstanceNode.setSymbol(popIElementNode());
-            aapx()?.subsumeIfExportable(hInstanceNode);
+            topIElementNode()?.subsumeIfExportable(hInstanceNode);
         }
 
         public RenderNodeAction OnLinkBegin(LinkNode node)
@@ -158,7 +158,7 @@ namespace ATFRevitProducer
 
         public void OnPolymesh(PolymeshTopology node)
         {
-            aapx()?.subsumeIfExportable(ATFPExporterContextPolymeshNode.create(node));
+            topIElementNode()?.subsumeIfExportable(ATFPExporterContextPolymeshNode.create(node));
         }
 
         /// <summary>
