@@ -346,13 +346,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsBRepNull(void* __unnamed000, NativeInterop.NativeBlock88* _Right)
     {
-        int flag1;
-        if (!HasBRepValue(_Right))
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return !HasBRepValue(_Right);
     }
 
     internal static Autodesk.Revit.DB.Mesh* PassMeshPointer(Autodesk.Revit.DB.Mesh* _Result)
@@ -365,13 +359,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsPolygonMeshNull(void* __unnamed000, NativeInterop.NativeBlock115* _Right)
     {
-        int flag1;
-        if (!HasPolygonMeshValue(_Right))
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return !HasPolygonMeshValue(_Right);
     }
 
     internal static Autodesk.Revit.DB.PolyLine* PassPolyLinePointer(Autodesk.Revit.DB.PolyLine* _Result)
@@ -384,13 +372,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsCurveScoNull(void* __unnamed000, NativeInterop.NativeBlock93* _Right)
     {
-        int flag1;
-        if (!HasCurveScoValue(_Right))
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return !HasCurveScoValue(_Right);
     }
 
     internal static Autodesk.Revit.DB.Curve* PassCurvePointer(Autodesk.Revit.DB.Curve* _Result)
@@ -410,13 +392,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsPointNull(void* __unnamed000, NativeInterop.NativeBlock113* _Right)
     {
-        int flag1;
-        if (!HasPointValue(_Right))
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return !HasPointValue(_Right);
     }
 
     internal static ATFPPoint* ExchangePointPointer(ATFPPoint** _Val, void** _New_val)
@@ -462,49 +438,25 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasPointValue(NativeInterop.NativeBlock113* _This)
     {
-        byte flag1;
-        if (0L != *(long*)_This)
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return 0L != *(long*)_This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasCurveScoValue(NativeInterop.NativeBlock93* _This)
     {
-        byte flag1;
-        if (0L != *(long*)_This)
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return 0L != *(long*)_This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasPolygonMeshValue(NativeInterop.NativeBlock115* _This)
     {
-        byte flag1;
-        if (0L != *(long*)_This)
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return 0L != *(long*)_This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasBRepValue(NativeInterop.NativeBlock88* _This)
     {
-        byte flag1;
-        if (0L != *(long*)_This)
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return 0L != *(long*)_This;
     }
 
     internal static ATFPGeometryCreationResult* SetCreationResultEnum(ATFPGeometryCreationResult* _This, ATFPGeometryCreationResult.Enum value)
@@ -571,13 +523,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsTreeIteratorNotEqual(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord8Byte33* _Right)
     {
-        int flag1;
-        if (!TreeIteratorsEqual(_This, _Right))
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return !TreeIteratorsEqual(_This, _Right);
     }
 
     internal static NativeInterop.NativeBlock15* GetTreeNodeValueAddress(NativeInterop.NativeRecord8Byte33* _This)
@@ -627,13 +573,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TreeIteratorsEqual(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord8Byte33* _Right)
     {
-        int flag1;
-        if (*(long*)_This == *(long*)_Right)
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return *(long*)_This == *(long*)_Right;
     }
 
     internal static NativeInterop.TreeIterator* InitTreeIterator(NativeInterop.TreeIterator* _This, NativeInterop.NativeRecord48Byte91* _Pnode, NativeInterop.ListHeadPointer* _Plist)
@@ -702,13 +642,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsCategoryGroupNull(void* __unnamed000, NativeInterop.NativeBlock90* _Right)
     {
-        int flag1;
-        if (!HasCategoryGroupValue(_Right))
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return !HasCategoryGroupValue(_Right);
     }
 
     internal static ATFPCategoryGroup* PassCategoryGroupPointer(ATFPCategoryGroup* _Val)
@@ -752,13 +686,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasCategoryGroupValue(NativeInterop.NativeBlock90* _This)
     {
-        byte flag1;
-        if (0L != *(long*)_This)
-            flag1 = 1;
-        else
-            flag1 = 0;
-        bool flag_00 = flag1 != 0;
-        return flag_00;
+        return 0L != *(long*)_This;
     }
 
     internal static NativeInterop.CategoryIdSlot* GetTreeHeadFromList(NativeInterop.NativeRecord16Byte16* _This)

@@ -280,11 +280,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wmq(NativeInterop.NativeBlock123* self)
     {
-        byte flag;
-        if (*((long*)self) != 0L) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((long*)self) != 0L;
     }
     internal static unsafe Detail.SingleParameter* wmr(NativeInterop.NativeBlock123* self)
     {
@@ -361,20 +357,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wnl(nlohmann.arh* self)
     {
-        int flag;
-        if (*((byte*)self) == 3) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((byte*)self) == 3;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wnm(nlohmann.arh* self)
     {
-        int flag;
-        if (*((byte*)self) == 2) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((byte*)self) == 2;
     }
 
     internal static unsafe void wnq(NativeInterop.NativeBlock61* self)
@@ -494,11 +482,7 @@ internal partial class Module1
     internal static unsafe bool wpi(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
     {
         wrl(self, _Right);
-        int flag;
-        if (*((long*)self) == *((long*)_Right)) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((long*)self) == *((long*)_Right);
     }
 
     internal static unsafe NativeInterop.NativeBlock45* wpj(NativeInterop.NativeRecord8Byte81* self)
@@ -510,11 +494,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wpk(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord8Byte39* _Right)
     {
-        int flag;
-        if (*((long*)self) == *((long*)_Right)) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((long*)self) == *((long*)_Right);
     }
 
     internal static unsafe nlohmann.detail.primitive_iterator_t* wpn(nlohmann.detail.primitive_iterator_t* self)
@@ -659,11 +639,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wrm(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
     {
-        int flag;
-        if (!(wpi(self, _Right))) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return !(wpi(self, _Right));
     }
 
     internal static unsafe NativeInterop.aqv* wro(NativeInterop.aqv* self)
@@ -762,48 +738,28 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wsr(NativeInterop.ard* self)
     {
-        int flag;
-        if (!(wsw(((NativeInterop.aso*)self)))) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return !(wsw(((NativeInterop.aso*)self)));
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wsu(NativeInterop.aso* self)
     {
-        int flag;
-        if (((wst(self))) == self) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return ((wst(self))) == self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wsw(NativeInterop.aso* self)
     {
-        int flag;
-        if (wst(self) == null) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return wst(self) == null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wtc(nlohmann.arh* self)
     {
-        int flag;
-        if (*((byte*)self) == 8) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((byte*)self) == 8;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool wtd(nlohmann.arh* self)
     {
-        int flag;
-        if (*((byte*)self) == 1) flag = 1;
-        else flag = 0;
-        bool result = flag != 0;
-        return result;
+        return *((byte*)self) == 1;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
