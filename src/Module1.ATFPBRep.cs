@@ -73,7 +73,7 @@ internal unsafe partial class Module1
 
     private static long* TreeLinks(long node) => (long*)node;
 
-    private static bool IsTreeHead(long node) => 0 != *((byte*)node + 25);
+    private static bool IsTreeHead(long node) => 0 != *((byte*)node + k_treeNodeIsNilOffset);
 
     private static void InitTreeHead(long head)
     {
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
         links[1] = head;
         links[2] = head;
         *((byte*)head + 24) = 1;
-        *((byte*)head + 25) = 1;
+        *((byte*)head + k_treeNodeIsNilOffset) = 1;
     }
 
     /// <summary>Links the new node under parent (as its left child when left), keeping the head's first, root and last.</summary>
@@ -94,7 +94,7 @@ internal unsafe partial class Module1
         links[1] = parent;
         links[2] = head;
         *((byte*)node + 24) = 1;
-        *((byte*)node + 25) = 0;
+        *((byte*)node + k_treeNodeIsNilOffset) = 0;
         long* headLinks = TreeLinks(head);
         if (parent == head)
         {

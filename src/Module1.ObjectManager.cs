@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     internal static void SetDocument(ATFPObjectManager.ATFPDocumentManager* self, Document document)
     {
         DocumentQueue* queue = (DocumentQueue*)self;
-        ulong* mapSize = (ulong*)((byte*)queue + 16);
+        ulong* mapSize = (ulong*)((byte*)queue + k_dequeMapSizeOffset);
         ulong size = *GetAdeSizeSlot(queue);
         if (size == *mapSize)
         {
@@ -51,8 +51,8 @@ internal unsafe partial class Module1
             for (ulong index = 0; index < size; ++index)
                 newMap[index] = *GetAdeBlockItem((DocumentQueueBase*)queue, *GetAdeOffset(queue) + index);
             if (0 != *mapSize)
-                delete((void*)*(long*)((byte*)queue + 8));
-            *(long*)((byte*)queue + 8) = (long)newMap;
+                delete((void*)*(long*)((byte*)queue + k_dequeMapOffset));
+            *(long*)((byte*)queue + k_dequeMapOffset) = (long)newMap;
             *mapSize = newMapSize;
             *GetAdeOffset(queue) = 0;
         }
@@ -61,12 +61,12 @@ internal unsafe partial class Module1
         *GetAdeSizeSlot(queue) = size + 1;
     }
 
-    internal static ulong* GetAdeOffset(DocumentQueue* self) => (ulong*)((byte*)self + 24);
+    internal static ulong* GetAdeOffset(DocumentQueue* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static ulong* GetAdeSizeSlot(DocumentQueue* self) => (ulong*)((byte*)self + 32);
+    internal static ulong* GetAdeSizeSlot(DocumentQueue* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
 
     internal static msclr.DocumentCell* GetAdeBlockItem(DocumentQueueBase* self, ulong index) =>
-        (msclr.DocumentCell*)(*(long*)((byte*)self + 8)) + index % *(ulong*)((byte*)self + 16);
+        (msclr.DocumentCell*)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
 
     internal const int k_componentCollectorOffset = 64, k_objectCollectorOffset = 72;
 

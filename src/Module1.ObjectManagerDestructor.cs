@@ -57,38 +57,38 @@ internal unsafe partial class Module1
         FreeContainerProxy(&allocator, SwapContainerProxy((_Container_proxy**)deque, &none));
     }
 
-    internal static long* GetAdcMap(ChildCollectorQueue* self) => (long*)((byte*)self + 8);
+    internal static long* GetAdcMap(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeMapOffset);
 
-    internal static long* GetAdcOffset(ChildCollectorQueue* self) => (long*)((byte*)self + 24);
+    internal static long* GetAdcOffset(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static ulong* GetAdcSizeSlot(ChildCollectorQueue* self) => (ulong*)((byte*)self + 32);
+    internal static ulong* GetAdcSizeSlot(ChildCollectorQueue* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
 
-    internal static long* GetAdcSize(ChildCollectorQueue* self) => (long*)((byte*)self + 32);
+    internal static long* GetAdcSize(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeSizeOffset);
 
     internal static ATFPIChildCollector** GetAdcBlockItem(ChildCollectorQueueBase* self, ulong index) =>
-        (ATFPIChildCollector**)(*(long*)((byte*)self + 8)) + index % *(ulong*)((byte*)self + 16);
+        (ATFPIChildCollector**)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
 
     /// <summary>Frees the deque's map and leaves it without one.</summary>
     internal static void FreeAdcMap(ChildCollectorQueue* self)
     {
         ChildCollectorMapAllocator allocator;
-        FreeAelBuffer(&allocator, (ATFPIChildCollector***)*GetAdcMap(self), *(ulong*)((byte*)self + 16));
+        FreeAelBuffer(&allocator, (ATFPIChildCollector***)*GetAdcMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
         *GetAdcMap(self) = 0;
-        *(ulong*)((byte*)self + 16) = 0;
+        *(ulong*)((byte*)self + k_dequeMapSizeOffset) = 0;
         *GetAdcOffset(self) = 0;
     }
 
-    internal static long* GetAdeMap(DocumentQueue* self) => (long*)((byte*)self + 8);
+    internal static long* GetAdeMap(DocumentQueue* self) => (long*)((byte*)self + k_dequeMapOffset);
 
-    internal static long* GetAdeSize(DocumentQueue* self) => (long*)((byte*)self + 32);
+    internal static long* GetAdeSize(DocumentQueue* self) => (long*)((byte*)self + k_dequeSizeOffset);
 
     /// <summary>Frees the deque's map and leaves it without one.</summary>
     internal static void FreeAdeMap(DocumentQueue* self)
     {
         DocumentMapAllocator allocator;
-        FreeAemBuffer(&allocator, (DocumentCell**)*GetAdeMap(self), *(ulong*)((byte*)self + 16));
+        FreeAemBuffer(&allocator, (DocumentCell**)*GetAdeMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
         *GetAdeMap(self) = 0;
-        *(ulong*)((byte*)self + 16) = 0;
+        *(ulong*)((byte*)self + k_dequeMapSizeOffset) = 0;
         *GetAdeOffset(self) = 0;
     }
 
