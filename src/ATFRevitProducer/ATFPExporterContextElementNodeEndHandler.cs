@@ -6,7 +6,7 @@ namespace ATFRevitProducer
 {
     internal abstract unsafe class ATFPExporterContextElementNodeEndHandler : ATFPExporterContextElementNodeHandler
     {
-        public abstract ATFPInstanceCreationResult* onElementEnd(ATFPInstanceCreationResult* p0);
+        public abstract ATFPInstanceCreationResult* onElementEnd(ATFPInstanceCreationResult* pResult);
 
         public static ATFPExporterContextElementNodeEndHandler create(Element hElement, ATFPExporterContext hExporterContext)
         {
@@ -68,11 +68,8 @@ namespace Detail
 
         public override ATFRevitProducer.ATFPInstanceCreationResult* onElementEnd(ATFRevitProducer.ATFPInstanceCreationResult* pResult)
         {
-            ATFRevitProducer.ATFPExporterContextIElementNode pIElementNode = null;
-            ATFRevitProducer.ATFPExporterContextLinkNode pParentLinkNode = null;
-
-            pIElementNode = ExporterContext.popIElementNode();
-            pParentLinkNode = ExporterContext.topLinkNode();
+            ATFRevitProducer.ATFPExporterContextIElementNode pIElementNode = ExporterContext.popIElementNode();
+            ATFRevitProducer.ATFPExporterContextLinkNode pParentLinkNode = ExporterContext.topLinkNode();
 
             if (pIElementNode == null || pParentLinkNode == null)
             {
@@ -100,9 +97,7 @@ namespace Detail
 
         public override ATFRevitProducer.ATFPInstanceCreationResult* onElementEnd(ATFRevitProducer.ATFPInstanceCreationResult* pResult)
         {
-            ATFRevitProducer.ATFPExporterContextIElementNode pIElementNode = null;
-
-            pIElementNode = ExporterContext.popIElementNode();
+            ATFRevitProducer.ATFPExporterContextIElementNode pIElementNode = ExporterContext.popIElementNode();
 
             if (null != pIElementNode)
             {

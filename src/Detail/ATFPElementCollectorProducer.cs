@@ -17,18 +17,12 @@ namespace Detail
 
     private unsafe Autodesk.Revit.DB.FilteredElementCollector createFilteredElementCollector(Document hDocument)
     {
-      FilteredElementCollector collector = null;
-      {
-        List<Type> exclusions = null;
-        collector = new FilteredElementCollector(hDocument);
-        {
-          exclusions = new List<Type>();
-          exclusions.Add(typeof(RevitLinkInstance));
-          exclusions.Add(typeof(RevitLinkType));
-          collector.WherePasses(new ElementMulticlassFilter(exclusions, true));
-        }
-        collector.WherePasses(createElementFilter(getFilterSettings(getRevitProducerImpl())));
-      }
+      FilteredElementCollector collector = new FilteredElementCollector(hDocument);
+      List<Type> exclusions = new List<Type>();
+      exclusions.Add(typeof(RevitLinkInstance));
+      exclusions.Add(typeof(RevitLinkType));
+      collector.WherePasses(new ElementMulticlassFilter(exclusions, true));
+      collector.WherePasses(createElementFilter(getFilterSettings(getRevitProducerImpl())));
       GC.KeepAlive(this);
       return collector;
     }
