@@ -1,4 +1,4 @@
-// The native allocation of the decompiled module (operator new and its helpers), paired with delete in Source/Module1.cs.
+// The native allocation of the decompiled module (operator new and its helpers), paired with delete in Module1.ProducerOptionsAndStrategies.cs.
 using System;
 using System.Runtime.InteropServices;
 

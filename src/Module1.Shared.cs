@@ -1,4 +1,4 @@
-// Members of the decompiled module that the files in the build call, moved here from files that are not in the build yet.
+// Members of the decompiled module that several of its pieces call, each kept once here.
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
