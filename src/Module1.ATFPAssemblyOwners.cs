@@ -10,17 +10,17 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>The destructor of the assembly's object base: its common data, then its ATF interface bases.</summary>
-    internal static void sss(ud* self)
+    internal static void DestroyAssemblyObjectBase(ud* self)
     {
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
         ForwardDetailUp((Detail.BufferRecord*)self);
     }
 
     /// <summary>vector&lt;AssemblyChildId&gt;::emplace_back(IGeometry*).</summary>
-    internal static AssemblyChildId* sug(SlotRecordA* self, IGeometry** geometry) => AppendAssemblyChildId(self, (long)*geometry, k_childIdKindGeometry);
+    internal static AssemblyChildId* AppendAssemblyGeometryId(SlotRecordA* self, IGeometry** geometry) => AppendAssemblyChildId(self, (long)*geometry, k_childIdKindGeometry);
 
     /// <summary>vector&lt;AssemblyChildId&gt;::emplace_back(IInstance*).</summary>
-    internal static AssemblyChildId* sui(SlotRecordA* self, IInstance** instance) => AppendAssemblyChildId(self, (long)*instance, k_childIdKindInstance);
+    internal static AssemblyChildId* AppendAssemblyInstanceId(SlotRecordA* self, IInstance** instance) => AppendAssemblyChildId(self, (long)*instance, k_childIdKindInstance);
 
     /// <summary>Appends the id of a child, moving the others to a larger storage (half as large again) when full.</summary>
     private static AssemblyChildId* AppendAssemblyChildId(SlotRecordA* self, long child, long kind)
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;ATFPAssemblyWithIGroups&gt;: destroys the assembly and frees it.</summary>
-    internal static void stk(zn* self, long pointer)
+    internal static void DeleteAssemblyWithGroups(zn* self, long pointer)
     {
         if (0L == pointer)
             return;
@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;ATFPAssembly&gt;: destroys the assembly and frees it.</summary>
-    internal static void stn(zp* self, long pointer)
+    internal static void DeleteOwnedAssembly(zp* self, long pointer)
     {
         if (0L == pointer)
             return;

@@ -13,7 +13,7 @@ internal unsafe partial class Module1
     internal const int k_functionImplPointerOffset = 56;
 
     /// <summary>Erases every node of the tree: frees each category handle and node, and empties the head.</summary>
-    internal static void EraseTree(ListHeadPointer* head, TreeSizeHolder* allocator) => uvf((TreeNodeCore*)head);
+    internal static void EraseTree(ListHeadPointer* head, TreeSizeHolder* allocator) => ClearCategoryGroupTree((TreeNodeCore*)head);
 
     /// <summary>Constructs the tree's head empty: no first node, count 0.</summary>
     internal static void InitListHead(ListHeadPointer* self)

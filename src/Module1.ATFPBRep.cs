@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~ATFPBodyCache: the vertex-info handle, the face map, then the edge map.</summary>
-    internal static void phr(ATFPBodyCache* self)
+    internal static void DestructBodyCache(ATFPBodyCache* self)
     {
         byte* cache = (byte*)self;
         if (0L != *(long*)(cache + k_bodyCacheVertexInfoOffset))
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The edge map's head: a node linked to itself (the map's constructor).</summary>
-    internal static void plz(NativeInterop.EdgeNodeList* self)
+    internal static void InitEdgeMapHead(NativeInterop.EdgeNodeList* self)
     {
         long head = (long)AllocateEdgeNodes((NativeInterop.EdgeAllocator*)self, 1ul);
         InitTreeHead(head);
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
         ((long*)self)[1] = 0L;
     }
 
-    internal static void pme(NativeInterop.FaceNodeList* self)
+    internal static void InitFaceMapHead(NativeInterop.FaceNodeList* self)
     {
         long head = (long)AllocateFaceNodes((NativeInterop.FaceAllocator*)self, 1ul);
         InitTreeHead(head);
@@ -140,7 +140,7 @@ internal unsafe partial class Module1
         {
             EraseEdgeNodes(allocator, TreeLinks(node)[2]);
             long left = TreeLinks(node)[0];
-            plw((NativeInterop.NativeBlock16*)(node + 32));
+            DestroyEdgeMapPair((NativeInterop.NativeBlock16*)(node + 32));
             DeallocateEdgeNodes(allocator, (NativeInterop.NativeRecord48Byte92*)node, 1ul);
             node = left;
         }
@@ -152,14 +152,14 @@ internal unsafe partial class Module1
         {
             EraseFaceNodes(allocator, TreeLinks(node)[2]);
             long left = TreeLinks(node)[0];
-            plv((NativeInterop.NativeBlock18*)(node + 32));
+            DestroyFaceMapPair((NativeInterop.NativeBlock18*)(node + 32));
             DeallocateFaceNodes(allocator, (NativeInterop.NativeRecord48Byte94*)node, 1ul);
             node = left;
         }
     }
 
     /// <summary>~map of the edges: destroys every node's value, frees the nodes and the head.</summary>
-    internal static void pil(NativeInterop.EdgeNodeList* self, NativeInterop.EdgeAllocator* allocator)
+    internal static void EraseEdgeMapHead(NativeInterop.EdgeNodeList* self, NativeInterop.EdgeAllocator* allocator)
     {
         long* map = (long*)self;
         long head = map[0];
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
         map[1] = 0L;
     }
 
-    internal static void pip(NativeInterop.FaceNodeList* self, NativeInterop.FaceAllocator* allocator)
+    internal static void EraseFaceMapHead(NativeInterop.FaceNodeList* self, NativeInterop.FaceAllocator* allocator)
     {
         long* map = (long*)self;
         long head = map[0];
@@ -184,11 +184,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The node of the edge map with the key, inserted (with a copy of the key and an empty curve) when absent.</summary>
-    internal static NativeInterop.NativeRecord48Byte92* pik(NativeInterop.NativeRecord16Byte17* self, msclr.SlotCell* _Keyval)
+    internal static NativeInterop.NativeRecord48Byte92* FindOrInsertEdgeNode(NativeInterop.NativeRecord16Byte17* self, msclr.SlotCell* _Keyval)
     {
         long* map = (long*)self;
         if (0L == map[0])
-            plz((NativeInterop.EdgeNodeList*)self);
+            InitEdgeMapHead((NativeInterop.EdgeNodeList*)self);
         EdgeComparator* less = CastToEdgeEntry(self);
         long head = map[0], parent = head, node = TreeLinks(head)[1];
         bool left = true;
@@ -218,11 +218,11 @@ internal unsafe partial class Module1
         return (NativeInterop.NativeRecord48Byte92*)inserted;
     }
 
-    internal static NativeInterop.NativeRecord48Byte94* pio(NativeInterop.NativeRecord16Byte19* self, msclr.HashCell* _Keyval)
+    internal static NativeInterop.NativeRecord48Byte94* FindOrInsertFaceNode(NativeInterop.NativeRecord16Byte19* self, msclr.HashCell* _Keyval)
     {
         long* map = (long*)self;
         if (0L == map[0])
-            pme((NativeInterop.FaceNodeList*)self);
+            InitFaceMapHead((NativeInterop.FaceNodeList*)self);
         FaceComparator* less = CastToFaceEntry(self);
         long head = map[0], parent = head, node = TreeLinks(head)[1];
         bool left = true;
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~pair of the edge map: the int-curve, then the edge handle.</summary>
-    internal static void plw(NativeInterop.NativeBlock16* self)
+    internal static void DestroyEdgeMapPair(NativeInterop.NativeBlock16* self)
     {
         ReleaseIntCurve((NativeInterop.NativeBlock105*)((byte*)self + 8));
         if (0L != *(long*)self)
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~pair of the face map: the surface, then the face handle.</summary>
-    internal static void plv(NativeInterop.NativeBlock18* self)
+    internal static void DestroyFaceMapPair(NativeInterop.NativeBlock18* self)
     {
         ReleaseSurface((NativeInterop.SurfaceHandle*)((byte*)self + 8));
         if (0L != *(long*)self)
@@ -269,22 +269,22 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~_Tree_temp_node of the edge map ({allocator&amp;, node*}): destroys the value and frees the node it still holds.</summary>
-    internal static void pjr(NativeInterop.MapNodeBufferBase* self)
+    internal static void DestroyEdgeTempNode(NativeInterop.MapNodeBufferBase* self)
     {
         long* temp = (long*)self;
         if (0L == temp[1])
             return;
-        plw((NativeInterop.NativeBlock16*)(temp[1] + 32));
+        DestroyEdgeMapPair((NativeInterop.NativeBlock16*)(temp[1] + 32));
         DeallocateEdgeNodes((NativeInterop.EdgeAllocator*)temp[0], (NativeInterop.NativeRecord48Byte92*)temp[1], 1ul);
         temp[1] = 0L;
     }
 
-    internal static void pjs(NativeInterop.SetNodeBufferBase* self)
+    internal static void DestroyFaceTempNode(NativeInterop.SetNodeBufferBase* self)
     {
         long* temp = (long*)self;
         if (0L == temp[1])
             return;
-        plv((NativeInterop.NativeBlock18*)(temp[1] + 32));
+        DestroyFaceMapPair((NativeInterop.NativeBlock18*)(temp[1] + 32));
         DeallocateFaceNodes((NativeInterop.FaceAllocator*)temp[0], (NativeInterop.NativeRecord48Byte94*)temp[1], 1ul);
         temp[1] = 0L;
     }

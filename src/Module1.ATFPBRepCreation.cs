@@ -41,8 +41,8 @@ internal unsafe partial class Module1
         SetLumpListHandle((msclr.GuardCell*)(bodyData + k_bodyDataLumpsOffset), lumps);
         byte* cache = AllocateZeroed(48);
         *(long*)(bodyData + k_bodyDataCacheOffset) = (long)cache;
-        plz((EdgeNodeList*)(cache + k_bodyCacheEdgeMapOffset));
-        pme((FaceNodeList*)(cache + k_bodyCacheFaceMapOffset));
+        InitEdgeMapHead((EdgeNodeList*)(cache + k_bodyCacheEdgeMapOffset));
+        InitFaceMapHead((FaceNodeList*)(cache + k_bodyCacheFaceMapOffset));
 
         foreach (ATFPRevitLumpInfo lump in lumps)
             foreach (ATFPRevitShellInfo shell in lump.getShells())
@@ -72,7 +72,7 @@ internal unsafe partial class Module1
         byte* cache = *(byte**)(*(byte**)((byte*)brep + k_brepBodyDataOffset) + k_bodyDataCacheOffset);
         long key = 0L;
         AllocFaceHandle((msclr.HashCell*)&key, face);
-        NativeRecord48Byte94* node = pio((NativeRecord16Byte19*)(cache + k_bodyCacheFaceMapOffset), (msclr.HashCell*)&key);
+        NativeRecord48Byte94* node = FindOrInsertFaceNode((NativeRecord16Byte19*)(cache + k_bodyCacheFaceMapOffset), (msclr.HashCell*)&key);
         FreeFaceHandle((msclr.HashCell*)&key);
         return node;
     }
@@ -82,13 +82,13 @@ internal unsafe partial class Module1
     {
         long key = 0L;
         AllocEdgeHandle((msclr.SlotCell*)&key, edge);
-        byte* node = (byte*)pik((NativeRecord16Byte17*)(cache + k_bodyCacheEdgeMapOffset), (msclr.SlotCell*)&key);
+        byte* node = (byte*)FindOrInsertEdgeNode((NativeRecord16Byte17*)(cache + k_bodyCacheEdgeMapOffset), (msclr.SlotCell*)&key);
         FreeEdgeHandle((msclr.SlotCell*)&key);
         if (0L != *(long*)(node + 40))
             return;
         ATFPIntCurveImpl* curve = (ATFPIntCurveImpl*)CreateCurveBase(48, k_intCurveKind, edge.AsCurve());
         AllocEdgeHandle((msclr.SlotCell*)((byte*)curve + k_curveExtraOffset), edge);
-        pjd((NativeBlock105*)(node + 40), curve);
+        ResetIntCurvePointer((NativeBlock105*)(node + 40), curve);
     }
 
     /// <summary>A curve impl of the given size and kind on the Revit curve, its ATF domain that of the curve.</summary>

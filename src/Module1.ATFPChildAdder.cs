@@ -4,7 +4,7 @@ using ATFRevitProducer;
 internal unsafe partial class Module1
 {
     /// <summary>~ATFPChildAdder: the adder refers to its owner's vector of child ids and owns nothing; it forgets the vector.</summary>
-    internal static void rfk(ATFPChildAdder* self)
+    internal static void DestructChildAdder(ATFPChildAdder* self)
     {
         *(long*)((byte*)self + 8) = 0L;
     }

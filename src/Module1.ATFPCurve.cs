@@ -102,7 +102,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~ATFPIntCurveImpl: frees the edge handle, then the curve.</summary>
-    internal static void phq(ATFPIntCurveImpl* self)
+    internal static void ReleaseIntCurveBase(ATFPIntCurveImpl* self)
     {
         msclr.SlotCell* edgeCell = (msclr.SlotCell*)((byte*)self + k_curveExtraOffset);
         if (0L != *(long*)edgeCell)
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;ATFPICurve&gt; of unique_ptr&lt;ATFPICurve&gt; (the profiles of revolved and ruled surfaces).</summary>
-    internal static void phz(NativeInterop.NodeBuffer* self, long _Ptr) => DeleteCurveObject((ATFPICurve*)_Ptr);
+    internal static void DeleteOwnedCurve(NativeInterop.NodeBuffer* self, long _Ptr) => DeleteCurveObject((ATFPICurve*)_Ptr);
 
     /// <summary>
     /// default_delete of the curve SCO's unique_ptr&lt;ATFPICurveCreator&gt;: the creator is a curve impl, or the ATFPICurveCreator
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         long old = *(long*)self;
         *(long*)self = (long)_Ptr;
         if (0L != old && old != (long)_Ptr)
-            phz(CastToNodeBuffer((NativeInterop.NodeBufferSlot*)self), old);
+            DeleteOwnedCurve(CastToNodeBuffer((NativeInterop.NodeBufferSlot*)self), old);
     }
 
     /// <summary>unique_ptr&lt;ATFPICurve&gt;::release.</summary>
@@ -182,7 +182,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr&lt;ATFPIntCurveImpl&gt;::reset.</summary>
-    internal static void pjd(NativeInterop.NativeBlock105* self, ATFPIntCurveImpl* _Ptr)
+    internal static void ResetIntCurvePointer(NativeInterop.NativeBlock105* self, ATFPIntCurveImpl* _Ptr)
     {
         long old = *(long*)self;
         *(long*)self = (long)_Ptr;
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr&lt;ATFPIntCurveImpl&gt;::release.</summary>
-    internal static ATFPIntCurveImpl* pje(NativeInterop.NativeBlock105* self)
+    internal static ATFPIntCurveImpl* ReleaseIntCurvePointer(NativeInterop.NativeBlock105* self)
     {
         ATFPIntCurveImpl* curve = (ATFPIntCurveImpl*)*(long*)self;
         *(long*)self = 0L;

@@ -35,15 +35,15 @@ internal unsafe partial class Module1
             switch (GetExporterNodeType(&converter))
             {
                 case ATFPExporterContextNodeType.kSolid:
-                    return CreateBRep(((ATFPExporterContextSolidNode)uqs(&converter)).getRevitSolid(), pResult);
+                    return CreateBRep(((ATFPExporterContextSolidNode)GetConverterGeometryNode(&converter)).getRevitSolid(), pResult);
                 case ATFPExporterContextNodeType.kPolymesh:
-                    return (IGeometry*)CreatePolygonMesh(((ATFPExporterContextPolymeshNode)uqs(&converter)).getRevitMesh(), pResult);
+                    return (IGeometry*)CreatePolygonMesh(((ATFPExporterContextPolymeshNode)GetConverterGeometryNode(&converter)).getRevitMesh(), pResult);
                 case ATFPExporterContextNodeType.kPoint:
-                    return (IGeometry*)CreatePoint(((ATFPExporterContextPointNode)uqs(&converter)).getRevitPoint(), pResult);
+                    return (IGeometry*)CreatePoint(((ATFPExporterContextPointNode)GetConverterGeometryNode(&converter)).getRevitPoint(), pResult);
                 case ATFPExporterContextNodeType.kCurve:
-                    return (IGeometry*)CreateCurveSco(CreateProfileCurve(((ATFPExporterContextCurveNode)uqs(&converter)).getRevitCurve()), null, pResult);
+                    return (IGeometry*)CreateCurveSco(CreateProfileCurve(((ATFPExporterContextCurveNode)GetConverterGeometryNode(&converter)).getRevitCurve()), null, pResult);
                 case ATFPExporterContextNodeType.kPolyLine:
-                    return (IGeometry*)CreateCurveSco(null, CreatePolyLine(((ATFPExporterContextPolyLineNode)uqs(&converter)).getRevitPolyLine()), pResult);
+                    return (IGeometry*)CreateCurveSco(null, CreatePolyLine(((ATFPExporterContextPolyLineNode)GetConverterGeometryNode(&converter)).getRevitPolyLine()), pResult);
                 default:
                     SetCreationResultEnum(pResult, ATFPGeometryCreationResult.Enum._WrongType);
                     return null;

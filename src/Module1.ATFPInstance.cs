@@ -6,14 +6,14 @@ using ATFRevitProducer;
 internal unsafe partial class Module1
 {
     /// <summary>~ATFPInstance: its common data, then its ATF interface bases.</summary>
-    internal static void skh(ATFPInstance* self)
+    internal static void DestructInstance(ATFPInstance* self)
     {
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
         DestroyFrameRecord((Detail.FrameRecord*)self);
     }
 
     /// <summary>~IInstance's bottom interface: an interface owns nothing.</summary>
-    internal static void skk(Detail.ScopeRecord* self)
+    internal static void DestroyInstanceInterface(Detail.ScopeRecord* self)
     {
     }
 }

@@ -11,32 +11,32 @@ internal unsafe partial class Module1
     internal const long k_childIdKindGeometry = 0, k_childIdKindInstance = 1;
 
     /// <summary>The destructor of the part's object base: its common data, then its ATF interface bases.</summary>
-    internal static void sna(yj* self)
+    internal static void DestroyPartObjectBase(yj* self)
     {
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
         DestroyPayloadRecord((Detail.PayloadRecord*)self);
     }
 
     /// <summary>~IPart's bottom interface: an interface owns nothing.</summary>
-    internal static void snk(Detail.FilterRecord* self)
+    internal static void DestroyPartInterface(Detail.FilterRecord* self)
     {
     }
 
     /// <summary>vector&lt;PartChildId&gt;::emplace_back(IGeometry*): appends the id of a geometry, growing the storage when full.</summary>
-    internal static PartChildId* sny(SlotRecordC* self, IGeometry** geometry)
+    internal static PartChildId* AppendPartGeometryId(SlotRecordC* self, IGeometry** geometry)
     {
         long* vector = (long*)self;
         if (vector[1] == vector[2])
         {
             ulong size = (ulong)(vector[1] - vector[0]) / 16ul;
-            if (size == spa(self))
+            if (size == GetPartChildIdsMaxSize(self))
                 ThrowBadArrayLength();
             ulong capacity = CalculatePartChildIdGrowth(self, size + 1ul);
             byte* storage = (byte*)AllocatePartChildIds(GetPartChildIdAllocator(self), capacity);
             if (0L != vector[0])
             {
                 Buffer.MemoryCopy((void*)vector[0], storage, size * 16ul, size * 16ul);
-                DeallocatePartChildIds(GetPartChildIdAllocator(self), (PartChildId*)vector[0], spc(self));
+                DeallocatePartChildIds(GetPartChildIdAllocator(self), (PartChildId*)vector[0], GetPartChildIdsCapacity(self));
             }
             vector[0] = (long)storage;
             vector[1] = (long)(storage + size * 16ul);
@@ -50,16 +50,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;PartChildId&gt;::_Tidy: frees the storage (the ids are plain values) and empties the vector.</summary>
-    internal static void snt(SlotRecordC* self)
+    internal static void TidyPartChildIds(SlotRecordC* self)
     {
         long* vector = (long*)self;
         if (0L != vector[0])
-            DeallocatePartChildIds(GetPartChildIdAllocator(self), (PartChildId*)vector[0], spc(self));
-        sov((yx*)self);
+            DeallocatePartChildIds(GetPartChildIdAllocator(self), (PartChildId*)vector[0], GetPartChildIdsCapacity(self));
+        ConstructEmptyPartChildIds((yx*)self);
     }
 
     /// <summary>Constructs the vector's {first, last, end} empty.</summary>
-    internal static void sov(yx* self)
+    internal static void ConstructEmptyPartChildIds(yx* self)
     {
         long* vector = (long*)self;
         vector[0] = 0L;
@@ -68,8 +68,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;PartChildId&gt;::max_size.</summary>
-    internal static ulong spa(SlotRecordC* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxPartChildIdCount(GetPartChildIdAllocatorAlt(self)));
+    internal static ulong GetPartChildIdsMaxSize(SlotRecordC* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxPartChildIdCount(GetPartChildIdAllocatorAlt(self)));
 
     /// <summary>vector&lt;PartChildId&gt;::capacity.</summary>
-    internal static ulong spc(SlotRecordC* self) => (ulong)(((long*)self)[2] - ((long*)self)[0]) / 16ul;
+    internal static ulong GetPartChildIdsCapacity(SlotRecordC* self) => (ulong)(((long*)self)[2] - ((long*)self)[0]) / 16ul;
 }

@@ -103,19 +103,19 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;ATFPISurface&gt; of unique_ptr&lt;ATFPISurface&gt;.</summary>
-    internal static void pha(NativeInterop.SetSlot* self, long _Ptr) => DeleteSurfaceObject((ATFPISurface*)_Ptr);
+    internal static void DeleteOwnedSurface(NativeInterop.SetSlot* self, long _Ptr) => DeleteSurfaceObject((ATFPISurface*)_Ptr);
 
     /// <summary>unique_ptr&lt;ATFPISurface&gt;::reset.</summary>
-    internal static void pjg(NativeInterop.SurfaceHandle* self, ATFPISurface* _Ptr)
+    internal static void ResetSurfacePointer(NativeInterop.SurfaceHandle* self, ATFPISurface* _Ptr)
     {
         long old = *(long*)self;
         *(long*)self = (long)_Ptr;
         if (0L != old && old != (long)_Ptr)
-            pha(CastToSetCell((NativeInterop.SetCell*)self), old);
+            DeleteOwnedSurface(CastToSetCell((NativeInterop.SetCell*)self), old);
     }
 
     /// <summary>unique_ptr&lt;ATFPISurface&gt;::release.</summary>
-    internal static ATFPISurface* pjh(NativeInterop.SurfaceHandle* self)
+    internal static ATFPISurface* ReleaseSurfacePointer(NativeInterop.SurfaceHandle* self)
     {
         ATFPISurface* surface = (ATFPISurface*)*(long*)self;
         *(long*)self = 0L;

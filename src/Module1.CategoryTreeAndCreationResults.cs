@@ -68,7 +68,7 @@ internal unsafe partial class Module1
     internal static void AdvanceIndexAndForward(ulong _Idx, NativeInterop.ObjectRef* _Obj, NativeInterop.ReleaseCallback* _Func)
     {
         _Idx = _Idx + 1;
-        uph(_Idx, _Func, _Obj);
+        InvokeReleaseFunctor(_Idx, _Func, _Obj);
     }
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* AllocateObjectTags(NativeInterop.TagAllocator* _This, ulong _Count)
@@ -106,7 +106,7 @@ internal unsafe partial class Module1
 
     internal static void CopyIntValue(NativeInterop.IntSlot* __unnamed000, int* _Ptr, int* r)
     {
-        *(int*)PlacementNewSized(4, _Ptr) = *ugs(r);
+        *(int*)PlacementNewSized(4, _Ptr) = *ForwardIntArg(r);
     }
 
     internal static void CopyPointerValue(NativeInterop.NativeRecord32Byte83** _Obj, NativeInterop.NativeRecord32Byte83** r)
@@ -123,14 +123,14 @@ internal unsafe partial class Module1
 
     internal static void CopyObjectCommonData(ATFRevitProducer.ATFPObjectCommonData* _This, ATFRevitProducer.ATFPObjectCommonData* _Right)
     {
-        qwy((ATFRevitProducer.ATFPObjectCommonData*)PlacementNewSized(128, uhn(_This)), PassThroughCommonDataAlt(_Right));
+        CopyConstructCommonData((ATFRevitProducer.ATFPObjectCommonData*)PlacementNewSized(128, GetCommonDataAddress(_This)), PassThroughCommonDataAlt(_Right));
     }
 
     internal static NativeInterop.NativeBlock70* InitCreationResultHolder(NativeInterop.NativeBlock70* _Result, NativeInterop._Exact_args_t __unnamed000, ATFRevitProducer.ATFPGeometryCreationResult* _This_arg)
     {
         NativeInterop._Exact_args_t _Local0 = default;
         ForwardPairExact((NativeInterop.PairBase*)_Result, _Local0);
-        AssignCreationResult((NativeInterop.CreationResultSlot*)_Result, ukn(_This_arg));
+        AssignCreationResult((NativeInterop.CreationResultSlot*)_Result, ForwardCreationResult(_This_arg));
         return _Result;
     }
 
@@ -168,7 +168,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CreationResultSlot* AssignCreationResult(NativeInterop.CreationResultSlot* _Result, ATFRevitProducer.ATFPGeometryCreationResult* _Arg)
     {
-        *(long*)_Result = (long)ukn(_Arg);
+        *(long*)_Result = (long)ForwardCreationResult(_Arg);
         return _Result;
     }
 
@@ -181,13 +181,13 @@ internal unsafe partial class Module1
 
     internal static void ClearAndMarkFreed(NativeInterop.DeallocatableBuffer* _This)
     {
-        qvk(_This);
-        qyf(_This, 0xffffffffffffffff);
+        DeleteHeldPointer(_This);
+        SetVariantIndex(_This, 0xffffffffffffffff);
     }
 
     internal static NativeInterop.ConverterBase* ConstructConverterBase(NativeInterop.ConverterBase* _Result, NativeInterop.in_place_t __param0, ATFRevitProducer.ATFPGeometryConverter* __param1)
     {
-        upu((NativeInterop.ConverterCore*)_Result, __param0, __param1);
+        ConstructConverterCore((NativeInterop.ConverterCore*)_Result, __param0, __param1);
         return _Result;
     }
 
@@ -286,7 +286,7 @@ internal unsafe partial class Module1
 
     internal static ATFPExporterContextNodeType GetExporterNodeType(ATFPGeometryConverter* _This)
     {
-        return uqs(_This).getNodeType();
+        return GetConverterGeometryNode(_This).getNodeType();
     }
 
     [SecuritySafeCritical]
@@ -537,7 +537,7 @@ internal unsafe partial class Module1
         NativeInterop.NativeRecord8Byte33* _Result0;
         NativeInterop.NativeRecord48Byte91* _Pnode4;
         NativeInterop.ListHeadPointer* _Plist1 = GetListHead(_This);
-        _Pnode4 = uuh(_This, _Keyval);
+        _Pnode4 = CreateCategoryGroupNode(_This, _Keyval);
         LinkTreeNode(_Result, _Pnode4, _Plist1);
         _Result0 = _Result;
         return _Result0;
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyTreeNode(NativeInterop.NativeRecord16Byte123* _This)
     {
-        uvf((NativeInterop.TreeNodeCore*)_This);
+        ClearCategoryGroupTree((NativeInterop.TreeNodeCore*)_This);
     }
 
     internal static NativeInterop.CategoryIdSlot* CastToTreeHead(NativeInterop.TreeHeadSource* _This)
@@ -720,7 +720,7 @@ internal unsafe partial class Module1
 
     internal static void DeallocateNodes(NativeInterop.TreeSizeHolder* _This, NativeInterop.NativeRecord48Byte91* _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 48);
+        DeallocateRawBytes((void*)_Ptr, _Count * 48);
     }
 
     internal static NativeInterop.TreeSizeHolder* CastToSizeHolder(NativeInterop.TreeSizeSource* _This)
@@ -764,7 +764,7 @@ internal unsafe partial class Module1
         void* _Local1 = PlacementNewSized(16, _Ptr);
         msclr.SegmentCell* __1_ = PassCategoryHandle(__1);
         NativeInterop.NativeBlock49* __2_ = PassCategoryGroupIterator(__2);
-        uvz((NativeInterop.NativeBlock15*)_Local1, __1_, __2_);
+        ConstructCategoryGroupPair((NativeInterop.NativeBlock15*)_Local1, __1_, __2_);
     }
 
     internal static void CopyNodePointerValue(NativeInterop.NativeRecord48Byte91** _Obj, NativeInterop.NativeRecord48Byte91** r)

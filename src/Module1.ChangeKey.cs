@@ -20,30 +20,30 @@ internal unsafe partial class Module1
     internal const int k_commonDataEngagedOffset = 128;
 
     /// <summary>The index of the change key's alternative (0 the string, 1 the partial key; all bits set when valueless).</summary>
-    internal static ulong qvt(DeallocatableBuffer* self) => (ulong)(long)GetChangeKeyIndex(self);
+    internal static ulong GetChangeKeyVariantIndex(DeallocatableBuffer* self) => (ulong)(long)GetChangeKeyIndex(self);
 
     /// <summary>Whether the change key is valueless.</summary>
-    internal static bool uxv(NativeBlock126* key) => GetChangeKeyIndex(key) < 0;
+    internal static bool IsChangeKeyValueless(NativeBlock126* key) => GetChangeKeyIndex(key) < 0;
 
-    internal static void uzi() => throw new InvalidOperationException("bad variant access");
+    internal static void ThrowBadVariantAccessError() => throw new InvalidOperationException("bad variant access");
 
-    internal static void uza(DeallocatableBuffer* self, akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    internal static void ConstructPartialKeyAlternative(DeallocatableBuffer* self, akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
         JoinUtf8((UTF8String*)self, (UTF8String*)key);
         SetChangeKeyIndex(self, 1);
     }
 
-    internal static void uzc(DeallocatableBuffer* self, ql tag) => DestroyChangeKeyVariant(self);
+    internal static void ClearChangeKeyVariant(DeallocatableBuffer* self, ql tag) => DestroyChangeKeyVariant(self);
 
     /// <summary>Emplaces a copy of the common data in the optional: its own name, the rest copied.</summary>
-    internal static void uzb(rf* self, in_place_t tag, ATFPObjectCommonData* data)
+    internal static void EmplaceOptionalCommonData(rf* self, in_place_t tag, ATFPObjectCommonData* data)
     {
         Buffer.MemoryCopy(data, self, 128, 128);
         ConcatUtf8((UTF8String*)self, (UTF8String*)data);
         *((byte*)self + k_commonDataEngagedOffset) = 1;
     }
 
-    internal static void DestroyRfBlock(FileOptionalBase* self)
+    internal static void DestroyOptionalCommonDataBase(FileOptionalBase* self)
     {
         if (0 != *((byte*)self + k_commonDataEngagedOffset))
             DestroyObjectCommonData((ATFPObjectCommonData*)self);
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyObjectCommonData(ATFPObjectCommonData* self) => ReleaseUtf8((UTF8String*)self);
 
-    internal static void poy(NativeInterop.exception* self) => DestroyException(self);
+    internal static void DestroyExceptionBase(NativeInterop.exception* self) => DestroyException(self);
 
     internal static void EmplaceOdName(DeallocatableBuffer* self, InPlaceNameTag tag, UTF8String* value)
     {

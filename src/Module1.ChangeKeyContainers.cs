@@ -14,7 +14,7 @@ internal unsafe partial class Module1
     internal static bool HasNonEmptyKey(ATF.UTF8String* name, NativeInterop.NativeBlock126* key)
     {
         int flag;
-        if (!IsEmptyString(name) && !uxv(key))
+        if (!IsEmptyString(name) && !IsChangeKeyValueless(key))
         {
             flag = 0;
         }
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
     internal static bool HasNonEmptyKeyOrName(ATF.UTF8String* name, NativeInterop.NativeBlock126* key, ATF.UTF8String* label)
     {
         int flag;
-        if (!IsEmptyString(name) && !uxv(key) && !IsEmptyString(label))
+        if (!IsEmptyString(name) && !IsChangeKeyValueless(key) && !IsEmptyString(label))
         {
             flag = 0;
         }
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
     internal static bool HasAnyNonEmptyField(ATF.UTF8String* name, NativeInterop.NativeBlock126* key, ATF.UTF8String* first, ATF.UTF8String* second, ATF.UTF8String* third)
     {
         int flag;
-        if (!IsEmptyString(name) && !uxv(key) && !IsEmptyString(first) && !IsEmptyString(second) && !IsEmptyString(third))
+        if (!IsEmptyString(name) && !IsChangeKeyValueless(key) && !IsEmptyString(first) && !IsEmptyString(second) && !IsEmptyString(third))
         {
             flag = 0;
         }
@@ -94,7 +94,7 @@ internal unsafe partial class Module1
     internal static ATFRevitProducerUtil.PartialChangeKey* FindPartialChangeKey(NativeInterop.NativeBlock126* _Ptr)
     {
         ATFRevitProducerUtil.PartialChangeKey* found;
-        if (_Ptr != null && qvt((NativeInterop.DeallocatableBuffer*)_Ptr) == 1ul)
+        if (_Ptr != null && GetChangeKeyVariantIndex((NativeInterop.DeallocatableBuffer*)_Ptr) == 1ul)
         {
             found = IdentityPartialKey(GetPartialKeyOfObject(AsObjectBase((NativeInterop.DeallocatableBuffer*)_Ptr)));
         }
@@ -182,7 +182,7 @@ internal unsafe partial class Module1
 
     internal static ulong AccumulateKeyOffset(ulong _Acc, NativeInterop.NativeBlock126* _First)
     {
-        _Acc = _Acc + (qvt((NativeInterop.DeallocatableBuffer*)_First) + 1ul);
+        _Acc = _Acc + (GetChangeKeyVariantIndex((NativeInterop.DeallocatableBuffer*)_First) + 1ul);
         ulong result = PassUlong(_Acc);
         return result;
     }
@@ -225,7 +225,7 @@ internal unsafe partial class Module1
 
     internal static ATF.UTF8String* VisitEmptyKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
     {
-        uzi();
+        ThrowBadVariantAccessError();
         return null;
     }
 
@@ -243,7 +243,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock126* FoldLabelIntoKey(NativeInterop.NativeBlock126* self, Detail.FoldLabelIntoChangeKey* _Obj, NativeInterop.NativeBlock126* key)
     {
-        uzi();
+        ThrowBadVariantAccessError();
         return null;
     }
 
@@ -279,19 +279,19 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.oc* InsertPartialKeyTail(NativeInterop.oc* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
-        uza((NativeInterop.DeallocatableBuffer*)self, tag, key);
+        ConstructPartialKeyAlternative((NativeInterop.DeallocatableBuffer*)self, tag, key);
         return self;
     }
 
     internal static NativeInterop.qx* EmplaceCommonDataTail(NativeInterop.qx* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
     {
-        uzb((NativeInterop.rf*)self, tag, data);
+        EmplaceOptionalCommonData((NativeInterop.rf*)self, tag, data);
         return self;
     }
 
     internal static NativeInterop.oc* ClearTailContainer(NativeInterop.oc* self, NativeInterop.ql tag)
     {
-        uzc((NativeInterop.DeallocatableBuffer*)self, tag);
+        ClearChangeKeyVariant((NativeInterop.DeallocatableBuffer*)self, tag);
         return self;
     }
 
@@ -303,13 +303,13 @@ internal unsafe partial class Module1
 
     internal static void ThrowBadVariantAccess(NativeInterop.bad_variant_access* self)
     {
-        poy((NativeInterop.exception*)self);
+        DestroyExceptionBase((NativeInterop.exception*)self);
     }
 
     internal static int GetDocumentSaveCount(Detail.RevitDocumentProvider* self)
     {
         Autodesk.Revit.DB.DocumentVersion version = null;
-        version = Autodesk.Revit.DB.Document.GetDocumentVersion(uzr(self));
+        version = Autodesk.Revit.DB.Document.GetDocumentVersion(GetProviderDocument(self));
         int saves;
         if (null == version)
         {
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
 
     internal static void* DeleteRevitElementProvider(Detail.RevitElementProvider* self, uint flags)
     {
-        uzx(self);
+        DestructElementProvider(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self, 16ul);
@@ -336,7 +336,7 @@ internal unsafe partial class Module1
 
     internal static int GetElementVersionId(Detail.RevitElementProvider* self)
     {
-        int result = uzy(self).VersionId;
+        int result = GetProviderElement(self).VersionId;
         return result;
     }
 
@@ -367,7 +367,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyElementIteratorNode5(NativeInterop.ala* self)
     {
-        vbe((NativeInterop.alb*)self);
+        DestroyOptionalElementProvider((NativeInterop.alb*)self);
     }
 
     internal static Detail.RevitElementProvider* ResolveElementProvider(NativeInterop.NativeBlock04* self)
@@ -408,7 +408,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.ala* ResetElementIteratorNode5(NativeInterop.ala* self)
     {
-        vbh((NativeInterop.alb*)self);
+        ConstructEmptyOptionalElementProvider((NativeInterop.alb*)self);
         return self;
     }
 
@@ -433,7 +433,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock04* AssignElementProvider(NativeInterop.NativeBlock04* self, Detail.RevitElementProvider* _Right)
     {
-        vbl((NativeInterop.ala*)self, ForwardElementProvider(_Right));
+        AssignOptionalElementProvider((NativeInterop.ala*)self, ForwardElementProvider(_Right));
         NativeInterop.NativeBlock04* result = self;
         return result;
     }
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
 
     internal static void ConstructElementProvider(Detail.RevitElementProvider* _Obj, Detail.RevitElementProvider* source)
     {
-        uzu((Detail.RevitElementProvider*)PlacementNewSized(16ul, (void*)IdentityElementProvider(_Obj)), ForwardElementProvider(source));
+        CopyElementProvider((Detail.RevitElementProvider*)PlacementNewSized(16ul, (void*)IdentityElementProvider(_Obj)), ForwardElementProvider(source));
     }
 
     [SpecialName]
@@ -488,12 +488,12 @@ internal unsafe partial class Module1
 
     internal static void ClearComponentCollector(ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* self, ATFRevitProducer.DocumentHandle document)
     {
-        vhg((NativeInterop.NativeRecord16Byte10*)self);
+        ClearComponentMap((NativeInterop.NativeRecord16Byte10*)self);
     }
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* ResetProcessingStack(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
     {
-        vho((NativeInterop.adc*)self);
+        ConstructEmptyProcessingStack((NativeInterop.adc*)self);
         return self;
     }
 
@@ -505,7 +505,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPAssemblyWithIGroups* GetAssemblyWithGroups(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
     {
-        ATFRevitProducer.ATFPAssemblyWithIGroups* result = veu(self);
+        ATFRevitProducer.ATFPAssemblyWithIGroups* result = PeekAssemblyWithGroups(self);
         return result;
     }
 
@@ -560,7 +560,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock68* ClearDocumentState(NativeInterop.NativeBlock68* self)
     {
-        vhs((NativeInterop.ade*)self);
+        ConstructEmptyDocumentManager((NativeInterop.ade*)self);
         return self;
     }
 
@@ -572,19 +572,19 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* ResetComponentCollector(ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* self)
     {
-        vhe((NativeInterop.acr*)self);
+        ConstructEmptyComponentMap((NativeInterop.acr*)self);
         return self;
     }
 
     internal static ATFRevitProducer.ATFPAssemblyWithIGroups* GetAssemblyWithGroupsFromManager(ATFRevitProducer.ATFPObjectManager* self)
     {
-        ATFRevitProducer.ATFPAssemblyWithIGroups* result = vfu(self);
+        ATFRevitProducer.ATFPAssemblyWithIGroups* result = GetCurrentDocumentAssembly(self);
         return result;
     }
 
     internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImpl(ATFRevitProducer.ATFPObjectManager* self)
     {
-        ATFRevitProducer.ATFPRevitProducerImpl* result = uey((ATFRevitProducer.OptionHandle*)self);
+        ATFRevitProducer.ATFPRevitProducerImpl* result = ReadRevitProducerImpl((ATFRevitProducer.OptionHandle*)self);
         return result;
     }
 
@@ -648,8 +648,8 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte79* result;
         NativeInterop.NativeRecord48Byte95* node;
-        NativeInterop.adk* list = (NativeInterop.adk*)GetAdkBase(self);
-        node = vjo(self, _Keyval);
+        NativeInterop.adk* list = (NativeInterop.adk*)GetLinkMapListBase(self);
+        node = FindOrInsertLinkNode(self, _Keyval);
         InsertIteratorNode(where, node, list);
         result = where;
         return result;
@@ -667,7 +667,7 @@ internal unsafe partial class Module1
         NativeInterop.NativeRecord8Byte29* result;
         NativeInterop.NativeRecord56Byte85* node;
         NativeInterop.adm* list = GetMapListHead(self);
-        node = vjq(self, _Keyval);
+        node = FindOrInsertComponentNode(self, _Keyval);
         InsertMapNode(where, node, list);
         result = where;
         return result;
@@ -677,8 +677,8 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte73* result;
         NativeInterop.NativeRecord56Byte85* node;
-        NativeInterop.adm* list = (NativeInterop.adm*)GetAdmBase(self);
-        node = vjq(self, _Keyval);
+        NativeInterop.adm* list = (NativeInterop.adm*)GetComponentMapListBase(self);
+        node = FindOrInsertComponentNode(self, _Keyval);
         InsertMapNodeAlt(where, node, list);
         result = where;
         return result;
@@ -725,29 +725,29 @@ internal unsafe partial class Module1
 
     internal static void ClearChildCollection(NativeInterop.adc* self)
     {
-        NativeInterop.ado* map = (NativeInterop.ado*)CastToAdo((NativeInterop.ChildCollectorQueue*)self);
+        NativeInterop.ado* map = (NativeInterop.ado*)CastToChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
         ulong* size;
         ATFRevitProducer.ATFPIChildCollector** slot;
-        ulong offset = (ulong)(*(long*)tou(self));
-        slot = tow(map, offset);
-        ReleaseAdpChildren(GetAdpBase((NativeInterop.ChildCollectorQueue*)self), slot);
-        size = abvh(self);
+        ulong offset = (ulong)(*(long*)GetProcessingStackOffset(self));
+        slot = GetChildCollectorMapSlot(map, offset);
+        ReleaseChildCollectorQueueItem(GetChildCollectorAllocatorBase((NativeInterop.ChildCollectorQueue*)self), slot);
+        size = GetProcessingStackSize(self);
         *(long*)size = *(long*)size - 1L;
         if (*(long*)size == 0L)
         {
-            *(long*)tou(self) = 0L;
+            *(long*)GetProcessingStackOffset(self) = 0L;
         }
         else
         {
-            ulong* start = tou(self);
+            ulong* start = GetProcessingStackOffset(self);
             *(long*)start = *(long*)start + 1L;
         }
     }
 
     internal static void SetChildCollectionValue(NativeInterop.adc* self, ATFRevitProducer.ATFPIChildCollector** _Val)
     {
-        ResetAdcBase((NativeInterop.ChildCollectorQueue*)self);
-        vjr(self, _Val);
+        ResetChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
+        PushFrontChildCollector(self, _Val);
     }
 
     internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectionSlot(NativeInterop.adc* self)
@@ -769,7 +769,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPObjectManager* GetObjectManagerFromHolder(ATFRevitProducer.WorksetHandle* self)
     {
-        ATFRevitProducer.ATFPObjectManager* result = uez((NativeInterop.NativeBlock52*)self);
+        ATFRevitProducer.ATFPObjectManager* result = ReadHeldObjectManager((NativeInterop.NativeBlock52*)self);
         return result;
     }
 
@@ -891,7 +891,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.adm* GetMapListHead(NativeInterop.NativeRecord16Byte10* self)
     {
-        NativeInterop.adm* result = AsAdmPointer((NativeInterop.adm*)self);
+        NativeInterop.adm* result = AsComponentMapListPointer((NativeInterop.adm*)self);
         return result;
     }
 
@@ -906,21 +906,21 @@ internal unsafe partial class Module1
     internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectorAt(NativeInterop.adc* self, ulong _Pos)
     {
         ATFRevitProducer.ATFPIChildCollector** result;
-        NativeInterop.ado* map = (NativeInterop.ado*)CastToAdo((NativeInterop.ChildCollectorQueue*)self);
-        ulong index = (ulong)(*(long*)tou(self)) + _Pos;
-        result = viz(map, index);
+        NativeInterop.ado* map = (NativeInterop.ado*)CastToChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
+        ulong index = (ulong)(*(long*)GetProcessingStackOffset(self)) + _Pos;
+        result = GetChildCollectorItem(map, index);
         return result;
     }
 
     internal static void SetDocumentNode(NativeInterop.ade* self, msclr.acg* _Val)
     {
-        ResetAdeBase((NativeInterop.DocumentQueue*)self);
-        vkb(self, IdentityDocumentHandle(_Val));
+        ResetDocumentQueueBase((NativeInterop.DocumentQueue*)self);
+        PushBackDocumentHandle(self, IdentityDocumentHandle(_Val));
     }
 
     internal static msclr.acg* GetLastDocumentHandle(NativeInterop.ade* self)
     {
-        msclr.acg* result = GetDocumentHandleAt(self, (ulong)(*(long*)tpa(self) - 1L));
+        msclr.acg* result = GetDocumentHandleAt(self, (ulong)(*(long*)GetDocumentDequeSize(self) - 1L));
         return result;
     }
 
@@ -932,16 +932,16 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.adk* GetIteratorList(NativeInterop.NativeRecord16Byte20* self)
     {
-        NativeInterop.adk* result = AsAdkPointer((NativeInterop.adk*)self);
+        NativeInterop.adk* result = AsLinkMapListPointer((NativeInterop.adk*)self);
         return result;
     }
 
     internal static msclr.acg* GetDocumentHandleAt(NativeInterop.ade* self, ulong _Pos)
     {
         msclr.acg* result;
-        NativeInterop.adq* map = (NativeInterop.adq*)CastToAdqPointer((NativeInterop.DocumentQueue*)self);
-        ulong index = (ulong)(*(long*)abvk(self)) + _Pos;
-        result = vje(map, index);
+        NativeInterop.adq* map = (NativeInterop.adq*)CastToDocumentQueueBasePointer((NativeInterop.DocumentQueue*)self);
+        ulong index = (ulong)(*(long*)GetDocumentDequeOffset(self)) + _Pos;
+        result = GetDocumentHandleItem(map, index);
         return result;
     }
 
@@ -969,13 +969,13 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPFile* GetFileFromContainer(NativeInterop.adc* container)
     {
-        ATFRevitProducer.ATFPFile* result = vmr(container);
+        ATFRevitProducer.ATFPFile* result = PeekFile(container);
         return result;
     }
 
     internal static ATF.IComponent* GetComponentFromContainer(NativeInterop.adc* container)
     {
-        ATF.IComponent* result = vms(container);
+        ATF.IComponent* result = PeekComponent(container);
         return result;
     }
 
@@ -994,10 +994,10 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.aee* InitZeroArgsAee(NativeInterop.aee* self, NativeInterop._Zero_then_variadic_args_t tag)
+    internal static NativeInterop.aee* InitZeroArgsChildCollectorQueuePair(NativeInterop.aee* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        AsAdpPointer((NativeInterop.adp*)self);
-        vlf((NativeInterop.ado*)self);
+        AsChildCollectorAllocatorPointer((NativeInterop.adp*)self);
+        ConstructEmptyChildCollectorDeque((NativeInterop.ado*)self);
         return self;
     }
 
@@ -1007,10 +1007,10 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.aef* InitZeroArgsAef(NativeInterop.aef* self, NativeInterop._Zero_then_variadic_args_t tag)
+    internal static NativeInterop.aef* InitZeroArgsDocumentQueuePair(NativeInterop.aef* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        AsAdrPointer((NativeInterop.adr*)self);
-        vlk((NativeInterop.adq*)self);
+        AsDocumentCellAllocatorPointer((NativeInterop.adr*)self);
+        ConstructEmptyDocumentDeque((NativeInterop.adq*)self);
         return self;
     }
 
@@ -1028,9 +1028,9 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.ami* InitOneArgAmi(NativeInterop.ami* self, NativeInterop._One_then_variadic_args_t tag, ATFRevitProducer.amb* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
+    internal static NativeInterop.ami* InitOneArgLinkMapPair(NativeInterop.ami* self, NativeInterop._One_then_variadic_args_t tag, ATFRevitProducer.amb* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
     {
-        AsAmbPointer(_Val1);
+        AsLinkMapComparatorPointer(_Val1);
         ResetAdl((NativeInterop.aec*)self, *ForwardZeroArgs(rest));
         return self;
     }

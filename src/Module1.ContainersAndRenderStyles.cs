@@ -223,7 +223,7 @@ internal partial class Module1
     {
         if (*(long*) _this != 0L)
         {
-            NodeProcessorDeleter* _Deleter = CastToAco((NodeProcessorPointerPair*)_this);
+            NodeProcessorDeleter* _Deleter = CastToNodeProcessorDeleter((NodeProcessorPointerPair*)_this);
             ATFPExporterContextNodeProcessor* r1 = *(ATFPExporterContextNodeProcessor**) _this;
             ReleaseExporterNodes(_Deleter, r1);
         }
@@ -239,13 +239,13 @@ internal partial class Module1
     }
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseAcfHandle(ObjectCell* _Val)
+    internal static unsafe void ReleaseApplicationHandle(ObjectCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
         *(long*) _Val = 0L;
     }
-    internal static unsafe ObjectCell* AssignAcfHandle(ObjectCell* _this, ObjectCell* _Right)
+    internal static unsafe ObjectCell* AssignApplicationHandle(ObjectCell* _this, ObjectCell* _Right)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Right));
         IntPtr r1 = GCHandle.ToIntPtr(GCHandle.Alloc(r0.Target));
@@ -276,14 +276,14 @@ internal partial class Module1
         r0.Free();
         *(long*) _Val = 0L;
     }
-    internal static unsafe DocumentCell* AssignAcgHandle(DocumentCell* _this, DocumentCell* _Right)
+    internal static unsafe DocumentCell* AssignDocumentHandle(DocumentCell* _this, DocumentCell* _Right)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Right));
         IntPtr r1 = GCHandle.ToIntPtr(GCHandle.Alloc(r0.Target));
         *(long*) _this = (long) r1;
         return _this;
     }
-    internal static unsafe NodeProcessorDeleter* CastToAco(NodeProcessorPointerPair* _this)
+    internal static unsafe NodeProcessorDeleter* CastToNodeProcessorDeleter(NodeProcessorPointerPair* _this)
     {
         NodeProcessorDeleter* r0 = (NodeProcessorDeleter*)_this;
         return r0;
@@ -321,7 +321,7 @@ internal partial class Module1
     }
     internal static unsafe void DisposeProcessingStack(ATFPObjectManager.ATFPProcessingStack* _this)
     {
-        DisposeAdcContainer((ChildCollectorQueue*)_this);
+        DisposeChildCollectorQueue((ChildCollectorQueue*)_this);
     }
     internal static unsafe void DisposeLinkManager(ATFPObjectManager.ATFPLinkManager* _this)
     {
@@ -329,13 +329,13 @@ internal partial class Module1
     }
     internal static unsafe void DisposeComponentCollector(ATFPObjectManager.ATFPComponentCollector* _this)
     {
-        DisposeAcrContainer((ComponentCollectorStore*)_this);
+        DisposeComponentMap((ComponentCollectorStore*)_this);
     }
     internal static unsafe void DisposeDocumentManager(ATFPObjectManager.ATFPDocumentManager* _this)
     {
         DisposeActContainer((NativeBlock68*)_this);
     }
-    internal static unsafe void DisposeAcrContainer(ComponentCollectorStore* _this)
+    internal static unsafe void DisposeComponentMap(ComponentCollectorStore* _this)
     {
         DisposeAdaContainer((NativeRecord16Byte10*)_this);
     }
@@ -345,7 +345,7 @@ internal partial class Module1
     }
     internal static unsafe void DisposeActContainer(NativeBlock68* _this)
     {
-        DisposeAdeContainer((DocumentQueue*)_this);
+        DisposeDocumentQueue((DocumentQueue*)_this);
     }
     internal static unsafe void DisposeAcuContainer(RecordStore11* _this)
     {
@@ -363,19 +363,19 @@ internal partial class Module1
     {
         DisposeAdfContainer((NativeRecord16Byte25*)_this);
     }
-    internal static unsafe void DisposeAcyContainer(RecordStore14* _this)
+    internal static unsafe void DisposeParametersIdMap72(RecordStore14* _this)
     {
         DisposeAdhContainer((NativeRecord16Byte14*)_this);
     }
     internal static unsafe void DisposeAczContainer(NativeRecord16Byte20* _this)
     {
-        RecordScaffold20* r0 = GetAdkBase(_this);
-        ReleaseAdkNodes(r0, GetAdlBase(_this));
+        RecordScaffold20* r0 = GetLinkMapListBase(_this);
+        ReleaseLinkMapListNodes(r0, GetAdlBase(_this));
     }
     internal static unsafe void DisposeAdaContainer(NativeRecord16Byte10* _this)
     {
-        RecordScaffold10* r0 = GetAdmBase(_this);
-        ReleaseAdmNodes(r0, GetAdnBase(_this));
+        RecordScaffold10* r0 = GetComponentMapListBase(_this);
+        ReleaseComponentMapListNodes(r0, GetAdnBase(_this));
     }
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -397,22 +397,22 @@ internal partial class Module1
     }
     internal static unsafe void DisposeAdhContainer(NativeRecord16Byte14* _this)
     {
-        RecordScaffold14* r0 = GetAdwBase(_this);
-        ReleaseAdwNodes(r0, GetAdxBase(_this));
+        RecordScaffold14* r0 = GetTreeVal72Base(_this);
+        ReleaseTreeVal72Nodes(r0, GetTreeNodeAllocator72Base(_this));
     }
     internal static unsafe void DisposeAdiContainer(NativeRecord16Byte13* _this)
     {
-        RecordScaffold13* r0 = GetAdyBase(_this);
-        ReleaseAdyNodes(r0, GetAdzBase(_this));
+        RecordScaffold13* r0 = GetTreeVal56Base(_this);
+        ReleaseTreeVal56Nodes(r0, GetTreeNodeAllocator56Base(_this));
     }
     internal static unsafe void DisposeAdjContainer(NativeRecord16Byte11* _this)
     {
-        RecordScaffold11* r0 = GetAeaBase(_this);
-        ReleaseAeaNodes(r0, GetAebBase(_this));
+        RecordScaffold11* r0 = GetTreeVal64Base(_this);
+        ReleaseTreeVal64Nodes(r0, GetTreeNodeAllocator64Base(_this));
     }
-    internal static unsafe RecordScaffold20* GetAdkBase(NativeRecord16Byte20* _this)
+    internal static unsafe RecordScaffold20* GetLinkMapListBase(NativeRecord16Byte20* _this)
     {
-        RecordScaffold20* r0 = PassThroughAdk((RecordScaffold20*)_this);
+        RecordScaffold20* r0 = PassThroughLinkMapList((RecordScaffold20*)_this);
         return r0;
     }
     internal static unsafe RecordAllocator20* GetAdlBase(NativeRecord16Byte20* _this)
@@ -420,9 +420,9 @@ internal partial class Module1
         RecordAllocator20* r0 = CastToAdl2((RecordAllocatorSource20*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold10* GetAdmBase(NativeRecord16Byte10* _this)
+    internal static unsafe RecordScaffold10* GetComponentMapListBase(NativeRecord16Byte10* _this)
     {
-        RecordScaffold10* r0 = PassThroughAdm((RecordScaffold10*)_this);
+        RecordScaffold10* r0 = PassThroughComponentMapList((RecordScaffold10*)_this);
         return r0;
     }
     internal static unsafe RecordAllocator10* GetAdnBase(NativeRecord16Byte10* _this)
@@ -430,38 +430,38 @@ internal partial class Module1
         RecordAllocator10* r0 = CastToAdn2((RecordAllocatorSource10*)_this);
         return r0;
     }
-    internal static unsafe ChildCollectorQueueBase* CastToAdo(ChildCollectorQueue* _this)
+    internal static unsafe ChildCollectorQueueBase* CastToChildCollectorQueueBase(ChildCollectorQueue* _this)
     {
         ChildCollectorQueueBase* r0 = (ChildCollectorQueueBase*)_this;
         return r0;
     }
-    internal static unsafe ChildCollectorAllocator* GetAdpBase(ChildCollectorQueue* _this)
+    internal static unsafe ChildCollectorAllocator* GetChildCollectorAllocatorBase(ChildCollectorQueue* _this)
     {
         ChildCollectorAllocator* r0 = CastToAdp2((ChildCollectorAllocatorSource*)_this);
         return r0;
     }
-    internal static unsafe void ClearAdcContainer(ChildCollectorQueue* _this)
+    internal static unsafe void ClearChildCollectorQueue(ChildCollectorQueue* _this)
     {
-        ResetAdcBase(_this);
-        while (!IsAdcEmpty(_this))
+        ResetChildCollectorQueueBase(_this);
+        while (!IsChildCollectorQueueEmpty(_this))
         {
-            PopAdcItem(_this);
+            PopChildCollectorQueueItem(_this);
         }
-        if (*(long*) GetAdcMap(_this) != 0L)
+        if (*(long*) GetChildCollectorQueueMap(_this) != 0L)
         {
-            FreeAdcMap(_this);
+            FreeChildCollectorQueueMap(_this);
         }
     }
-    internal static unsafe void ClearAdeContainer(DocumentQueue* _this)
+    internal static unsafe void ClearDocumentQueue(DocumentQueue* _this)
     {
-        ResetAdeBase(_this);
-        while (!IsAdeEmpty(_this))
+        ResetDocumentQueueBase(_this);
+        while (!IsDocumentQueueEmpty(_this))
         {
-            PopAdeItem(_this);
+            PopDocumentQueueItem(_this);
         }
-        if (*(long*) GetAdeMap(_this) != 0L)
+        if (*(long*) GetDocumentQueueMap(_this) != 0L)
         {
-            FreeAdeMap(_this);
+            FreeDocumentQueueMap(_this);
         }
     }
     internal static unsafe RecordScaffold25* GetAdsBase(NativeRecord16Byte25* _this)
@@ -484,32 +484,32 @@ internal partial class Module1
         RecordAllocator15* r0 = CastToAdv((RecordAllocatorSource15*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold14* GetAdwBase(NativeRecord16Byte14* _this)
+    internal static unsafe RecordScaffold14* GetTreeVal72Base(NativeRecord16Byte14* _this)
     {
-        RecordScaffold14* r0 = PassThroughAdw((RecordScaffold14*)_this);
+        RecordScaffold14* r0 = PassThroughTreeVal72((RecordScaffold14*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator14* GetAdxBase(NativeRecord16Byte14* _this)
+    internal static unsafe RecordAllocator14* GetTreeNodeAllocator72Base(NativeRecord16Byte14* _this)
     {
         RecordAllocator14* r0 = CastToAdx2((RecordAllocatorSource14*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold13* GetAdyBase(NativeRecord16Byte13* _this)
+    internal static unsafe RecordScaffold13* GetTreeVal56Base(NativeRecord16Byte13* _this)
     {
-        RecordScaffold13* r0 = PassThroughAdy((RecordScaffold13*)_this);
+        RecordScaffold13* r0 = PassThroughTreeVal56((RecordScaffold13*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator13* GetAdzBase(NativeRecord16Byte13* _this)
+    internal static unsafe RecordAllocator13* GetTreeNodeAllocator56Base(NativeRecord16Byte13* _this)
     {
         RecordAllocator13* r0 = CastToAdz2((RecordAllocatorSource13*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold11* GetAeaBase(NativeRecord16Byte11* _this)
+    internal static unsafe RecordScaffold11* GetTreeVal64Base(NativeRecord16Byte11* _this)
     {
-        RecordScaffold11* r0 = PassThroughAea((RecordScaffold11*)_this);
+        RecordScaffold11* r0 = PassThroughTreeVal64((RecordScaffold11*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator11* GetAebBase(NativeRecord16Byte11* _this)
+    internal static unsafe RecordAllocator11* GetTreeNodeAllocator64Base(NativeRecord16Byte11* _this)
     {
         RecordAllocator11* r0 = CastToAeb2((RecordAllocatorSource11*)_this);
         return r0;
@@ -529,36 +529,36 @@ internal partial class Module1
         ChildCollectorAllocator* r0 = (ChildCollectorAllocator*)_this;
         return r0;
     }
-    internal static unsafe void ResetAdcBase(ChildCollectorQueue* _this)
+    internal static unsafe void ResetChildCollectorQueueBase(ChildCollectorQueue* _this)
     {
-        ReleaseContainerBase((_Container_base12*)CastToAdo(_this));
+        ReleaseContainerBase((_Container_base12*)CastToChildCollectorQueueBase(_this));
     }
-    internal static unsafe void PopAdcItem(ChildCollectorQueue* _this)
+    internal static unsafe void PopChildCollectorQueueItem(ChildCollectorQueue* _this)
     {
-        ulong _Index = (ulong)(*(long*) GetAdcOffset(_this) + *(long*) GetAdcSizeSlot(_this) - 1L);
-        ATFPIChildCollector** _Item = GetAdcBlockItem(CastToAdo(_this), _Index);
-        ReleaseAdpChildren(GetAdpBase(_this), _Item);
-        ulong* _Size = GetAdcSizeSlot(_this);
+        ulong _Index = (ulong)(*(long*) GetChildCollectorQueueOffset(_this) + *(long*) GetChildCollectorQueueSizeSlot(_this) - 1L);
+        ATFPIChildCollector** _Item = GetChildCollectorQueueBlockItem(CastToChildCollectorQueueBase(_this), _Index);
+        ReleaseChildCollectorQueueItem(GetChildCollectorAllocatorBase(_this), _Item);
+        ulong* _Size = GetChildCollectorQueueSizeSlot(_this);
         *_Size = *_Size - 1;
         if (*_Size == 0)
         {
-            *(long*) GetAdcOffset(_this) = 0L;
+            *(long*) GetChildCollectorQueueOffset(_this) = 0L;
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsAdcEmpty(ChildCollectorQueue* _this)
+    internal static unsafe bool IsChildCollectorQueueEmpty(ChildCollectorQueue* _this)
     {
-        bool r0 = *(long*) GetAdcSize(_this) == 0L;
+        bool r0 = *(long*) GetChildCollectorQueueSize(_this) == 0L;
         return r0;
     }
-    internal static unsafe void ResetAdeBase(DocumentQueue* _this)
+    internal static unsafe void ResetDocumentQueueBase(DocumentQueue* _this)
     {
-        ReleaseContainerBase((_Container_base12*)CastToAdq(_this));
+        ReleaseContainerBase((_Container_base12*)CastToDocumentQueueBase(_this));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsAdeEmpty(DocumentQueue* _this)
+    internal static unsafe bool IsDocumentQueueEmpty(DocumentQueue* _this)
     {
-        bool r0 = *(long*) GetAdeSize(_this) == 0L;
+        bool r0 = *(long*) GetDocumentQueueSize(_this) == 0L;
         return r0;
     }
     internal static unsafe RecordAllocator25* CastToAdt(RecordAllocatorSource25* _this)
@@ -590,7 +590,7 @@ internal partial class Module1
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
-    internal static unsafe void FreeAdpBuffer(ChildCollectorAllocator* _Al, ATFPIChildCollector** _Ptr, ulong _Count)
+    internal static unsafe void FreeChildCollectorBuffer(ChildCollectorAllocator* _Al, ATFPIChildCollector** _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
@@ -598,16 +598,16 @@ internal partial class Module1
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
-    internal static unsafe void FreeAdrBuffer(DocumentCellAllocator* _Al, DocumentCell* _Ptr, ulong _Count)
+    internal static unsafe void FreeDocumentCellBuffer(DocumentCellAllocator* _Al, DocumentCell* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
-    internal static unsafe ChildCollectorQueueBase* CastToAdoPointer(ChildCollectorQueue* _this)
+    internal static unsafe ChildCollectorQueueBase* CastToChildCollectorQueueBasePointer(ChildCollectorQueue* _this)
     {
         ChildCollectorQueueBase* r0 = (ChildCollectorQueueBase*)_this;
         return r0;
     }
-    internal static unsafe DocumentQueueBase* CastToAdqPointer(DocumentQueue* _this)
+    internal static unsafe DocumentQueueBase* CastToDocumentQueueBasePointer(DocumentQueue* _this)
     {
         DocumentQueueBase* r0 = (DocumentQueueBase*)_this;
         return r0;
@@ -626,16 +626,16 @@ internal partial class Module1
     {
         DeallocateContainerProxy(_Al, _Ptr);
     }
-    internal static unsafe ProxyAllocator* ReturnAenSelfFromAdr(ProxyAllocator* _this, DocumentCellAllocator* __param0)
+    internal static unsafe ProxyAllocator* ReturnProxyAllocatorSelfFromDocumentCellAllocator(ProxyAllocator* _this, DocumentCellAllocator* __param0)
     {
         return _this;
     }
-    internal static unsafe RecordScaffold20* PassThroughAdk(RecordScaffold20* _Val)
+    internal static unsafe RecordScaffold20* PassThroughLinkMapList(RecordScaffold20* _Val)
     {
         RecordScaffold20* r0 = _Val;
         return r0;
     }
-    internal static unsafe RecordScaffold10* PassThroughAdm(RecordScaffold10* _Val)
+    internal static unsafe RecordScaffold10* PassThroughComponentMapList(RecordScaffold10* _Val)
     {
         RecordScaffold10* r0 = _Val;
         return r0;
@@ -650,17 +650,17 @@ internal partial class Module1
         RecordScaffold15* r0 = _Val;
         return r0;
     }
-    internal static unsafe RecordScaffold14* PassThroughAdw(RecordScaffold14* _Val)
+    internal static unsafe RecordScaffold14* PassThroughTreeVal72(RecordScaffold14* _Val)
     {
         RecordScaffold14* r0 = _Val;
         return r0;
     }
-    internal static unsafe RecordScaffold13* PassThroughAdy(RecordScaffold13* _Val)
+    internal static unsafe RecordScaffold13* PassThroughTreeVal56(RecordScaffold13* _Val)
     {
         RecordScaffold13* r0 = _Val;
         return r0;
     }
-    internal static unsafe RecordScaffold11* PassThroughAea(RecordScaffold11* _Val)
+    internal static unsafe RecordScaffold11* PassThroughTreeVal64(RecordScaffold11* _Val)
     {
         RecordScaffold11* r0 = _Val;
         return r0;
@@ -672,10 +672,10 @@ internal partial class Module1
     {
         return _this;
     }
-    internal static unsafe void ReleaseAdpChildren(ChildCollectorAllocator* __unnamed000, ATFPIChildCollector** _Ptr)
+    internal static unsafe void ReleaseChildCollectorQueueItem(ChildCollectorAllocator* __unnamed000, ATFPIChildCollector** _Ptr)
     {
     }
-    internal static unsafe void ReleaseAcgPointer(DocumentCell** _Obj)
+    internal static unsafe void ReleaseDocumentHandlePointer(DocumentCell** _Obj)
     {
     }
     internal static unsafe DocumentMapAllocator* ReturnAemSelf(DocumentMapAllocator* _this, DocumentCellAllocator* __param0)
@@ -687,7 +687,7 @@ internal partial class Module1
         ATFPIChildCollector** r0 = _Ptr;
         return r0;
     }
-    internal static unsafe DocumentCell* PassThroughAcg(DocumentCell* _Ptr)
+    internal static unsafe DocumentCell* PassThroughDocumentHandle(DocumentCell* _Ptr)
     {
         DocumentCell* r0 = _Ptr;
         return r0;
@@ -919,7 +919,7 @@ internal partial class Module1
     {
         TidySlotRecord(_this);
     }
-    internal static unsafe SlotAllocator* GetAfmBase(SlotRecordL* _this)
+    internal static unsafe SlotAllocator* GetDelayedPropertyVectorAllocatorBase(SlotRecordL* _this)
     {
         SlotAllocator* r0 = CastToAfm2((SlotAllocatorSource*)_this);
         return r0;

@@ -772,7 +772,7 @@ internal partial class Module1
     {
         if (*(long*)holder != 0L)
         {
-            NativeInterop.NurbsCurveDeleter* deleter = (NativeInterop.NurbsCurveDeleter*)ReinterpretAsMf((NativeInterop.CurvePtrPair*)holder);
+            NativeInterop.NurbsCurveDeleter* deleter = (NativeInterop.NurbsCurveDeleter*)ReinterpretAsNurbsCurveDeleter((NativeInterop.CurvePtrPair*)holder);
             ATFPNurbsCurveImpl* curve = *(ATFPNurbsCurveImpl**)holder;
             ReleaseCurveImpl((NativeInterop.CurveDeleter*)deleter, curve);
         }

@@ -5,7 +5,7 @@ internal unsafe partial class Module1
     internal const int k_delayedPropertyNameStrategyOffset = 8, k_delayedPropertySchemaStrategyOffset = 16;
 
     /// <summary>~ATFPDelayedProperty: destroys the strategies it owns, in the reverse order of their construction.</summary>
-    internal static void tuv(ATFRevitProducer.ATFPDelayedProperty* self)
+    internal static void DestroyDelayedProperty(ATFRevitProducer.ATFPDelayedProperty* self)
     {
         byte* p = (byte*)self;
         ReleaseAfv((NativeInterop.NativeBlock98*)(p + k_delayedPropertySchemaStrategyOffset));

@@ -25,7 +25,7 @@ internal unsafe partial class Module1
         DestroyQyBlock((TimeOptionalLayer1*)(file + k_fileCreationTimeOffset));
         ClearFileChildIds((SlotRecordB*)(file + k_fileChildIdsOffset));
         ClearReferencedFiles((SlotRecordD*)(file + k_fileReferencedFilesOffset));
-        DestroyQsBlock((FileOptionalLayer1*)(file + k_fileCommonDataOffset));
+        DestroyOptionalCommonData((FileOptionalLayer1*)(file + k_fileCommonDataOffset));
     }
 
     /// <summary>Whether a file owner holds no file.</summary>

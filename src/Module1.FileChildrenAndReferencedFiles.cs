@@ -264,39 +264,39 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyQsBlock(NativeInterop.FileOptionalLayer1* self)
+    internal static unsafe void DestroyOptionalCommonData(NativeInterop.FileOptionalLayer1* self)
     {
-        DestroyQtBlock((NativeInterop.FileOptionalLayer2*)(self));
+        DestroyOptionalCommonDataLayer2((NativeInterop.FileOptionalLayer2*)(self));
         return;
     }
 
-    internal static unsafe void DestroyQtBlock(NativeInterop.FileOptionalLayer2* self)
+    internal static unsafe void DestroyOptionalCommonDataLayer2(NativeInterop.FileOptionalLayer2* self)
     {
-        DestroyQuBlock((NativeInterop.FileOptionalLayer3*)(self));
+        DestroyOptionalCommonDataLayer3((NativeInterop.FileOptionalLayer3*)(self));
         return;
     }
 
-    internal static unsafe void DestroyQuBlock(NativeInterop.FileOptionalLayer3* self)
+    internal static unsafe void DestroyOptionalCommonDataLayer3(NativeInterop.FileOptionalLayer3* self)
     {
-        DestroyQvBlock((NativeInterop.FileOptionalLayer4*)(self));
+        DestroyOptionalCommonDataLayer4((NativeInterop.FileOptionalLayer4*)(self));
         return;
     }
 
-    internal static unsafe void DestroyQvBlock(NativeInterop.FileOptionalLayer4* self)
+    internal static unsafe void DestroyOptionalCommonDataLayer4(NativeInterop.FileOptionalLayer4* self)
     {
-        DestroyQwBlock((NativeInterop.FileOptionalLayer5*)(self));
+        DestroyOptionalCommonDataLayer5((NativeInterop.FileOptionalLayer5*)(self));
         return;
     }
 
-    internal static unsafe void DestroyQwBlock(NativeInterop.FileOptionalLayer5* self)
+    internal static unsafe void DestroyOptionalCommonDataLayer5(NativeInterop.FileOptionalLayer5* self)
     {
-        DestroyQxBlock((NativeInterop.FileOptionalLayer6*)(self));
+        DestroyOptionalCommonDataLayer6((NativeInterop.FileOptionalLayer6*)(self));
         return;
     }
 
-    internal static unsafe void DestroyQxBlock(NativeInterop.FileOptionalLayer6* self)
+    internal static unsafe void DestroyOptionalCommonDataLayer6(NativeInterop.FileOptionalLayer6* self)
     {
-        DestroyRfBlock((NativeInterop.FileOptionalBase*)(self));
+        DestroyOptionalCommonDataBase((NativeInterop.FileOptionalBase*)(self));
         return;
     }
 
@@ -462,7 +462,7 @@ internal partial class Module1
     {
         if (*(long*)(self) != 0)
         {
-            NativeInterop.ChildAdderDeleter* deleter = ToRxPointer((NativeInterop.ChildAdderPointerPair*)(self));
+            NativeInterop.ChildAdderDeleter* deleter = ToChildAdderDeleterPointer((NativeInterop.ChildAdderPointerPair*)(self));
             long adderAddress = *(long*)(self);
             ReleaseChildAdderHandle((NativeInterop.ChildAdderDeleter*)(deleter), (ATFRevitProducer.ATFPChildAdder*)(adderAddress));
         }
@@ -562,7 +562,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe NativeInterop.ChildAdderDeleter* ToRxPointer(NativeInterop.ChildAdderPointerPair* self)
+    internal static unsafe NativeInterop.ChildAdderDeleter* ToChildAdderDeleterPointer(NativeInterop.ChildAdderPointerPair* self)
     {
         NativeInterop.ChildAdderDeleter* result = (NativeInterop.ChildAdderDeleter*)(self);
         return result;
@@ -661,7 +661,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.FileOptionalLayer1* PassQsPointer(NativeInterop.FileOptionalLayer1* _Arg)
+    internal static unsafe NativeInterop.FileOptionalLayer1* PassOptionalCommonDataPointer(NativeInterop.FileOptionalLayer1* _Arg)
     {
         NativeInterop.FileOptionalLayer1* result = _Arg;
         return result;
@@ -736,7 +736,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ChildAdderPointerPair* ConstructChildAdderFromHandle(NativeInterop.ChildAdderPointerPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.FileChildDeleter* _Val1, Detail.ATFPFileChildAdder** adder)
     {
-        PassRxPointer((NativeInterop.ChildAdderDeleter*)(self), PassRsPointer(_Val1));
+        PassChildAdderDeleterPointer((NativeInterop.ChildAdderDeleter*)(self), PassRsPointer(_Val1));
         *(long*)(self) = *(long*)(PassChildAdderPointerPointer(adder));
         return self;
     }
@@ -749,7 +749,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NameOptionalLayer1* EmplaceUtf8Name(NativeInterop.NameOptionalLayer1* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
     {
-        EmplaceNtName((NativeInterop.NameOptionalLayer2*)(self), tag, value);
+        EmplaceNameOptionalLayer2((NativeInterop.NameOptionalLayer2*)(self), tag, value);
         return self;
     }
 
@@ -914,14 +914,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.ChildAdderDeleter* PassRxPointer(NativeInterop.ChildAdderDeleter* self, NativeInterop.FileChildDeleter* other)
+    internal static unsafe NativeInterop.ChildAdderDeleter* PassChildAdderDeleterPointer(NativeInterop.ChildAdderDeleter* self, NativeInterop.FileChildDeleter* other)
     {
         return self;
     }
 
-    internal static unsafe NativeInterop.NameOptionalLayer2* EmplaceNtName(NativeInterop.NameOptionalLayer2* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.NameOptionalLayer2* EmplaceNameOptionalLayer2(NativeInterop.NameOptionalLayer2* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
     {
-        EmplaceNvName((NativeInterop.NameOptionalLayer3*)(self), tag, value);
+        EmplaceNameOptionalLayer3((NativeInterop.NameOptionalLayer3*)(self), tag, value);
         return self;
     }
 
@@ -995,9 +995,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NameOptionalLayer3* EmplaceNvName(NativeInterop.NameOptionalLayer3* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.NameOptionalLayer3* EmplaceNameOptionalLayer3(NativeInterop.NameOptionalLayer3* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
     {
-        EmplaceNxName((NativeInterop.NameOptionalLayer4*)(self), tag, value);
+        EmplaceNameOptionalLayer4((NativeInterop.NameOptionalLayer4*)(self), tag, value);
         return self;
     }
 
@@ -1049,37 +1049,37 @@ internal partial class Module1
         return byteSize;
     }
 
-    internal static unsafe NativeInterop.NameOptionalLayer4* EmplaceNxName(NativeInterop.NameOptionalLayer4* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.NameOptionalLayer4* EmplaceNameOptionalLayer4(NativeInterop.NameOptionalLayer4* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
     {
-        EmplaceOcName((NativeInterop.NameOptionalLayer5*)(self), tag, value);
+        EmplaceNameOptionalLayer5((NativeInterop.NameOptionalLayer5*)(self), tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.NameOptionalLayer5* EmplaceOcName(NativeInterop.NameOptionalLayer5* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.NameOptionalLayer5* EmplaceNameOptionalLayer5(NativeInterop.NameOptionalLayer5* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
     {
         EmplaceOdName((NativeInterop.DeallocatableBuffer*)(self), tag, value);
         return self;
     }
 
-    internal static unsafe void DestroySuBlock(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* self)
+    internal static unsafe void DestroyCategoryGroupCleanup(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* self)
     {
         ReleaseCategoryGroup(*(long*)(self));
         return;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* AssignSuCategoryGroup(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* self, ATFRevitProducer.ATFPCategoryGroup* _This)
+    internal static unsafe ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* ConstructCategoryGroupCleanup(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupCleanup* self, ATFRevitProducer.ATFPCategoryGroup* _This)
     {
         *(long*)(self) = (long)(_This);
         return self;
     }
 
-    internal static unsafe void DestroySvBlock(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* self)
+    internal static unsafe void DestroyCategoryGroupRelease(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* self)
     {
         ReleaseCategoryGroup(*(long*)(self));
         return;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* AssignSvCategoryGroup(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* self, ATFRevitProducer.ATFPCategoryGroup* _This)
+    internal static unsafe ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* ConstructCategoryGroupRelease(ATFRevitProducer.ATFPCategoryGroup.CategoryGroupRelease* self, ATFRevitProducer.ATFPCategoryGroup* _This)
     {
         *(long*)(self) = (long)(_This);
         return self;
@@ -1169,13 +1169,13 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void DestroyTnBlock(ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* self)
+    internal static unsafe void DestroyFamilyGroupCleanup(ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* self)
     {
         ReleaseFamilyGroup(*(long*)(self));
         return;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* AssignTnFamilyGroup(ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* self, ATFRevitProducer.ATFPFamilyGroup* _This)
+    internal static unsafe ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* ConstructFamilyGroupCleanup(ATFRevitProducer.ATFPFamilyGroup.FamilyGroupCleanup* self, ATFRevitProducer.ATFPFamilyGroup* _This)
     {
         *(long*)(self) = (long)(_This);
         return self;
@@ -1195,37 +1195,37 @@ internal partial class Module1
 
     internal static unsafe void DestroyTqBlock(NativeInterop.NativeBlock01* self)
     {
-        DestroyTrBlock((NativeInterop.TypeOptionalLayer1*)(self));
+        DestroyTypeOptionalLayer1((NativeInterop.TypeOptionalLayer1*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTrBlock(NativeInterop.TypeOptionalLayer1* self)
+    internal static unsafe void DestroyTypeOptionalLayer1(NativeInterop.TypeOptionalLayer1* self)
     {
-        DestroyTsBlock((NativeInterop.TypeOptionalLayer2*)(self));
+        DestroyTypeOptionalLayer2((NativeInterop.TypeOptionalLayer2*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTsBlock(NativeInterop.TypeOptionalLayer2* self)
+    internal static unsafe void DestroyTypeOptionalLayer2(NativeInterop.TypeOptionalLayer2* self)
     {
-        DestroyTtBlock((NativeInterop.TypeOptionalLayer3*)(self));
+        DestroyTypeOptionalLayer3((NativeInterop.TypeOptionalLayer3*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTtBlock(NativeInterop.TypeOptionalLayer3* self)
+    internal static unsafe void DestroyTypeOptionalLayer3(NativeInterop.TypeOptionalLayer3* self)
     {
-        DestroyTuBlock((NativeInterop.TypeOptionalLayer4*)(self));
+        DestroyTypeOptionalLayer4((NativeInterop.TypeOptionalLayer4*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTuBlock(NativeInterop.TypeOptionalLayer4* self)
+    internal static unsafe void DestroyTypeOptionalLayer4(NativeInterop.TypeOptionalLayer4* self)
     {
-        DestroyTvBlock((NativeInterop.TypeOptionalLayer5*)(self));
+        DestroyTypeOptionalLayer5((NativeInterop.TypeOptionalLayer5*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTvBlock(NativeInterop.TypeOptionalLayer5* self)
+    internal static unsafe void DestroyTypeOptionalLayer5(NativeInterop.TypeOptionalLayer5* self)
     {
-        DestroyTyBlock((NativeInterop.TypeOptionalBase*)(self));
+        DestroyTypeOptionalBase((NativeInterop.TypeOptionalBase*)(self));
         return;
     }
 

@@ -7,11 +7,11 @@ using NativeInterop;
 
 internal unsafe partial class Module1
 {
-    internal static ATFPGeometryCreationResult* ukn(ATFPGeometryCreationResult* _Arg) => _Arg;
+    internal static ATFPGeometryCreationResult* ForwardCreationResult(ATFPGeometryCreationResult* _Arg) => _Arg;
 
-    internal static ATFPIExporterContextGeometryNode uqs(ATFPGeometryConverter* _This) => GetGeometryNodeFromHandle((msclr.ChunkCell*)_This);
+    internal static ATFPIExporterContextGeometryNode GetConverterGeometryNode(ATFPGeometryConverter* _This) => GetGeometryNodeFromHandle((msclr.ChunkCell*)_This);
 
-    internal static void upu(ConverterCore* _This, in_place_t __param0, ATFPGeometryConverter* _Converter)
+    internal static void ConstructConverterCore(ConverterCore* _This, in_place_t __param0, ATFPGeometryConverter* _Converter)
     {
         CopyGcHandle((msclr.ChunkCell*)_This, (msclr.ChunkCell*)_Converter);
         *((byte*)_This + 8) = 1;
@@ -31,22 +31,22 @@ internal unsafe partial class Module1
 
     internal static void DestroyNativeBlock03Core(NativeBlock03Core* _This) => ResetNativeBlock03Core(_This);
 
-    internal static void uph(ulong _Idx, ReleaseCallback* _Func, ObjectRef* _Obj) => ReleaseFunctor(_Func, (CallbackSource*)_Obj);
+    internal static void InvokeReleaseFunctor(ulong _Idx, ReleaseCallback* _Func, ObjectRef* _Obj) => ReleaseFunctor(_Func, (CallbackSource*)_Obj);
 
-    internal static void qvk(DeallocatableBuffer* _This)
+    internal static void DeleteHeldPointer(DeallocatableBuffer* _This)
     {
         if (0 != *(long*)_This)
             delete((void*)*(long*)_This);
         *(long*)_This = 0;
     }
 
-    internal static void qyf(DeallocatableBuffer* _This, ulong _Index) { *(ulong*)((byte*)_This + 8) = _Index; }
+    internal static void SetVariantIndex(DeallocatableBuffer* _This, ulong _Index) { *(ulong*)((byte*)_This + 8) = _Index; }
 
-    internal static void qwy(ATFPObjectCommonData* _This, ATFPObjectCommonData* _Right) => Buffer.MemoryCopy(_Right, _This, 128, 128);
+    internal static void CopyConstructCommonData(ATFPObjectCommonData* _This, ATFPObjectCommonData* _Right) => Buffer.MemoryCopy(_Right, _This, 128, 128);
 
-    internal static void* uhn(ATFPObjectCommonData* _This) => _This;
+    internal static void* GetCommonDataAddress(ATFPObjectCommonData* _This) => _This;
 
-    internal static int* ugs(int* _Arg) => _Arg;
+    internal static int* ForwardIntArg(int* _Arg) => _Arg;
 
     internal static int* ForwardIntRef(int* _Arg) => _Arg;
 
@@ -68,13 +68,13 @@ internal unsafe partial class Module1
 
     internal static void ResetCommonDataRefStorage(CommonDataRefStorage* _This) { *(long*)_This = 0; }
 
-    internal static void DestroyNativeRecord16Byte24(NativeRecord16Byte24* _This) => qvk((DeallocatableBuffer*)_This);
+    internal static void DestroyNativeRecord16Byte24(NativeRecord16Byte24* _This) => DeleteHeldPointer((DeallocatableBuffer*)_This);
 
     internal static bool EqualsAgv(NativeRecord8Byte31* _This, NativeRecord8Byte31* _Right) => *(long*)_This == *(long*)_Right;
 
     internal static ATF.UTF8String* GetChangeKeyName(ATFRevitProducerUtil.PartialChangeKey* partialChangeKey) => (ATF.UTF8String*)partialChangeKey;
 
-    internal static void pon(void* _Ptr, ulong _Bytes) => delete(_Ptr, _Bytes);
+    internal static void DeallocateRawBytes(void* _Ptr, ulong _Bytes) => delete(_Ptr, _Bytes);
 
     /// <summary>The list of creation results: [0] the first node, [8] the count; a node is [0] the next node, [32] the result.</summary>
     internal static NativeInsertPosition* GetInsertPosition(NativeRecord16Byte12* _This) => (NativeInsertPosition*)_This;
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The tree of category groups: [0] the first node, [8] the count; a node is [0] the next node, [32] the category handle, [40] the group.</summary>
-    internal static NativeRecord48Byte91* uuh(NativeRecord16Byte16* _This, msclr.SegmentCell* _Keyval)
+    internal static NativeRecord48Byte91* CreateCategoryGroupNode(NativeRecord16Byte16* _This, msclr.SegmentCell* _Keyval)
     {
         byte* node = (byte*)AllocateMemory(48);
         *(long*)node = *(long*)_This;
@@ -103,13 +103,13 @@ internal unsafe partial class Module1
         return (NativeRecord48Byte91*)node;
     }
 
-    internal static void uvz(NativeBlock15* _This, msclr.SegmentCell* _Key, NativeBlock49* _Group)
+    internal static void ConstructCategoryGroupPair(NativeBlock15* _This, msclr.SegmentCell* _Key, NativeBlock49* _Group)
     {
         CopyCategoryHandle((msclr.SegmentCell*)_This, _Key);
         *(long*)((byte*)_This + 8) = *(long*)_Group;
     }
 
-    internal static void uvf(TreeNodeCore* _This)
+    internal static void ClearCategoryGroupTree(TreeNodeCore* _This)
     {
         for (byte* node = (byte*)*(long*)_This; null != node;)
         {

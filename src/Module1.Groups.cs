@@ -38,7 +38,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The optional element type's destructor.</summary>
-    internal static void DestroyTyBlock(TypeOptionalBase* self)
+    internal static void DestroyTypeOptionalBase(TypeOptionalBase* self)
     {
         if (0 != *((byte*)self + 8))
         {

@@ -13,22 +13,22 @@ internal unsafe partial class Module1
     // ---- std::vector<basic_json>
 
     /// <summary>std::move of a json value.</summary>
-    internal static nlohmann.arh* xab(nlohmann.arh* _Arg) => _Arg;
+    internal static nlohmann.arh* ForwardJsonRvalue(nlohmann.arh* _Arg) => _Arg;
 
     /// <summary>The vector as its container base (for iterators).</summary>
-    internal static NativeInterop.awp* xar(NativeInterop.awp* self) => self;
+    internal static NativeInterop.awp* GetJsonArrayContainerBase(NativeInterop.awp* self) => self;
 
     /// <summary>The vector as its container base (for iterators).</summary>
-    internal static NativeInterop.awp* xbg(NativeInterop.awp* self) => self;
+    internal static NativeInterop.awp* GetConstJsonArrayContainerBase(NativeInterop.awp* self) => self;
 
     /// <summary>vector::end().</summary>
-    internal static void wrw(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static void InitJsonArrayEndIterator(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
     {
-        wrq(output, *(nlohmann.arh**)((byte*)self + 8), (NativeInterop._Container_base0*)self);
+        ConstructJsonArrayConstIterator(output, *(nlohmann.arh**)((byte*)self + 8), (NativeInterop._Container_base0*)self);
     }
 
     /// <summary>vector::emplace_back(basic_json&amp;&amp;): moves the value in (the source becomes null), growing the storage when full.</summary>
-    internal static void xaw(NativeInterop.SlotRecordI* self, nlohmann.arh* _Val)
+    internal static void EmplaceBackJson(NativeInterop.SlotRecordI* self, nlohmann.arh* _Val)
     {
         byte** v = (byte**)self;
         if (v[1] != v[2])
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
         if (null != v[0])
         {
             if (0UL != size) Buffer.MemoryCopy(v[0], buffer, capacity * 16UL, size * 16UL);
-            wvj(abwl(self), (nlohmann.arh*)v[0], (ulong)(v[2] - v[0]) / 16UL);
+            DeallocateJsonValues(GetMutableJsonArrayAllocator(self), (nlohmann.arh*)v[0], (ulong)(v[2] - v[0]) / 16UL);
         }
         v[0] = buffer;
         v[1] = buffer + (size + 1UL) * 16UL;
@@ -61,13 +61,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~vector&lt;basic_json&gt;: destroys the elements and frees the storage.</summary>
-    internal static void wtw(NativeInterop.SlotRecordI* self)
+    internal static void TidyJsonArray(NativeInterop.SlotRecordI* self)
     {
         nlohmann.arh** v = (nlohmann.arh**)self;
         if (null != v[0])
         {
-            wtu(self, v[0], v[1]);
-            wvj(abwl(self), v[0], (ulong)(v[2] - v[0]));
+            DestroyJsonArrayElements(self, v[0], v[1]);
+            DeallocateJsonValues(GetMutableJsonArrayAllocator(self), v[0], (ulong)(v[2] - v[0]));
         }
         v[0] = v[1] = v[2] = null;
     }
@@ -75,37 +75,37 @@ internal unsafe partial class Module1
     // ---- std::vector<basic_json*>
 
     /// <summary>~vector&lt;basic_json*&gt;: frees the storage.</summary>
-    internal static void wto(NativeInterop.SlotRecordH* self)
+    internal static void TidyJsonPointerVector(NativeInterop.SlotRecordH* self)
     {
         nlohmann.arh*** v = (nlohmann.arh***)self;
-        if (null != v[0]) wuy(wux(self), v[0], (ulong)(v[2] - v[0]));
+        if (null != v[0]) DeallocateJsonPointers(GetJsonPointerVectorAllocator(self), v[0], (ulong)(v[2] - v[0]));
         v[0] = v[1] = v[2] = null;
     }
 
     // ---- std::map<std::string, basic_json>
 
     /// <summary>The tree as its value holder (_Get_scary).</summary>
-    internal static NativeInterop.avg* xbq(NativeInterop.avg* self) => self;
+    internal static NativeInterop.avg* GetJsonObjectTreeValAlt(NativeInterop.avg* self) => self;
 
     /// <summary>The tree as its value holder (_Get_scary).</summary>
-    internal static NativeInterop.avg* xbr(NativeInterop.avg* self) => self;
+    internal static NativeInterop.avg* GetJsonObjectTreeVal(NativeInterop.avg* self) => self;
 
     /// <summary>std::addressof of a node's value.</summary>
-    internal static NativeInterop.NativeBlock45* xao(NativeInterop.NativeBlock45* _Val) => _Val;
+    internal static NativeInterop.NativeBlock45* AddressOfJsonObjectEntry(NativeInterop.NativeBlock45* _Val) => _Val;
 
     /// <summary>std::addressof of a node's value.</summary>
-    internal static NativeInterop.NativeBlock45* xbc(NativeInterop.NativeBlock45* _Val) => _Val;
+    internal static NativeInterop.NativeBlock45* AddressOfConstJsonObjectEntry(NativeInterop.NativeBlock45* _Val) => _Val;
 
     /// <summary>map::begin(): the leftmost node, which the head's left link holds.</summary>
-    internal static void wsq(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
+    internal static void InitJsonObjectBeginIterator(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
     {
-        NativeInterop.avg* tree = xbr((NativeInterop.avg*)self);
+        NativeInterop.avg* tree = GetJsonObjectTreeVal((NativeInterop.avg*)self);
         byte* head = *(byte**)tree;
-        wqh(output, *(NativeInterop.NativeRecord80Byte97**)(head + k_treeNodeLeftOffset), tree);
+        ConstructJsonObjectConstIterator(output, *(NativeInterop.NativeRecord80Byte97**)(head + k_treeNodeLeftOffset), tree);
     }
 
     /// <summary>Tree iterator ++: the leftmost node of the right subtree, or the first ancestor reached from the left.</summary>
-    internal static void wua(NativeInterop.aqx* self)
+    internal static void IncrementTreeIterator(NativeInterop.aqx* self)
     {
         byte* node = *(byte**)self;
         byte* right = *(byte**)(node + k_treeNodeRightOffset);
@@ -126,12 +126,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~_Tree: destroys and frees every node, then the head.</summary>
-    internal static void wtq(NativeInterop.avj* self)
+    internal static void EraseJsonObjectTree(NativeInterop.avj* self)
     {
         byte* head = *(byte**)self;
         if (null == head) return;
         EraseTreeNodes(*(byte**)(head + k_treeNodeParentOffset));
-        pon(head, (ulong)k_treeNodeSize);
+        DeallocateRawBytes(head, (ulong)k_treeNodeSize);
         *(byte**)self = null;
         *(ulong*)((byte*)self + 8) = 0UL;
     }
@@ -144,8 +144,8 @@ internal unsafe partial class Module1
             EraseTreeNodes(*(byte**)(root + k_treeNodeRightOffset));
             byte* left = *(byte**)(root + k_treeNodeLeftOffset);
             ReleaseStdString(root + k_treeNodeValueOffset);
-            wpv((nlohmann.arh*)(root + k_treeNodeValueOffset + 32));
-            pon(root, (ulong)k_treeNodeSize);
+            DestroyJson((nlohmann.arh*)(root + k_treeNodeValueOffset + 32));
+            DeallocateRawBytes(root, (ulong)k_treeNodeSize);
             root = left;
         }
     }
@@ -154,7 +154,7 @@ internal unsafe partial class Module1
     internal static void ReleaseStdString(byte* self)
     {
         ulong reserved = *(ulong*)(self + 24);
-        if (reserved > 15UL) pon(*(void**)self, reserved + 1UL);
+        if (reserved > 15UL) DeallocateRawBytes(*(void**)self, reserved + 1UL);
         *(ulong*)(self + 16) = 0UL;
         *(ulong*)(self + 24) = 15UL;
         *self = 0;
@@ -163,7 +163,7 @@ internal unsafe partial class Module1
     // ---- std::string
 
     /// <summary>basic_string::_Eos: sets the size and terminates the characters there.</summary>
-    internal static void yjt(NativeInterop.aqz* self, ulong _New_size)
+    internal static void TerminateStdStringAt(NativeInterop.aqz* self, ulong _New_size)
     {
         *(ulong*)((byte*)self + 16) = _New_size;
         GetBufferData((NativeInterop.awb*)self)[_New_size] = 0;
@@ -172,13 +172,13 @@ internal unsafe partial class Module1
     // ---- std::vector<unsigned int>
 
     /// <summary>vector&lt;unsigned int&gt;::max_size().</summary>
-    internal static ulong wxi(NativeInterop.SlotRecordN* self) => 4611686018427387903UL;
+    internal static ulong GetUintVectorMaxSize(NativeInterop.SlotRecordN* self) => 4611686018427387903UL;
 
     /// <summary>The raw pointer of an element pointer.</summary>
-    internal static uint* xch(long _Ptr) => (uint*)_Ptr;
+    internal static uint* GetRawUintPointer(long _Ptr) => (uint*)_Ptr;
 
     /// <summary>vector&lt;unsigned int&gt;::resize(newSize, value).</summary>
-    internal static void xci(NativeInterop.SlotRecordN* self, ulong _Newsize, uint* _Val)
+    internal static void ResizeUintVector(NativeInterop.SlotRecordN* self, ulong _Newsize, uint* _Val)
     {
         uint** v = (uint**)self;
         uint value = *_Val;
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
             ulong newCapacity = ComputeAvyGrowth(self, _Newsize);
             uint* buffer = (uint*)AllocateBytesChecked(newCapacity * 4UL);
             if (0UL != size) Buffer.MemoryCopy(v[0], buffer, newCapacity * 4UL, size * 4UL);
-            if (null != v[0]) wwu(wws(self), v[0], capacity);
+            if (null != v[0]) DeallocateUints(GetUintVectorAllocator(self), v[0], capacity);
             v[0] = buffer;
             v[1] = buffer + size;
             v[2] = buffer + newCapacity;
@@ -205,24 +205,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~vector&lt;unsigned int&gt;: frees the storage.</summary>
-    internal static void wwe(NativeInterop.SlotRecordN* self)
+    internal static void TidyUintVector(NativeInterop.SlotRecordN* self)
     {
         uint** v = (uint**)self;
-        if (null != v[0]) wwu(wws(self), v[0], (ulong)(v[2] - v[0]));
+        if (null != v[0]) DeallocateUints(GetUintVectorAllocator(self), v[0], (ulong)(v[2] - v[0]));
         v[0] = v[1] = v[2] = null;
     }
 
     // ---- std::vector<bool>
 
     /// <summary>_Vb_iter_base(word, offset, container).</summary>
-    internal static void wwy(NativeInterop.awf* self, uint* _Ptr, ulong _Off, NativeInterop._Container_base0* _Mypvbool)
+    internal static void ConstructVectorBoolIterator(NativeInterop.awf* self, uint* _Ptr, ulong _Off, NativeInterop._Container_base0* _Mypvbool)
     {
         *(uint**)self = _Ptr;
         *(ulong*)((byte*)self + 8) = _Off;
     }
 
     /// <summary>_Vb_iter_base::_Advance: moves the iterator by off bits.</summary>
-    internal static void wwx(NativeInterop.apt* self, long _Off)
+    internal static void AdvanceVectorBoolIterator(NativeInterop.apt* self, long _Off)
     {
         uint** word = (uint**)self;
         ulong* offset = (ulong*)((byte*)self + 8);
@@ -238,12 +238,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;bool&gt;::_Insert_n: inserts count copies of the value before where; output = the first inserted.</summary>
-    internal static void wwc(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output, NativeInterop.apt _Where, ulong _Count, bool* _Val)
+    internal static void InsertVectorBoolBits(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output, NativeInterop.apt _Where, ulong _Count, bool* _Val)
     {
         bool value = *_Val;
         NativeInterop.SlotRecordN* words = (NativeInterop.SlotRecordN*)self;
         ulong* size = (ulong*)((byte*)self + k_vectorBoolSizeOffset);
-        uint* first = wwt(words);
+        uint* first = GetUintVectorData(words);
         uint* whereWord = *(uint**)&_Where;
         ulong whereBit = *(ulong*)((byte*)&_Where + 8);
         ulong offset = (null == first ? 0UL : (ulong)(whereWord - first) * (ulong)k_vectorBoolWordBits) + whereBit;
@@ -252,8 +252,8 @@ internal unsafe partial class Module1
         {
             ulong newSize = oldSize + _Count;
             uint zero = 0u;
-            xci(words, (newSize + (ulong)k_vectorBoolWordBits - 1UL) / (ulong)k_vectorBoolWordBits, &zero);
-            first = wwt(words);
+            ResizeUintVector(words, (newSize + (ulong)k_vectorBoolWordBits - 1UL) / (ulong)k_vectorBoolWordBits, &zero);
+            first = GetUintVectorData(words);
             for (ulong i = oldSize; i > offset;)
             {
                 --i;
@@ -263,8 +263,8 @@ internal unsafe partial class Module1
                 SetVectorBoolBit(first, i, value);
             *size = newSize;
         }
-        wwd(self, output);
-        wwn(output, (long)offset);
+        GetVectorBoolBegin(self, output);
+        AddAssignVectorBoolIterator(output, (long)offset);
     }
 
     internal static bool GetVectorBoolBit(uint* words, ulong index) => 0u != (words[index / (ulong)k_vectorBoolWordBits] & (1u << (int)(index % (ulong)k_vectorBoolWordBits)));

@@ -22,7 +22,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>lexer::get: reads the next character (or takes back the ungot one), records it in the token string and the position.</summary>
-    internal static int wve(nlohmann.detail.atp* self)
+    internal static int ReadLexerChar(nlohmann.detail.atp* self)
     {
         byte* p = (byte*)self;
         ++*(ulong*)(p + k_lexerCharsReadTotalOffset);
@@ -35,7 +35,7 @@ internal unsafe partial class Module1
         if (-1 != current)
         {
             sbyte c = (sbyte)current;
-            xby((NativeInterop.SlotRecordF*)(p + k_lexerTokenStringOffset), sjs(&c));
+            EmplaceBackChar((NativeInterop.SlotRecordF*)(p + k_lexerTokenStringOffset), ForwardCharArg(&c));
         }
         if ('\n' == current)
         {
@@ -46,7 +46,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>lexer::unget: the next get returns the current character again.</summary>
-    internal static void wvw(nlohmann.detail.atp* self)
+    internal static void UngetLexerChar(nlohmann.detail.atp* self)
     {
         byte* p = (byte*)self;
         p[k_lexerNextUngetOffset] = 1;
@@ -104,13 +104,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::forward of a char.</summary>
-    internal static sbyte* sjs(sbyte* _Arg) => _Arg;
+    internal static sbyte* ForwardCharArg(sbyte* _Arg) => _Arg;
 
     /// <summary>The raw pointer of a vector&lt;char&gt; element pointer.</summary>
-    internal static sbyte* xbs(long _Ptr) => (sbyte*)_Ptr;
+    internal static sbyte* GetRawCharPointer(long _Ptr) => (sbyte*)_Ptr;
 
     /// <summary>vector&lt;char&gt;::emplace_back: appends the char, growing the storage when full.</summary>
-    internal static void xby(NativeInterop.SlotRecordF* self, sbyte* _Val)
+    internal static void EmplaceBackChar(NativeInterop.SlotRecordF* self, sbyte* _Val)
     {
         sbyte** v = (sbyte**)self;
         if (v[1] != v[2])
@@ -125,37 +125,37 @@ internal unsafe partial class Module1
         sbyte* buffer = (sbyte*)AllocateBytesChecked(capacity);
         if (0UL != size) Buffer.MemoryCopy(v[0], buffer, capacity, size);
         buffer[size] = c;
-        if (null != v[0]) pon(v[0], (ulong)(v[2] - v[0]));
+        if (null != v[0]) DeallocateRawBytes(v[0], (ulong)(v[2] - v[0]));
         v[0] = buffer;
         v[1] = buffer + size + 1;
         v[2] = buffer + capacity;
     }
 
     /// <summary>~vector&lt;char&gt;: frees the storage.</summary>
-    internal static void wti(NativeInterop.SlotRecordF* self)
+    internal static void TidyCharVector(NativeInterop.SlotRecordF* self)
     {
         sbyte** v = (sbyte**)self;
         if (null != v[0])
         {
-            wwz(self, v[0], v[1]);
-            pon(v[0], (ulong)(v[2] - v[0]));
+            DestroyCharVectorElements(self, v[0], v[1]);
+            DeallocateRawBytes(v[0], (ulong)(v[2] - v[0]));
         }
         v[0] = v[1] = v[2] = null;
     }
 
     /// <summary>The lexer's byte vector (std::vector of trivially copyable elements {first, last, end}): ~vector.</summary>
-    internal static void wtf(NativeInterop.aup* self) => wqp(self);
+    internal static void DestroyByteVector(NativeInterop.aup* self) => TidyByteVector(self);
 
     /// <summary>_Tidy: frees the storage and empties the vector.</summary>
-    internal static void wqp(NativeInterop.aup* self)
+    internal static void TidyByteVector(NativeInterop.aup* self)
     {
         byte** v = (byte**)self;
-        if (null != v[0]) pon(v[0], (ulong)(v[2] - v[0]));
+        if (null != v[0]) DeallocateRawBytes(v[0], (ulong)(v[2] - v[0]));
         v[0] = v[1] = v[2] = null;
     }
 
     /// <summary>Copies the elements of other into the (empty) vector.</summary>
-    internal static void xaz(NativeInterop.aup* self, NativeInterop.atn* other)
+    internal static void CopyConstructByteVector(NativeInterop.aup* self, NativeInterop.atn* other)
     {
         byte** v = (byte**)self;
         byte** o = (byte**)other;
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Take_contents: moves the storage of right into the (empty) vector.</summary>
-    internal static void xak(NativeInterop.aup* self, NativeInterop.aup* _Right)
+    internal static void TakeByteVectorContents(NativeInterop.aup* self, NativeInterop.aup* _Right)
     {
         byte** v = (byte**)self;
         byte** r = (byte**)_Right;
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::move.</summary>
-    internal static NativeInterop.atn* wzt(NativeInterop.atn* _Arg) => _Arg;
+    internal static NativeInterop.atn* ForwardByteVectorRvalue(NativeInterop.atn* _Arg) => _Arg;
 
     /// <summary>shared_ptr: drops one use of the control block {vtable, uses (8), weaks (12)}; at the last use frees the
     /// object (unless it lives in the block, as make_shared puts it), at the last weak reference the block.</summary>
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>shared_ptr::reset: releases the object and empties the pointer.</summary>
-    internal static void wns(NativeInterop.asz* self)
+    internal static void ResetInputAdapterPtr(NativeInterop.asz* self)
     {
         void** s = (void**)self;
         void* pointer = s[0];
@@ -203,10 +203,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~shared_ptr.</summary>
-    internal static void wpz(NativeInterop.asz* self) => wns(self);
+    internal static void DestroyInputAdapterPtr(NativeInterop.asz* self) => ResetInputAdapterPtr(self);
 
     /// <summary>_Copy_construct_from: shares the object of other.</summary>
-    internal static void wzn(NativeInterop.asz* self, NativeInterop.NativeBlock61* _Other)
+    internal static void CopyConstructInputAdapterPtr(NativeInterop.asz* self, NativeInterop.NativeBlock61* _Other)
     {
         void** s = (void**)self;
         void** o = (void**)_Other;
@@ -216,10 +216,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::move.</summary>
-    internal static NativeInterop.NativeBlock61* xah(NativeInterop.NativeBlock61* _Arg) => _Arg;
+    internal static NativeInterop.NativeBlock61* ForwardInputAdapterRvalue(NativeInterop.NativeBlock61* _Arg) => _Arg;
 
     /// <summary>_Move_construct_from: takes the object of right.</summary>
-    internal static void xbu(NativeInterop.asz* self, NativeInterop.asz* _Right)
+    internal static void MoveConstructInputAdapterPtr(NativeInterop.asz* self, NativeInterop.asz* _Right)
     {
         void** s = (void**)self;
         void** r = (void**)_Right;
@@ -229,20 +229,20 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::function::_Getimpl: the callable, kept in the last pointer of the 64-byte storage.</summary>
-    internal static void* wst(NativeInterop.aso* self) => *(void**)((byte*)self + k_functionImplOffset);
+    internal static void* GetStdFunctionImpl(NativeInterop.aso* self) => *(void**)((byte*)self + k_functionImplOffset);
 
     /// <summary>std::function::_Set.</summary>
-    internal static void wss(NativeInterop.aso* self, long _Ptr)
+    internal static void SetStdFunctionImpl(NativeInterop.aso* self, long _Ptr)
     {
         *(long*)((byte*)self + k_functionImplOffset) = _Ptr;
     }
 
     /// <summary>std::function::_Tidy: frees a callable held outside the storage, then empties the function.</summary>
-    internal static void wpp(NativeInterop.aso* self)
+    internal static void TidyStdFunction(NativeInterop.aso* self)
     {
-        void* impl = wst(self);
+        void* impl = GetStdFunctionImpl(self);
         if (null == impl) return;
         if (impl != (void*)self) delete(impl);
-        wss(self, 0L);
+        SetStdFunctionImpl(self, 0L);
     }
 }

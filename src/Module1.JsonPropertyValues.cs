@@ -2,13 +2,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe NativeInterop.atw* ZeroInitializeAtw(NativeInterop.atw* self, NativeInterop._Zero_then_variadic_args_t tag)
+	internal static unsafe NativeInterop.atw* ZeroInitializeSingleParameterPtr(NativeInterop.atw* self, NativeInterop._Zero_then_variadic_args_t tag)
 	{
 		*(long*) self = 0L;
 
 		return self;
 	}
-	internal static unsafe NativeInterop.atw* InitializeAtwFromParameter(NativeInterop.atw* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.SingleParameter** parameter)
+	internal static unsafe NativeInterop.atw* InitializeSingleParameterPtrFromParameter(NativeInterop.atw* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.SingleParameter** parameter)
 	{
 		*(long*) self = *(long*) PassSingleParameterHandle(parameter);
 
@@ -19,15 +19,15 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.atk* EmplaceAtkBool(NativeInterop.atk* self, NativeInterop.in_place_t tag, bool* value)
+	internal static unsafe NativeInterop.atk* EmplaceBoolOptionalLayer(NativeInterop.atk* self, NativeInterop.in_place_t tag, bool* value)
 	{
-		xsh((NativeInterop.auj*) self, tag, value);
+		ConstructOptionalBool((NativeInterop.auj*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ars* EmplaceArsUtf16String(NativeInterop.ars* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	internal static unsafe NativeInterop.ars* EmplaceUtf16StringOptionalLayer1(NativeInterop.ars* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
 	{
-		EmplaceArtUtf16String((NativeInterop.art*) self, tag, value);
+		EmplaceUtf16StringOptionalLayer2((NativeInterop.art*) self, tag, value);
 
 		return self;
 	}
@@ -39,19 +39,19 @@ internal partial class Module1
 	internal static unsafe nlohmann.arh* CreateValueFromInt(NativeInterop.SlotRecordI* self, int* value)
 	{
 		nlohmann.arh* result;
-		var created = xth(self, PassIntPointer(value));
+		var created = EmplaceBackJsonInt(self, PassIntPointer(value));
 		result = created;
 		return result;
 	}
-	internal static unsafe NativeInterop.ark* EmplaceArkMonostate(NativeInterop.ark* self, NativeInterop.ql tag, NativeInterop.monostate* value)
+	internal static unsafe NativeInterop.ark* EmplacePropertyVariantMonostate(NativeInterop.ark* self, NativeInterop.ql tag, NativeInterop.monostate* value)
 	{
-		EmplaceArlMonostate((NativeInterop.arl*) self, tag, value);
+		EmplacePropertyVariantBaseMonostate((NativeInterop.arl*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ark* EmplaceArkAsd(NativeInterop.ark* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
+	internal static unsafe NativeInterop.ark* EmplacePropertyVariantValueJson(NativeInterop.ark* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
 	{
-		EmplaceArlAsd((NativeInterop.arl*) self, tag, value);
+		EmplacePropertyVariantBaseValueJson((NativeInterop.arl*) self, tag, value);
 
 		return self;
 	}
@@ -60,39 +60,39 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.att* PassAttPointer(NativeInterop.att* _Arg)
+	internal static unsafe NativeInterop.att* PassValueIdDeleterPointer(NativeInterop.att* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aga* InitializeAgaWithValueId(NativeInterop.aga* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.att* _Val1, ATF.ValueId** valueId)
+	internal static unsafe NativeInterop.aga* InitializeIValuePtrWithValueId(NativeInterop.aga* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.att* _Val1, ATF.ValueId** valueId)
 	{
-		PassAgbWithAtt((NativeInterop.agb*) self, PassAttPointer(_Val1));
+		PassIValueDeleterWithValueIdDeleter((NativeInterop.agb*) self, PassValueIdDeleterPointer(_Val1));
 		*(long*) self = *(long*) PassValueIdHandle(valueId);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.age* InitializeAgeNameStrategy(NativeInterop.age* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** strategy)
+	internal static unsafe NativeInterop.age* InitializeNameStrategyPtr(NativeInterop.age* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** strategy)
 	{
 		*(long*) self = *(long*) PassNameStrategyHandle(strategy);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.agc* InitializeAgcSchemaStrategy(NativeInterop.agc* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** strategy)
+	internal static unsafe NativeInterop.agc* InitializeSchemaStrategyPtr(NativeInterop.agc* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** strategy)
 	{
 		*(long*) self = *(long*) PassSchemaStrategyHandle(strategy);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.afq* InitializeAfqDelayedProperty(NativeInterop.afq* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty** property)
+	internal static unsafe NativeInterop.afq* InitializeDelayedPropertyPtr(NativeInterop.afq* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty** property)
 	{
 		*(long*) self = *(long*) PassDelayedPropertyHandle(property);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ark* EmplaceArkAfn(NativeInterop.ark* self, NativeInterop.aqg tag, NativeInterop.NativeBlock96* value)
+	internal static unsafe NativeInterop.ark* EmplacePropertyVariantDelayedProperty(NativeInterop.ark* self, NativeInterop.aqg tag, NativeInterop.NativeBlock96* value)
 	{
-		EmplaceArlAfn((NativeInterop.arl*) self, tag, value);
+		EmplacePropertyVariantBaseDelayedProperty((NativeInterop.arl*) self, tag, value);
 
 		return self;
 	}
@@ -101,42 +101,42 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.tr* EmplaceTrParametersId(NativeInterop.tr* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
+	internal static unsafe NativeInterop.tr* EmplaceOptionalParametersIdLayer1(NativeInterop.tr* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
 	{
-		EmplaceTsParametersId((NativeInterop.ts*) self, tag, value);
+		EmplaceOptionalParametersIdLayer2((NativeInterop.ts*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.atr* PassAtrPointer(NativeInterop.atr* _Arg)
+	internal static unsafe NativeInterop.atr* PassPropertySingleDeleterPointer(NativeInterop.atr* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.anu* InitializeAnuPropertySingle(NativeInterop.anu* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.atr* _Val1, ATF.PropertySingle** property)
+	internal static unsafe NativeInterop.anu* InitializeIPropertyPtrWithPropertySingle(NativeInterop.anu* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.atr* _Val1, ATF.PropertySingle** property)
 	{
-		PassAnvWithAtr((NativeInterop.anv*) self, PassAtrPointer(_Val1));
+		PassIPropertyDeleterWithPropertySingleDeleter((NativeInterop.anv*) self, PassPropertySingleDeleterPointer(_Val1));
 		*(long*) self = *(long*) PassPropertySingleHandle(property);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.anv* PassAnvPointer(NativeInterop.anv* _Arg)
+	internal static unsafe NativeInterop.anv* PassIPropertyDeleterPointer(NativeInterop.anv* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.anu* InitializeAnuIProperty(NativeInterop.anu* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.anv* _Val1, ATF.IProperty** property)
+	internal static unsafe NativeInterop.anu* InitializeIPropertyPtrWithIProperty(NativeInterop.anu* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.anv* _Val1, ATF.IProperty** property)
 	{
-		PassAnvPointer(_Val1);
+		PassIPropertyDeleterPointer(_Val1);
 		*(long*) self = *(long*) PassIPropertyHandle(property);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.aqz* PassAqzPointer(NativeInterop.aqz* _Arg)
+	internal static unsafe NativeInterop.aqz* PassStdStringPointer(NativeInterop.aqz* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.detail.auy* PassAuyPointer(nlohmann.detail.auy* _Val)
+	internal static unsafe nlohmann.detail.auy* PassOutputStringAdapterPointer(nlohmann.detail.auy* _Val)
 	{
 		var @return = _Val;
 		return @return;
@@ -146,7 +146,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void ReleaseAppRange(NativeInterop.app* _First, NativeInterop.app* _Last)
+	internal static unsafe void ReleaseJsonArrayIteratorRange(NativeInterop.app* _First, NativeInterop.app* _Last)
 	{
 	}
 	internal static unsafe ulong* PassULongValuePointer(ulong* _Val)
@@ -179,7 +179,7 @@ internal partial class Module1
 		*_Val = *_New_val;
 		return old;
 	}
-	internal static unsafe void DeallocateAuwNode(NativeInterop.auv* allocator, NativeInterop.auw* _Ptr)
+	internal static unsafe void DeallocateJsonObjectNode(NativeInterop.auv* allocator, NativeInterop.auw* _Ptr)
 	{
 		xqr((NativeInterop.auw*) PlacementNewSized(16ul, _Ptr));
 	}
@@ -192,21 +192,21 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignAqzFromFn(NativeInterop.avc* allocator, NativeInterop.aqz* _Ptr, a.fn* value)
+	internal static unsafe void AssignStdStringFromChars(NativeInterop.avc* allocator, NativeInterop.aqz* _Ptr, a.fn* value)
 	{
-		xgk((NativeInterop.aqz*) PlacementNewSized(32ul, _Ptr), (sbyte*) PassFnPointer(value));
+		ConstructStdStringFromCString((NativeInterop.aqz*) PlacementNewSized(32ul, _Ptr), (sbyte*) PassFnPointer(value));
 	}
-	internal static unsafe NativeInterop.avo* PassAvoPointer(NativeInterop.avo* _Arg)
-	{
-		var @return = _Arg;
-		return @return;
-	}
-	internal static unsafe NativeInterop.awd* PassAwdPointer(NativeInterop.awd* _Arg)
+	internal static unsafe NativeInterop.avo* PassCharAllocatorPointer(NativeInterop.avo* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void ReleaseAqdRange(NativeInterop.aqd* _First, NativeInterop.aqd* _Last)
+	internal static unsafe NativeInterop.awd* PassUintAllocatorPointer(NativeInterop.awd* _Arg)
+	{
+		var @return = _Arg;
+		return @return;
+	}
+	internal static unsafe void ReleaseVectorBoolIteratorRange(NativeInterop.aqd* _First, NativeInterop.aqd* _Last)
 	{
 	}
 	internal static unsafe NativeInterop.SlotRecordI* SwapAulPointers(NativeInterop.SlotRecordI** _Val, void** _New_val)
@@ -215,7 +215,7 @@ internal partial class Module1
 		*_Val = (NativeInterop.SlotRecordI*) *_New_val;
 		return old;
 	}
-	internal static unsafe NativeInterop.auw* SwapAuwPointers(NativeInterop.auw** _Val, void** _New_val)
+	internal static unsafe NativeInterop.auw* SwapJsonObjectMapPointers(NativeInterop.auw** _Val, void** _New_val)
 	{
 		var old = *_Val;
 		*_Val = (NativeInterop.auw*) *_New_val;
@@ -223,31 +223,31 @@ internal partial class Module1
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromValueType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
 	{
-		return xur(self, PassValueTypePointer(value));
+		return EmplaceBackJsonOfType(self, PassValueTypePointer(value));
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromString(NativeInterop.SlotRecordI* self, NativeInterop.aqz* value)
 	{
-		return xus(self, PassAqzPointer(value));
+		return EmplaceBackJsonString(self, PassStdStringPointer(value));
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromDouble(NativeInterop.SlotRecordI* self, double* value)
 	{
-		return xuv(self, PassDoubleArg(value));
+		return EmplaceBackJsonDouble(self, PassDoubleArg(value));
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
 	{
-		return xuy(self, PassULongArg(value));
+		return EmplaceBackJsonUnsigned(self, PassULongArg(value));
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromSigned(NativeInterop.SlotRecordI* self, long* value)
 	{
-		return xvb(self, PassLongArg(value));
+		return EmplaceBackJsonSigned(self, PassLongArg(value));
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromBool(NativeInterop.SlotRecordI* self, bool* value)
 	{
-		return xvd(self, PassBoolPointer(value));
+		return EmplaceBackJsonBool(self, PassBoolPointer(value));
 	}
 	internal static unsafe nlohmann.arh* CreateJsonFromNull(NativeInterop.SlotRecordI* self, void** value)
 	{
-		return xve(self, PassVoidHandle(value));
+		return EmplaceBackJsonNull(self, PassVoidHandle(value));
 	}
 	internal static unsafe NativeInterop.SlotRecordI* PassAulPointer(NativeInterop.SlotRecordI* _Val)
 	{
@@ -257,7 +257,7 @@ internal partial class Module1
 	internal static ulong ComputeAllocationSize2(ulong _Count)
 	{
 		if (_Count > 768614336404564650ul) {
-			ppb();
+			ThrowBadArrayNewLength();
 		}
 		return _Count * 24ul;
 	}
@@ -278,26 +278,26 @@ internal partial class Module1
 		var @return = _Ptr;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aum* AdvanceAumIterator(NativeInterop.aum* self, NativeInterop.NativeRecord8Byte81* _It, int _Off)
+	internal static unsafe NativeInterop.aum* AdvanceJsonObjectIterator(NativeInterop.aum* self, NativeInterop.NativeRecord8Byte81* _It, int _Off)
 	{
-		CopyIteratorToAum(_It, self);
+		CopyIteratorToJsonObjectIterator(_It, self);
 		for (int i = 0; i < _Off; ++i)
-			wua((NativeInterop.aqx*) self);
+			IncrementTreeIterator((NativeInterop.aqx*) self);
 		return self;
 	}
-	internal static unsafe void OffsetAppPointer(NativeInterop.app* _Where, int _Off)
+	internal static unsafe void OffsetJsonArrayIterator(NativeInterop.app* _Where, int _Off)
 	{
-		OffsetAppByLong(_Where, _Off);
+		OffsetJsonArrayIteratorByLong(_Where, _Off);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool BytesEqual(sbyte* _Left, ulong _Left_size, sbyte* _Right, ulong _Right_size)
 	{
-		return _Left_size == _Right_size && xgl(_Left, _Right, _Left_size) == 0;
+		return _Left_size == _Right_size && CompareChars(_Left, _Right, _Left_size) == 0;
 	}
-	internal static unsafe NativeInterop.awt* InitializeAwtFromAvo(NativeInterop.awt* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.avo* _Val1)
+	internal static unsafe NativeInterop.awt* InitializeStdStringPairFromCharAllocator(NativeInterop.awt* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.avo* _Val1)
 	{
-		PassAvoArg(_Val1);
-		yln((NativeInterop.awb*) self);
+		PassCharAllocatorArg(_Val1);
+		InitEmptyStdString((NativeInterop.awb*) self);
 
 		return self;
 	}
@@ -334,14 +334,14 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.detail.ayc* DereferenceAycIterator(nlohmann.detail.ayc** _It)
+	internal static unsafe nlohmann.detail.ayc* DereferenceJsonRefIterator(nlohmann.detail.ayc** _It)
 	{
 		var @return = *_It;
 		return @return;
 	}
 	internal static unsafe void ReleaseJsonObjectStorage(nlohmann.aym* self, NativeInterop.SlotRecordI* @object)
 	{
-		wra((NativeInterop.aut*) *(long*) self, @object, 1ul);
+		DeallocateJsonArrays((NativeInterop.aut*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.aym* AssignJsonObjectStorage(nlohmann.aym* self, NativeInterop.aut* allocator)
 	{
@@ -350,7 +350,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.ea.__l2.ayn* self, NativeInterop.SlotRecordI* @object)
 	{
-		wra((NativeInterop.aut*) *(long*) self, @object, 1ul);
+		DeallocateJsonArrays((NativeInterop.aut*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.ea.__l2.ayn* AssignJsonArrayStorage(nlohmann.ea.__l2.ayn* self, NativeInterop.aut* allocator)
 	{
@@ -359,7 +359,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonStringStorage(nlohmann.ayo* self, NativeInterop.auw* @object)
 	{
-		wrc((NativeInterop.auv*) *(long*) self, @object, 1ul);
+		DeallocateJsonObjects((NativeInterop.auv*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.ayo* AssignJsonStringStorage(nlohmann.ayo* self, NativeInterop.auv* allocator)
 	{
@@ -368,7 +368,7 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseJsonBinaryStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.aqz* @object)
 	{
-		wtg((NativeInterop.avc*) *(long*) self, @object, 1ul);
+		DeallocateJsonStrings((NativeInterop.avc*) *(long*) self, @object, 1ul);
 	}
 	internal static unsafe nlohmann.dx.__l2.ayp* AssignJsonBinaryStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.avc* allocator)
 	{
@@ -382,73 +382,73 @@ internal partial class Module1
 	}
 	internal static unsafe uint* CopyUintRange(uint* _First, uint* _Last, uint* _Dest)
 	{
-		return xwn(_First, _Last, _Dest);
+		return MemmoveUintRange(_First, _Last, _Dest);
 	}
 	internal static unsafe void ResetAyy(NativeInterop.NativeBlock62* self)
 	{
-		xrk((NativeInterop.aze*) self);
+		DestroyNewJsonArrayHolder((NativeInterop.aze*) self);
 	}
 	internal static unsafe NativeInterop.awz* AssignBitset(NativeInterop.awz* self, NativeInterop.awz* _Right)
 	{
-		return SetBitsFlag(self, xdo(_Right));
+		return SetBitsFlag(self, IsBitsetReferenceSet(_Right));
 	}
-	internal static unsafe NativeInterop.aqd* ResetAqdBits(NativeInterop.aqd* self)
+	internal static unsafe NativeInterop.aqd* PreIncrementVectorBoolIterator(NativeInterop.aqd* self)
 	{
-		ResetAptBits((NativeInterop.apt*) self);
+		PreIncrementVectorBoolConstIterator((NativeInterop.apt*) self);
 		return self;
 	}
-	internal static unsafe NativeInterop.aqd* FlipAqdBits(NativeInterop.aqd* self)
+	internal static unsafe NativeInterop.aqd* PreDecrementVectorBoolIterator(NativeInterop.aqd* self)
 	{
-		FlipAptBits((NativeInterop.apt*) self);
+		PreDecrementVectorBoolConstIterator((NativeInterop.apt*) self);
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqualApt(NativeInterop.apt* self, NativeInterop.apt* _Right)
+	internal static unsafe bool NotEqualVectorBoolConstIterator(NativeInterop.apt* self, NativeInterop.apt* _Right)
 	{
-		return !xqh(self, _Right);
+		return !IsVectorBoolIteratorEqual(self, _Right);
 	}
-	internal static unsafe NativeInterop.aum* ResetAumBits(NativeInterop.aum* self)
+	internal static unsafe NativeInterop.aum* PreIncrementJsonObjectIterator(NativeInterop.aum* self)
 	{
-		xrn((NativeInterop.aqx*) self);
+		IncrementTreeIteratorAlt((NativeInterop.aqx*) self);
 		return self;
 	}
-	internal static unsafe NativeInterop.apo* PassApoPointer(NativeInterop.apo* self)
+	internal static unsafe NativeInterop.apo* PassJsonArrayBackInserterPointer(NativeInterop.apo* self)
 	{
 		var @return = self;
 		return @return;
 	}
-	internal static unsafe NativeInterop.apo* PassApoPointerAlt(NativeInterop.apo* self)
+	internal static unsafe NativeInterop.apo* PassJsonArrayBackInserterPointerAlt(NativeInterop.apo* self)
 	{
 		var @return = self;
 		return @return;
 	}
-	internal static unsafe NativeInterop.apo* AssignApoFromJson(NativeInterop.apo* self, nlohmann.arh* _Val)
+	internal static unsafe NativeInterop.apo* AssignBackInserterFromJson(NativeInterop.apo* self, nlohmann.arh* _Val)
 	{
 		long target = *(long*) self;
-		var converted = xab(_Val);
-		wsb((NativeInterop.SlotRecordI*) target, converted);
+		var converted = ForwardJsonRvalue(_Val);
+		PushBackJsonArrayValue((NativeInterop.SlotRecordI*) target, converted);
 		return self;
 	}
-	internal static unsafe NativeInterop.app* OffsetAppByLong(NativeInterop.app* self, long _Off)
+	internal static unsafe NativeInterop.app* OffsetJsonArrayIteratorByLong(NativeInterop.app* self, long _Off)
 	{
-		wuz((NativeInterop.aqv*) self, _Off);
+		AdvanceJsonArrayConstIterator((NativeInterop.aqv*) self, _Off);
 		return self;
 	}
 	internal static unsafe ulong ComputeAulGrowth(NativeInterop.SlotRecordI* self, ulong _Newsize)
 	{
-		ulong oldCapacity = wtx(self);
-		ulong maxSize = wty(self);
+		ulong oldCapacity = GetJsonArrayCapacity(self);
+		ulong maxSize = GetJsonArrayMaxSize(self);
 		if (oldCapacity > maxSize - oldCapacity / 2ul) {
 			return maxSize;
 		}
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe NativeInterop.aum* CopyIteratorToAum(NativeInterop.NativeRecord8Byte81* self, NativeInterop.aum* result)
+	internal static unsafe NativeInterop.aum* CopyIteratorToJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.aum* result)
 	{
 		var container = NullContainerBase((NativeInterop._Iterator_base0*) self);
 		long pointer = *(long*) self;
-		wtk(result, (NativeInterop.NativeRecord80Byte97*) pointer, (NativeInterop.avg*) container);
+		ConstructJsonObjectUncheckedIterator(result, (NativeInterop.NativeRecord80Byte97*) pointer, (NativeInterop.avg*) container);
 		return result;
 	}
 	internal static unsafe nlohmann.arh* AllocateJsonNodes(NativeInterop.avk* self, ulong _Count)
@@ -457,8 +457,8 @@ internal partial class Module1
 	}
 	internal static unsafe ulong ComputeAucGrowth(NativeInterop.SlotRecordF* self, ulong _Newsize)
 	{
-		ulong oldCapacity = xrr(self);
-		ulong maxSize = xqy(self);
+		ulong oldCapacity = GetCharVectorCapacity(self);
+		ulong maxSize = GetCharVectorMaxSize(self);
 		if (oldCapacity > maxSize - oldCapacity / 2ul) {
 			return maxSize;
 		}
@@ -467,24 +467,24 @@ internal partial class Module1
 	}
 	internal static unsafe ulong ComputeAvyGrowth(NativeInterop.SlotRecordN* self, ulong _Newsize)
 	{
-		ulong oldCapacity = xrs(self);
-		ulong maxSize = wxi(self);
+		ulong oldCapacity = GetUintVectorCapacity(self);
+		ulong maxSize = GetUintVectorMaxSize(self);
 		if (oldCapacity > maxSize - oldCapacity / 2ul) {
 			return maxSize;
 		}
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe NativeInterop.et* ConvertAqzToEt(NativeInterop.aqz* self, NativeInterop.et* result)
+	internal static unsafe NativeInterop.et* ConvertStdStringToIterator(NativeInterop.aqz* self, NativeInterop.et* result)
 	{
-		var buffer = PassAwbPointer((NativeInterop.awb*) self);
+		var buffer = PassStringBufferPointer((NativeInterop.awb*) self);
 		sbyte* data = PassSByteArg(GetBufferPointer((NativeInterop.awb*) self));
 		InitStringIterator(result, data, (NativeInterop._Container_base0*) buffer);
 		return result;
 	}
 	internal static unsafe void ResetAyz(NativeInterop.NativeRecord16Byte129* self)
 	{
-		xrj((NativeInterop.ayx*) self);
+		DestroyNewJsonObjectHolder((NativeInterop.ayx*) self);
 	}
 	internal static unsafe nlohmann.dx.__l2.ayp* CastToBinaryPointer(NativeInterop.aza* self)
 	{
@@ -505,43 +505,43 @@ internal partial class Module1
 	internal static unsafe NativeInterop.awz* SetBitsFlag(NativeInterop.awz* self, [MarshalAs(UnmanagedType.U1)] bool _Val)
 	{
 		if (_Val) {
-			uint mask = xgr(self);
-			uint* word = xgs(self);
+			uint mask = GetBitsetReferenceMask(self);
+			uint* word = GetBitsetReferenceWord(self);
 			*word |= mask;
 		} else {
-			uint mask = ~xgr(self);
-			uint* word = xgs(self);
+			uint mask = ~GetBitsetReferenceMask(self);
+			uint* word = GetBitsetReferenceWord(self);
 			*word &= mask;
 		}
 		return self;
 	}
-	internal static unsafe NativeInterop.apt* ResetAptBits(NativeInterop.apt* self)
+	internal static unsafe NativeInterop.apt* PreIncrementVectorBoolConstIterator(NativeInterop.apt* self)
 	{
-		xru(self);
+		IncrementVectorBoolIterator(self);
 		return self;
 	}
-	internal static unsafe NativeInterop.apt* FlipAptBits(NativeInterop.apt* self)
+	internal static unsafe NativeInterop.apt* PreDecrementVectorBoolConstIterator(NativeInterop.apt* self)
 	{
-		xrt(self);
+		DecrementVectorBoolIterator(self);
 		return self;
 	}
-	internal static unsafe NativeInterop.avo* CastToAvoFromAuc(NativeInterop.SlotRecordF* self)
+	internal static unsafe NativeInterop.avo* CastToCharAllocatorFromCharVector(NativeInterop.SlotRecordF* self)
 	{
-		return CastToAvo((NativeInterop.avx*) self);
+		return CastToCharAllocator((NativeInterop.avx*) self);
 	}
 	internal static unsafe void DeallocateAvfRange(NativeInterop.avl* self, NativeInterop.NativeRecord80Byte97* _Ptr, ulong _Count)
 	{
-		pon(_Ptr, _Count * 80ul);
+		DeallocateRawBytes(_Ptr, _Count * 80ul);
 	}
-	internal static unsafe NativeInterop.avo* CastToAvo(NativeInterop.avx* self)
+	internal static unsafe NativeInterop.avo* CastToCharAllocator(NativeInterop.avx* self)
 	{
 		return (NativeInterop.avo*) self;
 	}
-	internal static unsafe NativeInterop.agb* PassAgbWithAtt(NativeInterop.agb* self, NativeInterop.att* value)
+	internal static unsafe NativeInterop.agb* PassIValueDeleterWithValueIdDeleter(NativeInterop.agb* self, NativeInterop.att* value)
 	{
 		return self;
 	}
-	internal static unsafe NativeInterop.anv* PassAnvWithAtr(NativeInterop.anv* self, NativeInterop.atr* value)
+	internal static unsafe NativeInterop.anv* PassIPropertyDeleterWithPropertySingleDeleter(NativeInterop.anv* self, NativeInterop.atr* value)
 	{
 		return self;
 	}
@@ -566,11 +566,11 @@ internal partial class Module1
 	internal static unsafe void SetJsonDouble(nlohmann.arh* j, double* val)
 	{
 		var value = PassDoublePointer(val);
-		xys(lts, j, value);
+		ToJsonDouble(lts, j, value);
 	}
-	internal static unsafe NativeInterop.art* EmplaceArtUtf16String(NativeInterop.art* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	internal static unsafe NativeInterop.art* EmplaceUtf16StringOptionalLayer2(NativeInterop.art* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
 	{
-		xyt((NativeInterop.aru*) self, tag, value);
+		ConstructOptionalUtf16String((NativeInterop.aru*) self, tag, value);
 
 		return self;
 	}
@@ -582,64 +582,64 @@ internal partial class Module1
 	internal static unsafe void SetJsonSigned(nlohmann.arh* j, long* val)
 	{
 		var value = PassLongPointer(val);
-		xyu(lts, j, value);
+		ToJsonSigned(lts, j, value);
 	}
-	internal static unsafe NativeInterop.aqz* PassAqzArg(NativeInterop.aqz* _Arg)
+	internal static unsafe NativeInterop.aqz* PassStdStringArg(NativeInterop.aqz* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
 	internal static unsafe void SetJsonString(nlohmann.arh* j, NativeInterop.aqz* val)
 	{
-		var value = PassAqzArg(val);
-		xyv(lts, j, value);
+		var value = PassStdStringArg(val);
+		ToJsonString(lts, j, value);
 	}
 	internal static unsafe void SetJsonBool(nlohmann.arh* j, bool* val)
 	{
 		var value = ForwardBoolPointer(val);
-		xyw(lts, j, value);
+		ToJsonBool(lts, j, value);
 	}
-	internal static unsafe NativeInterop.arl* EmplaceArlMonostate(NativeInterop.arl* self, NativeInterop.ql tag, NativeInterop.monostate* value)
+	internal static unsafe NativeInterop.arl* EmplacePropertyVariantBaseMonostate(NativeInterop.arl* self, NativeInterop.ql tag, NativeInterop.monostate* value)
 	{
-		xyx((NativeInterop.arm*) self, tag, value);
+		EmplaceMonostateAlternative((NativeInterop.arm*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.arl* EmplaceArlAsd(NativeInterop.arl* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
+	internal static unsafe NativeInterop.arl* EmplacePropertyVariantBaseValueJson(NativeInterop.arl* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
 	{
-		xyy((NativeInterop.arm*) self, tag, value);
+		EmplaceValueJsonAlternative((NativeInterop.arm*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.arl* EmplaceArlAfn(NativeInterop.arl* self, NativeInterop.aqg tag, NativeInterop.NativeBlock96* value)
+	internal static unsafe NativeInterop.arl* EmplacePropertyVariantBaseDelayedProperty(NativeInterop.arl* self, NativeInterop.aqg tag, NativeInterop.NativeBlock96* value)
 	{
-		xyz((NativeInterop.arm*) self, tag, value);
+		EmplaceDelayedPropertyAlternative((NativeInterop.arm*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ts* EmplaceTsParametersId(NativeInterop.ts* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
+	internal static unsafe NativeInterop.ts* EmplaceOptionalParametersIdLayer2(NativeInterop.ts* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
 	{
-		xza((NativeInterop.tt*) self, tag, value);
+		ConstructOptionalParametersIdInPlace((NativeInterop.tt*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe void SetJsonStringFromAqz(nlohmann.arh* j, NativeInterop.aqz* val)
+	internal static unsafe void SetJsonStringFromStdString(nlohmann.arh* j, NativeInterop.aqz* val)
 	{
-		var value = PassAqzPointer(val);
-		xzb(lts, j, value);
+		var value = PassStdStringPointer(val);
+		ToJsonStringAlt(lts, j, value);
 	}
 	internal static unsafe NativeInterop.aqz* GetJsonString(nlohmann.arh* self)
 	{
-		return xxv(self, 0L);
+		return GetJsonStringImplPtr(self, 0L);
 	}
 	internal static unsafe nlohmann.detail.ari* PassAriPointer(nlohmann.detail.ari* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe ulong AccumulateArjSize(ulong _Acc, NativeInterop.arj* _First)
+	internal static unsafe ulong AccumulatePropertyVariantOffset(ulong _Acc, NativeInterop.arj* _First)
 	{
-		_Acc = _Acc + (wmv((NativeInterop.ash*) _First) + 1ul);
+		_Acc = _Acc + (GetPropertyVariantIndex((NativeInterop.ash*) _First) + 1ul);
 		return PassUlong(_Acc);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -647,13 +647,13 @@ internal partial class Module1
 	{
 		switch (_Idx) {
 			case 0ul:
-				return xzr(_Obj, value);
+				return ValidateMonostateAlternative(_Obj, value);
 			case 1ul:
-				return xzs(_Obj, value);
+				return ValidateValueAlternative(_Obj, value);
 			case 2ul:
-				return xzt(_Obj, value);
+				return ValidateDelayedPropertyAlternative(_Obj, value);
 			case 3ul:
-				return xzu(_Obj, value);
+				return ValidateValueJsonAlternative(_Obj, value);
 			default:
 				return false;
 		}
@@ -663,9 +663,9 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.ans* InitializeAnsPropertySchema(NativeInterop.ans* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySchema** schema)
+	internal static unsafe NativeInterop.ans* InitializePropertySchemaPtr(NativeInterop.ans* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySchema** schema)
 	{
-		*(long*) self = *(long*) xzv(schema);
+		*(long*) self = *(long*) ForwardPropertySchemaHandle(schema);
 
 		return self;
 	}
@@ -674,15 +674,15 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.atu* InitializeAtuValueJson(NativeInterop.atu* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueJSON** value)
+	internal static unsafe NativeInterop.atu* InitializeValueJsonPtr(NativeInterop.atu* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueJSON** value)
 	{
-		*(long*) self = *(long*) xzy(value);
+		*(long*) self = *(long*) ForwardValueJsonHandle(value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ats* InitializeAtsValueId(NativeInterop.ats* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueId** value)
+	internal static unsafe NativeInterop.ats* InitializeValueIdPtr(NativeInterop.ats* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueId** value)
 	{
-		*(long*) self = *(long*) xzz(value);
+		*(long*) self = *(long*) ForwardValueIdHandle(value);
 
 		return self;
 	}
@@ -710,7 +710,7 @@ internal partial class Module1
 	{
 		NativeInterop._Exact_args_t exactTag = default;
 		ForwardPairExact((NativeInterop.PairBase*) self, exactTag);
-		yaa((NativeInterop.arz*) self, IdentityParametersId(_This_arg));
+		CopyConstructParametersIdMember((NativeInterop.arz*) self, IdentityParametersId(_This_arg));
 		return self;
 	}
 	internal static unsafe NativeInterop.azp* AssignAzpFromCreationResult(NativeInterop.azp* self, Detail.ParametersConverter.CreationResult* _Arg)
@@ -719,9 +719,9 @@ internal partial class Module1
 
 		return self;
 	}
-	internal static unsafe NativeInterop.atq* InitializeAtqPropertySingle(NativeInterop.atq* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySingle** property)
+	internal static unsafe NativeInterop.atq* InitializePropertySinglePtr(NativeInterop.atq* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySingle** property)
 	{
-		*(long*) self = *(long*) yab(property);
+		*(long*) self = *(long*) ForwardPropertySingleHandle(property);
 
 		return self;
 	}
@@ -735,47 +735,47 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AppendAuyString(nlohmann.detail.auy* _Obj, NativeInterop.aqz* value)
+	internal static unsafe void EmplaceOutputStringAdapter(nlohmann.detail.auy* _Obj, NativeInterop.aqz* value)
 	{
-		xxo((nlohmann.detail.auy*) PlacementNewSized(16ul, PassAuyPointer(_Obj)), PassAqzPointer(value));
+		ConstructOutputStringAdapter((nlohmann.detail.auy*) PlacementNewSized(16ul, PassOutputStringAdapterPointer(_Obj)), PassStdStringPointer(value));
 	}
-	internal static unsafe NativeInterop.apo* PassApoArg(NativeInterop.apo* _Arg)
+	internal static unsafe NativeInterop.apo* PassJsonArrayBackInserterArg(NativeInterop.apo* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
 	internal static unsafe void AppendJsonNode(nlohmann.arh* _Obj, nlohmann.arh* value)
 	{
-		abwj((nlohmann.arh*) PlacementNewSized(16ul, (void*) yac(_Obj)), PassJsonPointer(value));
+		CopyConstructJson((nlohmann.arh*) PlacementNewSized(16ul, (void*) AddressOfJson(_Obj)), PassJsonPointer(value));
 	}
 	internal static unsafe void AppendJsonNodeAt(NativeInterop.avk* allocator, nlohmann.arh* _Ptr, nlohmann.arh* value)
 	{
-		abwj((nlohmann.arh*) PlacementNewSized(16ul, _Ptr), PassJsonPointer(value));
+		CopyConstructJson((nlohmann.arh*) PlacementNewSized(16ul, _Ptr), PassJsonPointer(value));
 	}
 	internal static unsafe void ReleaseAtzStorage(NativeInterop.avl* allocator, NativeInterop.NativeBlock45* _Ptr)
 	{
 		FreeAtzStorage(_Ptr, 0u);
 	}
-	internal static unsafe void AssignAqzStorage(NativeInterop.avc* allocator, NativeInterop.aqz* _Ptr, NativeInterop.aqz* value)
+	internal static unsafe void AssignStdStringStorage(NativeInterop.avc* allocator, NativeInterop.aqz* _Ptr, NativeInterop.aqz* value)
 	{
-		xgk((NativeInterop.aqz*) PlacementNewSized(32ul, _Ptr), xjg(value));
+		ConstructStdStringFromCString((NativeInterop.aqz*) PlacementNewSized(32ul, _Ptr), GetStdStringCStr(value));
 	}
 	internal static unsafe void AssignSByteStorage(sbyte* _Obj, sbyte* value)
 	{
-		*(sbyte*) PlacementNewSized(1ul, (void*) yak(_Obj)) = *PassSBytePointer(value);
+		*(sbyte*) PlacementNewSized(1ul, (void*) AddressOfChar(_Obj)) = *PassSBytePointer(value);
 	}
 	internal static unsafe void AssignSByteAt(NativeInterop.avo* allocator, sbyte* _Ptr, sbyte* value)
 	{
 		*(sbyte*) PlacementNewSized(1ul, _Ptr) = *PassSBytePointer(value);
 	}
-	internal static unsafe NativeInterop.aqd* PassAqdPointer(NativeInterop.aqd* _Arg)
+	internal static unsafe NativeInterop.aqd* PassVectorBoolIteratorPointer(NativeInterop.aqd* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
 	internal static unsafe uint* AllocateUintBuffer(NativeInterop.awd* _Al, ulong* _Count)
 	{
-		return xxw(_Al, *_Count);
+		return AllocateUintElements(_Al, *_Count);
 	}
 	internal static unsafe uint* DereferenceUintIterator(uint** _It)
 	{
@@ -812,12 +812,12 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aum* PassAumPointer(NativeInterop.aum* _Arg)
+	internal static unsafe NativeInterop.aum* PassJsonObjectIteratorPointer(NativeInterop.aum* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.avo* PassAvoArg(NativeInterop.avo* _Arg)
+	internal static unsafe NativeInterop.avo* PassCharAllocatorArg(NativeInterop.avo* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -834,20 +834,20 @@ internal partial class Module1
 	}
 	internal static unsafe NativeInterop.NativeBlock79* AssignAzrFromAqz(NativeInterop.NativeBlock79* self, NativeInterop.aqz* value)
 	{
-		ybp(self, xjg(value));
+		ybp(self, GetStdStringCStr(value));
 		return self;
 	}
-	internal static unsafe void ReleaseAycRange(nlohmann.detail.ayc** _First, nlohmann.detail.ayc** _Last)
+	internal static unsafe void ReleaseJsonRefRange(nlohmann.detail.ayc** _First, nlohmann.detail.ayc** _Last)
 	{
 	}
-	internal static unsafe nlohmann.detail.ayc** PassAycHandle(nlohmann.detail.ayc** _Arg)
+	internal static unsafe nlohmann.detail.ayc** PassJsonRefHandle(nlohmann.detail.ayc** _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
 	internal static unsafe NativeInterop.aqd* CopyAqdRange(NativeInterop.aqd* self, NativeInterop.aqd _First, NativeInterop.aqd _Last, NativeInterop.aqd _Dest)
 	{
-		yby(self, _First, _Last, _Dest);
+		CopyVectorBoolRange(self, _First, _Last, _Dest);
 		return self;
 	}
 	internal static unsafe NativeInterop.SlotRecordI* PassAulArg(NativeInterop.SlotRecordI* _Arg)
@@ -859,14 +859,14 @@ internal partial class Module1
 	{
 		wsd((NativeInterop.SlotRecordI*) PlacementNewSized(24ul, _Ptr), PassAulArg(value));
 	}
-	internal static unsafe NativeInterop.auw* PassAuwArg(NativeInterop.auw* _Arg)
+	internal static unsafe NativeInterop.auw* PassJsonObjectMapArg(NativeInterop.auw* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignAuwNode(NativeInterop.auv* allocator, NativeInterop.auw* _Ptr, NativeInterop.auw* value)
+	internal static unsafe void AssignJsonObjectNode(NativeInterop.auv* allocator, NativeInterop.auw* _Ptr, NativeInterop.auw* value)
 	{
-		xqr((NativeInterop.auw*) PlacementNewSized(16ul, _Ptr), PassAuwArg(value));
+		xqr((NativeInterop.auw*) PlacementNewSized(16ul, _Ptr), PassJsonObjectMapArg(value));
 	}
 	internal static unsafe uint* PassUintArg(uint* _Arg)
 	{
@@ -887,25 +887,25 @@ internal partial class Module1
 		var @return = _Ptr;
 		return @return;
 	}
-	internal static unsafe NativeInterop.awb* PassAwbPointer(NativeInterop.awb* _Val)
+	internal static unsafe NativeInterop.awb* PassStringBufferPointer(NativeInterop.awb* _Val)
 	{
 		var @return = _Val;
 		return @return;
 	}
-	internal static unsafe NativeInterop.azs* InitializeAzsFromAzf(NativeInterop.azs* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.azf* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
+	internal static unsafe NativeInterop.azs* InitializeJsonObjectMapFromComparator(NativeInterop.azs* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.azf* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
 	{
-		ycc(_Val1);
-		xzh((NativeInterop.avu*) self, *ForwardZeroArgs(rest));
+		ForwardJsonObjectKeyCompare(_Val1);
+		ConstructEmptyJsonObjectTree((NativeInterop.avu*) self, *ForwardZeroArgs(rest));
 		return self;
 	}
 	internal static unsafe NativeInterop.NativeBlock62* PassAyyPointer(NativeInterop.NativeBlock62* self)
 	{
-		xwx((NativeInterop.aze*) self);
+		ConstructNewJsonArrayHolder((NativeInterop.aze*) self);
 		return self;
 	}
 	internal static unsafe void* FreeAtzStorage(NativeInterop.NativeBlock45* self, uint flags)
 	{
-		xxb(self);
+		DestroyJsonObjectEntry(self);
 		if ((flags & 1u) != 0u) {
 			delete(self, 48ul);
 		}

@@ -21,7 +21,7 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe nlohmann.dy.__l2.bal* CastToBal(NativeInterop.ban* b)
+  internal static unsafe nlohmann.dy.__l2.bal* CastToJsonStringDeleter(NativeInterop.ban* b)
   {
     nlohmann.dy.__l2.bal* dyBal = (nlohmann.dy.__l2.bal*) b;
     return dyBal;
@@ -54,21 +54,21 @@ internal partial class Module1
   internal static unsafe NativeInterop.NativeRecord80Byte97* CreateFromPointer(NativeInterop.NativeRecord16Byte22* b, NativeInterop.NativeBlock45* c)
   {
     NativeInterop.NativeBlock45* _Last = Module1.ForwardAtzPointer(c);
-    long num = *(long*) Module1.abwm(b);
-    return Module1.yia(Module1.wuf(b), num, _Last);
+    long num = *(long*) Module1.GetMutableJsonObjectScaryValue(b);
+    return Module1.BuyJsonObjectNode(Module1.GetJsonObjectNodeAllocator(b), num, _Last);
   }
 
   internal static unsafe nlohmann.arh* ConstructJsonWrapper(
     nlohmann.arh* b,
     nlohmann.detail.ayc* @ref)
   {
-    Module1.xib(@ref, b);
+    Module1.ConstructJsonFromRef(@ref, b);
     return b;
   }
 
   internal static unsafe void WriteJsonInt(nlohmann.arh* j, int val)
   {
-    Module1.ygh(j, val);
+    Module1.ToJsonInt(j, val);
   }
 
   internal static unsafe NativeInterop.asi* InitFromIterator(
@@ -76,7 +76,7 @@ internal partial class Module1
     NativeInterop.nl __unnamed000,
     NativeInterop.NativeBlock84* c)
   {
-    Module1.yic((NativeInterop.afw*) b, c);
+    Module1.ConstructIValuePtrFromValueJson((NativeInterop.afw*) b, c);
     return b;
   }
 
@@ -101,7 +101,7 @@ internal partial class Module1
   {
     ulong num = 48;
     void* where = (void*) _Ptr;
-    Module1.yif((NativeInterop.NativeBlock45*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
+    Module1.CopyConstructJsonObjectEntry((NativeInterop.NativeBlock45*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
   }
 
   internal static unsafe nlohmann.dy.__l2.bal* ForwardBalPointer(nlohmann.dy.__l2.bal* _Arg)
@@ -112,10 +112,10 @@ internal partial class Module1
 
   internal static unsafe NativeInterop.atv* GetWrappedIterator(NativeInterop.NativeBlock84* b)
   {
-    return Module1.wor((NativeInterop.atu*) b);
+    return Module1.GetValueJsonDeleter((NativeInterop.atu*) b);
   }
 
-  internal static unsafe NativeInterop.atv* ForwardAtvPointer(NativeInterop.atv* _Arg)
+  internal static unsafe NativeInterop.atv* ForwardValueJsonDeleter(NativeInterop.atv* _Arg)
   {
     NativeInterop.atv* atv = _Arg;
     return atv;
@@ -127,7 +127,7 @@ internal partial class Module1
     NativeInterop.atv* _Val1,
     ATF.ValueJSON** c)
   {
-    Module1.PassThroughAgb((NativeInterop.agb*) b, Module1.ForwardAtvPointer(_Val1));
+    Module1.PassThroughIValueDeleter((NativeInterop.agb*) b, Module1.ForwardValueJsonDeleter(_Val1));
     *(long*) b = *(long*) Module1.ForwardJsonValueSlot(c);
     return b;
   }
@@ -139,7 +139,7 @@ internal partial class Module1
     return voidP;
   }
 
-  internal static unsafe NativeInterop.agb* PassThroughAgb(NativeInterop.agb* b, NativeInterop.atv* A_0) => b;
+  internal static unsafe NativeInterop.agb* PassThroughIValueDeleter(NativeInterop.agb* b, NativeInterop.atv* A_0) => b;
 
   internal static unsafe ValueJSON** ForwardJsonValueSlot(ValueJSON** _Arg)
   {
@@ -164,7 +164,7 @@ internal partial class Module1
   internal static ulong ComputeByteSize(ulong _Count)
   {
     if (_Count > 4611686018427387903UL)
-      Module1.ppb();
+      Module1.ThrowBadArrayNewLength();
     return _Count * 4UL;
   }
 
@@ -208,16 +208,16 @@ internal partial class Module1
     ulong _New_size,
     sbyte _Ch)
   {
-    ulong num = Module1.yjy(b);
+    ulong num = Module1.GetStdStringSize(b);
     if (_New_size <= num)
-      Module1.yjt(b, _New_size);
+      Module1.TerminateStdStringAt(b, _New_size);
     else
       Module1.yjw(b, _New_size - num, _Ch);
   }
 
   internal static unsafe NativeInterop.aqz* AppendCString(NativeInterop.aqz* b, sbyte* _Ptr)
   {
-    return Module1.yjw(b, _Ptr, Module1.ForwardLength(Module1.ykx(_Ptr)));
+    return Module1.yjw(b, _Ptr, Module1.ForwardLength(Module1.GetCStringLength(_Ptr)));
   }
 
   internal static unsafe sbyte* MoveChars(
@@ -268,7 +268,7 @@ internal partial class Module1
 
   internal static unsafe void DestroyRuntimeError(NativeInterop.runtime_error* b)
   {
-    Module1.poy((NativeInterop.exception*) b);
+    Module1.DestroyExceptionBase((NativeInterop.exception*) b);
   }
 
   internal static unsafe NativeInterop.avo* ForwardAllocator(NativeInterop.avo* _Arg)
@@ -283,7 +283,7 @@ internal partial class Module1
     NativeInterop.avo* _Val1)
   {
     Module1.ForwardAllocator(_Val1);
-    Module1.yln((NativeInterop.awb*) b);
+    Module1.InitEmptyStdString((NativeInterop.awb*) b);
     return b;
   }
 
@@ -334,7 +334,7 @@ internal partial class Module1
   internal static unsafe sbyte* GetBufferData(NativeInterop.awb* b)
   {
     sbyte* yArray = (sbyte*) b;
-    if (Module1.ymn(b))
+    if (Module1.IsLargeStringEngaged(b))
       yArray = Module1.ForwardCharPointer((sbyte*) *(long*) b);
     return yArray;
   }
@@ -344,7 +344,7 @@ internal partial class Module1
   internal static unsafe NativeInterop.awt* ConstructEmptyWithAllocator(NativeInterop.awt* b, NativeInterop._Zero_then_variadic_args_t A_0)
   {
     Module1.ForwardAllocatorValue((NativeInterop.avo*) b);
-    Module1.yln((NativeInterop.awb*) b);
+    Module1.InitEmptyStdString((NativeInterop.awb*) b);
     return b;
   }
 
@@ -416,7 +416,7 @@ internal partial class Module1
 
   internal static unsafe void DeallocateBytes(NativeInterop.avo* b, sbyte* _Ptr, ulong _Count)
   {
-    Module1.pon((void*) _Ptr, _Count);
+    Module1.DeallocateRawBytes((void*) _Ptr, _Count);
   }
 
   internal static unsafe void DeallocateWithCapacity(NativeInterop.avo* _Al, sbyte* _Old_ptr, ulong _Capacity)
@@ -443,7 +443,7 @@ internal partial class Module1
   internal static unsafe sbyte* GetBufferPointer(NativeInterop.awb* b)
   {
     sbyte* yArray = (sbyte*) b;
-    if (Module1.ymn(b))
+    if (Module1.IsLargeStringEngaged(b))
       yArray = Module1.ForwardCharPointer((sbyte*) *(long*) b);
     return yArray;
   }
@@ -466,7 +466,7 @@ internal partial class Module1
 
   internal static unsafe ATFPExportWithoutGeometryContext* InitExportContext(ATFPExportWithoutGeometryContext* b, FamilyHandle A_0)
   {
-    Module1.vht((OptionHandle*) b, A_0);
+    Module1.ConstructExportContextBase((OptionHandle*) b, A_0);
     return b;
   }
 
@@ -486,7 +486,7 @@ internal partial class Module1
 
   internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessor(NativeInterop.NativeBlock100* b, void* A_0)
   {
-    Module1.yof(b, (ATFPExporterContextNodeProcessor*) null);
+    Module1.ResetNodeProcessorPointer(b, (ATFPExporterContextNodeProcessor*) null);
     return b;
   }
 
@@ -496,13 +496,13 @@ internal partial class Module1
 
   internal static unsafe NativeInterop.apk* ResetOptionalEmpty(NativeInterop.apk* b, NativeInterop.nullopt_t A_0)
   {
-    Module1.yog((NativeInterop.auj*) b);
+    Module1.ConstructOptionalBoolFromNullopt((NativeInterop.auj*) b);
     return b;
   }
 
   internal static unsafe NativeInterop.apk* ResetOptional(NativeInterop.apk* b)
   {
-    Module1.wny((NativeInterop.atk*) b);
+    Module1.ConstructEmptyOptionalBool((NativeInterop.atk*) b);
     return b;
   }
 
@@ -515,15 +515,15 @@ internal partial class Module1
   internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessorDefault(NativeInterop.NativeBlock100* b)
   {
     NativeInterop._Zero_then_variadic_args_t t1 = default(NativeInterop._Zero_then_variadic_args_t);
-    Module1.ujv((NativeInterop.acn*) b, t1);
+    Module1.ConstructEmptyNodeProcessorOwner((NativeInterop.acn*) b, t1);
     return b;
   }
 
   internal static unsafe NativeInterop.NativeBlock100* AssignNodeProcessor(NativeInterop.NativeBlock100* b, NativeInterop.NativeBlock100* _Right)
   {
-    Module1.yof(b, Module1.yop(_Right));
-    Module1.ForwardAcoPointer((NativeInterop.aco*) Module1.CastToAco((NativeInterop.NodeProcessorPointerPair*) _Right));
-    Module1.CastToAco((NativeInterop.NodeProcessorPointerPair*) b);
+    Module1.ResetNodeProcessorPointer(b, Module1.ReleaseNodeProcessorPointer(_Right));
+    Module1.ForwardNodeProcessorDeleter((NativeInterop.aco*) Module1.CastToNodeProcessorDeleter((NativeInterop.NodeProcessorPointerPair*) _Right));
+    Module1.CastToNodeProcessorDeleter((NativeInterop.NodeProcessorPointerPair*) b);
     return b;
   }
 
@@ -562,7 +562,7 @@ internal partial class Module1
     return alo;
   }
 
-  internal static unsafe NativeInterop.aco* ForwardAcoPointer(NativeInterop.aco* _Arg) => _Arg;
+  internal static unsafe NativeInterop.aco* ForwardNodeProcessorDeleter(NativeInterop.aco* _Arg) => _Arg;
 
   internal static unsafe ATFPExportWithoutGeometryContext* ForwardExportContext(ATFPExportWithoutGeometryContext* _Val)
   {
@@ -593,15 +593,15 @@ internal partial class Module1
     return atfpObjectManagerPp;
   }
 
-  internal static unsafe NativeInterop.lh* CastLfToLh(NativeInterop.NativeBlock95* b) => (NativeInterop.lh*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
+  internal static unsafe NativeInterop.lh* CastHelixHolderToDeleter(NativeInterop.NativeBlock95* b) => (NativeInterop.lh*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
 
-  internal static unsafe NativeInterop.lu* CastLrToLu(NativeInterop.NativeBlock99* b) => (NativeInterop.lu*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
+  internal static unsafe NativeInterop.lu* CastEllipseHolderToDeleter(NativeInterop.NativeBlock99* b) => (NativeInterop.lu*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
 
-  internal static unsafe NativeInterop.lz* CastLxToLz(NativeInterop.NativeBlock106* b) => (NativeInterop.lz*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
+  internal static unsafe NativeInterop.lz* CastLineHolderToDeleter(NativeInterop.NativeBlock106* b) => (NativeInterop.lz*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
 
-  internal static unsafe NativeInterop.mf* CastMcToMf(NativeInterop.NativeBlock107* b) => (NativeInterop.mf*) Module1.ReinterpretAsMf((NativeInterop.CurvePtrPair*) b);
+  internal static unsafe NativeInterop.mf* CastNurbsCurveHolderToDeleter(NativeInterop.NativeBlock107* b) => (NativeInterop.mf*) Module1.ReinterpretAsNurbsCurveDeleter((NativeInterop.CurvePtrPair*) b);
 
-  internal static unsafe NativeInterop.mf* ForwardMfPointer(NativeInterop.mf* _Arg)
+  internal static unsafe NativeInterop.mf* ForwardNurbsCurveDeleter(NativeInterop.mf* _Arg)
   {
     NativeInterop.mf* mf = _Arg;
     return mf;
@@ -613,12 +613,12 @@ internal partial class Module1
     NativeInterop.mf* _Val1,
     ATFPNurbsCurveImpl** c)
   {
-    Module1.AttachNurbsCurve((NativeInterop.NodeBuffer*) b, Module1.ForwardMfPointer(_Val1));
+    Module1.AttachNurbsCurve((NativeInterop.NodeBuffer*) b, Module1.ForwardNurbsCurveDeleter(_Val1));
     *(long*) b = *(long*) Module1.ForwardNurbsSlot(c);
     return b;
   }
 
-  internal static unsafe NativeInterop.lz* ForwardLzPointer(NativeInterop.lz* _Arg)
+  internal static unsafe NativeInterop.lz* ForwardLineDeleter(NativeInterop.lz* _Arg)
   {
     NativeInterop.lz* lz = _Arg;
     return lz;
@@ -630,12 +630,12 @@ internal partial class Module1
     NativeInterop.lz* _Val1,
     ATFPLineImpl** c)
   {
-    Module1.AttachLine((NativeInterop.NodeBuffer*) b, Module1.ForwardLzPointer(_Val1));
+    Module1.AttachLine((NativeInterop.NodeBuffer*) b, Module1.ForwardLineDeleter(_Val1));
     *(long*) b = *(long*) Module1.ForwardLineSlot(c);
     return b;
   }
 
-  internal static unsafe NativeInterop.lu* ForwardLuPointer(NativeInterop.lu* _Arg)
+  internal static unsafe NativeInterop.lu* ForwardEllipseDeleter(NativeInterop.lu* _Arg)
   {
     NativeInterop.lu* lu = _Arg;
     return lu;
@@ -647,12 +647,12 @@ internal partial class Module1
     NativeInterop.lu* _Val1,
     ATFPEllipseImpl** c)
   {
-    Module1.AttachEllipse((NativeInterop.NodeBuffer*) b, Module1.ForwardLuPointer(_Val1));
+    Module1.AttachEllipse((NativeInterop.NodeBuffer*) b, Module1.ForwardEllipseDeleter(_Val1));
     *(long*) b = *(long*) Module1.ForwardEllipseSlot(c);
     return b;
   }
 
-  internal static unsafe NativeInterop.lh* ForwardLhPointer(NativeInterop.lh* _Arg)
+  internal static unsafe NativeInterop.lh* ForwardHelixDeleter(NativeInterop.lh* _Arg)
   {
     NativeInterop.lh* lh = _Arg;
     return lh;
@@ -664,7 +664,7 @@ internal partial class Module1
     NativeInterop.lh* _Val1,
     ATFPCylindricalHelixImpl** c)
   {
-    Module1.AttachHelix((NativeInterop.NodeBuffer*) b, Module1.ForwardLhPointer(_Val1));
+    Module1.AttachHelix((NativeInterop.NodeBuffer*) b, Module1.ForwardHelixDeleter(_Val1));
     *(long*) b = *(long*) Module1.ForwardHelixSlot(c);
     return b;
   }

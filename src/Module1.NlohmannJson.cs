@@ -53,13 +53,13 @@ internal unsafe partial class Module1
 		ulong capacity = *(ulong*)((byte*)self + 24);
 		if (capacity > 15ul)
 		{
-			pon((void*)*(long*)self, capacity + 1ul);
+			DeallocateRawBytes((void*)*(long*)self, capacity + 1ul);
 		}
-		yln((NativeInterop.awb*)self);
+		InitEmptyStdString((NativeInterop.awb*)self);
 	}
 
 	// std::_String_val(): an empty string in the small buffer.
-	internal static void yln(NativeInterop.awb* self)
+	internal static void InitEmptyStdString(NativeInterop.awb* self)
 	{
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = 0L;
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
 	}
 
 	// std::string(const char*)
-	internal static void xgk(NativeInterop.aqz* self, sbyte* value)
+	internal static void ConstructStdStringFromCString(NativeInterop.aqz* self, sbyte* value)
 	{
 		ulong length = 0ul;
 		while (0 != value[length])
@@ -81,17 +81,17 @@ internal unsafe partial class Module1
 	// Constructs the string at self from a C string.
 	internal static void ybp(NativeInterop.NativeBlock79* self, sbyte* value)
 	{
-		xgk((NativeInterop.aqz*)self, value);
+		ConstructStdStringFromCString((NativeInterop.aqz*)self, value);
 	}
 
 	// c_str()
-	internal static sbyte* xjg(NativeInterop.aqz* self)
+	internal static sbyte* GetStdStringCStr(NativeInterop.aqz* self)
 	{
 		return StdStringData(self);
 	}
 
 	// char_traits<char>::compare
-	internal static int xgl(sbyte* _Left, sbyte* _Right, ulong _Count)
+	internal static int CompareChars(sbyte* _Left, sbyte* _Right, ulong _Count)
 	{
 		for (ulong i = 0ul; i < _Count; ++i)
 		{
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
 	}
 
 	// nlohmann::detail::output_string_adapter(std::string&): {vtable, string&}.
-	internal static void xxo(nlohmann.detail.auy* self, NativeInterop.aqz* value)
+	internal static void ConstructOutputStringAdapter(nlohmann.detail.auy* self, NativeInterop.aqz* value)
 	{
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = (long)value;
@@ -122,28 +122,28 @@ internal unsafe partial class Module1
 				if (null != value)
 				{
 					xqr((NativeInterop.auw*)value);
-					pon(value, 16ul);
+					DeallocateRawBytes(value, 16ul);
 				}
 				break;
 			case JsonArray:
 				if (null != value)
 				{
 					wsd((NativeInterop.SlotRecordI*)value);
-					pon(value, 24ul);
+					DeallocateRawBytes(value, 24ul);
 				}
 				break;
 			case JsonString:
 				if (null != value)
 				{
 					StdStringDestroy((NativeInterop.aqz*)value);
-					pon(value, 32ul);
+					DeallocateRawBytes(value, 32ul);
 				}
 				break;
 			case JsonBinary:
 				if (null != value)
 				{
 					JsonBinaryDestroy((byte*)value);
-					pon(value, 32ul);
+					DeallocateRawBytes(value, 32ul);
 				}
 				break;
 		}
@@ -157,7 +157,7 @@ internal unsafe partial class Module1
 		long first = *(long*)binary;
 		if (0L != first)
 		{
-			pon((void*)first, (ulong)(*(long*)(binary + 16) - first));
+			DeallocateRawBytes((void*)first, (ulong)(*(long*)(binary + 16) - first));
 		}
 		*(long*)binary = 0L;
 		*(long*)(binary + 8) = 0L;
@@ -225,34 +225,34 @@ internal unsafe partial class Module1
 	}
 
 	// Constructs a json at self as a copy of value.
-	internal static void abwj(nlohmann.arh* self, nlohmann.arh* value)
+	internal static void CopyConstructJson(nlohmann.arh* self, nlohmann.arh* value)
 	{
 		JsonCopyValue(self, value);
 	}
 
 	// basic_json::get_impl_ptr(string_t*): the string held, or null for another type.
-	internal static NativeInterop.aqz* xxv(nlohmann.arh* self, long unused)
+	internal static NativeInterop.aqz* GetJsonStringImplPtr(nlohmann.arh* self, long unused)
 	{
 		return JsonString == *(byte*)self ? (NativeInterop.aqz*)*(long*)((byte*)self + 8) : null;
 	}
 
 	// ---- to_json ----
 
-	internal static void xys(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, double* value)
+	internal static void ToJsonDouble(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, double* value)
 	{
 		JsonDestroyValue(j);
 		*(byte*)j = JsonFloat;
 		*(double*)((byte*)j + 8) = *value;
 	}
 
-	internal static void xyu(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, long* value)
+	internal static void ToJsonSigned(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, long* value)
 	{
 		JsonDestroyValue(j);
 		*(byte*)j = JsonInteger;
 		*(long*)((byte*)j + 8) = *value;
 	}
 
-	internal static void xyv(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
+	internal static void ToJsonString(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
 	{
 		var copy = JsonStringCopy(value);
 		JsonDestroyValue(j);
@@ -260,28 +260,28 @@ internal unsafe partial class Module1
 		*(long*)((byte*)j + 8) = (long)copy;
 	}
 
-	internal static void xyw(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, bool* value)
+	internal static void ToJsonBool(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, bool* value)
 	{
 		JsonDestroyValue(j);
 		*(byte*)j = JsonBoolean;
 		*(long*)((byte*)j + 8) = *value ? 1L : 0L;
 	}
 
-	internal static void xzb(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
+	internal static void ToJsonStringAlt(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
 	{
-		xyv(fn, j, value);
+		ToJsonString(fn, j, value);
 	}
 
 	// ---- array_t: std::vector<basic_json> ----
 
 	// capacity()
-	internal static ulong wtx(NativeInterop.SlotRecordI* self)
+	internal static ulong GetJsonArrayCapacity(NativeInterop.SlotRecordI* self)
 	{
 		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 16L);
 	}
 
 	// max_size()
-	internal static ulong wty(NativeInterop.SlotRecordI* self)
+	internal static ulong GetJsonArrayMaxSize(NativeInterop.SlotRecordI* self)
 	{
 		return 1152921504606846975ul;
 	}
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
 			{
 				JsonDestroyValue((nlohmann.arh*)element);
 			}
-			pon(first, wtx(self) * 16ul);
+			DeallocateRawBytes(first, GetJsonArrayCapacity(self) * 16ul);
 		}
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = 0L;
@@ -336,7 +336,7 @@ internal unsafe partial class Module1
 			}
 			if (null != first)
 			{
-				pon(first, (ulong)(end - first));
+				DeallocateRawBytes(first, (ulong)(end - first));
 			}
 			first = grown;
 			last = grown + size * 16ul;
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 	}
 
 	// emplace_back(value_t): a json of that type with its default value.
-	internal static nlohmann.arh* xur(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
+	internal static nlohmann.arh* EmplaceBackJsonOfType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		byte type = *(byte*)value;
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
 			case JsonObject:
 				{
 					var map = (NativeInterop.auw*)AllocateBytesChecked(16ul);
-					xzh((NativeInterop.avu*)map, default(NativeInterop._Zero_then_variadic_args_t));
+					ConstructEmptyJsonObjectTree((NativeInterop.avu*)map, default(NativeInterop._Zero_then_variadic_args_t));
 					*(long*)((byte*)j + 8) = (long)map;
 					break;
 				}
@@ -377,7 +377,7 @@ internal unsafe partial class Module1
 			case JsonString:
 				{
 					var text = (NativeInterop.aqz*)AllocateBytesChecked(32ul);
-					yln((NativeInterop.awb*)text);
+					InitEmptyStdString((NativeInterop.awb*)text);
 					*(long*)((byte*)j + 8) = (long)text;
 					break;
 				}
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* xth(NativeInterop.SlotRecordI* self, int* value)
+	internal static nlohmann.arh* EmplaceBackJsonInt(NativeInterop.SlotRecordI* self, int* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonInteger;
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* xus(NativeInterop.SlotRecordI* self, NativeInterop.aqz* value)
+	internal static nlohmann.arh* EmplaceBackJsonString(NativeInterop.SlotRecordI* self, NativeInterop.aqz* value)
 	{
 		var copy = JsonStringCopy(value);
 		var j = JsonArrayEmplaceSlot(self);
@@ -412,7 +412,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* xuv(NativeInterop.SlotRecordI* self, double* value)
+	internal static nlohmann.arh* EmplaceBackJsonDouble(NativeInterop.SlotRecordI* self, double* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonFloat;
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* xuy(NativeInterop.SlotRecordI* self, ulong* value)
+	internal static nlohmann.arh* EmplaceBackJsonUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonUnsigned;
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* xvb(NativeInterop.SlotRecordI* self, long* value)
+	internal static nlohmann.arh* EmplaceBackJsonSigned(NativeInterop.SlotRecordI* self, long* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonInteger;
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* xvd(NativeInterop.SlotRecordI* self, bool* value)
+	internal static nlohmann.arh* EmplaceBackJsonBool(NativeInterop.SlotRecordI* self, bool* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonBoolean;
@@ -445,13 +445,13 @@ internal unsafe partial class Module1
 	}
 
 	// emplace_back(nullptr)
-	internal static nlohmann.arh* xve(NativeInterop.SlotRecordI* self, void** value)
+	internal static nlohmann.arh* EmplaceBackJsonNull(NativeInterop.SlotRecordI* self, void** value)
 	{
 		return JsonArrayEmplaceSlot(self);
 	}
 
 	// The unique_ptr that holds a new array_t while it is built ({deleter, pointer}): gives the storage back when still set.
-	internal static void xrk(NativeInterop.aze* self)
+	internal static void DestroyNewJsonArrayHolder(NativeInterop.aze* self)
 	{
 		long array = *(long*)((byte*)self + 8);
 		if (0L != array)
@@ -462,7 +462,7 @@ internal unsafe partial class Module1
 	}
 
 	// Its construction: no array held yet.
-	internal static void xwx(NativeInterop.aze* self)
+	internal static void ConstructNewJsonArrayHolder(NativeInterop.aze* self)
 	{
 		*(long*)((byte*)self + 8) = 0L;
 	}
@@ -470,13 +470,13 @@ internal unsafe partial class Module1
 	// ---- object_t: std::map<std::string, basic_json>, nodes of 80 bytes (pair<const string, json> at 32) ----
 
 	// The map's _Tree_val: the head sentinel, no element.
-	internal static void xzh(NativeInterop.avu* self, NativeInterop._Zero_then_variadic_args_t tag)
+	internal static void ConstructEmptyJsonObjectTree(NativeInterop.avu* self, NativeInterop._Zero_then_variadic_args_t tag)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(80ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
-	internal static NativeInterop.azf* ycc(NativeInterop.azf* _Arg)
+	internal static NativeInterop.azf* ForwardJsonObjectKeyCompare(NativeInterop.azf* _Arg)
 	{
 		return _Arg;
 	}
@@ -487,8 +487,8 @@ internal unsafe partial class Module1
 		{
 			JsonTreeErase((byte*)*(long*)(node + 16));
 			byte* left = (byte*)*(long*)node;
-			xxb((NativeInterop.NativeBlock45*)(node + 32));
-			pon(node, 80ul);
+			DestroyJsonObjectEntry((NativeInterop.NativeBlock45*)(node + 32));
+			DeallocateRawBytes(node, 80ul);
 			node = left;
 		}
 	}
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
 			return;
 		}
 		JsonTreeErase((byte*)*(long*)(head + 8));
-		pon(head, 80ul);
+		DeallocateRawBytes(head, 80ul);
 		*(long*)self = 0L;
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
@@ -554,14 +554,14 @@ internal unsafe partial class Module1
 	}
 
 	// ~pair<const std::string, basic_json>()
-	internal static void xxb(NativeInterop.NativeBlock45* self)
+	internal static void DestroyJsonObjectEntry(NativeInterop.NativeBlock45* self)
 	{
 		JsonDestroyValue((nlohmann.arh*)((byte*)self + 32));
 		StdStringDestroy((NativeInterop.aqz*)self);
 	}
 
 	// Tree iterator ++: to the next node in key order.
-	internal static void xrn(NativeInterop.aqx* self)
+	internal static void IncrementTreeIteratorAlt(NativeInterop.aqx* self)
 	{
 		byte* node = (byte*)*(long*)self;
 		byte* right = (byte*)*(long*)(node + 16);
@@ -586,7 +586,7 @@ internal unsafe partial class Module1
 	}
 
 	// The unique_ptr that holds a new object_t while it is built ({deleter, pointer}): gives the storage back when still set.
-	internal static void xrj(NativeInterop.ayx* self)
+	internal static void DestroyNewJsonObjectHolder(NativeInterop.ayx* self)
 	{
 		long map = *(long*)((byte*)self + 8);
 		if (0L != map)
@@ -599,31 +599,31 @@ internal unsafe partial class Module1
 	// ---- std::vector<char> and std::vector<uint> ----
 
 	// vector<char>::capacity()
-	internal static ulong xrr(NativeInterop.SlotRecordF* self)
+	internal static ulong GetCharVectorCapacity(NativeInterop.SlotRecordF* self)
 	{
 		return (ulong)(*(long*)((byte*)self + 16) - *(long*)self);
 	}
 
 	// vector<char>::max_size()
-	internal static ulong xqy(NativeInterop.SlotRecordF* self)
+	internal static ulong GetCharVectorMaxSize(NativeInterop.SlotRecordF* self)
 	{
 		return (ulong)long.MaxValue;
 	}
 
 	// vector<uint>::capacity()
-	internal static ulong xrs(NativeInterop.SlotRecordN* self)
+	internal static ulong GetUintVectorCapacity(NativeInterop.SlotRecordN* self)
 	{
 		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 4L);
 	}
 
 	// allocator<uint>::allocate
-	internal static uint* xxw(NativeInterop.awd* self, ulong _Count)
+	internal static uint* AllocateUintElements(NativeInterop.awd* self, ulong _Count)
 	{
 		return (uint*)AllocateBytesChecked(ComputeByteSize(_Count));
 	}
 
 	// std::copy of uint: returns the end of the copied range.
-	internal static uint* xwn(uint* _First, uint* _Last, uint* _Dest)
+	internal static uint* MemmoveUintRange(uint* _First, uint* _Last, uint* _Dest)
 	{
 		long count = _Last - _First;
 		if (count > 0L)
@@ -635,33 +635,33 @@ internal unsafe partial class Module1
 
 	// ---- std::bitset::reference {bitset*, position} (32-bit words) ----
 
-	internal static uint* xgs(NativeInterop.awz* self)
+	internal static uint* GetBitsetReferenceWord(NativeInterop.awz* self)
 	{
 		ulong position = *(ulong*)((byte*)self + 8);
 		return (uint*)*(long*)self + position / 32ul;
 	}
 
-	internal static uint xgr(NativeInterop.awz* self)
+	internal static uint GetBitsetReferenceMask(NativeInterop.awz* self)
 	{
 		ulong position = *(ulong*)((byte*)self + 8);
 		return 1u << (int)(position % 32ul);
 	}
 
 	// reference::operator bool
-	internal static bool xdo(NativeInterop.awz* self)
+	internal static bool IsBitsetReferenceSet(NativeInterop.awz* self)
 	{
-		return 0u != (*xgs(self) & xgr(self));
+		return 0u != (*GetBitsetReferenceWord(self) & GetBitsetReferenceMask(self));
 	}
 
 	// ---- std::vector<bool> iterators {uint* word, offset} ----
 
-	internal static bool xqh(NativeInterop.apt* self, NativeInterop.apt* _Right)
+	internal static bool IsVectorBoolIteratorEqual(NativeInterop.apt* self, NativeInterop.apt* _Right)
 	{
 		return *(long*)self == *(long*)_Right && *(ulong*)((byte*)self + 8) == *(ulong*)((byte*)_Right + 8);
 	}
 
 	// ++
-	internal static void xru(NativeInterop.apt* self)
+	internal static void IncrementVectorBoolIterator(NativeInterop.apt* self)
 	{
 		ulong* offset = (ulong*)((byte*)self + 8);
 		if (*offset < 31ul)
@@ -676,7 +676,7 @@ internal unsafe partial class Module1
 	}
 
 	// --
-	internal static void xrt(NativeInterop.apt* self)
+	internal static void DecrementVectorBoolIterator(NativeInterop.apt* self)
 	{
 		ulong* offset = (ulong*)((byte*)self + 8);
 		if (0ul != *offset)
@@ -691,12 +691,12 @@ internal unsafe partial class Module1
 	}
 
 	// std::copy over vector<bool> iterators: the bits of [_First, _Last) to _Dest; self receives the end of the copy.
-	internal static void yby(NativeInterop.aqd* self, NativeInterop.aqd _First, NativeInterop.aqd _Last, NativeInterop.aqd _Dest)
+	internal static void CopyVectorBoolRange(NativeInterop.aqd* self, NativeInterop.aqd _First, NativeInterop.aqd _Last, NativeInterop.aqd _Dest)
 	{
 		var first = (NativeInterop.apt*)&_First;
 		var last = (NativeInterop.apt*)&_Last;
 		var dest = (NativeInterop.apt*)&_Dest;
-		while (!xqh(first, last))
+		while (!IsVectorBoolIteratorEqual(first, last))
 		{
 			uint* sourceWord = (uint*)*(long*)first;
 			uint sourceMask = 1u << (int)*(ulong*)((byte*)first + 8);
@@ -710,8 +710,8 @@ internal unsafe partial class Module1
 			{
 				*destWord &= ~destMask;
 			}
-			xru(first);
-			xru(dest);
+			IncrementVectorBoolIterator(first);
+			IncrementVectorBoolIterator(dest);
 		}
 		*self = _Dest;
 	}
@@ -719,46 +719,46 @@ internal unsafe partial class Module1
 	// ---- optionals and handle forwards ----
 
 	// std::optional<bool>: value at 0, engaged at 1.
-	internal static void xsh(NativeInterop.auj* self, NativeInterop.in_place_t tag, bool* value)
+	internal static void ConstructOptionalBool(NativeInterop.auj* self, NativeInterop.in_place_t tag, bool* value)
 	{
 		*(bool*)self = *value;
 		*((byte*)self + 1) = 1;
 	}
 
 	// std::optional<ATF::UTF16String>: the string (16 bytes) at 0, engaged at 16.
-	internal static void xyt(NativeInterop.aru* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	internal static void ConstructOptionalUtf16String(NativeInterop.aru* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
 	{
 		ATF.UTF16String.Construct((ATF.UTF16String*)self, new string(ATF.UTF16String.GetChars(value)));
 		*((byte*)self + 16) = 1;
 	}
 
-	internal static long* xzv(ATF.PropertySchema** _Arg)
+	internal static long* ForwardPropertySchemaHandle(ATF.PropertySchema** _Arg)
 	{
 		return (long*)_Arg;
 	}
 
-	internal static long* xzy(ATF.ValueJSON** _Arg)
+	internal static long* ForwardValueJsonHandle(ATF.ValueJSON** _Arg)
 	{
 		return (long*)_Arg;
 	}
 
-	internal static long* xzz(ATF.ValueId** _Arg)
+	internal static long* ForwardValueIdHandle(ATF.ValueId** _Arg)
 	{
 		return (long*)_Arg;
 	}
 
-	internal static long* yab(ATF.PropertySingle** _Arg)
+	internal static long* ForwardPropertySingleHandle(ATF.PropertySingle** _Arg)
 	{
 		return (long*)_Arg;
 	}
 
 	// std::addressof
-	internal static void* yac(nlohmann.arh* _Val)
+	internal static void* AddressOfJson(nlohmann.arh* _Val)
 	{
 		return _Val;
 	}
 
-	internal static void* yak(sbyte* _Val)
+	internal static void* AddressOfChar(sbyte* _Val)
 	{
 		return _Val;
 	}

@@ -7,7 +7,7 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>basic_json(const json_ref&amp;): json_ref::moved_or_copied, the owned value moved or the referenced one copied.</summary>
-    internal static void xib(nlohmann.detail.ayc* @ref, arh* self)
+    internal static void ConstructJsonFromRef(nlohmann.detail.ayc* @ref, arh* self)
     {
         arh* referenced = (arh*)*(long*)((byte*)@ref + 16);
         if (null == referenced)
@@ -19,12 +19,12 @@ internal unsafe partial class Module1
         }
         else
         {
-            abwj(self, referenced);
+            CopyConstructJson(self, referenced);
         }
     }
 
     /// <summary>json = int (to_json for number_integer): the old value is destroyed.</summary>
-    internal static void ygh(arh* self, int val)
+    internal static void ToJsonInt(arh* self, int val)
     {
         JsonDestroyValue(self);
         *(byte*)self = JsonInteger;
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Tree_node::_Buynode: a red node with head as its links, holding a copy of the pair.</summary>
-    internal static NativeRecord80Byte97* yia(avl* _Al, long _Myhead, NativeBlock45* _Val)
+    internal static NativeRecord80Byte97* BuyJsonObjectNode(avl* _Al, long _Myhead, NativeBlock45* _Val)
     {
         byte* node = (byte*)AllocateBytesChecked(80ul);
         *(long*)node = _Myhead;
@@ -45,15 +45,15 @@ internal unsafe partial class Module1
     }
 
     /// <summary>pair&lt;const std::string, basic_json&gt;(const pair&amp;): copies of the key and of the value.</summary>
-    internal static void yif(NativeBlock45* self, NativeBlock45* _Right)
+    internal static void CopyConstructJsonObjectEntry(NativeBlock45* self, NativeBlock45* _Right)
     {
-        yln((awb*)self);
+        InitEmptyStdString((awb*)self);
         yjw((aqz*)self, (aqz*)_Right);
-        abwj((arh*)((byte*)self + 32), (arh*)((byte*)_Right + 32));
+        CopyConstructJson((arh*)((byte*)self + 32), (arh*)((byte*)_Right + 32));
     }
 
     /// <summary>unique_ptr&lt;ValueJSON&gt;(unique_ptr&amp;&amp;) in a variant's storage: takes the pointer over.</summary>
-    internal static void yic(afw* self, NativeBlock84* _Right)
+    internal static void ConstructIValuePtrFromValueJson(afw* self, NativeBlock84* _Right)
     {
         *(long*)self = *(long*)_Right;
         *(long*)_Right = 0L;

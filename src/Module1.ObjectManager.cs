@@ -43,29 +43,29 @@ internal unsafe partial class Module1
     {
         DocumentQueue* queue = (DocumentQueue*)self;
         ulong* mapSize = (ulong*)((byte*)queue + k_dequeMapSizeOffset);
-        ulong size = *GetAdeSizeSlot(queue);
+        ulong size = *GetDocumentQueueSizeSlot(queue);
         if (size == *mapSize)
         {
             ulong newMapSize = 0 == *mapSize ? 4 : *mapSize * 2;
             msclr.DocumentCell* newMap = (msclr.DocumentCell*)AllocateMemory(newMapSize * 8);
             for (ulong index = 0; index < size; ++index)
-                newMap[index] = *GetAdeBlockItem((DocumentQueueBase*)queue, *GetAdeOffset(queue) + index);
+                newMap[index] = *GetDocumentQueueBlockItem((DocumentQueueBase*)queue, *GetDocumentQueueOffset(queue) + index);
             if (0 != *mapSize)
                 delete((void*)*(long*)((byte*)queue + k_dequeMapOffset));
             *(long*)((byte*)queue + k_dequeMapOffset) = (long)newMap;
             *mapSize = newMapSize;
-            *GetAdeOffset(queue) = 0;
+            *GetDocumentQueueOffset(queue) = 0;
         }
-        msclr.DocumentCell* item = GetAdeBlockItem((DocumentQueueBase*)queue, *GetAdeOffset(queue) + size);
+        msclr.DocumentCell* item = GetDocumentQueueBlockItem((DocumentQueueBase*)queue, *GetDocumentQueueOffset(queue) + size);
         *(long*)item = (long)GCHandle.ToIntPtr(GCHandle.Alloc(document));
-        *GetAdeSizeSlot(queue) = size + 1;
+        *GetDocumentQueueSizeSlot(queue) = size + 1;
     }
 
-    internal static ulong* GetAdeOffset(DocumentQueue* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
+    internal static ulong* GetDocumentQueueOffset(DocumentQueue* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static ulong* GetAdeSizeSlot(DocumentQueue* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
+    internal static ulong* GetDocumentQueueSizeSlot(DocumentQueue* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
 
-    internal static msclr.DocumentCell* GetAdeBlockItem(DocumentQueueBase* self, ulong index) =>
+    internal static msclr.DocumentCell* GetDocumentQueueBlockItem(DocumentQueueBase* self, ulong index) =>
         (msclr.DocumentCell*)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
 
     internal const int k_componentCollectorOffset = 64, k_objectCollectorOffset = 72;

@@ -35,16 +35,16 @@ internal unsafe partial class Module1
     // The deques.
 
     /// <summary>~deque of child collectors: pops every item, frees the map, then the container proxy.</summary>
-    internal static void DisposeAdcContainer(ChildCollectorQueue* self)
+    internal static void DisposeChildCollectorQueue(ChildCollectorQueue* self)
     {
-        ClearAdcContainer(self);
+        ClearChildCollectorQueue(self);
         FreeDequeProxy((byte*)self);
     }
 
     /// <summary>~deque of document handles: pops (and frees) every handle, frees the map, then the container proxy.</summary>
-    internal static void DisposeAdeContainer(DocumentQueue* self)
+    internal static void DisposeDocumentQueue(DocumentQueue* self)
     {
-        ClearAdeContainer(self);
+        ClearDocumentQueue(self);
         FreeDequeProxy((byte*)self);
     }
 
@@ -57,39 +57,39 @@ internal unsafe partial class Module1
         FreeContainerProxy(&allocator, SwapContainerProxy((_Container_proxy**)deque, &none));
     }
 
-    internal static long* GetAdcMap(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeMapOffset);
+    internal static long* GetChildCollectorQueueMap(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeMapOffset);
 
-    internal static long* GetAdcOffset(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeOffsetOffset);
+    internal static long* GetChildCollectorQueueOffset(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static ulong* GetAdcSizeSlot(ChildCollectorQueue* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
+    internal static ulong* GetChildCollectorQueueSizeSlot(ChildCollectorQueue* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
 
-    internal static long* GetAdcSize(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeSizeOffset);
+    internal static long* GetChildCollectorQueueSize(ChildCollectorQueue* self) => (long*)((byte*)self + k_dequeSizeOffset);
 
-    internal static ATFPIChildCollector** GetAdcBlockItem(ChildCollectorQueueBase* self, ulong index) =>
+    internal static ATFPIChildCollector** GetChildCollectorQueueBlockItem(ChildCollectorQueueBase* self, ulong index) =>
         (ATFPIChildCollector**)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
 
     /// <summary>Frees the deque's map and leaves it without one.</summary>
-    internal static void FreeAdcMap(ChildCollectorQueue* self)
+    internal static void FreeChildCollectorQueueMap(ChildCollectorQueue* self)
     {
         ChildCollectorMapAllocator allocator;
-        FreeAelBuffer(&allocator, (ATFPIChildCollector***)*GetAdcMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
-        *GetAdcMap(self) = 0;
+        FreeAelBuffer(&allocator, (ATFPIChildCollector***)*GetChildCollectorQueueMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
+        *GetChildCollectorQueueMap(self) = 0;
         *(ulong*)((byte*)self + k_dequeMapSizeOffset) = 0;
-        *GetAdcOffset(self) = 0;
+        *GetChildCollectorQueueOffset(self) = 0;
     }
 
-    internal static long* GetAdeMap(DocumentQueue* self) => (long*)((byte*)self + k_dequeMapOffset);
+    internal static long* GetDocumentQueueMap(DocumentQueue* self) => (long*)((byte*)self + k_dequeMapOffset);
 
-    internal static long* GetAdeSize(DocumentQueue* self) => (long*)((byte*)self + k_dequeSizeOffset);
+    internal static long* GetDocumentQueueSize(DocumentQueue* self) => (long*)((byte*)self + k_dequeSizeOffset);
 
     /// <summary>Frees the deque's map and leaves it without one.</summary>
-    internal static void FreeAdeMap(DocumentQueue* self)
+    internal static void FreeDocumentQueueMap(DocumentQueue* self)
     {
         DocumentMapAllocator allocator;
-        FreeAemBuffer(&allocator, (DocumentCell**)*GetAdeMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
-        *GetAdeMap(self) = 0;
+        FreeAemBuffer(&allocator, (DocumentCell**)*GetDocumentQueueMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
+        *GetDocumentQueueMap(self) = 0;
         *(ulong*)((byte*)self + k_dequeMapSizeOffset) = 0;
-        *GetAdeOffset(self) = 0;
+        *GetDocumentQueueOffset(self) = 0;
     }
 
     // The maps: each frees every node, after destroying the node's value, and leaves the map empty.
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
         *(long*)((byte*)map + 8) = 0;
     }
 
-    internal static void ReleaseAdkNodes(RecordScaffold20* self, RecordAllocator20* allocator)
+    internal static void ReleaseLinkMapListNodes(RecordScaffold20* self, RecordAllocator20* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
@@ -112,7 +112,7 @@ internal unsafe partial class Module1
         ResetMapHead(self);
     }
 
-    internal static void ReleaseAdmNodes(RecordScaffold10* self, RecordAllocator10* allocator)
+    internal static void ReleaseComponentMapListNodes(RecordScaffold10* self, RecordAllocator10* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
@@ -148,7 +148,7 @@ internal unsafe partial class Module1
         ResetMapHead(self);
     }
 
-    internal static void ReleaseAdwNodes(RecordScaffold14* self, RecordAllocator14* allocator)
+    internal static void ReleaseTreeVal72Nodes(RecordScaffold14* self, RecordAllocator14* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
         ResetMapHead(self);
     }
 
-    internal static void ReleaseAdyNodes(RecordScaffold13* self, RecordAllocator13* allocator)
+    internal static void ReleaseTreeVal56Nodes(RecordScaffold13* self, RecordAllocator13* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         ResetMapHead(self);
     }
 
-    internal static void ReleaseAeaNodes(RecordScaffold11* self, RecordAllocator11* allocator)
+    internal static void ReleaseTreeVal64Nodes(RecordScaffold11* self, RecordAllocator11* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {

@@ -17,94 +17,94 @@ internal unsafe partial class Module1
 
     // The processing stack.
 
-    internal static ulong* tou(adc* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
+    internal static ulong* GetProcessingStackOffset(adc* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static ulong* abvh(adc* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
+    internal static ulong* GetProcessingStackSize(adc* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
 
-    internal static ATFPIChildCollector** tow(ado* self, ulong index) =>
+    internal static ATFPIChildCollector** GetChildCollectorMapSlot(ado* self, ulong index) =>
         (ATFPIChildCollector**)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
 
-    internal static ATFPIChildCollector** viz(ado* self, ulong index) => tow(self, index);
+    internal static ATFPIChildCollector** GetChildCollectorItem(ado* self, ulong index) => GetChildCollectorMapSlot(self, index);
 
     /// <summary>Constructs the processing stack empty.</summary>
-    internal static void vho(adc* self) => vlf((ado*)self);
+    internal static void ConstructEmptyProcessingStack(adc* self) => ConstructEmptyChildCollectorDeque((ado*)self);
 
     /// <summary>Constructs a deque of child collectors empty.</summary>
-    internal static void vlf(ado* self)
+    internal static void ConstructEmptyChildCollectorDeque(ado* self)
     {
         for (int offset = 0; offset < k_dequeBytes; offset += 8)
             *(long*)((byte*)self + offset) = 0;
     }
 
     /// <summary>Pushes a child collector on the front of the processing stack, growing its ring when full.</summary>
-    internal static void vjr(adc* self, ATFPIChildCollector** _Val)
+    internal static void PushFrontChildCollector(adc* self, ATFPIChildCollector** _Val)
     {
         ulong* mapSize = (ulong*)((byte*)self + k_dequeMapSizeOffset);
-        ulong size = *abvh(self);
+        ulong size = *GetProcessingStackSize(self);
         if (size == *mapSize)
         {
             ulong newMapSize = 0 == *mapSize ? 4 : *mapSize * 2;
             ATFPIChildCollector** newMap = (ATFPIChildCollector**)AllocateMemory(newMapSize * 8);
             for (ulong index = 0; index < size; ++index)
-                newMap[index] = *tow((ado*)self, *tou(self) + index);
+                newMap[index] = *GetChildCollectorMapSlot((ado*)self, *GetProcessingStackOffset(self) + index);
             if (0 != *(long*)((byte*)self + k_dequeMapOffset))
                 delete((void*)*(long*)((byte*)self + k_dequeMapOffset));
             *(long*)((byte*)self + k_dequeMapOffset) = (long)newMap;
             *mapSize = newMapSize;
-            *tou(self) = 0;
+            *GetProcessingStackOffset(self) = 0;
         }
-        ulong first = *tou(self) % *mapSize;
+        ulong first = *GetProcessingStackOffset(self) % *mapSize;
         first = (0 == first ? *mapSize : first) - 1;
-        *tow((ado*)self, first) = *_Val;
-        *tou(self) = first;
-        *abvh(self) = size + 1;
+        *GetChildCollectorMapSlot((ado*)self, first) = *_Val;
+        *GetProcessingStackOffset(self) = first;
+        *GetProcessingStackSize(self) = size + 1;
     }
 
     /// <summary>The child collector on top of the processing stack, null when it is empty.</summary>
-    private static ATFPIChildCollector* PeekChildCollector(adc* self) => 0 == *abvh(self) ? null : *tow((ado*)self, *tou(self));
+    private static ATFPIChildCollector* PeekChildCollector(adc* self) => 0 == *GetProcessingStackSize(self) ? null : *GetChildCollectorMapSlot((ado*)self, *GetProcessingStackOffset(self));
 
-    internal static ATFPAssemblyWithIGroups* veu(ATFPObjectManager.ATFPProcessingStack* self) => (ATFPAssemblyWithIGroups*)PeekChildCollector((adc*)self);
+    internal static ATFPAssemblyWithIGroups* PeekAssemblyWithGroups(ATFPObjectManager.ATFPProcessingStack* self) => (ATFPAssemblyWithIGroups*)PeekChildCollector((adc*)self);
 
-    internal static ATFPFile* vmr(adc* container) => (ATFPFile*)PeekChildCollector(container);
+    internal static ATFPFile* PeekFile(adc* container) => (ATFPFile*)PeekChildCollector(container);
 
-    internal static IComponent* vms(adc* container) => (IComponent*)PeekChildCollector(container);
+    internal static IComponent* PeekComponent(adc* container) => (IComponent*)PeekChildCollector(container);
 
-    internal static void AsAdpPointer(adp* self) { }
+    internal static void AsChildCollectorAllocatorPointer(adp* self) { }
 
     // The document manager.
 
-    internal static long* abvk(ade* self) => (long*)((byte*)self + k_dequeOffsetOffset);
+    internal static long* GetDocumentDequeOffset(ade* self) => (long*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static long* tpa(ade* self) => (long*)((byte*)self + k_dequeSizeOffset);
+    internal static long* GetDocumentDequeSize(ade* self) => (long*)((byte*)self + k_dequeSizeOffset);
 
-    internal static msclr.acg* vje(adq* self, ulong index) => (msclr.acg*)GetAdeBlockItem((DocumentQueueBase*)self, index);
+    internal static msclr.acg* GetDocumentHandleItem(adq* self, ulong index) => (msclr.acg*)GetDocumentQueueBlockItem((DocumentQueueBase*)self, index);
 
     /// <summary>Constructs the document manager empty.</summary>
-    internal static void vhs(ade* self) => vlk((adq*)self);
+    internal static void ConstructEmptyDocumentManager(ade* self) => ConstructEmptyDocumentDeque((adq*)self);
 
     /// <summary>Constructs a deque of document handles empty.</summary>
-    internal static void vlk(adq* self)
+    internal static void ConstructEmptyDocumentDeque(adq* self)
     {
         for (int offset = 0; offset < k_dequeBytes; offset += 8)
             *(long*)((byte*)self + offset) = 0;
     }
 
     /// <summary>Pushes (a new handle on) the document of a handle on the back of the document manager.</summary>
-    internal static void vkb(ade* self, msclr.acg* _Val) => SetDocument((ATFPObjectManager.ATFPDocumentManager*)self, GetDocumentFromHandle(_Val));
+    internal static void PushBackDocumentHandle(ade* self, msclr.acg* _Val) => SetDocument((ATFPObjectManager.ATFPDocumentManager*)self, GetDocumentFromHandle(_Val));
 
-    internal static void AsAdrPointer(adr* self) { }
+    internal static void AsDocumentCellAllocatorPointer(adr* self) { }
 
     // The component collector and the link map.
 
     /// <summary>Constructs the component collector's map empty.</summary>
-    internal static void vhe(acr* self)
+    internal static void ConstructEmptyComponentMap(acr* self)
     {
         *(long*)self = 0;
         *(long*)((byte*)self + 8) = 0;
     }
 
     /// <summary>Clears the component collector's map: releases each node's key and the node.</summary>
-    internal static void vhg(NativeRecord16Byte10* self)
+    internal static void ClearComponentMap(NativeRecord16Byte10* self)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The component collector's node of a key: the existing one, or a new one ([32] key copy, [48] no component).</summary>
-    internal static NativeRecord56Byte85* vjq(NativeRecord16Byte10* self, UTF8String* _Keyval)
+    internal static NativeRecord56Byte85* FindOrInsertComponentNode(NativeRecord16Byte10* self, UTF8String* _Keyval)
     {
         for (byte* node = (byte*)*(long*)self; null != node; node = (byte*)*(long*)node)
             if (AreUtf8Equal((UTF8String*)(node + 32), _Keyval))
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The link map's node of a link: the existing one, or a new one ([32] a new handle on the link, [40] no value).</summary>
-    internal static NativeRecord48Byte95* vjo(NativeRecord16Byte20* self, msclr.LinkCell* _Keyval)
+    internal static NativeRecord48Byte95* FindOrInsertLinkNode(NativeRecord16Byte20* self, msclr.LinkCell* _Keyval)
     {
         object link = 0 == *(long*)_Keyval ? null : GCHandle.FromIntPtr(new IntPtr(*(long*)_Keyval)).Target;
         for (byte* node = (byte*)*(long*)self; null != node; node = (byte*)*(long*)node)
@@ -159,24 +159,24 @@ internal unsafe partial class Module1
         *(long*)((byte*)self + 8) = 0;
     }
 
-    internal static adk* AsAdkPointer(adk* self) => self;
+    internal static adk* AsLinkMapListPointer(adk* self) => self;
 
-    internal static adm* AsAdmPointer(adm* self) => self;
+    internal static adm* AsComponentMapListPointer(adm* self) => self;
 
-    internal static void AsAmbPointer(amb* self) { }
+    internal static void AsLinkMapComparatorPointer(amb* self) { }
 
     // The object manager.
 
     internal static long AsProducerImplPointer(ATFPRevitProducerImpl* value) => (long)value;
 
-    internal static ATFPRevitProducerImpl* uey(OptionHandle* self) => *(ATFPRevitProducerImpl**)self;
+    internal static ATFPRevitProducerImpl* ReadRevitProducerImpl(OptionHandle* self) => *(ATFPRevitProducerImpl**)self;
 
-    internal static ATFPObjectManager* uez(NativeBlock52* self) => ReadObjectManagerRef(self);
+    internal static ATFPObjectManager* ReadHeldObjectManager(NativeBlock52* self) => ReadObjectManagerRef(self);
 
     /// <summary>The assembly (with its groups) of the object manager's current document, null without a document.</summary>
-    internal static ATFPAssemblyWithIGroups* vfu(ATFPObjectManager* self)
+    internal static ATFPAssemblyWithIGroups* GetCurrentDocumentAssembly(ATFPObjectManager* self)
     {
-        if (0 == *tpa((ade*)GetDocumentManager(self)))
+        if (0 == *GetDocumentDequeSize((ade*)GetDocumentManager(self)))
             return null;
         CollectedObject assembly = GetDocumentAssembly(self, GetDocument(GetDocumentManager(self)));
         return (ATFPAssemblyWithIGroups*)assembly.Object.ToPointer();

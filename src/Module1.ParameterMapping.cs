@@ -32,52 +32,52 @@ internal unsafe partial class Module1
 		if (null != node)
 		{
 			ATF.UTF8String.Destroy((ATF.UTF8String*)(node + 32));
-			pon(node, nodeBytes);
+			DeallocateRawBytes(node, nodeBytes);
 			*(long*)((byte*)self + 8) = 0L;
 		}
 	}
 
 	// std::_Tree_val::_Tree_val(): the head sentinel of a tree of 72-byte nodes, no element.
-	internal static void vzv(adw* self)
+	internal static void ConstructTreeVal72(adw* self)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(72ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
 	// std::_Tree_val::_Tree_val(): the head sentinel of a tree of 56-byte nodes, no element.
-	internal static void vzx(ady* self)
+	internal static void ConstructTreeVal56(ady* self)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(56ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
 	// std::_Tree_val::_Tree_val(): the head sentinel of a tree of 64-byte nodes, no element.
-	internal static void wac(aea* self)
+	internal static void ConstructTreeVal64(aea* self)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(64ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
 	// ~_Tree_temp_node of the 72-byte node tree.
-	internal static void vxm(aoi* self)
+	internal static void DestroyTreeTempNode72(aoi* self)
 	{
 		ReleaseTreeTempNode(self, 72ul);
 	}
 
 	// ~_Tree_temp_node of the 56-byte node tree.
-	internal static void vxn(aok* self)
+	internal static void DestroyTreeTempNode56(aok* self)
 	{
 		ReleaseTreeTempNode(self, 56ul);
 	}
 
 	// ~_Tree_temp_node of the 64-byte node tree.
-	internal static void wah(aot* self)
+	internal static void DestroyTreeTempNode64(aot* self)
 	{
 		ReleaseTreeTempNode(self, 64ul);
 	}
 
 	// _Tree::_Swap_val: exchanges the head sentinels and the sizes of two trees (move assignment).
-	internal static void vxw(NativeRecord16Byte14* self, NativeRecord16Byte14* _Right)
+	internal static void SwapTreeVal(NativeRecord16Byte14* self, NativeRecord16Byte14* _Right)
 	{
 		long head = *(long*)self;
 		ulong size = *(ulong*)((byte*)self + 8);
@@ -88,7 +88,7 @@ internal unsafe partial class Module1
 	}
 
 	// Swaps the key comparators of two trees: std::less<ATFPParametersId> holds no state, so there is nothing to exchange.
-	internal static void vyc(any* _Left, any* _Right)
+	internal static void SwapTreeComparators(any* _Left, any* _Right)
 	{
 	}
 
@@ -117,7 +117,7 @@ internal unsafe partial class Module1
 		InitNodeIterator((anw*)self, _Pnode, _Plist);
 	}
 
-	internal static vm* ForwardVmArg(vm* _Arg)
+	internal static vm* ForwardUtf8KeyCompareArg(vm* _Arg)
 	{
 		return _Arg;
 	}
@@ -125,21 +125,21 @@ internal unsafe partial class Module1
 	// Bytes for _Count 56-byte nodes; more than the allocator's max_size cannot be allocated.
 	internal static ulong GetAllocationBytes56(ulong _Count)
 	{
-		if (_Count > MaxElementsAdz(null))
+		if (_Count > MaxElementsTreeNodeAllocator56(null))
 		{
-			ppb();
+			ThrowBadArrayNewLength();
 		}
 		return _Count * 56ul;
 	}
 
 	// std::_Throw_bad_array_new_length.
-	internal static void ppb()
+	internal static void ThrowBadArrayNewLength()
 	{
 		ThrowBadArrayLength();
 	}
 
 	// std::vector<std::unique_ptr<ATFPDelayedProperty>>: {first, last, end}.
-	internal static void wdp(afs* self)
+	internal static void ConstructEmptyDelayedPropertyVector(afs* self)
 	{
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = 0L;
@@ -147,21 +147,21 @@ internal unsafe partial class Module1
 	}
 
 	// capacity()
-	internal static ulong wam(SlotRecordL* self)
+	internal static ulong GetDelayedPropertyVectorCapacity(SlotRecordL* self)
 	{
 		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 8L);
 	}
 
 	// max_size()
-	internal static ulong vzu(SlotRecordL* self)
+	internal static ulong GetDelayedPropertyVectorMaxSize(SlotRecordL* self)
 	{
-		ulong byAllocator = MaxCountAfm(GetAfmFromAfl(self));
+		ulong byAllocator = MaxCountDelayedPropertyVectorAllocator(GetDelayedPropertyVectorAllocator(self));
 		ulong byDifference = (ulong)long.MaxValue;
 		return byAllocator < byDifference ? byAllocator : byDifference;
 	}
 
 	// Constructs a unique_ptr<ATFPDelayedProperty> from another one, which gives its property up.
-	internal static void wci(NativeBlock96* self, NativeBlock96* _Right)
+	internal static void MoveConstructDelayedPropertyPtr(NativeBlock96* self, NativeBlock96* _Right)
 	{
 		*(long*)self = *(long*)_Right;
 		*(long*)_Right = 0L;
@@ -169,14 +169,14 @@ internal unsafe partial class Module1
 
 	// std::variant<monostate, unique_ptr<IValue>, unique_ptr<ATFPDelayedProperty>, unique_ptr<ValueJSON>>: the alternative's
 	// storage at 0, the index of the held alternative at k_variantIndexOffset (8).
-	internal static void xyx(arm* self, ql tag, monostate* value)
+	internal static void EmplaceMonostateAlternative(arm* self, ql tag, monostate* value)
 	{
 		*(long*)self = 0L;
 		*((byte*)self + 8) = 0;
 	}
 
 	// Emplaces alternative 3, the unique_ptr<ValueJSON>, taking the value over.
-	internal static void xyy(arm* self, akl tag, NativeBlock84* value)
+	internal static void EmplaceValueJsonAlternative(arm* self, akl tag, NativeBlock84* value)
 	{
 		*(long*)self = *(long*)value;
 		*(long*)value = 0L;
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
 	}
 
 	// Emplaces alternative 2, the unique_ptr<ATFPDelayedProperty>, taking the property over.
-	internal static void xyz(arm* self, aqg tag, NativeBlock96* value)
+	internal static void EmplaceDelayedPropertyAlternative(arm* self, aqg tag, NativeBlock96* value)
 	{
 		*(long*)self = *(long*)value;
 		*(long*)value = 0L;
@@ -192,12 +192,12 @@ internal unsafe partial class Module1
 	}
 
 	// Destroys the held alternative.
-	internal static void wmu(asg* self)
+	internal static void DestroyPropertyVariantAlternative(asg* self)
 	{
 		byte which = *((byte*)self + 8);
 		if (1 == which)
 		{
-			ReleaseAfw((NativeBlock86*)self);
+			ReleaseIValuePtr((NativeBlock86*)self);
 		}
 		else if (2 == which)
 		{
@@ -205,54 +205,54 @@ internal unsafe partial class Module1
 		}
 		else if (3 == which)
 		{
-			wmg((NativeBlock84*)self);
+			DestroyValueJsonPtr((NativeBlock84*)self);
 		}
 		*(long*)self = 0L;
 	}
 
 	// Move assignment: the held alternative is destroyed and the other's is taken over.
-	internal static void wmt(arm* self, arm* _Other)
+	internal static void MoveAssignPropertyVariant(arm* self, arm* _Other)
 	{
 		if (self == _Other)
 		{
 			return;
 		}
-		wmu((asg*)self);
+		DestroyPropertyVariantAlternative((asg*)self);
 		*(long*)self = *(long*)_Other;
 		*((byte*)self + 8) = *((byte*)_Other + 8);
 		*(long*)_Other = 0L;
 	}
 
 	// Visits of Detail::ValueValidator, one per alternative.
-	internal static bool xzr(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateMonostateAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
 	{
 		return ValidateMonostate(_Obj, *GetMonostateFromAro((aro*)value));
 	}
 
-	internal static bool xzs(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateValueAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
 	{
 		return ValidateValue(_Obj, (afw*)value);
 	}
 
-	internal static bool xzt(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateDelayedPropertyAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
 	{
 		return ValidateDelayed(_Obj, (NativeBlock96*)value);
 	}
 
 	// A ValueJSON is valid when one was made.
-	internal static bool xzu(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateValueJsonAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
 	{
 		return 0L != *(long*)value;
 	}
 
 	// A value is valid when one was made.
-	internal static bool wxv(void* unused, afw* oIValue)
+	internal static bool IsValidValue(void* unused, afw* oIValue)
 	{
 		return 0L != *(long*)oIValue;
 	}
 
 	// A delayed property is valid when one was made.
-	internal static bool wxw(void* unused, NativeBlock96* oDelayedProperty)
+	internal static bool IsValidDelayedProperty(void* unused, NativeBlock96* oDelayedProperty)
 	{
 		return 0L != *(long*)oDelayedProperty;
 	}
@@ -264,14 +264,14 @@ internal unsafe partial class Module1
 	}
 
 	// std::optional<ATFPParametersId>: the id at 0, engaged flag at 16.
-	internal static void xza(tt* self, in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
+	internal static void ConstructOptionalParametersIdInPlace(tt* self, in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
 	{
 		CopyParametersIdInto(self, value);
 		*((byte*)self + 16) = 1;
 	}
 
 	// The ATFPParametersId member of a pair, copied from the argument.
-	internal static void yaa(arz* self, ATFRevitProducer.ATFPParametersId* value)
+	internal static void CopyConstructParametersIdMember(arz* self, ATFRevitProducer.ATFPParametersId* value)
 	{
 		CopyParametersIdInto(self, value);
 	}
@@ -287,14 +287,14 @@ internal unsafe partial class Module1
 		data[8] = 0;
 	}
 
-	internal static void wem(nlohmann.detail.exception* self)
+	internal static void DestroyJsonException(nlohmann.detail.exception* self)
 	{
 		FreeStdExceptionData((byte*)self + 40);
 		FreeStdExceptionData((byte*)self + 8);
 	}
 
 	// basic_json::get_ref<const string_t&>() of a string value.
-	internal static aqz* wxr(nlohmann.arh* self)
+	internal static aqz* GetJsonStringRef(nlohmann.arh* self)
 	{
 		if (3 != *(byte*)self)
 		{
@@ -304,13 +304,13 @@ internal unsafe partial class Module1
 	}
 
 	// A parent schema name is usable when it is not empty.
-	internal static bool wgx(aqz* schema)
+	internal static bool IsNonEmptySchemaName(aqz* schema)
 	{
 		return 0ul != StdStringSize(schema);
 	}
 
 	// Whether the schema of a parent-schema record is the tested one.
-	internal static bool wxo(long schema, aqz* testSchema)
+	internal static bool IsSameSchemaName(long schema, aqz* testSchema)
 	{
 		aqz* own = (aqz*)schema;
 		if (null == own || null == testSchema)

@@ -26,9 +26,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe adw* AsAdwPointer(NativeRecord16Byte14* self)
+	internal static unsafe adw* AsTreeVal72Pointer(NativeRecord16Byte14* self)
 	{
-		adw* result = IdentityAdw((adw*)self);
+		adw* result = IdentityTreeVal72((adw*)self);
 		return result;
 	}
 
@@ -38,35 +38,35 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte26* CopyFromVkRange(NativeRecord16Byte23* self, NativeRecord8Byte26* target)
+	internal static unsafe NativeRecord8Byte26* GetNameSetHeadIterator(NativeRecord16Byte23* self, NativeRecord8Byte26* target)
 	{
 		vk* head = GetTreeValueHead(self);
 		EmplaceSetLink(target, (vx*)(*(long*)head), head);
 		return target;
 	}
 
-	internal static unsafe ady* GetAdyPointer(NativeRecord16Byte13* self)
+	internal static unsafe ady* GetTreeVal56Pointer(NativeRecord16Byte13* self)
 	{
-		ady* result = IdentityAdy((ady*)self);
+		ady* result = IdentityTreeVal56((ady*)self);
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte32* CopyAdyRange(NativeRecord16Byte13* self, NativeRecord8Byte32* target)
+	internal static unsafe NativeRecord8Byte32* GetTree56HeadIterator(NativeRecord16Byte13* self, NativeRecord8Byte32* target)
 	{
-		ady* list = GetAdyPointer(self);
+		ady* list = GetTreeVal56Pointer(self);
 		InitAnmFromNode(target, (NativeRecord56Byte88*)(*(long*)list), list);
 		return target;
 	}
 
-	internal static unsafe aea* GetAeaPointer(NativeRecord16Byte11* self)
+	internal static unsafe aea* GetTreeVal64Pointer(NativeRecord16Byte11* self)
 	{
-		aea* result = IdentityAea((aea*)self);
+		aea* result = IdentityTreeVal64((aea*)self);
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte30* CopyAeaRange(NativeRecord16Byte11* self, NativeRecord8Byte30* target)
+	internal static unsafe NativeRecord8Byte30* GetTree64HeadIterator(NativeRecord16Byte11* self, NativeRecord8Byte30* target)
 	{
-		aea* list = GetAeaPointer(self);
+		aea* list = GetTreeVal64Pointer(self);
 		InitAnlFromNode(target, (NativeRecord64Byte86*)(*(long*)list), list);
 		return target;
 	}
@@ -105,7 +105,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAcy(acy* _Left, acy* _Right)
+	internal static unsafe void CopyAssignParametersIdMap72(acy* _Left, acy* _Right)
 	{
 		CopyAssignAdh(_Left, _Right);
 	}
@@ -148,42 +148,42 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe adw* IdentityAdw(adw* _Val)
+	internal static unsafe adw* IdentityTreeVal72(adw* _Val)
 	{
 		adw* result = _Val;
 		return result;
 	}
 
-	internal static unsafe aod* ConstructAodWithNil(aod* self, _One_then_variadic_args_t tag, any* _Val1, _Zero_then_variadic_args_t* args)
+	internal static unsafe aod* ConstructTree72PairWithNil(aod* self, _One_then_variadic_args_t tag, any* _Val1, _Zero_then_variadic_args_t* args)
 	{
 		IdentityAny(_Val1);
-		ResetAei((aei*)self, *ForwardZeroArgs(args));
+		ResetTreeVal72Pair((aei*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
-	internal static unsafe ady* IdentityAdy(ady* _Val)
+	internal static unsafe ady* IdentityTreeVal56(ady* _Val)
 	{
 		ady* result = (ady*)_Val;
 		return result;
 	}
 
-	internal static unsafe aoe* ConstructAoeWithNil(aoe* self, _One_then_variadic_args_t tag, any* _Val1, _Zero_then_variadic_args_t* args)
+	internal static unsafe aoe* ConstructTree56PairWithNil(aoe* self, _One_then_variadic_args_t tag, any* _Val1, _Zero_then_variadic_args_t* args)
 	{
 		IdentityAny(_Val1);
-		ResetAej((aej*)self, *ForwardZeroArgs(args));
+		ResetTreeVal56Pair((aej*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
-	internal static unsafe aea* IdentityAea(aea* _Val)
+	internal static unsafe aea* IdentityTreeVal64(aea* _Val)
 	{
 		aea* result = _Val;
 		return result;
 	}
 
-	internal static unsafe aof* ConstructAofWithNil(aof* self, _One_then_variadic_args_t tag, vm* _Val1, _Zero_then_variadic_args_t* args)
+	internal static unsafe aof* ConstructTree64PairWithNil(aof* self, _One_then_variadic_args_t tag, vm* _Val1, _Zero_then_variadic_args_t* args)
 	{
-		ForwardVmArg(_Val1);
-		ResetAek((aek*)self, *ForwardZeroArgs(args));
+		ForwardUtf8KeyCompareArg(_Val1);
+		ResetTreeVal64Pair((aek*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
@@ -234,29 +234,29 @@ internal partial class Module1
 
 	internal static unsafe void DestroyAol(NativeRecord16Byte120* self)
 	{
-		vxm((aoi*)self);
+		DestroyTreeTempNode72((aoi*)self);
 	}
 
 	internal static unsafe void DestroyAom(NativeRecord16Byte121* self)
 	{
-		vxn((aok*)self);
+		DestroyTreeTempNode56((aok*)self);
 	}
 
 	internal static unsafe void MoveAssignAdh(NativeRecord16Byte14* self, NativeRecord16Byte14* _Right)
 	{
 		if ((nint)self != (nint)IdentityAdh(_Right))
 		{
-			adx* rightBase = (adx*)GetAdxBase(_Right);
-			NoOpSwapAdx((adx*)GetAdxBase(self), rightBase);
-			vxw(self, _Right);
+			adx* rightBase = (adx*)GetTreeNodeAllocator72Base(_Right);
+			NoOpSwapTreeNodeAllocator72((adx*)GetTreeNodeAllocator72Base(self), rightBase);
+			SwapTreeVal(self, _Right);
 			any* rightValue = GetAnyFromAdh(_Right);
-			vyc(GetAnyFromAdh(self), rightValue);
+			SwapTreeComparators(GetAnyFromAdh(self), rightValue);
 		}
 	}
 
-	internal static unsafe adx* GetAdxFromAdh(NativeRecord16Byte14* self)
+	internal static unsafe adx* GetTreeNodeAllocator72FromTree72(NativeRecord16Byte14* self)
 	{
-		adx* result = CastToAdx((aei*)self);
+		adx* result = CastToTreeNodeAllocator72((aei*)self);
 		return result;
 	}
 
@@ -266,7 +266,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ulong MaxElementsAdx(adx* unused)
+	internal static unsafe ulong MaxElementsTreeNodeAllocator72(adx* unused)
 	{
 		ulong result = 256204778801521550uL;
 		return result;
@@ -274,16 +274,16 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAeu(adx* self, NativeRecord72Byte89* _Ptr, ulong _Count)
 	{
-		pon(_Ptr, _Count * 72);
+		DeallocateRawBytes(_Ptr, _Count * 72);
 	}
 
-	internal static unsafe adz* GetAdzFromAdi(NativeRecord16Byte13* self)
+	internal static unsafe adz* GetTreeNodeAllocator56FromTree56(NativeRecord16Byte13* self)
 	{
-		adz* result = CastToAdz((aej*)self);
+		adz* result = CastToTreeNodeAllocator56((aej*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxElementsAdz(adz* unused)
+	internal static unsafe ulong MaxElementsTreeNodeAllocator56(adz* unused)
 	{
 		ulong result = 329406144173384850uL;
 		return result;
@@ -291,7 +291,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAev(adz* self, NativeRecord56Byte88* _Ptr, ulong _Count)
 	{
-		pon(_Ptr, _Count * 56);
+		DeallocateRawBytes(_Ptr, _Count * 56);
 	}
 
 	internal static unsafe any* CastToAny(aod* self)
@@ -300,36 +300,36 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe adx* CastToAdx(aei* self)
+	internal static unsafe adx* CastToTreeNodeAllocator72(aei* self)
 	{
 		adx* result = (adx*)self;
 		return result;
 	}
 
-	internal static unsafe adz* CastToAdz(aej* self)
+	internal static unsafe adz* CastToTreeNodeAllocator56(aej* self)
 	{
 		adz* result = (adz*)self;
 		return result;
 	}
 
-	internal static unsafe aei* ResetAei(aei* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe aei* ResetTreeVal72Pair(aei* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityAdx((adx*)self);
-		vzv((adw*)self);
+		IdentityTreeNodeAllocator72((adx*)self);
+		ConstructTreeVal72((adw*)self);
 		return self;
 	}
 
-	internal static unsafe aej* ResetAej(aej* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe aej* ResetTreeVal56Pair(aej* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityAdz((adz*)self);
-		vzx((ady*)self);
+		IdentityTreeNodeAllocator56((adz*)self);
+		ConstructTreeVal56((ady*)self);
 		return self;
 	}
 
-	internal static unsafe aek* ResetAek(aek* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe aek* ResetTreeVal64Pair(aek* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityAeb((aeb*)self);
-		wac((aea*)self);
+		IdentityTreeNodeAllocator64((aeb*)self);
+		ConstructTreeVal64((aea*)self);
 		return self;
 	}
 
@@ -408,7 +408,7 @@ internal partial class Module1
 		ulong result;
 		if (_Count > 256204778801521550L)
 		{
-			ppb();
+			ThrowBadArrayNewLength();
 		}
 		result = _Count * 72;
 		return result;
@@ -419,7 +419,7 @@ internal partial class Module1
 		ulong result;
 		if (_Count > 288230376151711743L)
 		{
-			ppb();
+			ThrowBadArrayNewLength();
 		}
 		result = _Count * 64;
 		return result;
@@ -431,7 +431,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void NoOpSwapAdx(adx* _Left, adx* _Right)
+	internal static unsafe void NoOpSwapTreeNodeAllocator72(adx* _Left, adx* _Right)
 	{
 	}
 
@@ -441,8 +441,8 @@ internal partial class Module1
 
 	internal static unsafe ulong GrowCapacity(SlotRecordL* self, ulong _Newsize)
 	{
-		ulong oldCapacity = wam(self);
-		ulong maxSize = vzu(self);
+		ulong oldCapacity = GetDelayedPropertyVectorCapacity(self);
+		ulong maxSize = GetDelayedPropertyVectorMaxSize(self);
 		ulong newCapacity;
 		if (oldCapacity > maxSize - oldCapacity / 2)
 		{
@@ -465,7 +465,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe adx* IdentityAdx(adx* _This)
+	internal static unsafe adx* IdentityTreeNodeAllocator72(adx* _This)
 	{
 		return _This;
 	}
@@ -479,38 +479,38 @@ internal partial class Module1
 
 	internal static unsafe any* GetAnyFromAdi(NativeRecord16Byte13* self)
 	{
-		any* result = GetAnyFromAoe((aoe*)self);
+		any* result = GetParametersIdCompareFromTree56Pair((aoe*)self);
 		return result;
 	}
 
-	internal static unsafe adz* IdentityAdz(adz* _This)
+	internal static unsafe adz* IdentityTreeNodeAllocator56(adz* _This)
 	{
 		return _This;
 	}
 
-	internal static unsafe vm* GetVmFromAdj(NativeRecord16Byte11* self)
+	internal static unsafe vm* GetUtf8KeyCompareFromTree64(NativeRecord16Byte11* self)
 	{
-		vm* result = CastToVm((aof*)self);
+		vm* result = CastToUtf8KeyCompare((aof*)self);
 		return result;
 	}
 
-	internal static unsafe aeb* IdentityAeb(aeb* _This)
+	internal static unsafe aeb* IdentityTreeNodeAllocator64(aeb* _This)
 	{
 		return _This;
 	}
 
 	internal static unsafe void DestroyAou(NativeRecord16Byte118* self)
 	{
-		wah((aot*)self);
+		DestroyTreeTempNode64((aot*)self);
 	}
 
-	internal static unsafe afm* GetAfmFromAfl(SlotRecordL* self)
+	internal static unsafe afm* GetDelayedPropertyVectorAllocator(SlotRecordL* self)
 	{
-		afm* result = CastToAfm((afo*)self);
+		afm* result = CastToDelayedPropertyVectorAllocator((afo*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxCountAfm(afm* unused)
+	internal static unsafe ulong MaxCountDelayedPropertyVectorAllocator(afm* unused)
 	{
 		ulong result = 2305843009213693951uL;
 		return result;
@@ -522,31 +522,31 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe any* GetAnyFromAoe(aoe* self)
+	internal static unsafe any* GetParametersIdCompareFromTree56Pair(aoe* self)
 	{
 		any* result = (any*)self;
 		return result;
 	}
 
-	internal static unsafe vm* CastToVm(aof* self)
+	internal static unsafe vm* CastToUtf8KeyCompare(aof* self)
 	{
 		vm* result = (vm*)self;
 		return result;
 	}
 
-	internal static unsafe afm* CastToAfm(afo* self)
+	internal static unsafe afm* CastToDelayedPropertyVectorAllocator(afo* self)
 	{
 		afm* result = (afm*)self;
 		return result;
 	}
 
-	internal static unsafe aeb* GetAebFromAdj(NativeRecord16Byte11* self)
+	internal static unsafe aeb* GetTreeNodeAllocator64FromTree64(NativeRecord16Byte11* self)
 	{
-		aeb* result = CastToAeb((aek*)self);
+		aeb* result = CastToTreeNodeAllocator64((aek*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxCountAeb(aeb* unused)
+	internal static unsafe ulong MaxCountTreeNodeAllocator64(aeb* unused)
 	{
 		ulong result = 288230376151711743uL;
 		return result;
@@ -554,10 +554,10 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateAew(aeb* self, NativeRecord64Byte86* _Ptr, ulong _Count)
 	{
-		pon(_Ptr, _Count * 64);
+		DeallocateRawBytes(_Ptr, _Count * 64);
 	}
 
-	internal static unsafe aeb* CastToAeb(aek* self)
+	internal static unsafe aeb* CastToTreeNodeAllocator64(aek* self)
 	{
 		aeb* result = (aeb*)self;
 		return result;
@@ -584,7 +584,7 @@ internal partial class Module1
 
 	internal static unsafe void CopyConstructAfn(NativeBlock96* _Obj, NativeBlock96* source)
 	{
-		wci((NativeBlock96*)PlacementNewSized(8uL, (void*)IdentityAfnVal(_Obj)), IdentityAfnArg(source));
+		MoveConstructDelayedPropertyPtr((NativeBlock96*)PlacementNewSized(8uL, (void*)IdentityAfnVal(_Obj)), IdentityAfnArg(source));
 	}
 
 	internal static unsafe NativeBlock96* AllocateAfn(afm* _Al, ulong* _Count)
@@ -595,7 +595,7 @@ internal partial class Module1
 
 	internal static unsafe void CopyConstructAfnAt(afm* unused, NativeBlock96* _Ptr, NativeBlock96* source)
 	{
-		wci((NativeBlock96*)PlacementNewSized(8uL, (void*)_Ptr), IdentityAfnArg(source));
+		MoveConstructDelayedPropertyPtr((NativeBlock96*)PlacementNewSized(8uL, (void*)_Ptr), IdentityAfnArg(source));
 	}
 
 	internal static unsafe NativeBlock96* DerefAfn(NativeBlock96** _It)
@@ -749,7 +749,7 @@ internal partial class Module1
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
-		AssignApaParametersId((apa*)self, ExtractParametersId(_This_arg));
+		AssignParametersIdTupleVal((apa*)self, ExtractParametersId(_This_arg));
 		return self;
 	}
 
@@ -765,21 +765,21 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe afr* GetAfrFromAfn(NativeBlock96* self)
+	internal static unsafe afr* GetDelayedPropertyDeleter(NativeBlock96* self)
 	{
-		afr* result = (afr*)CastToAfr((NativeBlock96Pair*)(afq*)self);
+		afr* result = (afr*)CastToDelayedPropertyDeleter((NativeBlock96Pair*)(afq*)self);
 		return result;
 	}
 
-	internal static unsafe afr* PassThroughAfr(afr* _Arg)
+	internal static unsafe afr* PassThroughDelayedPropertyDeleter(afr* _Arg)
 	{
 		afr* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe afq* ConstructAfqWithDelayed(afq* self, _One_then_variadic_args_t tag, afr* _Val1, ATFRevitProducer.ATFPDelayedProperty** delayed)
+	internal static unsafe afq* ConstructDelayedPropertyPtrPair(afq* self, _One_then_variadic_args_t tag, afr* _Val1, ATFRevitProducer.ATFPDelayedProperty** delayed)
 	{
-		PassThroughAfr(_Val1);
+		PassThroughDelayedPropertyDeleter(_Val1);
 		*(long*)self = *(long*)IdentityDelayedPtr(delayed);
 		return self;
 	}
@@ -788,7 +788,7 @@ internal partial class Module1
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
-		AssignApbParametersId((apb*)self, IdentityParametersId(_This_arg));
+		AssignParametersIdTupleVal((apb*)self, IdentityParametersId(_This_arg));
 		return self;
 	}
 
@@ -798,7 +798,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe apa* AssignApaParametersId(apa* self, ATFRevitProducer.ATFPParametersId* _Arg)
+	internal static unsafe apa* AssignParametersIdTupleVal(apa* self, ATFRevitProducer.ATFPParametersId* _Arg)
 	{
 		*(long*)self = (long)ExtractParametersId(_Arg);
 		return self;
@@ -832,7 +832,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe apb* AssignApbParametersId(apb* self, ATFRevitProducer.ATFPParametersId* _Arg)
+	internal static unsafe apb* AssignParametersIdTupleVal(apb* self, ATFRevitProducer.ATFPParametersId* _Arg)
 	{
 		*(long*)self = (long)IdentityParametersId(_Arg);
 		return self;
@@ -856,14 +856,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe afo* ConstructAfoZero(afo* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe afo* ConstructDelayedPropertyVectorPairZero(afo* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityAfm((afm*)self);
-		wdp((afs*)self);
+		IdentityDelayedPropertyVectorAllocator((afm*)self);
+		ConstructEmptyDelayedPropertyVector((afs*)self);
 		return self;
 	}
 
-	internal static unsafe afm* IdentityAfm(afm* _This)
+	internal static unsafe afm* IdentityDelayedPropertyVectorAllocator(afm* _This)
 	{
 		return _This;
 	}
@@ -888,27 +888,27 @@ internal partial class Module1
 
 	internal static unsafe void RethrowParseError(nlohmann.detail.parse_error* self)
 	{
-		wem((nlohmann.detail.exception*)self);
+		DestroyJsonException((nlohmann.detail.exception*)self);
 	}
 
 	internal static unsafe void RethrowInvalidIterator(nlohmann.detail.invalid_iterator* self)
 	{
-		wem((nlohmann.detail.exception*)self);
+		DestroyJsonException((nlohmann.detail.exception*)self);
 	}
 
 	internal static unsafe void RethrowTypeError(nlohmann.detail.type_error* self)
 	{
-		wem((nlohmann.detail.exception*)self);
+		DestroyJsonException((nlohmann.detail.exception*)self);
 	}
 
 	internal static unsafe void RethrowOutOfRange(nlohmann.detail.out_of_range* self)
 	{
-		wem((nlohmann.detail.exception*)self);
+		DestroyJsonException((nlohmann.detail.exception*)self);
 	}
 
 	internal static unsafe void RethrowOtherError(nlohmann.detail.other_error* self)
 	{
-		wem((nlohmann.detail.exception*)self);
+		DestroyJsonException((nlohmann.detail.exception*)self);
 	}
 
 	internal static unsafe void NoOpInputAdapterProtocol(nlohmann.detail.input_adapter_protocol* self)
@@ -1003,7 +1003,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseAso(ard* self)
 	{
-		wnh((aso*)self);
+		DestroyStdFunction((aso*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1063,7 +1063,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool MatchesSchema(Detail.ParentSchemas.Support.ParentSchemaRecord* self, aqz* testSchema)
 	{
-		bool result = wxo(*(long*)self, testSchema);
+		bool result = IsSameSchemaName(*(long*)self, testSchema);
 		return result;
 	}
 
@@ -1076,14 +1076,14 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsParentValid(Detail.ParentSchemas.NonUnifiedParameter.dv.__l2.apj* self, nlohmann.arh* parent)
 	{
-		int state = ((wnl(parent) && wgx(wxr(parent))) ? 1 : 0);
+		int state = ((IsJsonString(parent) && IsNonEmptySchemaName(GetJsonStringRef(parent))) ? 1 : 0);
 		bool result = (byte)state != 0;
 		return result;
 	}
 
 	internal unsafe static void ReleaseInputAdapter(nlohmann.detail.input_adapter* self)
 	{
-		wnq((NativeBlock61*)self);
+		DestroyInputAdapterPtr((NativeBlock61*)self);
 	}
 
 	[SpecialName]
@@ -1114,7 +1114,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyArn(arn* self)
 	{
-		wmu((asg*)self);
+		DestroyPropertyVariantAlternative((asg*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1127,20 +1127,20 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValidateValue(Detail.dp.__l2.ValueValidator* self, afw* oIValue)
 	{
-		bool result = wxv(null, oIValue);
+		bool result = IsValidValue(null, oIValue);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValidateDelayed(Detail.dp.__l2.ValueValidator* self, NativeBlock96* oDelayedProperty)
 	{
-		bool result = wxw(null, oDelayedProperty);
+		bool result = IsValidDelayedProperty(null, oDelayedProperty);
 		return result;
 	}
 
 	internal unsafe static monostate* GetMonostateFromAro(aro* _Obj)
 	{
-		monostate* result = wmx(_Obj);
+		monostate* result = GetMonostateStorageHead(_Obj);
 		return result;
 	}
 
@@ -1158,7 +1158,7 @@ internal partial class Module1
 
 	internal unsafe static arl* AssignArl(arl* self, arl* other)
 	{
-		wmt((arm*)self, (arm*)other);
+		MoveAssignPropertyVariant((arm*)self, (arm*)other);
 		return self;
 	}
 }

@@ -48,7 +48,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateRecord93Array(NativeInterop.vf* allocator, NativeInterop.NativeRecord48Byte93* _Ptr, ulong _Count)
     {
-        pon(_Ptr, _Count * (ulong)48u);
+        DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
     internal static unsafe NativeInterop.vi* GetRecord96Allocator(NativeInterop.NativeRecord16Byte21* self)
@@ -65,7 +65,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateRecord96Array(NativeInterop.vi* allocator, NativeInterop.NativeRecord48Byte96* _Ptr, ulong _Count)
     {
-        pon(_Ptr, _Count * (ulong)48u);
+        DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
     internal static unsafe NativeInterop.vl* GetRecord82Allocator(NativeInterop.NativeRecord16Byte23* self)
@@ -82,7 +82,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateRecord82Array(NativeInterop.vl* allocator, NativeInterop.NativeRecord48Byte82* _Ptr, ulong _Count)
     {
-        pon(_Ptr, _Count * (ulong)48u);
+        DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
     internal static unsafe NativeInterop.vf* AsRecord93Allocator(NativeInterop.vq* self)
@@ -103,15 +103,15 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.nu* ConstructOptionalNu(NativeInterop.nu* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.nu* ConstructOptionalUtf8StringNode(NativeInterop.nu* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructNw((NativeInterop.nw*)self, tag, value);
+        ConstructOptionalUtf8StringEntry((NativeInterop.nw*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.nt* ConstructOptionalNt(NativeInterop.nt* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.nt* ConstructChangeKeyStringNode(NativeInterop.nt* self, NativeInterop.ql tag, ATF.UTF8String* value)
     {
-        ConstructNv((NativeInterop.nv*)self, tag, value);
+        ConstructChangeKeyStringEntry((NativeInterop.nv*)self, tag, value);
         return self;
     }
 
@@ -144,14 +144,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CanDeleteSu(ATFPCategoryGroup.su* _Arg)
+    internal static unsafe bool CanDeleteCategoryGroupCleanup(ATFPCategoryGroup.su* _Arg)
     {
         bool flag = true;
         return flag;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CanDeleteSv(ATFPCategoryGroup.sv* _Arg)
+    internal static unsafe bool CanDeleteCategoryGroupRelease(ATFPCategoryGroup.sv* _Arg)
     {
         bool flag = true;
         return flag;
@@ -164,7 +164,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CanDeleteTn(ATFPFamilyGroup.tn* _Arg)
+    internal static unsafe bool CanDeleteFamilyGroupCleanup(ATFPFamilyGroup.tn* _Arg)
     {
         bool flag = true;
         return flag;
@@ -332,52 +332,52 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATFPFamilyGroup.tn* PassTnValue(ATFPFamilyGroup.tn* _Val)
+    internal static unsafe ATFPFamilyGroup.tn* PassFamilyGroupCleanupValue(ATFPFamilyGroup.tn* _Val)
     {
         ATFPFamilyGroup.tn* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroyTn(ATFPFamilyGroup.tn* _Obj)
+    internal static unsafe void DestroyFamilyGroupCleanupInPlace(ATFPFamilyGroup.tn* _Obj)
     {
-        DestroyTnBlock((ATFPFamilyGroup.FamilyGroupCleanup*)_Obj);
+        DestroyFamilyGroupCleanup((ATFPFamilyGroup.FamilyGroupCleanup*)_Obj);
     }
 
-    internal static unsafe ATFPFamilyGroup.tn* PassTn(ATFPFamilyGroup.tn* _Arg)
+    internal static unsafe ATFPFamilyGroup.tn* PassFamilyGroupCleanup(ATFPFamilyGroup.tn* _Arg)
     {
         ATFPFamilyGroup.tn* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.sv* PassSvValue(ATFPCategoryGroup.sv* _Val)
+    internal static unsafe ATFPCategoryGroup.sv* PassCategoryGroupReleaseValue(ATFPCategoryGroup.sv* _Val)
     {
         ATFPCategoryGroup.sv* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroySv(ATFPCategoryGroup.sv* _Obj)
+    internal static unsafe void DestroyCategoryGroupReleaseInPlace(ATFPCategoryGroup.sv* _Obj)
     {
-        DestroySvBlock((ATFPCategoryGroup.CategoryGroupRelease*)_Obj);
+        DestroyCategoryGroupRelease((ATFPCategoryGroup.CategoryGroupRelease*)_Obj);
     }
 
-    internal static unsafe ATFPCategoryGroup.sv* PassSv(ATFPCategoryGroup.sv* _Arg)
+    internal static unsafe ATFPCategoryGroup.sv* PassCategoryGroupRelease(ATFPCategoryGroup.sv* _Arg)
     {
         ATFPCategoryGroup.sv* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.su* PassSuValue(ATFPCategoryGroup.su* _Val)
+    internal static unsafe ATFPCategoryGroup.su* PassCategoryGroupCleanupValue(ATFPCategoryGroup.su* _Val)
     {
         ATFPCategoryGroup.su* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroySu(ATFPCategoryGroup.su* _Obj)
+    internal static unsafe void DestroyCategoryGroupCleanupInPlace(ATFPCategoryGroup.su* _Obj)
     {
-        DestroySuBlock((ATFPCategoryGroup.CategoryGroupCleanup*)_Obj);
+        DestroyCategoryGroupCleanup((ATFPCategoryGroup.CategoryGroupCleanup*)_Obj);
     }
 
-    internal static unsafe ATFPCategoryGroup.su* PassSu(ATFPCategoryGroup.su* _Arg)
+    internal static unsafe ATFPCategoryGroup.su* PassCategoryGroupCleanup(ATFPCategoryGroup.su* _Arg)
     {
         ATFPCategoryGroup.su* result = _Arg;
         return result;
@@ -425,21 +425,21 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe ATFPFamilyGroup.tn* AssignTn(ATFPFamilyGroup.tn* self, ATFPFamilyGroup.tn* other)
+    internal static unsafe ATFPFamilyGroup.tn* AssignFamilyGroupCleanup(ATFPFamilyGroup.tn* self, ATFPFamilyGroup.tn* other)
     {
         *(long*)self = *(long*)other;
         return self;
     }
 
     [SpecialName]
-    internal static unsafe ATFPCategoryGroup.sv* AssignSv(ATFPCategoryGroup.sv* self, ATFPCategoryGroup.sv* other)
+    internal static unsafe ATFPCategoryGroup.sv* AssignCategoryGroupRelease(ATFPCategoryGroup.sv* self, ATFPCategoryGroup.sv* other)
     {
         *(long*)self = *(long*)other;
         return self;
     }
 
     [SpecialName]
-    internal static unsafe ATFPCategoryGroup.su* AssignSu(ATFPCategoryGroup.su* self, ATFPCategoryGroup.su* other)
+    internal static unsafe ATFPCategoryGroup.su* AssignCategoryGroupCleanup(ATFPCategoryGroup.su* self, ATFPCategoryGroup.su* other)
     {
         *(long*)self = *(long*)other;
         return self;
@@ -462,15 +462,15 @@ internal partial class Module1
         return flag;
     }
 
-    internal static unsafe NativeInterop.nw* ConstructNw(NativeInterop.nw* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.nw* ConstructOptionalUtf8StringEntry(NativeInterop.nw* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructNy((NativeInterop.ny*)self, tag, value);
+        ConstructOptionalUtf8StringSlot((NativeInterop.ny*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.nv* ConstructNv(NativeInterop.nv* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.nv* ConstructChangeKeyStringEntry(NativeInterop.nv* self, NativeInterop.ql tag, ATF.UTF8String* value)
     {
-        ConstructNx((NativeInterop.nx*)self, tag, value);
+        ConstructChangeKeyStringSlot((NativeInterop.nx*)self, tag, value);
         return self;
     }
 
@@ -504,7 +504,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBlock17At(NativeInterop.vf* allocator, NativeInterop.NativeBlock17* _Ptr, msclr.ProbeCell* cell, NativeInterop.NativeBlock55* block)
     {
-        sja((NativeInterop.NativeBlock17*)PlacementNewSized(16uL, _Ptr), ForwardUb(cell), ForwardUh(block));
+        ConstructTypeGroupPair((NativeInterop.NativeBlock17*)PlacementNewSized(16uL, _Ptr), ForwardUb(cell), ForwardUh(block));
     }
 
     internal static unsafe void StoreRecord93Slot(NativeInterop.NativeRecord48Byte93** _Obj, NativeInterop.NativeRecord48Byte93** source)
@@ -526,7 +526,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBlock20At(NativeInterop.vi* allocator, NativeInterop.NativeBlock20* _Ptr, msclr.IndexCell* cell, NativeInterop.NativeBlock51* block)
     {
-        sjb((NativeInterop.NativeBlock20*)PlacementNewSized(16uL, _Ptr), ForwardUc(cell), ForwardUj(block));
+        ConstructFamilyGroupPair((NativeInterop.NativeBlock20*)PlacementNewSized(16uL, _Ptr), ForwardUc(cell), ForwardUj(block));
     }
 
     internal static unsafe void StoreRecord96Slot(NativeInterop.NativeRecord48Byte96** _Obj, NativeInterop.NativeRecord48Byte96** source)
@@ -540,33 +540,33 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATFPFamilyGroup.tn* ForwardTn(ATFPFamilyGroup.tn* _Arg)
+    internal static unsafe ATFPFamilyGroup.tn* ForwardFamilyGroupCleanup(ATFPFamilyGroup.tn* _Arg)
     {
         ATFPFamilyGroup.tn* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.sv* ForwardSv(ATFPCategoryGroup.sv* _Arg)
+    internal static unsafe ATFPCategoryGroup.sv* ForwardCategoryGroupRelease(ATFPCategoryGroup.sv* _Arg)
     {
         ATFPCategoryGroup.sv* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.su* ForwardSu(ATFPCategoryGroup.su* _Arg)
+    internal static unsafe ATFPCategoryGroup.su* ForwardCategoryGroupCleanup(ATFPCategoryGroup.su* _Arg)
     {
         ATFPCategoryGroup.su* result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.ny* ConstructNy(NativeInterop.ny* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.ny* ConstructOptionalUtf8StringSlot(NativeInterop.ny* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructNz((NativeInterop.nz*)self, tag, value);
+        ConstructOptionalUtf8StringTail((NativeInterop.nz*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.nx* ConstructNx(NativeInterop.nx* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.nx* ConstructChangeKeyStringSlot(NativeInterop.nx* self, NativeInterop.ql tag, ATF.UTF8String* value)
     {
-        ConstructOc((NativeInterop.oc*)self, tag, value);
+        ConstructChangeKeyStringTail((NativeInterop.oc*)self, tag, value);
         return self;
     }
 
@@ -592,15 +592,15 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.nz* ConstructNz(NativeInterop.nz* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.nz* ConstructOptionalUtf8StringTail(NativeInterop.nz* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        sjf((NativeInterop.oa*)self, tag, value);
+        ConstructOptionalUtf8((NativeInterop.oa*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.oc* ConstructOc(NativeInterop.oc* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.oc* ConstructChangeKeyStringTail(NativeInterop.oc* self, NativeInterop.ql tag, ATF.UTF8String* value)
     {
-        sjg((NativeInterop.DeallocatableBuffer*)self, tag, value);
+        ConstructUtf8Alternative((NativeInterop.DeallocatableBuffer*)self, tag, value);
         return self;
     }
 
@@ -624,7 +624,7 @@ internal partial class Module1
 
     internal static unsafe void* ReleaseInstance(ATFPInstance* self, uint flags)
     {
-        skh(self);
+        DestructInstance(self);
         if ((flags & 1) != 0)
         {
             delete(self, 208uL);
@@ -640,7 +640,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyTokenRecord(Detail.TokenRecord* self)
     {
-        skk((Detail.ScopeRecord*)self);
+        DestroyInstanceInterface((Detail.ScopeRecord*)self);
     }
 
     internal static unsafe void ResetInstanceOwner(NativeInterop.NativeBlock104* self)
@@ -723,12 +723,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyPartChildAdder(Detail.ATFPPartChildAdder* self)
     {
-        rfk((ATFPChildAdder*)self);
+        DestructChildAdder((ATFPChildAdder*)self);
     }
 
     internal static unsafe ATF.PartChildId* AddPartGeometry(NativeInterop.SlotRecordC* self, ATF.IGeometry** geometry)
     {
-        ATF.PartChildId* result = sny(self, PassGeometrySlot(geometry));
+        ATF.PartChildId* result = AppendPartGeometryId(self, PassGeometrySlot(geometry));
         return result;
     }
 
@@ -745,7 +745,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyPart(ATFPPart* self)
     {
-        sna((yj*)self);
+        DestroyPartObjectBase((yj*)self);
     }
 
     internal static unsafe ATF.FileProperties* GetPartFileProperties(ATFPPart* self)
@@ -788,7 +788,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyLabelRecord(Detail.LabelRecord* self)
     {
-        snk((Detail.FilterRecord*)self);
+        DestroyPartInterface((Detail.FilterRecord*)self);
     }
 
     internal static unsafe NativeInterop.yo* GetPartDeleter(NativeInterop.yn* self)
@@ -833,7 +833,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyPartChildIds(NativeInterop.SlotRecordC* self)
     {
-        snt(self);
+        TidyPartChildIds(self);
     }
 
     internal static unsafe NativeInterop.yt* GetPartChildIdAllocator(NativeInterop.SlotRecordC* self)
@@ -844,7 +844,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocatePartChildIds(NativeInterop.yt* self, ATF.PartChildId* _Ptr, ulong _Count)
     {
-        pon(_Ptr, _Count * (ulong)16u);
+        DeallocateRawBytes(_Ptr, _Count * (ulong)16u);
     }
 
     internal static unsafe NativeInterop.yt* AsPartChildIdAllocator(NativeInterop.yv* self)
@@ -879,7 +879,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.rw* ConstructPartChildAdderOwner(NativeInterop.rw* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.yq* _Val1, Detail.ATFPPartChildAdder** adder)
     {
-        ConstructRx((NativeInterop.rx*)self, PassPartChildAdderDeleter(_Val1));
+        ConstructChildAdderDeleter((NativeInterop.rx*)self, PassPartChildAdderDeleter(_Val1));
         *(long*)self = *(long*)PassPartChildAdderSlot(adder);
         return self;
     }
@@ -908,7 +908,7 @@ internal partial class Module1
     internal static unsafe NativeInterop.yv* ConstructPartChildIdStorage(NativeInterop.yv* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
         PassPartChildIdAllocator((NativeInterop.yt*)self);
-        sov((NativeInterop.yx*)self);
+        ConstructEmptyPartChildIds((NativeInterop.yx*)self);
         return self;
     }
 
@@ -919,8 +919,8 @@ internal partial class Module1
     internal static unsafe ulong CalculatePartChildIdGrowth(NativeInterop.SlotRecordC* self, ulong _Newsize)
     {
         ulong result;
-        ulong capacity = spc(self);
-        ulong maxSize = spa(self);
+        ulong capacity = GetPartChildIdsCapacity(self);
+        ulong maxSize = GetPartChildIdsMaxSize(self);
         if (capacity > maxSize - capacity / 2)
         {
             result = maxSize;
@@ -963,7 +963,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.rx* ConstructRx(NativeInterop.rx* self, NativeInterop.yq* deleter)
+    internal static unsafe NativeInterop.rx* ConstructChildAdderDeleter(NativeInterop.rx* self, NativeInterop.yq* deleter)
     {
         return self;
     }
@@ -1035,24 +1035,24 @@ internal partial class Module1
 
     internal static unsafe void DestroyAssemblyChildAdder(Detail.ATFPAssemblyChildAdder* self)
     {
-        rfk((ATFPChildAdder*)self);
+        DestructChildAdder((ATFPChildAdder*)self);
     }
 
     internal static unsafe ATF.AssemblyChildId* AddAssemblyGeometry(NativeInterop.SlotRecordA* self, ATF.IGeometry** geometry)
     {
-        ATF.AssemblyChildId* result = sug(self, PassGeometrySlot(geometry));
+        ATF.AssemblyChildId* result = AppendAssemblyGeometryId(self, PassGeometrySlot(geometry));
         return result;
     }
 
     internal static unsafe ATF.AssemblyChildId* AddAssemblyInstance(NativeInterop.SlotRecordA* self, ATF.IInstance** instance)
     {
-        ATF.AssemblyChildId* result = sui(self, PassInstancePointers(instance));
+        ATF.AssemblyChildId* result = AppendAssemblyInstanceId(self, PassInstancePointers(instance));
         return result;
     }
 
     internal static unsafe void DestroyAssembly(ATFPAssembly* self)
     {
-        sss((ud*)self);
+        DestroyAssemblyObjectBase((ud*)self);
     }
 
     internal static unsafe ATF.FileProperties* GetAssemblyFileProperties(ATFPAssembly* self)
@@ -1061,7 +1061,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ClearZh(NativeInterop.zh* self)
+    internal static unsafe void ClearCategoryGroupMap(NativeInterop.zh* self)
     {
         ClearBuffer((NativeInterop.NativeRecord16Byte16*)self);
     }
@@ -1072,59 +1072,59 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void ResetZnOwner(NativeInterop.NativeBlock87* self)
+    internal static unsafe void ResetAssemblyWithIGroupsOwner(NativeInterop.NativeBlock87* self)
     {
         if (*(long*)self != 0L)
         {
             NativeInterop.zn* deleter = (NativeInterop.zn*)AsZnPointer((NativeInterop.GroupsAssemblyPtrHolder*)self);
             long pointer = *(long*)self;
-            stk(deleter, pointer);
+            DeleteAssemblyWithGroups(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.qs* InitEmptyQs(NativeInterop.qs* self, NativeInterop.nullopt_t tag)
+    internal static unsafe NativeInterop.qs* InitEmptyOptionalCommonData(NativeInterop.qs* self, NativeInterop.nullopt_t tag)
     {
-        InitQt((NativeInterop.qt*)self);
+        InitOptionalCommonDataLayer2((NativeInterop.qt*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qt* InitQt(NativeInterop.qt* self)
+    internal static unsafe NativeInterop.qt* InitOptionalCommonDataLayer2(NativeInterop.qt* self)
     {
-        InitQu((NativeInterop.qu*)self);
+        InitOptionalCommonDataLayer3((NativeInterop.qu*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qu* InitQu(NativeInterop.qu* self)
+    internal static unsafe NativeInterop.qu* InitOptionalCommonDataLayer3(NativeInterop.qu* self)
     {
-        InitQv((NativeInterop.qv*)self);
+        InitOptionalCommonDataLayer4((NativeInterop.qv*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qv* InitQv(NativeInterop.qv* self)
+    internal static unsafe NativeInterop.qv* InitOptionalCommonDataLayer4(NativeInterop.qv* self)
     {
-        InitQw((NativeInterop.qw*)self);
+        InitOptionalCommonDataLayer5((NativeInterop.qw*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qw* InitQw(NativeInterop.qw* self)
+    internal static unsafe NativeInterop.qw* InitOptionalCommonDataLayer5(NativeInterop.qw* self)
     {
-        InitQx((NativeInterop.qx*)self);
+        InitOptionalCommonDataLayer6((NativeInterop.qx*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qx* InitQx(NativeInterop.qx* self)
+    internal static unsafe NativeInterop.qx* InitOptionalCommonDataLayer6(NativeInterop.qx* self)
     {
-        stl((NativeInterop.rf*)self);
+        ConstructEmptyOptionalCommonData((NativeInterop.rf*)self);
         return self;
     }
 
-    internal static unsafe void ResetZpOwner(NativeInterop.NativeBlock86* self)
+    internal static unsafe void ResetAssemblyOwner(NativeInterop.NativeBlock86* self)
     {
         if (*(long*)self != 0L)
         {
             NativeInterop.zp* deleter = (NativeInterop.zp*)AsZpPointer((NativeInterop.AssemblyPtrHolder*)self);
             long pointer = *(long*)self;
-            stn(deleter, pointer);
+            DeleteOwnedAssembly(deleter, pointer);
         }
     }
 

@@ -24,14 +24,14 @@ internal unsafe partial class Module1
         if (*(long*)_This != 0)
         {
             NativeInterop.NativeBlock96Deleter* _First;
-            _First = CastToAfr((NativeInterop.NativeBlock96Pair*)_This);
+            _First = CastToDelayedPropertyDeleter((NativeInterop.NativeBlock96Pair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock96Deleter(_First, _Count);
         }
     }
 
-    internal static NativeInterop.NativeBlock96Deleter* CastToAfr(NativeInterop.NativeBlock96Pair* _Src)
+    internal static NativeInterop.NativeBlock96Deleter* CastToDelayedPropertyDeleter(NativeInterop.NativeBlock96Pair* _Src)
     {
 
         NativeInterop.NativeBlock96Deleter* _UFirst;
@@ -220,12 +220,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ReleaseAfw(NativeInterop.NativeBlock86* _This)
+    internal static void ReleaseIValuePtr(NativeInterop.NativeBlock86* _This)
     {
         if (*(long*)_This != 0)
         {
             NativeInterop.NativeBlock86Deleter* _First;
-            _First = CastToAgb((NativeInterop.NativeBlock86Pair*)_This);
+            _First = CastToIValueDeleter((NativeInterop.NativeBlock86Pair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock86Deleter(_First, _Count);
@@ -293,7 +293,7 @@ internal unsafe partial class Module1
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* CastToAgb(NativeInterop.NativeBlock86Pair* _UFirst)
+    internal static NativeInterop.NativeBlock86Deleter* CastToIValueDeleter(NativeInterop.NativeBlock86Pair* _UFirst)
     {
 
         NativeInterop.NativeBlock86Deleter* _UFirst_Ptr;
@@ -379,7 +379,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock86* ForwardAfw(NativeInterop.NativeBlock86* _Arg)
+    internal static NativeInterop.NativeBlock86* ForwardIValuePtr(NativeInterop.NativeBlock86* _Arg)
     {
 
         NativeInterop.NativeBlock86* _Arg_Ptr;
@@ -395,11 +395,11 @@ internal unsafe partial class Module1
         return _Arg1_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* CastToAgbFromAfw(NativeInterop.NativeBlock86* _This)
+    internal static NativeInterop.NativeBlock86Deleter* CastToIValueDeleterFromIValuePtr(NativeInterop.NativeBlock86* _This)
     {
 
         NativeInterop.NativeBlock86Deleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAgb((NativeInterop.NativeBlock86Pair*)_This);
+        _Arg1_Ptr = CastToIValueDeleter((NativeInterop.NativeBlock86Pair*)_This);
         return _Arg1_Ptr;
     }
 
@@ -520,12 +520,12 @@ internal unsafe partial class Module1
 
         ATF.ValueWString** _Arg2_Ptr;
         _Arg2_Ptr = __unnamed002;
-        AttachAgb((NativeInterop.NativeBlock86Deleter*)_This, ForwardAfz(_Val1));
+        ConstructIValueDeleter((NativeInterop.NativeBlock86Deleter*)_This, ForwardAfz(_Val1));
         *(long*)_This = *(long*)ForwardValueWStringPointer(_Arg2_Ptr);
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* ForwardAgb(NativeInterop.NativeBlock86Deleter* _Arg)
+    internal static NativeInterop.NativeBlock86Deleter* ForwardIValueDeleter(NativeInterop.NativeBlock86Deleter* _Arg)
     {
 
         NativeInterop.NativeBlock86Deleter* _Arg_Ptr;
@@ -538,7 +538,7 @@ internal unsafe partial class Module1
 
         ATF.IValue** _Arg2_Ptr;
         _Arg2_Ptr = __unnamed002;
-        ForwardAgb(_Val1);
+        ForwardIValueDeleter(_Val1);
         *(long*)_This = *(long*)ForwardIValuePointer(_Arg2_Ptr);
         return _This;
     }
@@ -587,7 +587,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* AttachAgb(NativeInterop.NativeBlock86Deleter* _This, NativeInterop.NativeBlock85Deleter* __unnamed000)
+    internal static NativeInterop.NativeBlock86Deleter* ConstructIValueDeleter(NativeInterop.NativeBlock86Deleter* _This, NativeInterop.NativeBlock85Deleter* __unnamed000)
     {
 
         return _This;
@@ -1211,9 +1211,9 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.CommonDataRef* AssignQs(NativeInterop.CommonDataRef* __unnamed000, NativeInterop.CommonDataRef* A_0)
+    internal static NativeInterop.CommonDataRef* AssignCommonDataRef(NativeInterop.CommonDataRef* __unnamed000, NativeInterop.CommonDataRef* A_0)
     {
-        AssignQt((NativeInterop.CommonDataRefStorage*)__unnamed000, (NativeInterop.CommonDataRefStorage*)A_0);
+        AssignCommonDataRefStorage((NativeInterop.CommonDataRefStorage*)__unnamed000, (NativeInterop.CommonDataRefStorage*)A_0);
         NativeInterop.CommonDataRef* result = __unnamed000;
 
         return result;
@@ -1372,14 +1372,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.CommonDataRef* ResetQs(NativeInterop.CommonDataRef* _This)
+    internal static NativeInterop.CommonDataRef* ResetOptionalCommonData(NativeInterop.CommonDataRef* _This)
     {
         ResetCommonDataRefStorage((NativeInterop.CommonDataRefStorage*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.CommonDataRefStorage* AssignQt(NativeInterop.CommonDataRefStorage* _This, NativeInterop.CommonDataRefStorage* _That)
+    internal static NativeInterop.CommonDataRefStorage* AssignCommonDataRefStorage(NativeInterop.CommonDataRefStorage* _This, NativeInterop.CommonDataRefStorage* _That)
     {
         AssignCommonDataRefBase((NativeInterop.CommonDataRefBase*)_This, (NativeInterop.CommonDataRefBase*)_That);
         NativeInterop.CommonDataRefStorage* result = _This;

@@ -58,19 +58,19 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The room a door or window opens from.</summary>
-    internal static void wyw(Room hFromRoom, ATFRevitProducer.ATFPParametersId* parametersId, ATFRevitProducer.ATFPPropertyManager* propertyManager)
+    internal static void AddFromRoomProperties(Room hFromRoom, ATFRevitProducer.ATFPParametersId* parametersId, ATFRevitProducer.ATFPPropertyManager* propertyManager)
     {
         AddRoomProperties(hFromRoom, "From Room", parametersId, propertyManager);
     }
 
     /// <summary>The room the family instance is in.</summary>
-    internal static void wyx(Room hRoom, ATFRevitProducer.ATFPParametersId* parametersId, ATFRevitProducer.ATFPPropertyManager* propertyManager)
+    internal static void AddInstanceRoomProperties(Room hRoom, ATFRevitProducer.ATFPParametersId* parametersId, ATFRevitProducer.ATFPPropertyManager* propertyManager)
     {
         AddRoomProperties(hRoom, "Room", parametersId, propertyManager);
     }
 
     /// <summary>The room a door or window opens to.</summary>
-    internal static void wyy(Room hToRoom, ATFRevitProducer.ATFPParametersId* parametersId, ATFRevitProducer.ATFPPropertyManager* propertyManager)
+    internal static void AddToRoomProperties(Room hToRoom, ATFRevitProducer.ATFPParametersId* parametersId, ATFRevitProducer.ATFPPropertyManager* propertyManager)
     {
         AddRoomProperties(hToRoom, "To Room", parametersId, propertyManager);
     }

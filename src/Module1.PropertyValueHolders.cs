@@ -6,30 +6,30 @@ internal unsafe partial class Module1
     internal const int k_variantIndexOffset = 8;
 
     /// <summary>variant::index(): the alternative held, or variant_npos when valueless.</summary>
-    internal static ulong wmv(NativeInterop.ash* self)
+    internal static ulong GetPropertyVariantIndex(NativeInterop.ash* self)
     {
         sbyte which = *((sbyte*)self + k_variantIndexOffset);
         return which < 0 ? ulong.MaxValue : (ulong)which;
     }
 
     /// <summary>The variant itself, as its base (std::_Variant_base cast / forward).</summary>
-    internal static NativeInterop.arj* wya(NativeInterop.arj* _Var) => _Var;
+    internal static NativeInterop.arj* PassPropertyVariant(NativeInterop.arj* _Var) => _Var;
 
     /// <summary>The storage of the variant's alternatives (at its start).</summary>
-    internal static NativeInterop.aro* wzj(NativeInterop.ash* self) => (NativeInterop.aro*)self;
+    internal static NativeInterop.aro* GetPropertyVariantStorage(NativeInterop.ash* self) => (NativeInterop.aro*)self;
 
     /// <summary>Default construction: the variant holds monostate (index 0).</summary>
-    internal static void wpf(NativeInterop.ash* self)
+    internal static void ConstructMonostatePropertyVariant(NativeInterop.ash* self)
     {
         *(long*)self = 0L;
         *((sbyte*)self + k_variantIndexOffset) = 0;
     }
 
     /// <summary>std::addressof of the monostate alternative.</summary>
-    internal static NativeInterop.monostate* xaq(NativeInterop.monostate* _Val) => _Val;
+    internal static NativeInterop.monostate* AddressOfMonostate(NativeInterop.monostate* _Val) => _Val;
 
     /// <summary>Destroys optional&lt;UTF16String&gt;: the string if engaged, then disengages.</summary>
-    internal static void wmp(NativeInterop.ase* self)
+    internal static void DestroyOptionalUtf16String(NativeInterop.ase* self)
     {
         if (0 != *((byte*)self + 16))
         {
@@ -39,35 +39,35 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Constructs optional&lt;UTF16String&gt; empty.</summary>
-    internal static void wot(NativeInterop.ase* self)
+    internal static void ConstructEmptyOptionalUtf16String(NativeInterop.ase* self)
     {
         *(long*)self = 0L;
         *((byte*)self + 16) = 0;
     }
 
     /// <summary>Constructs optional&lt;ATFPParametersId&gt; empty.</summary>
-    internal static void woo(NativeInterop.ty* self)
+    internal static void ConstructEmptyOptionalParametersId(NativeInterop.ty* self)
     {
         *(long*)self = 0L;
         *((byte*)self + 16) = 0;
     }
 
     /// <summary>Constructs optional&lt;bool&gt; empty.</summary>
-    internal static void wqc(NativeInterop.auj* self)
+    internal static void ConstructEmptyOptionalBool(NativeInterop.auj* self)
     {
         *(byte*)self = 0;
         *((byte*)self + 1) = 0;
     }
 
     /// <summary>default_delete&lt;ATF::PropertySingle&gt;.</summary>
-    internal static void won(NativeInterop.atr* deleter, long pointer) => delete((void*)pointer);
+    internal static void DeletePropertySingle(NativeInterop.atr* deleter, long pointer) => delete((void*)pointer);
 
     /// <summary>default_delete&lt;ATF::ValueId&gt;.</summary>
-    internal static void woq(NativeInterop.att* deleter, long pointer) => delete((void*)pointer);
+    internal static void DeleteValueId(NativeInterop.att* deleter, long pointer) => delete((void*)pointer);
 
     /// <summary>default_delete&lt;ATF::ValueJSON&gt;.</summary>
-    internal static void wos(NativeInterop.atv* deleter, long pointer) => delete((void*)pointer);
+    internal static void DeleteValueJson(NativeInterop.atv* deleter, long pointer) => delete((void*)pointer);
 
     /// <summary>The deleter of a pointer owned by an 8-byte unique_ptr with a stateless deleter: frees it.</summary>
-    internal static void wqa(long pointer) => delete((void*)pointer);
+    internal static void DeleteOwnedPointer(long pointer) => delete((void*)pointer);
 }

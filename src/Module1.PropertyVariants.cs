@@ -6,126 +6,126 @@ using Autodesk.Revit.DB.Architecture;
 
 internal partial class Module1
 {
-    internal static unsafe void wig(NativeInterop.arr* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.arr* self)
     {
-        wih(((NativeInterop.ars*)self));
+        DestroyOptionalUtf16String(((NativeInterop.ars*)self));
     }
-    internal static unsafe void wih(NativeInterop.ars* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.ars* self)
     {
-        wii(((NativeInterop.art*)self));
+        DestroyOptionalUtf16String(((NativeInterop.art*)self));
     }
-    internal static unsafe void wii(NativeInterop.art* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.art* self)
     {
-        wij(((NativeInterop.aru*)self));
+        DestroyOptionalUtf16String(((NativeInterop.aru*)self));
     }
-    internal static unsafe void wij(NativeInterop.aru* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.aru* self)
     {
-        wik(((NativeInterop.arv*)self));
+        DestroyOptionalUtf16String(((NativeInterop.arv*)self));
     }
-    internal static unsafe void wik(NativeInterop.arv* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.arv* self)
     {
-        wil(((NativeInterop.arw*)self));
+        DestroyOptionalUtf16String(((NativeInterop.arw*)self));
     }
-    internal static unsafe void wil(NativeInterop.arw* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.arw* self)
     {
-        wmp(((NativeInterop.ase*)self));
+        DestroyOptionalUtf16String(((NativeInterop.ase*)self));
     }
-    internal static unsafe NativeInterop.afw* win(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.afw* GetValueAlternative(NativeInterop.arj* _Var)
     {
         NativeInterop.afw* result;
-        result = wio(wya(_Var));
+        result = GetValueAlternativeByIndex(PassPropertyVariant(_Var));
         return result;
     }
-    internal static unsafe NativeInterop.afw* wio(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.afw* GetValueAlternativeByIndex(NativeInterop.arj* _Var)
     {
         NativeInterop.afw* result = default(NativeInterop.afw*);
-        if (wmv(((NativeInterop.ash*)_Var)) == 1UL) result = wip(wmw(((NativeInterop.ash*)wya(_Var))));
+        if (GetPropertyVariantIndex(((NativeInterop.ash*)_Var)) == 1UL) result = GetValueAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.ash*)PassPropertyVariant(_Var))));
         else
-            uzi();
+            ThrowBadVariantAccessError();
         return result;
     }
-    internal static unsafe NativeInterop.afw* wip(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.afw* GetValueAlternativeFromStorageRvalue(NativeInterop.aro* _Obj)
     {
-        NativeInterop.afw* result = wmy(((NativeInterop.asi*)_Obj));
+        NativeInterop.afw* result = GetValueStorageHeadRvalue(((NativeInterop.asi*)_Obj));
         return result;
     }
-    internal static unsafe void wjw(Detail.ATFPDelayedPropertyWithGenericElementCreation* self)
+    internal static unsafe void DestroyDelayedPropertyWithGenericElementCreation(Detail.ATFPDelayedPropertyWithGenericElementCreation* self)
     {
-        tuv(((ATFRevitProducer.ATFPDelayedProperty*)self));
+        DestroyDelayedProperty(((ATFRevitProducer.ATFPDelayedProperty*)self));
     }
-    internal static unsafe void wka(Detail.ATFPDelayedAPIProperty* self)
+    internal static unsafe void DestroyDelayedAPIProperty(Detail.ATFPDelayedAPIProperty* self)
     {
-        wjw(((Detail.ATFPDelayedPropertyWithGenericElementCreation*)self));
+        DestroyDelayedPropertyWithGenericElementCreation(((Detail.ATFPDelayedPropertyWithGenericElementCreation*)self));
     }
-    internal static unsafe void wkd(Detail.ATFPDelayedParameterProperty* self)
+    internal static unsafe void DestroyDelayedParameterProperty(Detail.ATFPDelayedParameterProperty* self)
     {
-        tuv(((ATFRevitProducer.ATFPDelayedProperty*)self));
+        DestroyDelayedProperty(((ATFRevitProducer.ATFPDelayedProperty*)self));
     }
-    internal static unsafe void wkg(Detail.ATFPDelayedMaterialProperty* self)
+    internal static unsafe void DestroyDelayedMaterialProperty(Detail.ATFPDelayedMaterialProperty* self)
     {
-        wkd(((Detail.ATFPDelayedParameterProperty*)self));
+        DestroyDelayedParameterProperty(((Detail.ATFPDelayedParameterProperty*)self));
     }
-    internal static unsafe void wkk(Detail.ATFPDelayedElementTypeProperty* self)
+    internal static unsafe void DestroyDelayedElementTypeProperty(Detail.ATFPDelayedElementTypeProperty* self)
     {
-        wkd(((Detail.ATFPDelayedParameterProperty*)self));
+        DestroyDelayedParameterProperty(((Detail.ATFPDelayedParameterProperty*)self));
     }
-    internal static unsafe void wko(Detail.ATFPDelayedGenericElementProperty* self)
+    internal static unsafe void DestroyDelayedGenericElementProperty(Detail.ATFPDelayedGenericElementProperty* self)
     {
-        wjw(((Detail.ATFPDelayedPropertyWithGenericElementCreation*)self));
+        DestroyDelayedPropertyWithGenericElementCreation(((Detail.ATFPDelayedPropertyWithGenericElementCreation*)self));
     }
-    internal static unsafe void wks(Detail.FullReferenceParameter* self)
+    internal static unsafe void DestroyFullReferenceParameter(Detail.FullReferenceParameter* self)
     {
-        whk(((Detail.SingleParameter*)self));
+        DestroySingleParameter(((Detail.SingleParameter*)self));
     }
-    internal static unsafe NativeInterop.NativeBlock96* wky(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternative(NativeInterop.arj* _Var)
     {
         NativeInterop.NativeBlock96* result;
-        result = wkz(wya(_Var));
+        result = GetDelayedPropertyAlternativeByIndex(PassPropertyVariant(_Var));
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* wkz(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeByIndex(NativeInterop.arj* _Var)
     {
         NativeInterop.NativeBlock96* result = default(NativeInterop.NativeBlock96*);
-        if (wmv(((NativeInterop.ash*)_Var)) == 2UL) result = wla(wmw(((NativeInterop.ash*)wya(_Var))));
+        if (GetPropertyVariantIndex(((NativeInterop.ash*)_Var)) == 2UL) result = GetDelayedPropertyAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.ash*)PassPropertyVariant(_Var))));
         else
-            uzi();
+            ThrowBadVariantAccessError();
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* wla(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorageRvalue(NativeInterop.aro* _Obj)
     {
-        NativeInterop.NativeBlock96* result = wmz(((NativeInterop.ask*)_Obj));
+        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHeadRvalue(((NativeInterop.ask*)_Obj));
         return result;
     }
-    internal static unsafe void wld(NativeInterop.NativeBlock75* self)
+    internal static unsafe void DestroyParametersIdHolder(NativeInterop.NativeBlock75* self)
     {
-        wlg(((NativeInterop.NativeBlock73*)self));
+        DestroyParametersIdTuple(((NativeInterop.NativeBlock73*)self));
     }
-    internal static unsafe void wle(Detail.ParametersConverter* self)
+    internal static unsafe void DestroyParametersConverter(Detail.ParametersConverter* self)
     {
         ReleaseParametersId(((ATFRevitProducer.ATFPParametersId*)self));
     }
-    internal static unsafe ATFRevitProducer.ATFPParametersId* wlf(ATFRevitProducer.ATFPParametersId* self,
+    internal static unsafe ATFRevitProducer.ATFPParametersId* CopyAssignParametersId(ATFRevitProducer.ATFPParametersId* self,
         ATFRevitProducer.ATFPParametersId* other)
     {
         PrependUtf8(((ATF.UTF8String*)self), ((ATF.UTF8String*)other));
         ATFRevitProducer.ATFPParametersId* result = self;
         return result;
     }
-    internal static unsafe void wlg(NativeInterop.NativeBlock73* self)
+    internal static unsafe void DestroyParametersIdTuple(NativeInterop.NativeBlock73* self)
     {
-        wlh(((NativeInterop.arz*)self));
+        DestroyParametersIdMember(((NativeInterop.arz*)self));
     }
-    internal static unsafe void wlh(NativeInterop.arz* self)
+    internal static unsafe void DestroyParametersIdMember(NativeInterop.arz* self)
     {
         ReleaseParametersId(((ATFRevitProducer.ATFPParametersId*)self));
     }
-    internal static unsafe ATFRevitProducer.ATFPParametersId* wlj(Detail.ParametersConverter* self)
+    internal static unsafe ATFRevitProducer.ATFPParametersId* GetConverterParametersId(Detail.ParametersConverter* self)
     {
         ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)self;
         return result;
     }
 
-    internal static Phase wlm(View hView)
+    internal static Phase GetViewPhase(View hView)
     {
         Phase phase;
         ElementId phaseId;
@@ -153,7 +153,7 @@ internal partial class Module1
         return phase;
     }
 
-    internal static unsafe void wlt(FamilyInstance hFamilyInstance, ATFRevitProducer.ATFPParametersId* parametersId,
+    internal static unsafe void AddFamilyInstanceRoomProperties(FamilyInstance hFamilyInstance, ATFRevitProducer.ATFPParametersId* parametersId,
         ATFRevitProducer.ATFPPropertyManager* propertyManager, View hView)
     {
         Phase phase;
@@ -167,7 +167,7 @@ internal partial class Module1
             fromRoom = null;
             room = null;
             toRoom = null;
-            phase = wlm(hView);
+            phase = GetViewPhase(hView);
             if (null != phase)
             {
                 fromRoom = hFamilyInstance.get_FromRoom(phase);
@@ -181,145 +181,145 @@ internal partial class Module1
                 toRoom = hFamilyInstance.ToRoom;
             }
 
-            wyw(fromRoom, parametersId, propertyManager);
-            wyx(room, parametersId, propertyManager);
-            wyy(toRoom, parametersId, propertyManager);
+            AddFromRoomProperties(fromRoom, parametersId, propertyManager);
+            AddInstanceRoomProperties(room, parametersId, propertyManager);
+            AddToRoomProperties(toRoom, parametersId, propertyManager);
         }
     }
 
-    internal static unsafe void wly(NativeInterop.NativeBlock81* self)
+    internal static unsafe void DestroyPropertySinglePtr(NativeInterop.NativeBlock81* self)
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.atr* deleter = wom(((NativeInterop.atq*)self));
+            NativeInterop.atr* deleter = GetPropertySingleDeleter(((NativeInterop.atq*)self));
             long pointer = *((long*)self);
-            won(deleter, pointer);
+            DeletePropertySingle(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.NativeBlock01* wlz(NativeInterop.NativeBlock01* self, NativeInterop.nullopt_t nullopt)
+    internal static unsafe NativeInterop.NativeBlock01* ConstructEmptyOptionalParametersId(NativeInterop.NativeBlock01* self, NativeInterop.nullopt_t nullopt)
     {
-        wma(((NativeInterop.tr*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.tr*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tr* wma(NativeInterop.tr* self)
+    internal static unsafe NativeInterop.tr* ConstructEmptyOptionalParametersId(NativeInterop.tr* self)
     {
-        wmb(((NativeInterop.ts*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ts*)self));
         return self;
     }
-    internal static unsafe NativeInterop.ts* wmb(NativeInterop.ts* self)
+    internal static unsafe NativeInterop.ts* ConstructEmptyOptionalParametersId(NativeInterop.ts* self)
     {
-        wmc(((NativeInterop.tt*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.tt*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tt* wmc(NativeInterop.tt* self)
+    internal static unsafe NativeInterop.tt* ConstructEmptyOptionalParametersId(NativeInterop.tt* self)
     {
-        wmd(((NativeInterop.tu*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.tu*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tu* wmd(NativeInterop.tu* self)
+    internal static unsafe NativeInterop.tu* ConstructEmptyOptionalParametersId(NativeInterop.tu* self)
     {
-        wme(((NativeInterop.tv*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.tv*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tv* wme(NativeInterop.tv* self)
+    internal static unsafe NativeInterop.tv* ConstructEmptyOptionalParametersId(NativeInterop.tv* self)
     {
-        woo(((NativeInterop.ty*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ty*)self));
         return self;
     }
-    internal static unsafe void wmf(NativeInterop.NativeBlock83* self)
+    internal static unsafe void DestroyValueIdPtr(NativeInterop.NativeBlock83* self)
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.att* deleter = wop(((NativeInterop.ats*)self));
+            NativeInterop.att* deleter = GetValueIdDeleter(((NativeInterop.ats*)self));
             long pointer = *((long*)self);
-            woq(deleter, pointer);
+            DeleteValueId(deleter, pointer);
         }
     }
 
-    internal static unsafe void wmg(NativeInterop.NativeBlock84* self)
+    internal static unsafe void DestroyValueJsonPtr(NativeInterop.NativeBlock84* self)
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.atv* deleter = wor(((NativeInterop.atu*)self));
+            NativeInterop.atv* deleter = GetValueJsonDeleter(((NativeInterop.atu*)self));
             long pointer = *((long*)self);
-            wos(deleter, pointer);
+            DeleteValueJson(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.arr* wmj(NativeInterop.arr* self, NativeInterop.nullopt_t nullopt)
+    internal static unsafe NativeInterop.arr* ConstructEmptyOptionalUtf16String(NativeInterop.arr* self, NativeInterop.nullopt_t nullopt)
     {
-        wmk(((NativeInterop.ars*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.ars*)self));
         return self;
     }
-    internal static unsafe NativeInterop.ars* wmk(NativeInterop.ars* self)
+    internal static unsafe NativeInterop.ars* ConstructEmptyOptionalUtf16String(NativeInterop.ars* self)
     {
-        wml(((NativeInterop.art*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.art*)self));
         return self;
     }
-    internal static unsafe NativeInterop.art* wml(NativeInterop.art* self)
+    internal static unsafe NativeInterop.art* ConstructEmptyOptionalUtf16String(NativeInterop.art* self)
     {
-        wmm(((NativeInterop.aru*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.aru*)self));
         return self;
     }
-    internal static unsafe NativeInterop.aru* wmm(NativeInterop.aru* self)
+    internal static unsafe NativeInterop.aru* ConstructEmptyOptionalUtf16String(NativeInterop.aru* self)
     {
-        wmn(((NativeInterop.arv*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.arv*)self));
         return self;
     }
-    internal static unsafe NativeInterop.arv* wmn(NativeInterop.arv* self)
+    internal static unsafe NativeInterop.arv* ConstructEmptyOptionalUtf16String(NativeInterop.arv* self)
     {
-        wmo(((NativeInterop.arw*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.arw*)self));
         return self;
     }
-    internal static unsafe NativeInterop.arw* wmo(NativeInterop.arw* self)
+    internal static unsafe NativeInterop.arw* ConstructEmptyOptionalUtf16String(NativeInterop.arw* self)
     {
-        wot(((NativeInterop.ase*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.ase*)self));
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wmq(NativeInterop.NativeBlock123* self)
+    internal static unsafe bool HasSingleParameter(NativeInterop.NativeBlock123* self)
     {
         return *((long*)self) != 0L;
     }
-    internal static unsafe Detail.SingleParameter* wmr(NativeInterop.NativeBlock123* self)
+    internal static unsafe Detail.SingleParameter* GetSingleParameter(NativeInterop.NativeBlock123* self)
     {
         Detail.SingleParameter* result = *((Detail.SingleParameter**)self);
         return result;
     }
-    internal static unsafe void wms(NativeInterop.NativeBlock123* self)
+    internal static unsafe void DestroySingleParameterPtr(NativeInterop.NativeBlock123* self)
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.atx* deleter = wou(((NativeInterop.atw*)self));
+            NativeInterop.atx* deleter = GetSingleParameterDeleter(((NativeInterop.atw*)self));
             long pointer = *((long*)self);
-            wov(deleter, pointer);
+            DeleteSingleParameter(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.aro* wmw(NativeInterop.ash* self)
+    internal static unsafe NativeInterop.aro* GetPropertyVariantStorageRvalue(NativeInterop.ash* self)
     {
-        NativeInterop.aro* result = (NativeInterop.aro*)wzj(self);
+        NativeInterop.aro* result = (NativeInterop.aro*)GetPropertyVariantStorage(self);
         return result;
     }
-    internal static unsafe NativeInterop.monostate* wmx(NativeInterop.aro* self)
+    internal static unsafe NativeInterop.monostate* GetMonostateStorageHead(NativeInterop.aro* self)
     {
         NativeInterop.monostate* result = (NativeInterop.monostate*)self;
         return result;
     }
-    internal static unsafe NativeInterop.afw* wmy(NativeInterop.asi* self)
+    internal static unsafe NativeInterop.afw* GetValueStorageHeadRvalue(NativeInterop.asi* self)
     {
-        NativeInterop.afw* result = (NativeInterop.afw*)ForwardAfw(((NativeInterop.NativeBlock86*)self));
+        NativeInterop.afw* result = (NativeInterop.afw*)ForwardIValuePtr(((NativeInterop.NativeBlock86*)self));
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* wmz(NativeInterop.ask* self)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHeadRvalue(NativeInterop.ask* self)
     {
         NativeInterop.NativeBlock96* result = PassThroughAfn2(((NativeInterop.NativeBlock96*)self));
         return result;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Detail.RevitParameter wna(msclr.SignalCell* self)
+    internal static unsafe Detail.RevitParameter GetRevitParameterFromHandle(msclr.SignalCell* self)
     {
         Detail.RevitParameter result;
         nint handlePointer = new System.IntPtr(*((long*)self));
@@ -329,71 +329,71 @@ internal partial class Module1
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void wnb(msclr.SignalCell* self)
+    internal static unsafe void FreeRevitParameterHandle(msclr.SignalCell* self)
     {
         nint handlePointer = new System.IntPtr(*((long*)self));
         System.Runtime.InteropServices.GCHandle handle = ((System.Runtime.InteropServices.GCHandle)handlePointer);
         handle.Free();
         *((long*)self) = 0L;
     }
-    internal static unsafe msclr.SignalCell* wnc(msclr.SignalCell* self, Detail.RevitParameter t)
+    internal static unsafe msclr.SignalCell* SetRevitParameterHandle(msclr.SignalCell* self, Detail.RevitParameter t)
     {
         System.IntPtr handlePointer = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t));
         *((long*)self) = handlePointer.ToInt64();
         return self;
     }
 
-    internal static unsafe NativeInterop.ard* wng(NativeInterop.ard* self, void* nullPointer)
+    internal static unsafe NativeInterop.ard* ConstructNullStdFunction(NativeInterop.ard* self, void* nullPointer)
     {
-        wpr(((NativeInterop.aso*)self));
+        ConstructEmptyStdFunction(((NativeInterop.aso*)self));
         return self;
     }
 
-    internal static unsafe void wnh(NativeInterop.aso* self)
+    internal static unsafe void DestroyStdFunction(NativeInterop.aso* self)
     {
-        wpp(self);
+        TidyStdFunction(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wnl(nlohmann.arh* self)
+    internal static unsafe bool IsJsonString(nlohmann.arh* self)
     {
         return *((byte*)self) == 3;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wnm(nlohmann.arh* self)
+    internal static unsafe bool IsJsonArray(nlohmann.arh* self)
     {
         return *((byte*)self) == 2;
     }
 
-    internal static unsafe void wnq(NativeInterop.NativeBlock61* self)
+    internal static unsafe void DestroyInputAdapterPtr(NativeInterop.NativeBlock61* self)
     {
-        wpz(((NativeInterop.asz*)self));
+        DestroyInputAdapterPtr(((NativeInterop.asz*)self));
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeInterop.NativeBlock61* wnr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Other)
+    internal static unsafe NativeInterop.NativeBlock61* AssignInputAdapterPtr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Other)
     {
-        wns(((NativeInterop.asz*)self));
-        wzn(((NativeInterop.asz*)self), _Other);
+        ResetInputAdapterPtr(((NativeInterop.asz*)self));
+        CopyConstructInputAdapterPtr(((NativeInterop.asz*)self), _Other);
         return self;
     }
-    internal static unsafe NativeInterop.NativeBlock61* wnr(NativeInterop.NativeBlock61* self, void* nullPointer)
+    internal static unsafe NativeInterop.NativeBlock61* AssignInputAdapterPtr(NativeInterop.NativeBlock61* self, void* nullPointer)
     {
-        wns(((NativeInterop.asz*)self));
+        ResetInputAdapterPtr(((NativeInterop.asz*)self));
         return self;
     }
 
     internal static unsafe NativeInterop.apk* ResetOptional(NativeInterop.apk* self, NativeInterop.nullopt_t nullopt)
     {
-        wny(((NativeInterop.atk*)self));
+        ConstructEmptyOptionalBool(((NativeInterop.atk*)self));
         return self;
     }
-    internal static unsafe NativeInterop.atk* wny(NativeInterop.atk* self)
+    internal static unsafe NativeInterop.atk* ConstructEmptyOptionalBool(NativeInterop.atk* self)
     {
-        wqc(((NativeInterop.auj*)self));
+        ConstructEmptyOptionalBool(((NativeInterop.auj*)self));
         return self;
     }
 
-    internal static unsafe void* wnz(ATF.UTF16String* self, uint flags)
+    internal static unsafe void* DeallocateUtf16String(ATF.UTF16String* self, uint flags)
     {
         ReleaseUtf16(self);
         if ((flags & 1u) != 0u) delete((void*)self, 16UL);
@@ -401,50 +401,50 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.arn* woa(NativeInterop.arn* self)
+    internal static unsafe NativeInterop.arn* ConstructMonostatePropertyVariant(NativeInterop.arn* self)
     {
-        wob(((NativeInterop.asg*)self));
+        ConstructMonostatePropertyVariant(((NativeInterop.asg*)self));
         return self;
     }
-    internal static unsafe NativeInterop.asg* wob(NativeInterop.asg* self)
+    internal static unsafe NativeInterop.asg* ConstructMonostatePropertyVariant(NativeInterop.asg* self)
     {
-        wpf(((NativeInterop.ash*)self));
+        ConstructMonostatePropertyVariant(((NativeInterop.ash*)self));
         return self;
     }
-    internal static unsafe void woc(NativeInterop.ash* self)
+    internal static unsafe void DestroyPropertyVariantStorage(NativeInterop.ash* self)
     {
-        wpg(((NativeInterop.aro*)self));
+        DestroyPropertyVariantStorage(((NativeInterop.aro*)self));
     }
 
-    internal static unsafe void woe(nlohmann.detail.atm* self)
+    internal static unsafe void DestroyByteVector(nlohmann.detail.atm* self)
     {
-        wpw(((NativeInterop.atn*)self));
+        DestroyByteVector(((NativeInterop.atn*)self));
     }
 
-    internal static unsafe NativeInterop.atr* wom(NativeInterop.atq* self)
+    internal static unsafe NativeInterop.atr* GetPropertySingleDeleter(NativeInterop.atq* self)
     {
         NativeInterop.atr* result = (NativeInterop.atr*)self;
         return result;
     }
-    internal static unsafe NativeInterop.att* wop(NativeInterop.ats* self)
+    internal static unsafe NativeInterop.att* GetValueIdDeleter(NativeInterop.ats* self)
     {
         NativeInterop.att* result = (NativeInterop.att*)self;
         return result;
     }
-    internal static unsafe NativeInterop.atv* wor(NativeInterop.atu* self)
+    internal static unsafe NativeInterop.atv* GetValueJsonDeleter(NativeInterop.atu* self)
     {
         NativeInterop.atv* result = (NativeInterop.atv*)self;
         return result;
     }
-    internal static unsafe NativeInterop.atx* wou(NativeInterop.atw* self)
+    internal static unsafe NativeInterop.atx* GetSingleParameterDeleter(NativeInterop.atw* self)
     {
         NativeInterop.atx* result = (NativeInterop.atx*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.monostate* wox(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.monostate* GetMonostateAlternativeFromStorageRvalue(NativeInterop.aro* _Obj)
     {
-        NativeInterop.monostate* result = abwe(_Obj);
+        NativeInterop.monostate* result = GetMonostateStorageHeadRvalue(_Obj);
         return result;
     }
 
@@ -452,15 +452,15 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe NativeInterop.afw* wpa(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.afw* GetValueAlternativeFromStorage(NativeInterop.aro* _Obj)
     {
-        NativeInterop.afw* result = abwf(((NativeInterop.asi*)_Obj));
+        NativeInterop.afw* result = GetValueStorageHead(((NativeInterop.asi*)_Obj));
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock96* wpb(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorage(NativeInterop.aro* _Obj)
     {
-        NativeInterop.NativeBlock96* result = abwg(((NativeInterop.ask*)_Obj));
+        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHead(((NativeInterop.ask*)_Obj));
         return result;
     }
 
@@ -468,151 +468,151 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void wpg(NativeInterop.aro* self)
+    internal static unsafe void DestroyPropertyVariantStorage(NativeInterop.aro* self)
     {
     }
 
-    internal static unsafe nlohmann.arh* wph(NativeInterop.app* self)
+    internal static unsafe nlohmann.arh* DereferenceJsonArrayIterator(NativeInterop.app* self)
     {
-        nlohmann.arh* result = wrp(((NativeInterop.aqv*)self));
+        nlohmann.arh* result = DereferenceJsonArrayConstIterator(((NativeInterop.aqv*)self));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wpi(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
+    internal static unsafe bool IsJsonArrayIteratorEqual(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
     {
-        wrl(self, _Right);
+        VerifyJsonArrayIteratorsCompatible(self, _Right);
         return *((long*)self) == *((long*)_Right);
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* wpj(NativeInterop.NativeRecord8Byte81* self)
+    internal static unsafe NativeInterop.NativeBlock45* GetJsonObjectIteratorPointer(NativeInterop.NativeRecord8Byte81* self)
     {
-        NativeInterop.NativeBlock45* result = wre(wse(self));
+        NativeInterop.NativeBlock45* result = PointerToJsonObjectEntry(DereferenceJsonObjectIterator(self));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wpk(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord8Byte39* _Right)
+    internal static unsafe bool IsJsonObjectIteratorEqual(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord8Byte39* _Right)
     {
         return *((long*)self) == *((long*)_Right);
     }
 
-    internal static unsafe nlohmann.detail.primitive_iterator_t* wpn(nlohmann.detail.primitive_iterator_t* self)
+    internal static unsafe nlohmann.detail.primitive_iterator_t* ConstructPrimitiveIterator(nlohmann.detail.primitive_iterator_t* self)
     {
         *((long*)self) = (GetMinLong());
         return self;
     }
 
-    internal static unsafe NativeInterop.aso* wpr(NativeInterop.aso* self)
+    internal static unsafe NativeInterop.aso* ConstructEmptyStdFunction(NativeInterop.aso* self)
     {
-        wss(self, 0L);
+        SetStdFunctionImpl(self, 0L);
         return self;
     }
 
-    internal static unsafe void wpv(nlohmann.arh* self)
+    internal static unsafe void DestroyJson(nlohmann.arh* self)
     {
     }
-    internal static unsafe void wpw(NativeInterop.atn* self)
+    internal static unsafe void DestroyByteVector(NativeInterop.atn* self)
     {
-        wtf(((NativeInterop.aup*)self));
+        DestroyByteVector(((NativeInterop.aup*)self));
     }
-    internal static unsafe NativeInterop.atn* abwk(NativeInterop.atn* self, NativeInterop.atn* _Right)
+    internal static unsafe NativeInterop.atn* MoveAssignByteVector(NativeInterop.atn* self, NativeInterop.atn* _Right)
     {
-        wqp(((NativeInterop.aup*)self));
-        xak(((NativeInterop.aup*)self), ((NativeInterop.aup*)wzt(_Right)));
+        TidyByteVector(((NativeInterop.aup*)self));
+        TakeByteVectorContents(((NativeInterop.aup*)self), ((NativeInterop.aup*)ForwardByteVectorRvalue(_Right)));
         return self;
     }
 
-    internal static unsafe void wpy(NativeInterop.SlotRecordF* self)
+    internal static unsafe void DestroyCharVector(NativeInterop.SlotRecordF* self)
     {
-        wti(self);
+        TidyCharVector(self);
     }
 
-    internal static unsafe void* wqf(NativeInterop.afw* self, uint flags)
+    internal static unsafe void* DestroyIValueHolder(NativeInterop.afw* self, uint flags)
     {
-        ReleaseAfw((NativeInterop.NativeBlock86*)self);
+        ReleaseIValuePtr((NativeInterop.NativeBlock86*)self);
         if ((flags & 1u) != 0u) delete((void*)self, 8UL);
         void* result = (void*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte81* wqg(NativeInterop.NativeRecord8Byte81* self)
+    internal static unsafe NativeInterop.NativeRecord8Byte81* ConstructJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self)
     {
-        wqh(((NativeInterop.NativeRecord8Byte39*)self));
+        ConstructJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self));
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte39* wqh(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
     {
-        wsi(((NativeInterop.aqx*)self));
-        return self;
-    }
-
-    internal static unsafe NativeInterop.app* wqi(NativeInterop.app* self)
-    {
-        wrq(((NativeInterop.aqv*)self));
+        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self));
         return self;
     }
 
-    internal static unsafe void wqq(NativeInterop.NativeRecord8Byte03* self)
+    internal static unsafe NativeInterop.app* ConstructJsonArrayIterator(NativeInterop.app* self)
+    {
+        ConstructJsonArrayConstIterator(((NativeInterop.aqv*)self));
+        return self;
+    }
+
+    internal static unsafe void DestroyOwnedPointer(NativeInterop.NativeRecord8Byte03* self)
     {
         if (*((long*)self) != 0L)
-            wqa(*((long*)self));
+            DeleteOwnedPointer(*((long*)self));
     }
 
-    internal static unsafe void wqu(NativeInterop.SlotRecordH* self)
+    internal static unsafe void DestroyJsonPointerVector(NativeInterop.SlotRecordH* self)
     {
-        wto(self);
+        TidyJsonPointerVector(self);
     }
 
-    internal static unsafe NativeInterop.aum* wqy(NativeInterop.aum* self)
+    internal static unsafe NativeInterop.aum* IncrementJsonObjectUncheckedIterator(NativeInterop.aum* self)
     {
-        wua(((NativeInterop.aqx*)self));
+        IncrementTreeIterator(((NativeInterop.aqx*)self));
         NativeInterop.aum* result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* wqz(NativeInterop.aum* self)
+    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedIterator(NativeInterop.aum* self)
     {
-        NativeInterop.NativeBlock45* result = wub(((NativeInterop.aqx*)self));
+        NativeInterop.NativeBlock45* result = DereferenceJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self));
         return result;
     }
 
-    internal static unsafe void wra(NativeInterop.aut* _Al, NativeInterop.SlotRecordI* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonArrays(NativeInterop.aut* _Al, NativeInterop.SlotRecordI* _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 24UL);
+        DeallocateRawBytes((void*)_Ptr, _Count * 24UL);
     }
-    internal static unsafe NativeInterop.aut* wrb(NativeInterop.aut* self)
+    internal static unsafe NativeInterop.aut* ConstructJsonArrayAllocator(NativeInterop.aut* self)
     {
         return self;
     }
 
-    internal static unsafe void wrc(NativeInterop.auv* _Al, NativeInterop.auw* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonObjects(NativeInterop.auv* _Al, NativeInterop.auw* _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 16UL);
+        DeallocateRawBytes((void*)_Ptr, _Count * 16UL);
     }
-    internal static unsafe NativeInterop.auv* wrd(NativeInterop.auv* self)
+    internal static unsafe NativeInterop.auv* ConstructJsonObjectAllocator(NativeInterop.auv* self)
     {
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* wre(NativeInterop.NativeBlock45* _Val)
+    internal static unsafe NativeInterop.NativeBlock45* PointerToJsonObjectEntry(NativeInterop.NativeBlock45* _Val)
     {
-        NativeInterop.NativeBlock45* result = xao(_Val);
+        NativeInterop.NativeBlock45* result = AddressOfJsonObjectEntry(_Val);
         return result;
     }
 
-    internal static unsafe void wrh(NativeInterop.NativeBlock64* self)
+    internal static unsafe void DestroyJsonObjectMap(NativeInterop.NativeBlock64* self)
     {
-        wtq(((NativeInterop.avj*)self));
+        EraseJsonObjectTree(((NativeInterop.avj*)self));
     }
 
-    internal static unsafe NativeInterop.aro* abwd(NativeInterop.ash* self)
+    internal static unsafe NativeInterop.aro* GetPropertyVariantStorageLvalue(NativeInterop.ash* self)
     {
         NativeInterop.aro* result = (NativeInterop.aro*)self;
         return result;
     }
-    internal static unsafe NativeInterop.monostate* abwe(NativeInterop.aro* self)
+    internal static unsafe NativeInterop.monostate* GetMonostateStorageHeadRvalue(NativeInterop.aro* self)
     {
-        NativeInterop.monostate* result = xaq(((NativeInterop.monostate*)self));
+        NativeInterop.monostate* result = AddressOfMonostate(((NativeInterop.monostate*)self));
         return result;
     }
 
@@ -621,255 +621,255 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.afw* abwf(NativeInterop.asi* self)
+    internal static unsafe NativeInterop.afw* GetValueStorageHead(NativeInterop.asi* self)
     {
         NativeInterop.afw* result = (NativeInterop.afw*)self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* abwg(NativeInterop.ask* self)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHead(NativeInterop.ask* self)
     {
         NativeInterop.NativeBlock96* result = (NativeInterop.NativeBlock96*)self;
         return result;
     }
 
-    internal static unsafe void wrl(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
+    internal static unsafe void VerifyJsonArrayIteratorsCompatible(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wrm(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
+    internal static unsafe bool IsJsonArrayIteratorNotEqual(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
     {
-        return !(wpi(self, _Right));
+        return !(IsJsonArrayIteratorEqual(self, _Right));
     }
 
-    internal static unsafe NativeInterop.aqv* wro(NativeInterop.aqv* self)
+    internal static unsafe NativeInterop.aqv* IncrementJsonArrayConstIterator(NativeInterop.aqv* self)
     {
         *((long*)self) += 16L;
         NativeInterop.aqv* result = self;
         return result;
     }
 
-    internal static unsafe nlohmann.arh* wrp(NativeInterop.aqv* self)
+    internal static unsafe nlohmann.arh* DereferenceJsonArrayConstIterator(NativeInterop.aqv* self)
     {
         nlohmann.arh* result = *((nlohmann.arh**)self);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqv* wrq(NativeInterop.aqv* self)
+    internal static unsafe NativeInterop.aqv* ConstructJsonArrayConstIterator(NativeInterop.aqv* self)
     {
         *((long*)self) = 0L;
         return self;
     }
 
-    internal static unsafe NativeInterop.aqv* wru(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static unsafe NativeInterop.aqv* GetJsonArrayCEnd(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
     {
-        wrw(self, output);
+        InitJsonArrayEndIterator(self, output);
         NativeInterop.aqv* result = output;
         return result;
     }
-    internal static unsafe NativeInterop.aqv* wrv(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static unsafe NativeInterop.aqv* GetJsonArrayCBegin(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
     {
-        wrx(self, output);
+        GetJsonArrayBegin(self, output);
         NativeInterop.aqv* result = output;
         return result;
     }
     
-    internal static unsafe NativeInterop.app* wrx(NativeInterop.SlotRecordI* self, NativeInterop.app* output)
+    internal static unsafe NativeInterop.app* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.app* output)
     {
         NativeInterop.awp* vector = (NativeInterop.awp*)self;
         NativeInterop.app* result;
         nlohmann.arh* first;
 
-        NativeInterop.awp* container = xar(vector);
+        NativeInterop.awp* container = GetJsonArrayContainerBase(vector);
         first = *((nlohmann.arh**)vector);
-        wqi(output, first, ((NativeInterop._Container_base0*)container));
+        ConstructJsonArrayIterator(output, first, ((NativeInterop._Container_base0*)container));
         result = output;
         return result;
     }
 
-    internal static unsafe void wsb(NativeInterop.SlotRecordI* self, nlohmann.arh* _Val)
+    internal static unsafe void PushBackJsonArrayValue(NativeInterop.SlotRecordI* self, nlohmann.arh* _Val)
     {
-        xaw(self, xab(_Val));
+        EmplaceBackJson(self, ForwardJsonRvalue(_Val));
     }
 
-    internal static unsafe void wsc(NativeInterop.SlotRecordI* self)
+    internal static unsafe void DestroyJsonArrayVector(NativeInterop.SlotRecordI* self)
     {
-        wtw(self);
+        TidyJsonArray(self);
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* wse(NativeInterop.NativeRecord8Byte81* self)
+    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self)
     {
-        NativeInterop.NativeBlock45* result = wtz(((NativeInterop.NativeRecord8Byte39*)self));
+        NativeInterop.NativeBlock45* result = DereferenceJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self));
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte39* wsf(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.NativeRecord8Byte39* IncrementJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
     {
-        wua(((NativeInterop.aqx*)self));
+        IncrementTreeIterator(((NativeInterop.aqx*)self));
         NativeInterop.NativeRecord8Byte39* result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* wsg(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.NativeBlock45* GetJsonObjectConstIteratorPointer(NativeInterop.NativeRecord8Byte39* self)
     {
-        NativeInterop.NativeBlock45* result = wtn(wtz(self));
+        NativeInterop.NativeBlock45* result = PointerToConstJsonObjectEntry(DereferenceJsonObjectConstIterator(self));
         return result;
     }
 
-    internal static unsafe NativeInterop.aqx* wsi(NativeInterop.aqx* self)
+    internal static unsafe NativeInterop.aqx* ConstructJsonObjectUncheckedConstIterator(NativeInterop.aqx* self)
     {
         *((long*)self) = 0L;
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte39* wsm(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
+    internal static unsafe NativeInterop.NativeRecord8Byte39* GetJsonObjectCBegin(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
     {
-        wsq(self, output);
+        InitJsonObjectBeginIterator(self, output);
         NativeInterop.NativeRecord8Byte39* result = output;
         return result;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte81* wsp(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte81* output)
+    internal static unsafe NativeInterop.NativeRecord8Byte81* GetJsonObjectBegin(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte81* output)
     {
-        NativeInterop.avg* list = abwm(self);
-        wqg(output, *((NativeInterop.NativeRecord80Byte97**)list), list);
+        NativeInterop.avg* list = GetMutableJsonObjectScaryValue(self);
+        ConstructJsonObjectIterator(output, *((NativeInterop.NativeRecord80Byte97**)list), list);
         NativeInterop.NativeRecord8Byte81* result = output;
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wsr(NativeInterop.ard* self)
+    internal static unsafe bool HasStdFunctionTarget(NativeInterop.ard* self)
     {
-        return !(wsw(((NativeInterop.aso*)self)));
+        return !(IsStdFunctionEmpty(((NativeInterop.aso*)self)));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wsu(NativeInterop.aso* self)
+    internal static unsafe bool IsStdFunctionStoredLocally(NativeInterop.aso* self)
     {
-        return ((wst(self))) == self;
+        return ((GetStdFunctionImpl(self))) == self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wsw(NativeInterop.aso* self)
+    internal static unsafe bool IsStdFunctionEmpty(NativeInterop.aso* self)
     {
-        return wst(self) == null;
+        return GetStdFunctionImpl(self) == null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wtc(nlohmann.arh* self)
+    internal static unsafe bool IsJsonBinary(nlohmann.arh* self)
     {
         return *((byte*)self) == 8;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wtd(nlohmann.arh* self)
+    internal static unsafe bool IsJsonObject(nlohmann.arh* self)
     {
         return *((byte*)self) == 1;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeInterop.atn* wpx(NativeInterop.atn* self, NativeInterop.atn* _Other)
+    internal static unsafe NativeInterop.atn* CopyAssignByteVector(NativeInterop.atn* self, NativeInterop.atn* _Other)
     {
-        wqp(((NativeInterop.aup*)self));
-        xaz(((NativeInterop.aup*)self), _Other);
+        TidyByteVector(((NativeInterop.aup*)self));
+        CopyConstructByteVector(((NativeInterop.aup*)self), _Other);
         return self;
     }
 
-    internal static unsafe void wtg(NativeInterop.avc* _Al, NativeInterop.aqz* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonStrings(NativeInterop.avc* _Al, NativeInterop.aqz* _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 32UL);
+        DeallocateRawBytes((void*)_Ptr, _Count * 32UL);
     }
-    internal static unsafe NativeInterop.avc* wth(NativeInterop.avc* self)
+    internal static unsafe NativeInterop.avc* ConstructJsonStringAllocator(NativeInterop.avc* self)
     {
         return self;
     }
 
-    internal static unsafe void wtj(NativeInterop.SlotRecordWide* self)
+    internal static unsafe void DestroyVectorBool(NativeInterop.SlotRecordWide* self)
     {
-        wut(((NativeInterop.avp*)self));
+        DestroyVectorBoolBase(((NativeInterop.avp*)self));
     }
 
-    internal static unsafe NativeInterop.app* wqi(NativeInterop.app* self, nlohmann.arh* node, NativeInterop._Container_base0* container)
+    internal static unsafe NativeInterop.app* ConstructJsonArrayIterator(NativeInterop.app* self, nlohmann.arh* node, NativeInterop._Container_base0* container)
     {
-        wrq(((NativeInterop.aqv*)self), node, container);
-        return self;
-    }
-
-    internal static unsafe NativeInterop.aum* wtk(NativeInterop.aum* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
-    {
-        wsi(((NativeInterop.aqx*)self), node, list);
-        return self;
-    }
-    internal static unsafe NativeInterop.NativeRecord8Byte81* wqg(NativeInterop.NativeRecord8Byte81* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
-    {
-        wqh(((NativeInterop.NativeRecord8Byte39*)self), node, list);
-        return self;
-    }
-    internal static unsafe NativeInterop.NativeRecord8Byte39* wqh(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
-    {
-        wsi(((NativeInterop.aqx*)self), node, list);
+        ConstructJsonArrayConstIterator(((NativeInterop.aqv*)self), node, container);
         return self;
     }
 
-    internal static unsafe sbyte* wtl(NativeInterop.avh* self)
+    internal static unsafe NativeInterop.aum* ConstructJsonObjectUncheckedIterator(NativeInterop.aum* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
+    {
+        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self), node, list);
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeRecord8Byte81* ConstructJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
+    {
+        ConstructJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self), node, list);
+        return self;
+    }
+    internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
+    {
+        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self), node, list);
+        return self;
+    }
+
+    internal static unsafe sbyte* GetControlCharBufferData(NativeInterop.avh* self)
     {
         sbyte* result = (sbyte*)self;
         return result;
     }
-    internal static unsafe ulong wtm(NativeInterop.avh* self)
+    internal static unsafe ulong GetControlCharBufferSize(NativeInterop.avh* self)
     {
         ulong result = 9UL;
         return result;
     }
     
-    internal static unsafe NativeInterop.NativeBlock45* wtn(NativeInterop.NativeBlock45* _Val)
+    internal static unsafe NativeInterop.NativeBlock45* PointerToConstJsonObjectEntry(NativeInterop.NativeBlock45* _Val)
     {
-        NativeInterop.NativeBlock45* result = xbc(_Val);
+        NativeInterop.NativeBlock45* result = AddressOfConstJsonObjectEntry(_Val);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqv* wts(NativeInterop.aqv* self, long _Off)
+    internal static unsafe NativeInterop.aqv* RetreatJsonArrayConstIterator(NativeInterop.aqv* self, long _Off)
     {
-        NativeInterop.aqv* result = wuz(self, -_Off);
+        NativeInterop.aqv* result = AdvanceJsonArrayConstIterator(self, -_Off);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqv* wrq(NativeInterop.aqv* self, nlohmann.arh* _Parg, NativeInterop._Container_base0* _Pvector)
+    internal static unsafe NativeInterop.aqv* ConstructJsonArrayConstIterator(NativeInterop.aqv* self, nlohmann.arh* _Parg, NativeInterop._Container_base0* _Pvector)
     {
         *((nlohmann.arh**)self) = _Parg;
         ReleaseIterator(((NativeInterop._Iterator_base0*)self), (void*)_Pvector);
         return self;
     }
-    internal static unsafe NativeInterop.avk* wtt(NativeInterop.SlotRecordI* self)
+    internal static unsafe NativeInterop.avk* GetJsonArrayAllocator(NativeInterop.SlotRecordI* self)
     {
-        NativeInterop.avk* result = wva(((NativeInterop.avt*)self));
+        NativeInterop.avk* result = GetJsonArrayAllocatorFromPair(((NativeInterop.avt*)self));
         return result;
     }
 
-    internal static unsafe void wtu(NativeInterop.SlotRecordI* self, nlohmann.arh* first, nlohmann.arh* last)
+    internal static unsafe void DestroyJsonArrayElements(NativeInterop.SlotRecordI* self, nlohmann.arh* first, nlohmann.arh* last)
     {
     }
 
-    internal static unsafe NativeInterop.aqv* wrx(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static unsafe NativeInterop.aqv* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
     {
         NativeInterop.awp* vector = (NativeInterop.awp*)self;
         NativeInterop.aqv* result;
         nlohmann.arh* first;
 
-        NativeInterop.awp* container = xbg(vector);
+        NativeInterop.awp* container = GetConstJsonArrayContainerBase(vector);
         first = *((nlohmann.arh**)vector);
-        wrq(output, first, ((NativeInterop._Container_base0*)container));
+        ConstructJsonArrayConstIterator(output, first, ((NativeInterop._Container_base0*)container));
         result = output;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* wtz(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
     {
         NativeInterop.NativeBlock45* result = (NativeInterop.NativeBlock45*)((*((long*)self)) + 32L);
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* wub(NativeInterop.aqx* self)
+    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedConstIterator(NativeInterop.aqx* self)
     {
         NativeInterop.NativeBlock45* result = (NativeInterop.NativeBlock45*)((*((long*)self)) + 32L);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqx* wsi(NativeInterop.aqx* self, NativeInterop.NativeRecord80Byte97* _Pnode, NativeInterop.avg* _Plist)
+    internal static unsafe NativeInterop.aqx* ConstructJsonObjectUncheckedConstIterator(NativeInterop.aqx* self, NativeInterop.NativeRecord80Byte97* _Pnode, NativeInterop.avg* _Plist)
     {
         *((NativeInterop.NativeRecord80Byte97**)self) = _Pnode;
         ReleaseIterator(((NativeInterop._Iterator_base0*)self), (void*)_Plist);
@@ -880,157 +880,157 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe NativeInterop.avg* wue(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.avg* GetJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
     {
-        NativeInterop.avg* result = xbq(((NativeInterop.avg*)self));
+        NativeInterop.avg* result = GetJsonObjectTreeValAlt(((NativeInterop.avg*)self));
         return result;
     }
-    internal static unsafe NativeInterop.avg* abwm(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.avg* GetMutableJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
     {
-        NativeInterop.avg* result = xbr(((NativeInterop.avg*)self));
+        NativeInterop.avg* result = GetJsonObjectTreeVal(((NativeInterop.avg*)self));
         return result;
     }
-    internal static unsafe NativeInterop.avl* wuf(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.avl* GetJsonObjectNodeAllocator(NativeInterop.NativeRecord16Byte22* self)
     {
-        NativeInterop.avl* result = wvb(((NativeInterop.avu*)self));
+        NativeInterop.avl* result = GetJsonObjectNodeAllocatorFromPair(((NativeInterop.avu*)self));
         return result;
     }
 
-    internal static unsafe sbyte* wuk(NativeInterop.avm* self)
+    internal static unsafe sbyte* GetStringBufferData(NativeInterop.avm* self)
     {
         sbyte* result = (sbyte*)self;
         return result;
     }
-    internal static unsafe ulong wum(NativeInterop.avm* self)
+    internal static unsafe ulong GetStringBufferSize(NativeInterop.avm* self)
     {
         ulong result = 512UL;
         return result;
     }
 
-    internal static unsafe NativeInterop.avo* wun(NativeInterop.SlotRecordF* self)
+    internal static unsafe NativeInterop.avo* GetCharVectorAllocator(NativeInterop.SlotRecordF* self)
     {
-        NativeInterop.avo* result = wvm(((NativeInterop.avx*)self));
+        NativeInterop.avo* result = GetCharVectorAllocatorFromPair(((NativeInterop.avx*)self));
         return result;
     }
     
-    internal static unsafe sbyte* wup(NativeInterop.SlotRecordF* self)
+    internal static unsafe sbyte* GetCharVectorData(NativeInterop.SlotRecordF* self)
     {
-        sbyte* result = xbs(*((long*)self));
+        sbyte* result = GetRawCharPointer(*((long*)self));
         return result;
     }
 
-    internal static unsafe void wut(NativeInterop.avp* self)
+    internal static unsafe void DestroyVectorBoolBase(NativeInterop.avp* self)
     {
-        wvp(((NativeInterop.SlotRecordN*)self));
+        DestroyUintVector(((NativeInterop.SlotRecordN*)self));
     }
 
-    internal static unsafe NativeInterop.NativeBlock61* abwi(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Right)
+    internal static unsafe NativeInterop.NativeBlock61* MoveAssignInputAdapterPtr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Right)
     {
-        wns(((NativeInterop.asz*)self));
-        xbu(((NativeInterop.asz*)self), ((NativeInterop.asz*)xah(_Right)));
+        ResetInputAdapterPtr(((NativeInterop.asz*)self));
+        MoveConstructInputAdapterPtr(((NativeInterop.asz*)self), ((NativeInterop.asz*)ForwardInputAdapterRvalue(_Right)));
         return self;
     }
 
-    internal static unsafe NativeInterop.aqz* wuv(NativeInterop.aqz* self, sbyte* _Ptr)
+    internal static unsafe NativeInterop.aqz* AppendCStringToStdString(NativeInterop.aqz* self, sbyte* _Ptr)
     {
         NativeInterop.aqz* result = AppendCString(self, _Ptr);
         return result;
     }
 
-    internal static unsafe NativeInterop.avs* wux(NativeInterop.SlotRecordH* self)
+    internal static unsafe NativeInterop.avs* GetJsonPointerVectorAllocator(NativeInterop.SlotRecordH* self)
     {
-        NativeInterop.avs* result = wvt(((NativeInterop.awc*)self));
+        NativeInterop.avs* result = GetJsonPointerVectorAllocatorFromPair(((NativeInterop.awc*)self));
         return result;
     }
 
-    internal static unsafe void wuy(NativeInterop.avs* self, nlohmann.arh** _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonPointers(NativeInterop.avs* self, nlohmann.arh** _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 8UL);
+        DeallocateRawBytes((void*)_Ptr, _Count * 8UL);
     }
 
-    internal static unsafe NativeInterop.aqv* wuz(NativeInterop.aqv* self, long _Off)
+    internal static unsafe NativeInterop.aqv* AdvanceJsonArrayConstIterator(NativeInterop.aqv* self, long _Off)
     {
-        wvu(self, _Off);
+        VerifyJsonArrayIteratorOffset(self, _Off);
         *((long*)self) += (_Off * 16L);
         NativeInterop.aqv* result = self;
         return result;
     }
 
-    internal static unsafe NativeInterop.avk* wva(NativeInterop.avt* self)
+    internal static unsafe NativeInterop.avk* GetJsonArrayAllocatorFromPair(NativeInterop.avt* self)
     {
         NativeInterop.avk* result = (NativeInterop.avk*)self;
         return result;
     }
-    internal static unsafe NativeInterop.avk* abwl(NativeInterop.SlotRecordI* self)
+    internal static unsafe NativeInterop.avk* GetMutableJsonArrayAllocator(NativeInterop.SlotRecordI* self)
     {
-        NativeInterop.avk* result = abwq(((NativeInterop.avt*)self));
+        NativeInterop.avk* result = GetMutableJsonArrayAllocatorFromPair(((NativeInterop.avt*)self));
         return result;
     }
-    internal static unsafe NativeInterop.avl* wvb(NativeInterop.avu* self)
+    internal static unsafe NativeInterop.avl* GetJsonObjectNodeAllocatorFromPair(NativeInterop.avu* self)
     {
         NativeInterop.avl* result = (NativeInterop.avl*)self;
         return result;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool wvd(nlohmann.detail.atp* self)
+    internal static unsafe bool SkipUtf8Bom(nlohmann.detail.atp* self)
     {
         bool result;
-        if (wve(self) == (239))
+        if (ReadLexerChar(self) == (239))
         {
             int flag;
-            if (wve(self) == 187 && wve(self) == 191) flag = 1;
+            if (ReadLexerChar(self) == 187 && ReadLexerChar(self) == 191) flag = 1;
             else flag = 0;
             result = flag != 0;
         }
         else
         {
-            wvw(self);
+            UngetLexerChar(self);
             result = true;
         }
 
         return result;
     }
 
-    internal static unsafe ulong wvi(NativeInterop.avk* allocator)
+    internal static unsafe ulong GetJsonAllocatorMaxSize(NativeInterop.avk* allocator)
     {
         ulong result = 1152921504606846975UL;
         return result;
     }
 
-    internal static unsafe void wvj(NativeInterop.avk* self, nlohmann.arh* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonValues(NativeInterop.avk* self, nlohmann.arh* _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 16UL);
+        DeallocateRawBytes((void*)_Ptr, _Count * 16UL);
     }
 
-    internal static unsafe sbyte* wvk(NativeInterop.avw* self)
+    internal static unsafe sbyte* GetNumberBufferData(NativeInterop.avw* self)
     {
         sbyte* result = (sbyte*)self;
         return result;
     }
-    internal static unsafe ulong wvl(NativeInterop.avw* self)
+    internal static unsafe ulong GetNumberBufferSize(NativeInterop.avw* self)
     {
         ulong result = 64UL;
         return result;
     }
 
-    internal static unsafe NativeInterop.avo* wvm(NativeInterop.avx* self)
+    internal static unsafe NativeInterop.avo* GetCharVectorAllocatorFromPair(NativeInterop.avx* self)
     {
         NativeInterop.avo* result = (NativeInterop.avo*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.aqd* wvn(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output, NativeInterop.apt _Where, bool* _Val)
+    internal static unsafe NativeInterop.aqd* InsertVectorBoolValue(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output, NativeInterop.apt _Where, bool* _Val)
     {
-        wwc(
+        InsertVectorBoolBits(
             self,
             output, _Where, 1UL, _Val);
         NativeInterop.aqd* result = output;
         return result;
     }
-    internal static unsafe void wvp(NativeInterop.SlotRecordN* self)
+    internal static unsafe void DestroyUintVector(NativeInterop.SlotRecordN* self)
     {
-        wwe(self);
+        TidyUintVector(self);
     }
 
     internal static unsafe NativeInterop.avz* wvr(NativeInterop.avz* self)
@@ -1038,49 +1038,49 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.avs* wvt(NativeInterop.awc* self)
+    internal static unsafe NativeInterop.avs* GetJsonPointerVectorAllocatorFromPair(NativeInterop.awc* self)
     {
         NativeInterop.avs* result = (NativeInterop.avs*)self;
         return result;
     }
 
-    internal static unsafe void wvu(NativeInterop.aqv* self, long _Off)
+    internal static unsafe void VerifyJsonArrayIteratorOffset(NativeInterop.aqv* self, long _Off)
     {
     }
 
-    internal static unsafe NativeInterop.avk* abwq(NativeInterop.avt* self)
+    internal static unsafe NativeInterop.avk* GetMutableJsonArrayAllocatorFromPair(NativeInterop.avt* self)
     {
         NativeInterop.avk* result = (NativeInterop.avk*)self;
         return result;
     }
 
-    internal static unsafe void wvy(double* f, sbyte* str, sbyte** endptr)
+    internal static unsafe void ConvertStringToDouble(double* f, sbyte* str, sbyte** endptr)
     {
         *((double*)f) = (strtod(str, endptr));
     }
 
-    internal static unsafe void wwb(NativeInterop.SlotRecordF* self, sbyte* _Val)
+    internal static unsafe void PushBackChar(NativeInterop.SlotRecordF* self, sbyte* _Val)
     {
-        xby(self, (sjs(_Val)));
+        EmplaceBackChar(self, (ForwardCharArg(_Val)));
     }
 
-    internal static unsafe NativeInterop.aqd* wwd(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output)
+    internal static unsafe NativeInterop.aqd* GetVectorBoolBegin(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output)
     {
-        wwj(
-            output, wwt(((NativeInterop.SlotRecordN*)self)), ((NativeInterop._Container_base0*)self));
+        ConstructVectorBoolIteratorAtWord(
+            output, GetUintVectorData(((NativeInterop.SlotRecordN*)self)), ((NativeInterop._Container_base0*)self));
         NativeInterop.aqd* result = output;
         return result;
     }
 
-    internal static unsafe sbyte* wwg(NativeInterop.aqz* self)
+    internal static unsafe sbyte* GetStdStringBufferData(NativeInterop.aqz* self)
     {
         sbyte* result = GetBufferData(((NativeInterop.awb*)self));
         return result;
     }
 
-    internal static unsafe NativeInterop.aqd* wwj(NativeInterop.aqd* self, uint* pointer, NativeInterop._Container_base0* container)
+    internal static unsafe NativeInterop.aqd* ConstructVectorBoolIteratorAtWord(NativeInterop.aqd* self, uint* pointer, NativeInterop._Container_base0* container)
     {
-        wwo(((NativeInterop.apt*)self), pointer, container);
+        ConstructVectorBoolConstIteratorAtWord(((NativeInterop.apt*)self), pointer, container);
         return self;
     }
 
@@ -1090,60 +1090,60 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.aqd* wwn(NativeInterop.aqd* self, long _Off)
+    internal static unsafe NativeInterop.aqd* AddAssignVectorBoolIterator(NativeInterop.aqd* self, long _Off)
     {
-        wwx(((NativeInterop.apt*)self), _Off);
+        AdvanceVectorBoolIterator(((NativeInterop.apt*)self), _Off);
         NativeInterop.aqd* result = self;
         return result;
     }
 
-    internal static unsafe NativeInterop.apt* wwo(NativeInterop.apt* self, uint* _Ptr, NativeInterop._Container_base0* _Mypvbool)
+    internal static unsafe NativeInterop.apt* ConstructVectorBoolConstIteratorAtWord(NativeInterop.apt* self, uint* _Ptr, NativeInterop._Container_base0* _Mypvbool)
     {
-        wwy(((NativeInterop.awf*)self), _Ptr, 0UL, _Mypvbool);
+        ConstructVectorBoolIterator(((NativeInterop.awf*)self), _Ptr, 0UL, _Mypvbool);
         return self;
     }
-    internal static unsafe NativeInterop.awd* wws(NativeInterop.SlotRecordN* self)
+    internal static unsafe NativeInterop.awd* GetUintVectorAllocator(NativeInterop.SlotRecordN* self)
     {
-        NativeInterop.awd* result = wxe(((NativeInterop.awg*)self));
+        NativeInterop.awd* result = GetUintVectorAllocatorFromPair(((NativeInterop.awg*)self));
         return result;
     }
 
-    internal static unsafe uint* wwt(NativeInterop.SlotRecordN* self)
+    internal static unsafe uint* GetUintVectorData(NativeInterop.SlotRecordN* self)
     {
-        uint* result = xch((*((long*)self)));
+        uint* result = GetRawUintPointer((*((long*)self)));
         return result;
     }
 
-    internal static unsafe void wwu(NativeInterop.awd* self, uint* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateUints(NativeInterop.awd* self, uint* _Ptr, ulong _Count)
     {
-        pon((void*)_Ptr, _Count * 4UL);
+        DeallocateRawBytes((void*)_Ptr, _Count * 4UL);
     }
 
-    internal static unsafe void wwv(NativeInterop.aqz* self)
+    internal static unsafe void ClearStdString(NativeInterop.aqz* self)
     {
-        yjt(self, 0UL);
+        TerminateStdStringAt(self, 0UL);
     }
 
-    internal static unsafe void wwz(NativeInterop.SlotRecordF* self, sbyte* first, sbyte* last)
+    internal static unsafe void DestroyCharVectorElements(NativeInterop.SlotRecordF* self, sbyte* first, sbyte* last)
     {
     }
 
-    internal static unsafe ulong wxc(NativeInterop.SlotRecordWide* self)
+    internal static unsafe ulong GetVectorBoolMaxSize(NativeInterop.SlotRecordWide* self)
     {
         ulong result, count;
-        count = (wxi(((NativeInterop.SlotRecordN*)self)));
+        count = (GetUintVectorMaxSize(((NativeInterop.SlotRecordN*)self)));
         if (count > 288230376151711743UL) result = 9223372036854775807UL;
         else result = (count * 32UL);
         return result;
     }
-    internal static unsafe NativeInterop.awd* wxe(NativeInterop.awg* self)
+    internal static unsafe NativeInterop.awd* GetUintVectorAllocatorFromPair(NativeInterop.awg* self)
     {
         NativeInterop.awd* result = (NativeInterop.awd*)self;
         return result;
     }
 
-    internal static unsafe void wxf(NativeInterop.SlotRecordN* self, ulong _Newsize, uint* _Val)
+    internal static unsafe void ResizeUintVectorWithValue(NativeInterop.SlotRecordN* self, ulong _Newsize, uint* _Val)
     {
-        xci(self, _Newsize, _Val);
+        ResizeUintVector(self, _Newsize, _Val);
     }
 }

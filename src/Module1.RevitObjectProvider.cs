@@ -8,12 +8,12 @@ internal unsafe partial class Module1
 {
     private const int k_providerHandleOffset = 8, k_providerEngagedOffset = 16;
 
-    internal static Document uzr(Detail.RevitDocumentProvider* self) => GetDocumentFromHandle((msclr.acg*)((byte*)self + k_providerHandleOffset));
+    internal static Document GetProviderDocument(Detail.RevitDocumentProvider* self) => GetDocumentFromHandle((msclr.acg*)((byte*)self + k_providerHandleOffset));
 
-    internal static Element uzy(Detail.RevitElementProvider* self) => GetElement((msclr.MarkCell*)((byte*)self + k_providerHandleOffset));
+    internal static Element GetProviderElement(Detail.RevitElementProvider* self) => GetElement((msclr.MarkCell*)((byte*)self + k_providerHandleOffset));
 
     /// <summary>The element provider's copy constructor.</summary>
-    internal static void uzu(Detail.RevitElementProvider* self, Detail.RevitElementProvider* source)
+    internal static void CopyElementProvider(Detail.RevitElementProvider* self, Detail.RevitElementProvider* source)
     {
         *(long*)self = *(long*)source;
         msclr.MarkCell* cell = (msclr.MarkCell*)((byte*)self + k_providerHandleOffset);
@@ -25,7 +25,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The element provider's destructor.</summary>
-    internal static void uzx(Detail.RevitElementProvider* self)
+    internal static void DestructElementProvider(Detail.RevitElementProvider* self)
     {
         msclr.MarkCell* cell = (msclr.MarkCell*)((byte*)self + k_providerHandleOffset);
         if (0 != *(long*)cell)
@@ -33,17 +33,17 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The optional provider's destructor.</summary>
-    internal static void vbe(alb* self)
+    internal static void DestroyOptionalElementProvider(alb* self)
     {
         if (0 != *((byte*)self + k_providerEngagedOffset))
         {
-            uzx((Detail.RevitElementProvider*)self);
+            DestructElementProvider((Detail.RevitElementProvider*)self);
             *((byte*)self + k_providerEngagedOffset) = 0;
         }
     }
 
     /// <summary>Constructs the optional provider empty.</summary>
-    internal static void vbh(alb* self)
+    internal static void ConstructEmptyOptionalElementProvider(alb* self)
     {
         *(long*)self = 0;
         *(long*)((byte*)self + k_providerHandleOffset) = 0;
@@ -51,7 +51,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Assigns a provider to the optional provider: assigns the element if engaged, else constructs a copy.</summary>
-    internal static void vbl(ala* self, Detail.RevitElementProvider* provider)
+    internal static void AssignOptionalElementProvider(ala* self, Detail.RevitElementProvider* provider)
     {
         Detail.RevitElementProvider* value = (Detail.RevitElementProvider*)self;
         if (0 != *((byte*)self + k_providerEngagedOffset) && 0 != *(long*)((byte*)self + k_providerHandleOffset) && 0 != *(long*)((byte*)provider + k_providerHandleOffset))
@@ -60,8 +60,8 @@ internal unsafe partial class Module1
             AssignElementHandle((msclr.MarkCell*)((byte*)value + k_providerHandleOffset), (msclr.MarkCell*)((byte*)provider + k_providerHandleOffset));
             return;
         }
-        vbe((alb*)self);
-        uzu(value, provider);
+        DestroyOptionalElementProvider((alb*)self);
+        CopyElementProvider(value, provider);
         *((byte*)self + k_providerEngagedOffset) = 1;
     }
 }

@@ -89,6 +89,6 @@ internal unsafe partial class Module1
     {
         ReleaseAciChildren((NativeInterop.NativeBlock100*)((byte*)_this + ATFPRevitProducerImpl.k_nodeProcessorOffset));
         ReleaseAcjChildren((NativeInterop.NativeBlock109*)((byte*)_this + ATFPRevitProducerImpl.k_objectManagerOffset));
-        ReleaseAcfHandle((msclr.ObjectCell*)_this);
+        ReleaseApplicationHandle((msclr.ObjectCell*)_this);
     }
 }

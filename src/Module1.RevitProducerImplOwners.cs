@@ -6,24 +6,24 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>unique_ptr::reset(p): keeps p and deletes the processor held before.</summary>
-    internal static void yof(NativeBlock100* self, ATFPExporterContextNodeProcessor* _Ptr)
+    internal static void ResetNodeProcessorPointer(NativeBlock100* self, ATFPExporterContextNodeProcessor* _Ptr)
     {
         void* newValue = _Ptr;
         ATFPExporterContextNodeProcessor* old = ExchangeNodeProcessorFromVoid((ATFPExporterContextNodeProcessor**)self, &newValue);
         if (null != old)
-            ReleaseExporterNodes(CastToAco((NodeProcessorPointerPair*)self), old);
+            ReleaseExporterNodes(CastToNodeProcessorDeleter((NodeProcessorPointerPair*)self), old);
     }
 
     /// <summary>unique_ptr::release: gives the processor up without deleting it.</summary>
-    internal static ATFPExporterContextNodeProcessor* yop(NativeBlock100* self)
+    internal static ATFPExporterContextNodeProcessor* ReleaseNodeProcessorPointer(NativeBlock100* self)
     {
         void* none = null;
         return ExchangeNodeProcessorFromVoid((ATFPExporterContextNodeProcessor**)self, &none);
     }
 
     /// <summary>unique_ptr(): holds no processor.</summary>
-    internal static void ujv(acn* self, _Zero_then_variadic_args_t tag) => *(long*)self = 0L;
+    internal static void ConstructEmptyNodeProcessorOwner(acn* self, _Zero_then_variadic_args_t tag) => *(long*)self = 0L;
 
     /// <summary>The export context's base, constructed from the producer's handle: the ATFPRevitProducerImpl* it holds.</summary>
-    internal static void vht(OptionHandle* self, FamilyHandle _Handle) => *(long*)self = *(long*)&_Handle;
+    internal static void ConstructExportContextBase(OptionHandle* self, FamilyHandle _Handle) => *(long*)self = *(long*)&_Handle;
 }

@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     // from Module1.4.cs
     internal static void ClearDocumentHandle(NativeInterop.NativeBlock68* self)
     {
-        PopAdeItem((NativeInterop.DocumentQueue*)self);
+        PopDocumentQueueItem((NativeInterop.DocumentQueue*)self);
     }
 
     // from Module1.4.cs
@@ -119,7 +119,7 @@ internal unsafe partial class Module1
 	}
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
-    internal static unsafe DocumentQueueBase* CastToAdq(DocumentQueue* _this)
+    internal static unsafe DocumentQueueBase* CastToDocumentQueueBase(DocumentQueue* _this)
     {
         DocumentQueueBase* r0 = (DocumentQueueBase*)_this;
         return r0;
@@ -133,9 +133,9 @@ internal unsafe partial class Module1
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
-    internal static unsafe void* DestroyAcgHandle(DocumentCell* _this, uint flags)
+    internal static unsafe void* DestroyDocumentHandle(DocumentCell* _this, uint flags)
     {
-        ReleaseAcgHandle(_this);
+        ReleaseDocumentHandle(_this);
         if ((flags & 1) != 0)
         {
             delete(_this, 8);
@@ -144,30 +144,30 @@ internal unsafe partial class Module1
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
-    internal static unsafe DocumentCellAllocator* GetAdrBase(DocumentQueue* _this)
+    internal static unsafe DocumentCellAllocator* GetDocumentCellAllocatorBase(DocumentQueue* _this)
     {
         DocumentCellAllocator* r0 = CastToAdr2((DocumentCellAllocatorSource*)_this);
         return r0;
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
-    internal static unsafe void PopAdeItem(DocumentQueue* _this)
+    internal static unsafe void PopDocumentQueueItem(DocumentQueue* _this)
     {
-        ulong _Index = (ulong)(*(long*) GetAdeOffset(_this) + *(long*) GetAdeSizeSlot(_this) - 1L);
-        DocumentCell* _Item = GetAdeBlockItem(CastToAdq(_this), _Index);
-        ReleaseAdrItems(GetAdrBase(_this), _Item);
-        ulong* _Size = GetAdeSizeSlot(_this);
+        ulong _Index = (ulong)(*(long*) GetDocumentQueueOffset(_this) + *(long*) GetDocumentQueueSizeSlot(_this) - 1L);
+        DocumentCell* _Item = GetDocumentQueueBlockItem(CastToDocumentQueueBase(_this), _Index);
+        ReleaseDocumentQueueItem(GetDocumentCellAllocatorBase(_this), _Item);
+        ulong* _Size = GetDocumentQueueSizeSlot(_this);
         *_Size = *_Size - 1;
         if (*_Size == 0)
         {
-            *(long*) GetAdeOffset(_this) = 0L;
+            *(long*) GetDocumentQueueOffset(_this) = 0L;
         }
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseAcgHandle(DocumentCell* _Val)
+    internal static unsafe void ReleaseDocumentHandle(DocumentCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -175,9 +175,9 @@ internal unsafe partial class Module1
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
-    internal static unsafe void ReleaseAdrItems(DocumentCellAllocator* __unnamed000, DocumentCell* _Ptr)
+    internal static unsafe void ReleaseDocumentQueueItem(DocumentCellAllocator* __unnamed000, DocumentCell* _Ptr)
     {
-        DestroyAcgHandle(_Ptr, 0);
+        DestroyDocumentHandle(_Ptr, 0);
     }
 
     // from Module1.4.cs

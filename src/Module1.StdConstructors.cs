@@ -21,38 +21,38 @@ internal unsafe partial class Module1
     internal static NativeBlock51* ForwardUj(NativeBlock51* _Arg) => _Arg;
 
     /// <summary>pair(const key&amp;, value&amp;&amp;): a new handle on the key's object, and the 8-byte value.</summary>
-    internal static void sja(NativeBlock17* self, ProbeCell* key, NativeBlock55* value)
+    internal static void ConstructTypeGroupPair(NativeBlock17* self, ProbeCell* key, NativeBlock55* value)
     {
         CopyProbeHandle((ProbeCell*)self, key);
         *(long*)((byte*)self + 8) = *(long*)value;
     }
 
     /// <summary>pair(const key&amp;, value&amp;&amp;): a new handle on the key's object, and the 8-byte value.</summary>
-    internal static void sjb(NativeBlock20* self, IndexCell* key, NativeBlock51* value)
+    internal static void ConstructFamilyGroupPair(NativeBlock20* self, IndexCell* key, NativeBlock51* value)
     {
         CopyIndexHandle((IndexCell*)self, key);
         *(long*)((byte*)self + 8) = *(long*)value;
     }
 
     /// <summary>optional&lt;UTF8String&gt;(in_place, const UTF8String&amp;): a copy of the string, engaged.</summary>
-    internal static void sjf(oa* self, in_place_t tag, UTF8String* value)
+    internal static void ConstructOptionalUtf8(oa* self, in_place_t tag, UTF8String* value)
     {
         JoinUtf8((UTF8String*)self, value);
         *((byte*)self + k_optionalUtf8EngagedOffset) = 1;
     }
 
     /// <summary>The variant storage's UTF8String alternative, constructed as a copy of the string.</summary>
-    internal static void sjg(DeallocatableBuffer* self, ql tag, UTF8String* value) => JoinUtf8((UTF8String*)self, value);
+    internal static void ConstructUtf8Alternative(DeallocatableBuffer* self, ql tag, UTF8String* value) => JoinUtf8((UTF8String*)self, value);
 
     /// <summary>optional&lt;ATFPObjectCommonData&gt;(): empty.</summary>
-    internal static void stl(rf* self)
+    internal static void ConstructEmptyOptionalCommonData(rf* self)
     {
         *(byte*)self = 0;
         *((byte*)self + k_optionalCommonDataEngagedOffset) = 0;
     }
 
     /// <summary>optional&lt;bool&gt;(): empty.</summary>
-    internal static void yog(auj* self)
+    internal static void ConstructOptionalBoolFromNullopt(auj* self)
     {
         *(byte*)self = 0;
         *((byte*)self + k_optionalBoolEngagedOffset) = 0;

@@ -6,13 +6,13 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>_String_val::_Large_string_engaged: whether the characters are on the heap.</summary>
-    internal static bool ymn(awb* self) => *(ulong*)((byte*)self + 24) > 15ul;
+    internal static bool IsLargeStringEngaged(awb* self) => *(ulong*)((byte*)self + 24) > 15ul;
 
     /// <summary>basic_string::size.</summary>
-    internal static ulong yjy(aqz* self) => *(ulong*)((byte*)self + 16);
+    internal static ulong GetStdStringSize(aqz* self) => *(ulong*)((byte*)self + 16);
 
     /// <summary>strlen.</summary>
-    internal static ulong ykx(sbyte* _Ptr)
+    internal static ulong GetCStringLength(sbyte* _Ptr)
     {
         ulong length = 0ul;
         while (0 != _Ptr[length])
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
         if (self != _Right)
         {
             *(ulong*)((byte*)self + 16) = 0ul;
-            yjw(self, GetStringPointer(_Right), yjy(_Right));
+            yjw(self, GetStringPointer(_Right), GetStdStringSize(_Right));
         }
         return self;
     }
@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     /// <summary>basic_string::append(count, ch).</summary>
     internal static aqz* yjw(aqz* self, ulong _Count, sbyte _Ch)
     {
-        ulong size = yjy(self);
+        ulong size = GetStdStringSize(self);
         sbyte* data = GrowStdString(self, size + _Count, null, 0ul);
         FillChars(data + size, _Count, _Ch);
         SetStdStringSize(self, data, size + _Count);
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
     /// <summary>basic_string::append(ptr, count); ptr may point into the string itself.</summary>
     internal static aqz* yjw(aqz* self, sbyte* _Ptr, ulong _Count)
     {
-        ulong size = yjy(self);
+        ulong size = GetStdStringSize(self);
         sbyte* data;
         if (size + _Count <= *(ulong*)((byte*)self + 24))
         {
@@ -78,14 +78,14 @@ internal unsafe partial class Module1
         ulong newCapacity = newSize | 15ul;
         if (capacity + capacity / 2ul > newCapacity)
             newCapacity = capacity + capacity / 2ul;
-        ulong size = yjy(self);
+        ulong size = GetStdStringSize(self);
         sbyte* oldData = GetStringPointer(self);
         sbyte* newData = (sbyte*)AllocateBytesChecked(newCapacity + 1ul);
         CopyChars(newData, oldData, size);
         if (null != source)
             CopyChars(newData + size, source, count);
         if (capacity > 15ul)
-            pon(oldData, capacity + 1ul);
+            DeallocateRawBytes(oldData, capacity + 1ul);
         *(long*)self = (long)newData;
         *(ulong*)((byte*)self + 24) = newCapacity;
         return newData;

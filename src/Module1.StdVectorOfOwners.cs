@@ -9,7 +9,7 @@ internal unsafe partial class Module1
         long* vector = (long*)self;
         if (0L == vector[0])
             return;
-        SlotAllocator* allocator = GetAfmBase(self);
+        SlotAllocator* allocator = GetDelayedPropertyVectorAllocatorBase(self);
         for (NativeBlock96* item = (NativeBlock96*)vector[0]; item != (NativeBlock96*)vector[1]; ++item)
             DestroyAfnItem(allocator, item);
         DeallocateAfnBlock(allocator, (NativeBlock96*)vector[0], (ulong)(vector[2] - vector[0]) / 8ul);

@@ -16,7 +16,7 @@ System.IntPtr intPtr = (System.IntPtr )System.Runtime.InteropServices.GCHandle.A
 *(long*)self = (long)intPtr.ToPointer();
 return self;
 }
-internal static unsafe NativeInterop.CurveDeleter* ReinterpretAsMf(NativeInterop.CurvePtrPair* self)
+internal static unsafe NativeInterop.CurveDeleter* ReinterpretAsNurbsCurveDeleter(NativeInterop.CurvePtrPair* self)
 {
 NativeInterop.CurveDeleter* result = (NativeInterop.CurveDeleter*)self;
 return result;

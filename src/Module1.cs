@@ -62,7 +62,7 @@ internal partial class Module1
 		{
 			global::NativeInterop.SetSlot* e = CastToSetCell((global::NativeInterop.SetCell*)b);
 			long c = *(long*)b;
-			pha(e, c);
+			DeleteOwnedSurface(e, c);
 		}
 	}
 	internal static unsafe global::NativeInterop.NativeBlock18* GetSetBegin(global::NativeInterop.NativeRecord8Byte78* b)
@@ -129,7 +129,7 @@ internal partial class Module1
 		global::NativeInterop.NativeRecord8Byte76* e;
 		global::NativeInterop.NativeRecord48Byte92* f;
 		global::NativeInterop.EdgeNodeList* i = GetEdgeMapHead(b);
-		f = pik(b, _Keyval);
+		f = FindOrInsertEdgeNode(b, _Keyval);
 		SetEdgeNode(c, f, i);
 		e = c;
 		return e;
@@ -143,14 +143,14 @@ internal partial class Module1
 	internal static unsafe void ClearEdgeMap(global::NativeInterop.NativeRecord16Byte17* b)
 	{
 		global::NativeInterop.EdgeNodeList* c = GetEdgeMapHead(b);
-		pil(c, GetEdgeMapAllocator(b));
+		EraseEdgeMapHead(c, GetEdgeMapAllocator(b));
 	}
 	internal static unsafe global::NativeInterop.NativeRecord8Byte78* InsertFaceEntry(global::NativeInterop.NativeRecord16Byte19* b, global::NativeInterop.NativeRecord8Byte78* c, global::msclr.HashCell* _Keyval)
 	{
 		global::NativeInterop.NativeRecord8Byte78* e;
 		global::NativeInterop.NativeRecord48Byte94* f;
 		global::NativeInterop.FaceNodeList* i = GetFaceMapHead(b);
-		f = pio(b, _Keyval);
+		f = FindOrInsertFaceNode(b, _Keyval);
 		SetFaceNode(c, f, i);
 		e = c;
 		return e;
@@ -164,7 +164,7 @@ internal partial class Module1
 	internal static unsafe void ClearFaceMap(global::NativeInterop.NativeRecord16Byte19* b)
 	{
 		global::NativeInterop.FaceNodeList* c = GetFaceMapHead(b);
-		pip(c, GetFaceMapAllocator(b));
+		EraseFaceMapHead(c, GetFaceMapAllocator(b));
 	}
 	[SecuritySafeCritical]
 	internal static unsafe Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> GetVertexInfoMap(global::msclr.PairCell* b)
@@ -353,7 +353,7 @@ internal partial class Module1
 	}
 	internal static unsafe void* DeleteIntCurve(global::ATFRevitProducer.ATFPIntCurveImpl* b, uint A_0)
 	{
-		phq(b);
+		ReleaseIntCurveBase(b);
 		if ((A_0 & 1u) != 0u)
 		{
 			delete((void*)b, 48uL);
@@ -363,7 +363,7 @@ internal partial class Module1
 	}
 	internal static unsafe void* DeleteBodyCache(global::ATFRevitProducer.ATFPBodyCache* b, uint A_0)
 	{
-		phr(b);
+		DestructBodyCache(b);
 		if ((A_0 & 1u) != 0u)
 		{
 			delete((void*)b, 48uL);
@@ -402,7 +402,7 @@ internal partial class Module1
 		{
 			global::NativeInterop.NodeBuffer* e = CastToNodeBuffer((global::NativeInterop.NodeBufferSlot*)b);
 			long c = *(long*)b;
-			phz(e, c);
+			DeleteOwnedCurve(e, c);
 		}
 	}
 	internal static unsafe global::NativeInterop.NodeBuffer* CastToNodeBuffer(global::NativeInterop.NodeBufferSlot* b)
@@ -438,7 +438,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::NativeInterop.SurfaceHandle* AssignSurface(global::NativeInterop.SurfaceHandle* b, global::NativeInterop.SurfaceHandle* _Right)
 	{
-		pjg(b, pjh(_Right));
+		ResetSurfacePointer(b, ReleaseSurfacePointer(_Right));
 		ForwardSetSlot(CastToSetCell((global::NativeInterop.SetCell*)_Right));
 		CastToSetCell((global::NativeInterop.SetCell*)b);
 		global::NativeInterop.SurfaceHandle* c = b;
@@ -466,7 +466,7 @@ internal partial class Module1
 	}
 	internal static unsafe global::NativeInterop.NativeBlock105* AssignIntCurve(global::NativeInterop.NativeBlock105* b, global::NativeInterop.NativeBlock105* _Right)
 	{
-		pjd(b, pje(_Right));
+		ResetIntCurvePointer(b, ReleaseIntCurvePointer(_Right));
 		ForwardIntCurveSlot(CastToIntCurveCell((global::NativeInterop.IntCurveCell*)_Right));
 		CastToIntCurveCell((global::NativeInterop.IntCurveCell*)b);
 		global::NativeInterop.NativeBlock105* c = b;
@@ -561,11 +561,11 @@ internal partial class Module1
 	}
 	internal static unsafe void DestroyMapNodeBuffer(global::NativeInterop.NativeRecord16Byte126* b)
 	{
-		pjr((global::NativeInterop.MapNodeBufferBase*)b);
+		DestroyEdgeTempNode((global::NativeInterop.MapNodeBufferBase*)b);
 	}
 	internal static unsafe void DestroySetNodeBuffer(global::NativeInterop.NativeRecord16Byte124* b)
 	{
-		pjs((global::NativeInterop.SetNodeBufferBase*)b);
+		DestroyFaceTempNode((global::NativeInterop.SetNodeBufferBase*)b);
 	}
 	internal static unsafe global::NativeInterop.EdgeAllocator* GetEdgeMapAllocatorHandle(global::NativeInterop.NativeRecord16Byte17* b)
 	{
@@ -579,7 +579,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DeallocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, global::NativeInterop.NativeRecord48Byte92* _Ptr, ulong _Count)
 	{
-		pon((void*)_Ptr, _Count * 48uL);
+		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
 	internal static unsafe global::NativeInterop.FaceAllocator* GetFaceMapAllocatorHandle(global::NativeInterop.NativeRecord16Byte19* b)
 	{
@@ -593,7 +593,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DeallocateFaceNodes(global::NativeInterop.FaceAllocator* b, global::NativeInterop.NativeRecord48Byte94* _Ptr, ulong _Count)
 	{
-		pon((void*)_Ptr, _Count * 48uL);
+		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
 	internal static unsafe global::NativeInterop.EdgeAllocator* CastToEdgeAllocator(global::NativeInterop.EdgeAllocatorCell* b)
 	{
@@ -608,13 +608,13 @@ internal partial class Module1
 	internal static unsafe global::NativeInterop.EdgeAllocatorCell* ConstructEdgeAllocator(global::NativeInterop.EdgeAllocatorCell* b, global::NativeInterop._Zero_then_variadic_args_t A_0)
 	{
 		ForwardEdgeAllocator((global::NativeInterop.EdgeAllocator*)b);
-		plz((global::NativeInterop.EdgeNodeList*)b);
+		InitEdgeMapHead((global::NativeInterop.EdgeNodeList*)b);
 		return b;
 	}
 	internal static unsafe global::NativeInterop.FaceAllocatorCell* ConstructFaceAllocator(global::NativeInterop.FaceAllocatorCell* b, global::NativeInterop._Zero_then_variadic_args_t A_0)
 	{
 		ForwardFaceAllocator((global::NativeInterop.FaceAllocator*)b);
-		pme((global::NativeInterop.FaceNodeList*)b);
+		InitFaceMapHead((global::NativeInterop.FaceNodeList*)b);
 		return b;
 	}
 	internal static unsafe global::NativeInterop.BodyCacheCell* ZeroInitCache(global::NativeInterop.BodyCacheCell* b, global::NativeInterop._Zero_then_variadic_args_t A_0)
@@ -761,7 +761,7 @@ internal partial class Module1
 		c = 384307168202282325uL;
 		if (_Count > 384307168202282325uL)
 		{
-			ppb();
+			ThrowBadArrayNewLength();
 		}
 		b = _Count * 48uL;
 		return b;
@@ -778,7 +778,7 @@ internal partial class Module1
 	}
 	internal static unsafe void* DeleteSetNode(global::NativeInterop.NativeBlock18* b, uint A_0)
 	{
-		plv(b);
+		DestroyFaceMapPair(b);
 		if ((A_0 & 1u) != 0u)
 		{
 			delete((void*)b, 16uL);
@@ -788,7 +788,7 @@ internal partial class Module1
 	}
 	internal static unsafe void* DeleteMapNode(global::NativeInterop.NativeBlock16* b, uint A_0)
 	{
-		plw(b);
+		DestroyEdgeMapPair(b);
 		if ((A_0 & 1u) != 0u)
 		{
 			delete((void*)b, 16uL);
@@ -818,7 +818,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DeallocateEdgeBlock(global::NativeInterop.EdgeAllocator* _Al, global::NativeInterop.NativeRecord48Byte92* _Ptr, ulong _Count)
 	{
-		pon((void*)_Ptr, _Count * 48uL);
+		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
 	internal static unsafe global::NativeInterop.EdgeAllocator* ForwardEdgeAllocator(global::NativeInterop.EdgeAllocator* b)
 	{
@@ -846,7 +846,7 @@ internal partial class Module1
 	}
 	internal static unsafe void DeallocateFaceBlock(global::NativeInterop.FaceAllocator* _Al, global::NativeInterop.NativeRecord48Byte94* _Ptr, ulong _Count)
 	{
-		pon((void*)_Ptr, _Count * 48uL);
+		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
 	internal static unsafe global::NativeInterop.FaceAllocator* ForwardFaceAllocator(global::NativeInterop.FaceAllocator* b)
 	{
