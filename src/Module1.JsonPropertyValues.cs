@@ -339,11 +339,11 @@ internal partial class Module1
 		var @return = *_It;
 		return @return;
 	}
-	internal static unsafe void ReleaseJsonObjectStorage(nlohmann.aym* self, NativeInterop.SlotRecordI* @object)
+	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.aym* self, NativeInterop.SlotRecordI* @object)
 	{
 		DeallocateJsonArrays((NativeInterop.aut*) *(long*) self, @object, 1ul);
 	}
-	internal static unsafe nlohmann.aym* AssignJsonObjectStorage(nlohmann.aym* self, NativeInterop.aut* allocator)
+	internal static unsafe nlohmann.aym* AssignJsonArrayStorage(nlohmann.aym* self, NativeInterop.aut* allocator)
 	{
 		*(long*) self = (long) allocator;
 		return self;
@@ -357,20 +357,20 @@ internal partial class Module1
 		*(long*) self = (long) allocator;
 		return self;
 	}
-	internal static unsafe void ReleaseJsonStringStorage(nlohmann.ayo* self, NativeInterop.auw* @object)
+	internal static unsafe void ReleaseJsonObjectStorage(nlohmann.ayo* self, NativeInterop.auw* @object)
 	{
 		DeallocateJsonObjects((NativeInterop.auv*) *(long*) self, @object, 1ul);
 	}
-	internal static unsafe nlohmann.ayo* AssignJsonStringStorage(nlohmann.ayo* self, NativeInterop.auv* allocator)
+	internal static unsafe nlohmann.ayo* AssignJsonObjectStorage(nlohmann.ayo* self, NativeInterop.auv* allocator)
 	{
 		*(long*) self = (long) allocator;
 		return self;
 	}
-	internal static unsafe void ReleaseJsonBinaryStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.aqz* @object)
+	internal static unsafe void ReleaseJsonStringStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.aqz* @object)
 	{
 		DeallocateJsonStrings((NativeInterop.avc*) *(long*) self, @object, 1ul);
 	}
-	internal static unsafe nlohmann.dx.__l2.ayp* AssignJsonBinaryStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.avc* allocator)
+	internal static unsafe nlohmann.dx.__l2.ayp* AssignJsonStringStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.avc* allocator)
 	{
 		*(long*) self = (long) allocator;
 		return self;

@@ -456,7 +456,7 @@ internal unsafe partial class Module1
 		long array = *(long*)((byte*)self + 8);
 		if (0L != array)
 		{
-			ReleaseJsonObjectStorage((nlohmann.aym*)self, (NativeInterop.SlotRecordI*)array);
+			ReleaseJsonArrayStorage((nlohmann.aym*)self, (NativeInterop.SlotRecordI*)array);
 			*(long*)((byte*)self + 8) = 0L;
 		}
 	}
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
 		long map = *(long*)((byte*)self + 8);
 		if (0L != map)
 		{
-			ReleaseJsonStringStorage((nlohmann.ayo*)self, (NativeInterop.auw*)map);
+			ReleaseJsonObjectStorage((nlohmann.ayo*)self, (NativeInterop.auw*)map);
 			*(long*)((byte*)self + 8) = 0L;
 		}
 	}

@@ -84,19 +84,15 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNonEmptyAnn(void* unused, ann* _Right)
+	internal static unsafe bool IsNullAnn(void* unused, ann* _Right)
 	{
-		int state = ((!IsNotNullAnn(_Right)) ? 1 : 0);
-		bool result = (byte)state != 0;
-		return result;
+		return !IsNotNullAnn(_Right);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNonEmptyAno(void* unused, ano* _Right)
+	internal static unsafe bool IsNullAno(void* unused, ano* _Right)
 	{
-		int state = ((!IsNotNullAno(_Right)) ? 1 : 0);
-		bool result = (byte)state != 0;
-		return result;
+		return !IsNotNullAno(_Right);
 	}
 
 	internal static unsafe NativeBlock96* PassThroughAfn2(NativeBlock96* _Arg)
@@ -196,17 +192,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotNullAno(ano* self)
 	{
-		byte state = ((*(long*)self != 0L) ? ((byte)1) : ((byte)0));
-		bool result = state != 0;
-		return result;
+		return *(long*)self != 0L;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotNullAnn(ann* self)
 	{
-		byte state = ((*(long*)self != 0L) ? ((byte)1) : ((byte)0));
-		bool result = state != 0;
-		return result;
+		return *(long*)self != 0L;
 	}
 
 	internal static unsafe void CopyAssignAdh(acy* self, acy* _Right)
@@ -933,9 +925,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsPrimitiveIteratorBegin(nlohmann.detail.primitive_iterator_t* self)
 	{
-		int state = ((*(long*)self == 0L) ? 1 : 0);
-		bool result = (byte)state != 0;
-		return result;
+		return *(long*)self == 0L;
 	}
 
 	internal static unsafe nlohmann.detail.primitive_iterator_t* IncrementPrimitiveIterator(nlohmann.detail.primitive_iterator_t* self)
@@ -1076,9 +1066,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsParentValid(Detail.ParentSchemas.NonUnifiedParameter.dv.__l2.apj* self, nlohmann.arh* parent)
 	{
-		int state = ((IsJsonString(parent) && IsNonEmptySchemaName(GetJsonStringRef(parent))) ? 1 : 0);
-		bool result = (byte)state != 0;
-		return result;
+		return IsJsonString(parent) && IsNonEmptySchemaName(GetJsonStringRef(parent));
 	}
 
 	internal unsafe static void ReleaseInputAdapter(nlohmann.detail.input_adapter* self)
