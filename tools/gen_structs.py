@@ -16,7 +16,7 @@ pat = re.compile(r'(?<![\w.])(?:global::)?' + QUAL + r'\.([A-Za-z_][A-Za-z_0-9]*
 names = collections.defaultdict(set)
 for f in files:
     text = open(f, encoding='utf-8-sig').read()
-    text = re.sub(r'//.*', '', text)
+    text = re.sub(r'//.*', '', re.sub(r'"(?:\\.|[^"\\\n])*"', '""', text))
     for m in pat.finditer(text):
         ns, path = m.group(1), m.group(2)
         parts = path.split('.')

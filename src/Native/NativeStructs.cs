@@ -22,17 +22,9 @@ namespace ATFRevitProducer
     }
     internal unsafe partial struct ATFPChildAdder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPComponentCreationResult { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPCone { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
     internal unsafe partial struct ATFPConeImpl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPCurve { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
+    internal unsafe partial struct ATFPCurve { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPCurveSCO { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPCylinder { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
     internal unsafe partial struct ATFPCylinderImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPCylindricalHelix { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPCylindricalHelixImpl { private fixed byte m_bytes[8]; }
@@ -44,9 +36,6 @@ namespace ATFRevitProducer
     internal unsafe partial struct ATFPEllipse { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPEllipseImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPExportWithoutGeometryContext { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPExporterContextNode { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
     internal unsafe partial struct ATFPExporterContextNodeProcessor { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPFamilyGroup { private fixed byte m_bytes[8];
         internal unsafe partial struct FamilyGroupCleanup { private fixed byte m_bytes[8]; }
@@ -56,9 +45,7 @@ namespace ATFRevitProducer
         internal unsafe partial struct ReferencedFileData { private fixed byte m_bytes[8]; }
     }
     internal unsafe partial struct ATFPGeometryConverter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPGeometryCreationResult { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
+    internal unsafe partial struct ATFPGeometryCreationResult { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPGeometryObjectTag { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPIChildCollector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPICurve { private fixed byte m_bytes[8]; }
@@ -71,14 +58,9 @@ namespace ATFRevitProducer
     internal unsafe partial struct ATFPIntCurveImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPLine { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPLineImpl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPNurbsCurve { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
+    internal unsafe partial struct ATFPNurbsCurve { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPNurbsCurveImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPNurbsSurfaceImpl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPObjectChangeKeyCreation { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
     internal unsafe partial struct ATFPObjectCommonData { private fixed byte m_bytes[128]; }
     internal unsafe partial struct ATFPObjectManager { private fixed byte m_bytes[312];
         internal unsafe partial struct ATFPComponentCollector { private fixed byte m_bytes[8]; }
@@ -90,16 +72,11 @@ namespace ATFRevitProducer
     internal unsafe partial struct ATFPOffsetSurfaceImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPParametersId { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPPart { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPPlane { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
     internal unsafe partial struct ATFPPlaneImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPPoint { private fixed byte m_bytes[184]; }
     internal unsafe partial struct ATFPPolyLine { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPPolygon { private fixed byte m_bytes[32]; }
-    internal unsafe partial struct ATFPPolygonMesh { private fixed byte m_bytes[232];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
+    internal unsafe partial struct ATFPPolygonMesh { private fixed byte m_bytes[232]; }
     internal unsafe partial struct ATFPPropertyManager { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPRenderStyle { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPRevitProducerContext { private fixed byte m_bytes[80]; }
@@ -108,18 +85,10 @@ namespace ATFRevitProducer
         internal unsafe partial struct OptionalFlag { private fixed byte m_bytes[2]; }
     }
     internal unsafe partial struct ATFPRevitProducerProcessor { private fixed byte m_bytes[80]; }
-    internal unsafe partial struct ATFPRevolvedSurface { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
     internal unsafe partial struct ATFPRevolvedSurfaceImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPRuledSurfaceImpl { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPShell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ATFPStatistics { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
-    internal unsafe partial struct ATFPSurface { private fixed byte m_bytes[8];
-        internal unsafe partial struct cpp { private fixed byte m_bytes[8]; }
-    }
+    internal unsafe partial struct ATFPSurface { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPTypeGroup { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPUniverse { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPUtils { private fixed byte m_bytes[8];
