@@ -216,7 +216,7 @@ internal unsafe partial class Module1
         return _Local0;
     }
 
-    internal static void* PlacementNew(ulong __unnamed000, void* _Where, dk.__clr_placement_new_t __unnamed002)
+    internal static void* PlacementNew(ulong __unnamed000, void* _Where, ClrPlacementCreationResults.__clr_placement_new_t __unnamed002)
     {
         void* _Result;
         _Result = _Where;

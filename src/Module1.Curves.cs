@@ -474,7 +474,7 @@ internal partial class Module1
         ATFPIntCurveImpl** result = _Arg;
         return result;
     }
-    internal static unsafe void* PlacementNew(ulong size, void* _Where, cp.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ClrPlacementCurves.__clr_placement_new_t tag)
     {
         void* result = _Where;
         return result;

@@ -255,7 +255,7 @@ internal partial class Module1
   internal static unsafe void* PlacementNew(
     ulong __unnamed000,
     void* _Where,
-    ax.__clr_placement_new_t __unnamed002)
+    ClrPlacementJson.__clr_placement_new_t __unnamed002)
   {
     return _Where;
   }

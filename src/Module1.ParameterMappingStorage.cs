@@ -866,7 +866,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void* PlacementNew(ulong size, void* _Where, bi.__clr_placement_new_t tag)
+	internal static unsafe void* PlacementNew(ulong size, void* _Where, ClrPlacementParameterMapping.__clr_placement_new_t tag)
 	{
 		void* result = _Where;
 		return result;

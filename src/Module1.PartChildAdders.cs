@@ -616,7 +616,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void* PlacementNew(ulong size, void* _Where, bl.__clr_placement_new_t tag)
+    internal static unsafe void* PlacementNew(ulong size, void* _Where, ClrPlacementChildAdders.__clr_placement_new_t tag)
     {
         void* result = _Where;
         return result;

@@ -5,7 +5,7 @@ using Autodesk.Revit.DB;
 using ATF;
 using ATFRevitProducerUtil;
 using msclr;
-using cl;
+using ClrPlacementCurveSCO;
 using System.Runtime.CompilerServices;
 using Detail;
 using ATFRevitProducer;
@@ -538,7 +538,7 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static void* PlacementNew(ulong __unnamed000, void* _Where, cl.__clr_placement_new_t __unnamed002) => _Where;
+    internal unsafe static void* PlacementNew(ulong __unnamed000, void* _Where, ClrPlacementCurveSCO.__clr_placement_new_t __unnamed002) => _Where;
 
     internal unsafe static void* DeleteCurveSco(ATFPCurveSCO* b, uint A_0)
     {

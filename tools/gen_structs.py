@@ -11,7 +11,7 @@ for f in glob.glob('**/*.cs', recursive=True):
     if f.endswith('NativeStructs.cs'): continue
     for m in re.finditer(r'\b(?:class|interface|enum)\s+(\w+)', open(f, encoding='utf-8-sig').read()):
         declared.add(m.group(1))
-QUAL = r'(NativeInterop|msclr|nlohmann|ATFRevitProducer|Detail|ATFRevitProducerUtil|CacheKeyDetails|ClrPlacement|ClrPlacementAlt|ClrPlacementSecondary|ClrSupport|CrtDetails|InteropDetails|bl|ax|dk|cl|cp|bi)'
+QUAL = r'(NativeInterop|msclr|nlohmann|ATFRevitProducer|Detail|ATFRevitProducerUtil|CacheKeyDetails|ClrPlacement|ClrPlacementAlt|ClrPlacementSecondary|ClrSupport|CrtDetails|InteropDetails|ClrPlacementChildAdders|ClrPlacementJson|ClrPlacementCreationResults|ClrPlacementCurveSCO|ClrPlacementCurves|ClrPlacementParameterMapping)'
 pat = re.compile(r'(?<![\w.])(?:global::)?' + QUAL + r'\.([A-Za-z_][A-Za-z_0-9]*(?:\.[A-Za-z_][A-Za-z_0-9]*)*)')
 names = collections.defaultdict(set)
 for f in files:

@@ -148,6 +148,36 @@ namespace ClrPlacementAlt
     internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
 }
 
+namespace ClrPlacementChildAdders
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace ClrPlacementCreationResults
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace ClrPlacementCurveSCO
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace ClrPlacementCurves
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace ClrPlacementJson
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
+namespace ClrPlacementParameterMapping
+{
+    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
+}
+
 namespace ClrPlacementSecondary
 {
     internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
@@ -951,36 +981,6 @@ namespace NativeInterop
     internal unsafe partial struct zn { private fixed byte m_bytes[8]; }
     internal unsafe partial struct zp { private fixed byte m_bytes[8]; }
     internal unsafe partial struct zr { private fixed byte m_bytes[8]; }
-}
-
-namespace ax
-{
-    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
-}
-
-namespace bi
-{
-    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
-}
-
-namespace bl
-{
-    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
-}
-
-namespace cl
-{
-    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
-}
-
-namespace cp
-{
-    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
-}
-
-namespace dk
-{
-    internal unsafe partial struct __clr_placement_new_t { private fixed byte m_bytes[1]; }
 }
 
 namespace msclr
