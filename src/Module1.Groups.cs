@@ -4,7 +4,7 @@
 //                         [200] the name record, then plain data;
 //   family group (264):   [136] the map of element types to type groups, then plain data;
 //   type group (184):     [136] the optional element type ([0] its GC handle, [8] engaged), then plain data.
-// Containers as in Module1.GeometryConverter.cs: [0] the first node, [8] the count; a node (48 bytes) is [0] the next node,
+// Containers as in Module1.ATFPGeometryConverterHolders.cs: [0] the first node, [8] the count; a node (48 bytes) is [0] the next node,
 // [32] the value. Name and schema records begin with their UTF-8 name.
 using ATF;
 using ATFRevitProducer;

@@ -2,7 +2,7 @@
 // the document manager (a deque of document GC handles, see Module1.ObjectManager.cs), the component collector (UTF-8 key ->
 // component) and the link map (link GC handle -> value), and the object manager's own accessors.
 // Deques as in Module1.ObjectManager.cs: [8] the map (a ring of 8-byte items), [16] its size, [24] the offset of the first
-// item, [32] the count. Maps as in Module1.GeometryConverter.cs: [0] the first node, [8] the count; a node is [0] the next
+// item, [32] the count. Maps as in Module1.ATFPGeometryConverterHolders.cs: [0] the first node, [8] the count; a node is [0] the next
 // node, [32] the key, then the value.
 using System;
 using System.Runtime.InteropServices;
