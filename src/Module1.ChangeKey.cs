@@ -1,4 +1,4 @@
-// The change key's variant as Module1.4.cs reaches it (the index, the empty and partial-key alternatives, its tags) and
+// The change key's variant as Module1.ChangeKeyContainers.cs reaches it (the index, the empty and partial-key alternatives, its tags) and
 // ATFPObjectCommonData with its optional holder. ATFPObjectCommonData: [0] the name (a UTF8String), then the object's
 // other data; the optional holds it at [0] and its engaged flag at [128]. The variant's layout is in
 // Module1.PartialChangeKeyVariant.cs.

@@ -11,20 +11,16 @@ using msclr;
 internal unsafe partial class Module1
 {
 
-    // from Module1.7.cs
   internal static unsafe sbyte* AllocateBytes(NativeInterop.avo* b, ulong _Count) => (sbyte*) Module1.AllocateBytesChecked(Module1.ForwardCount(_Count));
 
-    // from Module1.7.cs
   internal static ulong ForwardCount(ulong _Count) => _Count;
 
-    // from Module1.4.cs
     internal static ATF.UTF8String* AsUtf8String(NativeInterop.ObjectRef* self)
     {
         ATF.UTF8String* result = (ATF.UTF8String*)self;
         return result;
     }
 
-    // from Module1.4.cs
     internal static NativeInterop.NativeBlock46* AssignUtf16Value(NativeInterop.NativeBlock46* self, ATF.UTF16String* _Val)
     {
         *(long*)self = 0L;
@@ -33,19 +29,16 @@ internal unsafe partial class Module1
         return self;
     }
 
-    // from Module1.4.cs
     internal static void ClearDocument(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
     {
         ClearDocumentHandle((NativeInterop.NativeBlock68*)self);
     }
 
-    // from Module1.4.cs
     internal static void ClearDocumentHandle(NativeInterop.NativeBlock68* self)
     {
         PopDocumentQueueItem((NativeInterop.DocumentQueue*)self);
     }
 
-    // from Module1.4.cs
     internal static ATF.UTF16String* IdentityUtf16String(ATF.UTF16String* _Val)
     {
         ATF.UTF16String* result = _Val;
@@ -65,14 +58,12 @@ internal unsafe partial class Module1
         return byteSize;
     }
 
-    // from Module1.2.cs
   internal static unsafe void* AllocateBytes(ulong _Bytes)
   {
     void* result = AllocateMemory(_Bytes);
     return result;
   }
 
-    // from Module1.2.cs
   internal static unsafe void* AllocateBytesChecked(ulong _Bytes)
   {
     void* result;
@@ -94,7 +85,6 @@ internal unsafe partial class Module1
     return result;
   }
 
-    // from Module1.2.cs
   internal static unsafe void* PlacementNewSized(
     ulong _Size,
     void* _Where)
@@ -103,7 +93,6 @@ internal unsafe partial class Module1
     return result;
   }
 
-    // from Module1.2.cs
   internal static unsafe void ReleaseIterator(NativeInterop._Iterator_base0* self, void* container)
   {
   }
@@ -180,7 +169,6 @@ internal unsafe partial class Module1
         DestroyDocumentHandle(_Ptr, 0);
     }
 
-    // from Module1.4.cs
     [SecuritySafeCritical]
     internal static Autodesk.Revit.DB.Document GetDocumentFromHandle(msclr.acg* self)
     {
