@@ -10,7 +10,7 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>The destructor of the assembly's object base: its common data, then its ATF interface bases.</summary>
-    internal static void DestroyAssemblyObjectBase(ud* self)
+    internal static void DestroyAssemblyObjectBase(AssemblyObjectBase* self)
     {
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
         ForwardDetailUp((Detail.BufferRecord*)self);
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;ATFPAssemblyWithIGroups&gt;: destroys the assembly and frees it.</summary>
-    internal static void DeleteAssemblyWithGroups(zn* self, long pointer)
+    internal static void DeleteAssemblyWithGroups(AssemblyWithIGroupsDeleter* self, long pointer)
     {
         if (0L == pointer)
             return;
@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;ATFPAssembly&gt;: destroys the assembly and frees it.</summary>
-    internal static void DeleteOwnedAssembly(zp* self, long pointer)
+    internal static void DeleteOwnedAssembly(AssemblyDeleter* self, long pointer)
     {
         if (0L == pointer)
             return;

@@ -11,7 +11,7 @@ internal unsafe partial class Module1
     internal const long k_childIdKindGeometry = 0, k_childIdKindInstance = 1;
 
     /// <summary>The destructor of the part's object base: its common data, then its ATF interface bases.</summary>
-    internal static void DestroyPartObjectBase(yj* self)
+    internal static void DestroyPartObjectBase(PartObjectBase* self)
     {
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
         DestroyPayloadRecord((Detail.PayloadRecord*)self);
@@ -55,11 +55,11 @@ internal unsafe partial class Module1
         long* vector = (long*)self;
         if (0L != vector[0])
             DeallocatePartChildIds(GetPartChildIdAllocator(self), (PartChildId*)vector[0], GetPartChildIdsCapacity(self));
-        ConstructEmptyPartChildIds((yx*)self);
+        ConstructEmptyPartChildIds((PartChildIdVectorValue*)self);
     }
 
     /// <summary>Constructs the vector's {first, last, end} empty.</summary>
-    internal static void ConstructEmptyPartChildIds(yx* self)
+    internal static void ConstructEmptyPartChildIds(PartChildIdVectorValue* self)
     {
         long* vector = (long*)self;
         vector[0] = 0L;

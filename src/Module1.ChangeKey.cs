@@ -11,7 +11,7 @@ internal unsafe partial class Module1
 {
     internal static akl jrv;
 
-    internal static ql evm;
+    internal static InPlaceIndex0 evm;
 
     internal static in_place_t evn;
 
@@ -33,10 +33,10 @@ internal unsafe partial class Module1
         SetChangeKeyIndex(self, 1);
     }
 
-    internal static void ClearChangeKeyVariant(DeallocatableBuffer* self, ql tag) => DestroyChangeKeyVariant(self);
+    internal static void ClearChangeKeyVariant(DeallocatableBuffer* self, InPlaceIndex0 tag) => DestroyChangeKeyVariant(self);
 
     /// <summary>Emplaces a copy of the common data in the optional: its own name, the rest copied.</summary>
-    internal static void EmplaceOptionalCommonData(rf* self, in_place_t tag, ATFPObjectCommonData* data)
+    internal static void EmplaceOptionalCommonData(CommonDataOptionalBase* self, in_place_t tag, ATFPObjectCommonData* data)
     {
         Buffer.MemoryCopy(data, self, 128, 128);
         ConcatUtf8((UTF8String*)self, (UTF8String*)data);

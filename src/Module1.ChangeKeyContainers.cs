@@ -6,7 +6,7 @@ internal unsafe partial class Module1
 {
     internal static NativeInterop.NativeBlock126* InsertChangeKey(NativeInterop.NativeBlock126* self, ATFRevitProducerUtil.PartialChangeKey* _Obj)
     {
-        InsertPartialKey((NativeInterop.nr*)self, jrv, _Obj);
+        InsertPartialKey((NativeInterop.ChangeKeyVariantLayer1*)self, jrv, _Obj);
         return self;
     }
 
@@ -32,10 +32,10 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.qs* InsertCommonData(NativeInterop.qs* self, ATFRevitProducer.ATFPObjectCommonData* _Right)
+    internal static NativeInterop.CommonDataOptional* InsertCommonData(NativeInterop.CommonDataOptional* self, ATFRevitProducer.ATFPObjectCommonData* _Right)
     {
         ATFRevitProducer.ATFPObjectCommonData* data = PassThroughCommonDataAlt(_Right);
-        EmplaceCommonData((NativeInterop.qt*)self, evn, data);
+        EmplaceCommonData((NativeInterop.CommonDataOptionalLayer2*)self, evn, data);
         return self;
     }
 
@@ -73,7 +73,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock126* ClearChangeKeys(NativeInterop.NativeBlock126* self)
     {
-        ClearKeyContainer((NativeInterop.nr*)self, evm);
+        ClearKeyContainer((NativeInterop.ChangeKeyVariantLayer1*)self, evm);
         return self;
     }
 
@@ -108,7 +108,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducerUtil.PartialChangeKey* GetPartialKeyOfObject(NativeInterop.ObjectRef* _Obj)
     {
-        ATFRevitProducerUtil.PartialChangeKey* result = AsPartialChangeKey((NativeInterop.oj*)_Obj);
+        ATFRevitProducerUtil.PartialChangeKey* result = AsPartialChangeKey((NativeInterop.PartialChangeKeyStorage*)_Obj);
         return result;
     }
 
@@ -118,15 +118,15 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducerUtil.PartialChangeKey* AsPartialChangeKey(NativeInterop.oj* self)
+    internal static ATFRevitProducerUtil.PartialChangeKey* AsPartialChangeKey(NativeInterop.PartialChangeKeyStorage* self)
     {
         ATFRevitProducerUtil.PartialChangeKey* result = (ATFRevitProducerUtil.PartialChangeKey*)self;
         return result;
     }
 
-    internal static NativeInterop.nr* InsertPartialKey(NativeInterop.nr* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    internal static NativeInterop.ChangeKeyVariantLayer1* InsertPartialKey(NativeInterop.ChangeKeyVariantLayer1* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
-        InsertPartialKeyNode((NativeInterop.nt*)self, tag, key);
+        InsertPartialKeyNode((NativeInterop.ChangeKeyVariantLayer2*)self, tag, key);
         return self;
     }
 
@@ -137,15 +137,15 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.qt* EmplaceCommonData(NativeInterop.qt* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    internal static NativeInterop.CommonDataOptionalLayer2* EmplaceCommonData(NativeInterop.CommonDataOptionalLayer2* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
     {
-        EmplaceCommonDataNode((NativeInterop.qu*)self, tag, data);
+        EmplaceCommonDataNode((NativeInterop.CommonDataOptionalLayer3*)self, tag, data);
         return self;
     }
 
-    internal static NativeInterop.nr* ClearKeyContainer(NativeInterop.nr* self, NativeInterop.ql tag)
+    internal static NativeInterop.ChangeKeyVariantLayer1* ClearKeyContainer(NativeInterop.ChangeKeyVariantLayer1* self, NativeInterop.InPlaceIndex0 tag)
     {
-        ClearNodeContainer((NativeInterop.nt*)self, tag);
+        ClearNodeContainer((NativeInterop.ChangeKeyVariantLayer2*)self, tag);
         return self;
     }
 
@@ -162,21 +162,21 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.nt* InsertPartialKeyNode(NativeInterop.nt* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    internal static NativeInterop.ChangeKeyVariantLayer2* InsertPartialKeyNode(NativeInterop.ChangeKeyVariantLayer2* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
-        InsertPartialKeyEntry((NativeInterop.nv*)self, tag, key);
+        InsertPartialKeyEntry((NativeInterop.ChangeKeyVariantLayer3*)self, tag, key);
         return self;
     }
 
-    internal static NativeInterop.qu* EmplaceCommonDataNode(NativeInterop.qu* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    internal static NativeInterop.CommonDataOptionalLayer3* EmplaceCommonDataNode(NativeInterop.CommonDataOptionalLayer3* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
     {
-        EmplaceCommonDataEntry((NativeInterop.qv*)self, tag, data);
+        EmplaceCommonDataEntry((NativeInterop.CommonDataOptionalLayer4*)self, tag, data);
         return self;
     }
 
-    internal static NativeInterop.nt* ClearNodeContainer(NativeInterop.nt* self, NativeInterop.ql tag)
+    internal static NativeInterop.ChangeKeyVariantLayer2* ClearNodeContainer(NativeInterop.ChangeKeyVariantLayer2* self, NativeInterop.InPlaceIndex0 tag)
     {
-        ClearEntryContainer((NativeInterop.nv*)self, tag);
+        ClearEntryContainer((NativeInterop.ChangeKeyVariantLayer3*)self, tag);
         return self;
     }
 
@@ -205,21 +205,21 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.nv* InsertPartialKeyEntry(NativeInterop.nv* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    internal static NativeInterop.ChangeKeyVariantLayer3* InsertPartialKeyEntry(NativeInterop.ChangeKeyVariantLayer3* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
-        InsertPartialKeySlot((NativeInterop.nx*)self, tag, key);
+        InsertPartialKeySlot((NativeInterop.ChangeKeyVariantLayer4*)self, tag, key);
         return self;
     }
 
-    internal static NativeInterop.qv* EmplaceCommonDataEntry(NativeInterop.qv* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    internal static NativeInterop.CommonDataOptionalLayer4* EmplaceCommonDataEntry(NativeInterop.CommonDataOptionalLayer4* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
     {
-        EmplaceCommonDataSlot((NativeInterop.qw*)self, tag, data);
+        EmplaceCommonDataSlot((NativeInterop.CommonDataOptionalLayer5*)self, tag, data);
         return self;
     }
 
-    internal static NativeInterop.nv* ClearEntryContainer(NativeInterop.nv* self, NativeInterop.ql tag)
+    internal static NativeInterop.ChangeKeyVariantLayer3* ClearEntryContainer(NativeInterop.ChangeKeyVariantLayer3* self, NativeInterop.InPlaceIndex0 tag)
     {
-        ClearSlotContainer((NativeInterop.nx*)self, tag);
+        ClearSlotContainer((NativeInterop.ChangeKeyVariantLayer4*)self, tag);
         return self;
     }
 
@@ -253,21 +253,21 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.nx* InsertPartialKeySlot(NativeInterop.nx* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    internal static NativeInterop.ChangeKeyVariantLayer4* InsertPartialKeySlot(NativeInterop.ChangeKeyVariantLayer4* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
-        InsertPartialKeyTail((NativeInterop.oc*)self, tag, key);
+        InsertPartialKeyTail((NativeInterop.ChangeKeyVariantDestroyLayer*)self, tag, key);
         return self;
     }
 
-    internal static NativeInterop.qw* EmplaceCommonDataSlot(NativeInterop.qw* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    internal static NativeInterop.CommonDataOptionalLayer5* EmplaceCommonDataSlot(NativeInterop.CommonDataOptionalLayer5* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
     {
-        EmplaceCommonDataTail((NativeInterop.qx*)self, tag, data);
+        EmplaceCommonDataTail((NativeInterop.CommonDataOptionalLayer6*)self, tag, data);
         return self;
     }
 
-    internal static NativeInterop.nx* ClearSlotContainer(NativeInterop.nx* self, NativeInterop.ql tag)
+    internal static NativeInterop.ChangeKeyVariantLayer4* ClearSlotContainer(NativeInterop.ChangeKeyVariantLayer4* self, NativeInterop.InPlaceIndex0 tag)
     {
-        ClearTailContainer((NativeInterop.oc*)self, tag);
+        ClearTailContainer((NativeInterop.ChangeKeyVariantDestroyLayer*)self, tag);
         return self;
     }
 
@@ -277,25 +277,25 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.oc* InsertPartialKeyTail(NativeInterop.oc* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
+    internal static NativeInterop.ChangeKeyVariantDestroyLayer* InsertPartialKeyTail(NativeInterop.ChangeKeyVariantDestroyLayer* self, NativeInterop.akl tag, ATFRevitProducerUtil.PartialChangeKey* key)
     {
         ConstructPartialKeyAlternative((NativeInterop.DeallocatableBuffer*)self, tag, key);
         return self;
     }
 
-    internal static NativeInterop.qx* EmplaceCommonDataTail(NativeInterop.qx* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
+    internal static NativeInterop.CommonDataOptionalLayer6* EmplaceCommonDataTail(NativeInterop.CommonDataOptionalLayer6* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPObjectCommonData* data)
     {
-        EmplaceOptionalCommonData((NativeInterop.rf*)self, tag, data);
+        EmplaceOptionalCommonData((NativeInterop.CommonDataOptionalBase*)self, tag, data);
         return self;
     }
 
-    internal static NativeInterop.oc* ClearTailContainer(NativeInterop.oc* self, NativeInterop.ql tag)
+    internal static NativeInterop.ChangeKeyVariantDestroyLayer* ClearTailContainer(NativeInterop.ChangeKeyVariantDestroyLayer* self, NativeInterop.InPlaceIndex0 tag)
     {
         ClearChangeKeyVariant((NativeInterop.DeallocatableBuffer*)self, tag);
         return self;
     }
 
-    internal static NativeInterop.ObjectRef* DerefUtf8Object(NativeInterop.ObjectRef* self, NativeInterop.nl tag)
+    internal static NativeInterop.ObjectRef* DerefUtf8Object(NativeInterop.ObjectRef* self, NativeInterop.IntegralConstant0 tag)
     {
         CloneUtf8((ATF.UTF8String*)self);
         return self;
@@ -342,32 +342,32 @@ internal unsafe partial class Module1
 
     internal static void DestroyElementIteratorRoot(NativeInterop.NativeBlock04* self)
     {
-        DestroyElementIteratorNode1((NativeInterop.akw*)self);
+        DestroyElementIteratorNode1((NativeInterop.ElementProviderOptionalLayer1*)self);
     }
 
-    internal static void DestroyElementIteratorNode1(NativeInterop.akw* self)
+    internal static void DestroyElementIteratorNode1(NativeInterop.ElementProviderOptionalLayer1* self)
     {
-        DestroyElementIteratorNode2((NativeInterop.akx*)self);
+        DestroyElementIteratorNode2((NativeInterop.ElementProviderOptionalLayer2*)self);
     }
 
-    internal static void DestroyElementIteratorNode2(NativeInterop.akx* self)
+    internal static void DestroyElementIteratorNode2(NativeInterop.ElementProviderOptionalLayer2* self)
     {
-        DestroyElementIteratorNode3((NativeInterop.aky*)self);
+        DestroyElementIteratorNode3((NativeInterop.ElementProviderOptionalLayer3*)self);
     }
 
-    internal static void DestroyElementIteratorNode3(NativeInterop.aky* self)
+    internal static void DestroyElementIteratorNode3(NativeInterop.ElementProviderOptionalLayer3* self)
     {
-        DestroyElementIteratorNode4((NativeInterop.akz*)self);
+        DestroyElementIteratorNode4((NativeInterop.ElementProviderOptionalLayer4*)self);
     }
 
-    internal static void DestroyElementIteratorNode4(NativeInterop.akz* self)
+    internal static void DestroyElementIteratorNode4(NativeInterop.ElementProviderOptionalLayer4* self)
     {
-        DestroyElementIteratorNode5((NativeInterop.ala*)self);
+        DestroyElementIteratorNode5((NativeInterop.ElementProviderOptionalLayer5*)self);
     }
 
-    internal static void DestroyElementIteratorNode5(NativeInterop.ala* self)
+    internal static void DestroyElementIteratorNode5(NativeInterop.ElementProviderOptionalLayer5* self)
     {
-        DestroyOptionalElementProvider((NativeInterop.alb*)self);
+        DestroyOptionalElementProvider((NativeInterop.ElementProviderOptionalBase*)self);
     }
 
     internal static Detail.RevitElementProvider* ResolveElementProvider(NativeInterop.NativeBlock04* self)
@@ -378,41 +378,41 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock04* ResetElementIterator(NativeInterop.NativeBlock04* self)
     {
-        ResetElementIteratorNode1((NativeInterop.akw*)self);
+        ResetElementIteratorNode1((NativeInterop.ElementProviderOptionalLayer1*)self);
         return self;
     }
 
-    internal static NativeInterop.akw* ResetElementIteratorNode1(NativeInterop.akw* self)
+    internal static NativeInterop.ElementProviderOptionalLayer1* ResetElementIteratorNode1(NativeInterop.ElementProviderOptionalLayer1* self)
     {
-        ResetElementIteratorNode2((NativeInterop.akx*)self);
+        ResetElementIteratorNode2((NativeInterop.ElementProviderOptionalLayer2*)self);
         return self;
     }
 
-    internal static NativeInterop.akx* ResetElementIteratorNode2(NativeInterop.akx* self)
+    internal static NativeInterop.ElementProviderOptionalLayer2* ResetElementIteratorNode2(NativeInterop.ElementProviderOptionalLayer2* self)
     {
-        ResetElementIteratorNode3((NativeInterop.aky*)self);
+        ResetElementIteratorNode3((NativeInterop.ElementProviderOptionalLayer3*)self);
         return self;
     }
 
-    internal static NativeInterop.aky* ResetElementIteratorNode3(NativeInterop.aky* self)
+    internal static NativeInterop.ElementProviderOptionalLayer3* ResetElementIteratorNode3(NativeInterop.ElementProviderOptionalLayer3* self)
     {
-        ResetElementIteratorNode4((NativeInterop.akz*)self);
+        ResetElementIteratorNode4((NativeInterop.ElementProviderOptionalLayer4*)self);
         return self;
     }
 
-    internal static NativeInterop.akz* ResetElementIteratorNode4(NativeInterop.akz* self)
+    internal static NativeInterop.ElementProviderOptionalLayer4* ResetElementIteratorNode4(NativeInterop.ElementProviderOptionalLayer4* self)
     {
-        ResetElementIteratorNode5((NativeInterop.ala*)self);
+        ResetElementIteratorNode5((NativeInterop.ElementProviderOptionalLayer5*)self);
         return self;
     }
 
-    internal static NativeInterop.ala* ResetElementIteratorNode5(NativeInterop.ala* self)
+    internal static NativeInterop.ElementProviderOptionalLayer5* ResetElementIteratorNode5(NativeInterop.ElementProviderOptionalLayer5* self)
     {
-        ConstructEmptyOptionalElementProvider((NativeInterop.alb*)self);
+        ConstructEmptyOptionalElementProvider((NativeInterop.ElementProviderOptionalBase*)self);
         return self;
     }
 
-    internal static msclr.acg* AllocDocumentHandle(msclr.acg* self, Autodesk.Revit.DB.Document t)
+    internal static msclr.DocumentHandleCell* AllocDocumentHandle(msclr.DocumentHandleCell* self, Autodesk.Revit.DB.Document t)
     {
         System.IntPtr pointer;
         pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
@@ -433,7 +433,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock04* AssignElementProvider(NativeInterop.NativeBlock04* self, Detail.RevitElementProvider* _Right)
     {
-        AssignOptionalElementProvider((NativeInterop.ala*)self, ForwardElementProvider(_Right));
+        AssignOptionalElementProvider((NativeInterop.ElementProviderOptionalLayer5*)self, ForwardElementProvider(_Right));
         NativeInterop.NativeBlock04* result = self;
         return result;
     }
@@ -493,13 +493,13 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* ResetProcessingStack(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
     {
-        ConstructEmptyProcessingStack((NativeInterop.adc*)self);
+        ConstructEmptyProcessingStack((NativeInterop.ChildCollectorDeque*)self);
         return self;
     }
 
     internal static ATFRevitProducer.ATFPIChildCollector* GetChildCollectorPointer(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
     {
-        ATFRevitProducer.ATFPIChildCollector* result = *GetChildCollectionSlot((NativeInterop.adc*)self);
+        ATFRevitProducer.ATFPIChildCollector* result = *GetChildCollectionSlot((NativeInterop.ChildCollectorDeque*)self);
         return result;
     }
 
@@ -511,7 +511,7 @@ internal unsafe partial class Module1
 
     internal static void ClearProcessingStack(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
     {
-        ClearChildCollection((NativeInterop.adc*)self);
+        ClearChildCollection((NativeInterop.ChildCollectorDeque*)self);
     }
 
     internal static void SetLinkInstance(ATFRevitProducer.ATFPObjectManager.ATFPLinkManager* self, Autodesk.Revit.DB.RevitLinkInstance hLinkInstance)
@@ -560,7 +560,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeBlock68* ClearDocumentState(NativeInterop.NativeBlock68* self)
     {
-        ConstructEmptyDocumentManager((NativeInterop.ade*)self);
+        ConstructEmptyDocumentManager((NativeInterop.DocumentHandleDeque*)self);
         return self;
     }
 
@@ -572,7 +572,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* ResetComponentCollector(ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* self)
     {
-        ConstructEmptyComponentMap((NativeInterop.acr*)self);
+        ConstructEmptyComponentMap((NativeInterop.ComponentMap*)self);
         return self;
     }
 
@@ -648,7 +648,7 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte79* result;
         NativeInterop.NativeRecord48Byte95* node;
-        NativeInterop.adk* list = (NativeInterop.adk*)GetLinkMapListBase(self);
+        NativeInterop.MaterialMapTreeValue* list = (NativeInterop.MaterialMapTreeValue*)GetLinkMapListBase(self);
         node = FindOrInsertLinkNode(self, _Keyval);
         InsertIteratorNode(where, node, list);
         result = where;
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte29* result;
         NativeInterop.NativeRecord56Byte85* node;
-        NativeInterop.adm* list = GetMapListHead(self);
+        NativeInterop.ComponentMapTreeValue* list = GetMapListHead(self);
         node = FindOrInsertComponentNode(self, _Keyval);
         InsertMapNode(where, node, list);
         result = where;
@@ -677,7 +677,7 @@ internal unsafe partial class Module1
     {
         NativeInterop.NativeRecord8Byte73* result;
         NativeInterop.NativeRecord56Byte85* node;
-        NativeInterop.adm* list = (NativeInterop.adm*)GetComponentMapListBase(self);
+        NativeInterop.ComponentMapTreeValue* list = (NativeInterop.ComponentMapTreeValue*)GetComponentMapListBase(self);
         node = FindOrInsertComponentNode(self, _Keyval);
         InsertMapNodeAlt(where, node, list);
         result = where;
@@ -723,9 +723,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ClearChildCollection(NativeInterop.adc* self)
+    internal static void ClearChildCollection(NativeInterop.ChildCollectorDeque* self)
     {
-        NativeInterop.ado* map = (NativeInterop.ado*)CastToChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
+        NativeInterop.ChildCollectorDequeValue* map = (NativeInterop.ChildCollectorDequeValue*)CastToChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
         ulong* size;
         ATFRevitProducer.ATFPIChildCollector** slot;
         ulong offset = (ulong)(*(long*)GetProcessingStackOffset(self));
@@ -744,26 +744,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void SetChildCollectionValue(NativeInterop.adc* self, ATFRevitProducer.ATFPIChildCollector** _Val)
+    internal static void SetChildCollectionValue(NativeInterop.ChildCollectorDeque* self, ATFRevitProducer.ATFPIChildCollector** _Val)
     {
         ResetChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
         PushFrontChildCollector(self, _Val);
     }
 
-    internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectionSlot(NativeInterop.adc* self)
+    internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectionSlot(NativeInterop.ChildCollectorDeque* self)
     {
         ATFRevitProducer.ATFPIChildCollector** result = GetChildCollectorAt(self, 0ul);
         return result;
     }
 
-    internal static void SetDocumentHandle(NativeInterop.NativeBlock68* self, msclr.acg* _Val)
+    internal static void SetDocumentHandle(NativeInterop.NativeBlock68* self, msclr.DocumentHandleCell* _Val)
     {
-        SetDocumentNode((NativeInterop.ade*)self, IdentityDocumentHandle(_Val));
+        SetDocumentNode((NativeInterop.DocumentHandleDeque*)self, IdentityDocumentHandle(_Val));
     }
 
-    internal static msclr.acg* GetDocumentHandleSlot(NativeInterop.NativeBlock68* self)
+    internal static msclr.DocumentHandleCell* GetDocumentHandleSlot(NativeInterop.NativeBlock68* self)
     {
-        msclr.acg* result = GetLastDocumentHandle((NativeInterop.ade*)self);
+        msclr.DocumentHandleCell* result = GetLastDocumentHandle((NativeInterop.DocumentHandleDeque*)self);
         return result;
     }
 
@@ -773,27 +773,27 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte79* InsertIteratorNode(NativeInterop.NativeRecord8Byte79* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.adk* list)
+    internal static NativeInterop.NativeRecord8Byte79* InsertIteratorNode(NativeInterop.NativeRecord8Byte79* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.MaterialMapTreeValue* list)
     {
         InsertIteratorNodeAlt((NativeInterop.NativeRecord8Byte37*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeRecord8Byte29* InsertMapNode(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.adm* list)
+    internal static NativeInterop.NativeRecord8Byte29* InsertMapNode(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.ComponentMapTreeValue* list)
     {
         ConstructMapNode((NativeInterop.NativeRecord8Byte133*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeRecord8Byte73* InsertMapNodeAlt(NativeInterop.NativeRecord8Byte73* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.adm* list)
+    internal static NativeInterop.NativeRecord8Byte73* InsertMapNodeAlt(NativeInterop.NativeRecord8Byte73* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.ComponentMapTreeValue* list)
     {
         InsertMapNode((NativeInterop.NativeRecord8Byte29*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeRecord8Byte37* InsertIteratorNodeAlt(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.adk* list)
+    internal static NativeInterop.NativeRecord8Byte37* InsertIteratorNodeAlt(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.MaterialMapTreeValue* list)
     {
-        ConstructIteratorNode((NativeInterop.alz*)self, node, list);
+        ConstructIteratorNode((NativeInterop.MaterialMapUncheckedConstIterator*)self, node, list);
         return self;
     }
 
@@ -837,7 +837,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.alz* ConstructIteratorNode(NativeInterop.alz* self, NativeInterop.NativeRecord48Byte95* _Pnode, NativeInterop.adk* _Plist)
+    internal static NativeInterop.MaterialMapUncheckedConstIterator* ConstructIteratorNode(NativeInterop.MaterialMapUncheckedConstIterator* self, NativeInterop.NativeRecord48Byte95* _Pnode, NativeInterop.MaterialMapTreeValue* _Plist)
     {
         *(long*)self = (long)_Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
@@ -866,61 +866,61 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte133* ConstructMapNode(NativeInterop.NativeRecord8Byte133* self, NativeInterop.NativeRecord56Byte85* _Pnode, NativeInterop.adm* _Plist)
+    internal static NativeInterop.NativeRecord8Byte133* ConstructMapNode(NativeInterop.NativeRecord8Byte133* self, NativeInterop.NativeRecord56Byte85* _Pnode, NativeInterop.ComponentMapTreeValue* _Plist)
     {
         *(long*)self = (long)_Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
         return self;
     }
 
-    internal static void NoOpIteratorRelease(NativeInterop.adk* self, NativeInterop.NativeRecord48Byte95* _Ptr)
+    internal static void NoOpIteratorRelease(NativeInterop.MaterialMapTreeValue* self, NativeInterop.NativeRecord48Byte95* _Ptr)
     {
     }
 
     internal static NativeInterop.NativeRecord8Byte37* AssignIteratorFromMap(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte37* where)
     {
-        NativeInterop.adk* list = GetIteratorList(self);
+        NativeInterop.MaterialMapTreeValue* list = GetIteratorList(self);
         InsertIteratorNodeAlt(where, (NativeInterop.NativeRecord48Byte95*)(*(long*)list), list);
         NativeInterop.NativeRecord8Byte37* result = where;
         return result;
     }
 
-    internal static void NoOpMapRelease(NativeInterop.adm* self, NativeInterop.NativeRecord56Byte85* _Ptr)
+    internal static void NoOpMapRelease(NativeInterop.ComponentMapTreeValue* self, NativeInterop.NativeRecord56Byte85* _Ptr)
     {
     }
 
-    internal static NativeInterop.adm* GetMapListHead(NativeInterop.NativeRecord16Byte10* self)
+    internal static NativeInterop.ComponentMapTreeValue* GetMapListHead(NativeInterop.NativeRecord16Byte10* self)
     {
-        NativeInterop.adm* result = AsComponentMapListPointer((NativeInterop.adm*)self);
+        NativeInterop.ComponentMapTreeValue* result = AsComponentMapListPointer((NativeInterop.ComponentMapTreeValue*)self);
         return result;
     }
 
     internal static NativeInterop.NativeRecord8Byte29* AssignMapFromList(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where)
     {
-        NativeInterop.adm* list = GetMapListHead(self);
+        NativeInterop.ComponentMapTreeValue* list = GetMapListHead(self);
         InsertMapNode(where, (NativeInterop.NativeRecord56Byte85*)(*(long*)list), list);
         NativeInterop.NativeRecord8Byte29* result = where;
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectorAt(NativeInterop.adc* self, ulong _Pos)
+    internal static ATFRevitProducer.ATFPIChildCollector** GetChildCollectorAt(NativeInterop.ChildCollectorDeque* self, ulong _Pos)
     {
         ATFRevitProducer.ATFPIChildCollector** result;
-        NativeInterop.ado* map = (NativeInterop.ado*)CastToChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
+        NativeInterop.ChildCollectorDequeValue* map = (NativeInterop.ChildCollectorDequeValue*)CastToChildCollectorQueueBase((NativeInterop.ChildCollectorQueue*)self);
         ulong index = (ulong)(*(long*)GetProcessingStackOffset(self)) + _Pos;
         result = GetChildCollectorItem(map, index);
         return result;
     }
 
-    internal static void SetDocumentNode(NativeInterop.ade* self, msclr.acg* _Val)
+    internal static void SetDocumentNode(NativeInterop.DocumentHandleDeque* self, msclr.DocumentHandleCell* _Val)
     {
         ResetDocumentQueueBase((NativeInterop.DocumentQueue*)self);
         PushBackDocumentHandle(self, IdentityDocumentHandle(_Val));
     }
 
-    internal static msclr.acg* GetLastDocumentHandle(NativeInterop.ade* self)
+    internal static msclr.DocumentHandleCell* GetLastDocumentHandle(NativeInterop.DocumentHandleDeque* self)
     {
-        msclr.acg* result = GetDocumentHandleAt(self, (ulong)(*(long*)GetDocumentDequeSize(self) - 1L));
+        msclr.DocumentHandleCell* result = GetDocumentHandleAt(self, (ulong)(*(long*)GetDocumentDequeSize(self) - 1L));
         return result;
     }
 
@@ -930,16 +930,16 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.adk* GetIteratorList(NativeInterop.NativeRecord16Byte20* self)
+    internal static NativeInterop.MaterialMapTreeValue* GetIteratorList(NativeInterop.NativeRecord16Byte20* self)
     {
-        NativeInterop.adk* result = AsLinkMapListPointer((NativeInterop.adk*)self);
+        NativeInterop.MaterialMapTreeValue* result = AsLinkMapListPointer((NativeInterop.MaterialMapTreeValue*)self);
         return result;
     }
 
-    internal static msclr.acg* GetDocumentHandleAt(NativeInterop.ade* self, ulong _Pos)
+    internal static msclr.DocumentHandleCell* GetDocumentHandleAt(NativeInterop.DocumentHandleDeque* self, ulong _Pos)
     {
-        msclr.acg* result;
-        NativeInterop.adq* map = (NativeInterop.adq*)CastToDocumentQueueBasePointer((NativeInterop.DocumentQueue*)self);
+        msclr.DocumentHandleCell* result;
+        NativeInterop.DocumentHandleDequeValue* map = (NativeInterop.DocumentHandleDequeValue*)CastToDocumentQueueBasePointer((NativeInterop.DocumentQueue*)self);
         ulong index = (ulong)(*(long*)GetDocumentDequeOffset(self)) + _Pos;
         result = GetDocumentHandleItem(map, index);
         return result;
@@ -967,13 +967,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPFile* GetFileFromContainer(NativeInterop.adc* container)
+    internal static ATFRevitProducer.ATFPFile* GetFileFromContainer(NativeInterop.ChildCollectorDeque* container)
     {
         ATFRevitProducer.ATFPFile* result = PeekFile(container);
         return result;
     }
 
-    internal static ATF.IComponent* GetComponentFromContainer(NativeInterop.adc* container)
+    internal static ATF.IComponent* GetComponentFromContainer(NativeInterop.ChildCollectorDeque* container)
     {
         ATF.IComponent* result = PeekComponent(container);
         return result;
@@ -994,23 +994,23 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.aee* InitZeroArgsChildCollectorQueuePair(NativeInterop.aee* self, NativeInterop._Zero_then_variadic_args_t tag)
+    internal static NativeInterop.ChildCollectorDequeAllocatorPair* InitZeroArgsChildCollectorQueuePair(NativeInterop.ChildCollectorDequeAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        AsChildCollectorAllocatorPointer((NativeInterop.adp*)self);
-        ConstructEmptyChildCollectorDeque((NativeInterop.ado*)self);
+        AsChildCollectorAllocatorPointer((NativeInterop.ChildCollectorDequeAllocator*)self);
+        ConstructEmptyChildCollectorDeque((NativeInterop.ChildCollectorDequeValue*)self);
         return self;
     }
 
-    internal static msclr.acg* IdentityDocumentHandle(msclr.acg* _Arg)
+    internal static msclr.DocumentHandleCell* IdentityDocumentHandle(msclr.DocumentHandleCell* _Arg)
     {
-        msclr.acg* result = _Arg;
+        msclr.DocumentHandleCell* result = _Arg;
         return result;
     }
 
-    internal static NativeInterop.aef* InitZeroArgsDocumentQueuePair(NativeInterop.aef* self, NativeInterop._Zero_then_variadic_args_t tag)
+    internal static NativeInterop.DocumentHandleDequeAllocatorPair* InitZeroArgsDocumentQueuePair(NativeInterop.DocumentHandleDequeAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        AsDocumentCellAllocatorPointer((NativeInterop.adr*)self);
-        ConstructEmptyDocumentDeque((NativeInterop.adq*)self);
+        AsDocumentCellAllocatorPointer((NativeInterop.DocumentHandleDequeAllocator*)self);
+        ConstructEmptyDocumentDeque((NativeInterop.DocumentHandleDequeValue*)self);
         return self;
     }
 
@@ -1028,10 +1028,10 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.ami* InitOneArgLinkMapPair(NativeInterop.ami* self, NativeInterop._One_then_variadic_args_t tag, ATFRevitProducer.amb* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
+    internal static NativeInterop.MaterialComparatorPair* InitOneArgLinkMapPair(NativeInterop.MaterialComparatorPair* self, NativeInterop._One_then_variadic_args_t tag, ATFRevitProducer.MaterialComparator* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
     {
         AsLinkMapComparatorPointer(_Val1);
-        ResetAdl((NativeInterop.aec*)self, *ForwardZeroArgs(rest));
+        ResetAdl((NativeInterop.MaterialMapNodeAllocatorPair*)self, *ForwardZeroArgs(rest));
         return self;
     }
 }

@@ -13,22 +13,22 @@ internal unsafe partial class Module1
     // ---- std::vector<basic_json>
 
     /// <summary>std::move of a json value.</summary>
-    internal static nlohmann.arh* ForwardJsonRvalue(nlohmann.arh* _Arg) => _Arg;
+    internal static nlohmann.BasicJson* ForwardJsonRvalue(nlohmann.BasicJson* _Arg) => _Arg;
 
     /// <summary>The vector as its container base (for iterators).</summary>
-    internal static NativeInterop.awp* GetJsonArrayContainerBase(NativeInterop.awp* self) => self;
+    internal static NativeInterop.JsonArrayVectorValue* GetJsonArrayContainerBase(NativeInterop.JsonArrayVectorValue* self) => self;
 
     /// <summary>The vector as its container base (for iterators).</summary>
-    internal static NativeInterop.awp* GetConstJsonArrayContainerBase(NativeInterop.awp* self) => self;
+    internal static NativeInterop.JsonArrayVectorValue* GetConstJsonArrayContainerBase(NativeInterop.JsonArrayVectorValue* self) => self;
 
     /// <summary>vector::end().</summary>
-    internal static void InitJsonArrayEndIterator(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static void InitJsonArrayEndIterator(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
     {
-        ConstructJsonArrayConstIterator(output, *(nlohmann.arh**)((byte*)self + 8), (NativeInterop._Container_base0*)self);
+        ConstructJsonArrayConstIterator(output, *(nlohmann.BasicJson**)((byte*)self + 8), (NativeInterop._Container_base0*)self);
     }
 
     /// <summary>vector::emplace_back(basic_json&amp;&amp;): moves the value in (the source becomes null), growing the storage when full.</summary>
-    internal static void EmplaceBackJson(NativeInterop.SlotRecordI* self, nlohmann.arh* _Val)
+    internal static void EmplaceBackJson(NativeInterop.SlotRecordI* self, nlohmann.BasicJson* _Val)
     {
         byte** v = (byte**)self;
         if (v[1] != v[2])
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
         if (null != v[0])
         {
             if (0UL != size) Buffer.MemoryCopy(v[0], buffer, capacity * 16UL, size * 16UL);
-            DeallocateJsonValues(GetMutableJsonArrayAllocator(self), (nlohmann.arh*)v[0], (ulong)(v[2] - v[0]) / 16UL);
+            DeallocateJsonValues(GetMutableJsonArrayAllocator(self), (nlohmann.BasicJson*)v[0], (ulong)(v[2] - v[0]) / 16UL);
         }
         v[0] = buffer;
         v[1] = buffer + (size + 1UL) * 16UL;
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     /// <summary>~vector&lt;basic_json&gt;: destroys the elements and frees the storage.</summary>
     internal static void TidyJsonArray(NativeInterop.SlotRecordI* self)
     {
-        nlohmann.arh** v = (nlohmann.arh**)self;
+        nlohmann.BasicJson** v = (nlohmann.BasicJson**)self;
         if (null != v[0])
         {
             DestroyJsonArrayElements(self, v[0], v[1]);
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
     /// <summary>~vector&lt;basic_json*&gt;: frees the storage.</summary>
     internal static void TidyJsonPointerVector(NativeInterop.SlotRecordH* self)
     {
-        nlohmann.arh*** v = (nlohmann.arh***)self;
+        nlohmann.BasicJson*** v = (nlohmann.BasicJson***)self;
         if (null != v[0]) DeallocateJsonPointers(GetJsonPointerVectorAllocator(self), v[0], (ulong)(v[2] - v[0]));
         v[0] = v[1] = v[2] = null;
     }
@@ -85,10 +85,10 @@ internal unsafe partial class Module1
     // ---- std::map<std::string, basic_json>
 
     /// <summary>The tree as its value holder (_Get_scary).</summary>
-    internal static NativeInterop.avg* GetJsonObjectTreeValAlt(NativeInterop.avg* self) => self;
+    internal static NativeInterop.JsonObjectTreeValue* GetJsonObjectTreeValAlt(NativeInterop.JsonObjectTreeValue* self) => self;
 
     /// <summary>The tree as its value holder (_Get_scary).</summary>
-    internal static NativeInterop.avg* GetJsonObjectTreeVal(NativeInterop.avg* self) => self;
+    internal static NativeInterop.JsonObjectTreeValue* GetJsonObjectTreeVal(NativeInterop.JsonObjectTreeValue* self) => self;
 
     /// <summary>std::addressof of a node's value.</summary>
     internal static NativeInterop.NativeBlock45* AddressOfJsonObjectEntry(NativeInterop.NativeBlock45* _Val) => _Val;
@@ -99,13 +99,13 @@ internal unsafe partial class Module1
     /// <summary>map::begin(): the leftmost node, which the head's left link holds.</summary>
     internal static void InitJsonObjectBeginIterator(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
     {
-        NativeInterop.avg* tree = GetJsonObjectTreeVal((NativeInterop.avg*)self);
+        NativeInterop.JsonObjectTreeValue* tree = GetJsonObjectTreeVal((NativeInterop.JsonObjectTreeValue*)self);
         byte* head = *(byte**)tree;
         ConstructJsonObjectConstIterator(output, *(NativeInterop.NativeRecord80Byte97**)(head + k_treeNodeLeftOffset), tree);
     }
 
     /// <summary>Tree iterator ++: the leftmost node of the right subtree, or the first ancestor reached from the left.</summary>
-    internal static void IncrementTreeIterator(NativeInterop.aqx* self)
+    internal static void IncrementTreeIterator(NativeInterop.JsonObjectUncheckedConstIterator* self)
     {
         byte* node = *(byte**)self;
         byte* right = *(byte**)(node + k_treeNodeRightOffset);
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~_Tree: destroys and frees every node, then the head.</summary>
-    internal static void EraseJsonObjectTree(NativeInterop.avj* self)
+    internal static void EraseJsonObjectTree(NativeInterop.JsonObjectTree* self)
     {
         byte* head = *(byte**)self;
         if (null == head) return;
@@ -144,7 +144,7 @@ internal unsafe partial class Module1
             EraseTreeNodes(*(byte**)(root + k_treeNodeRightOffset));
             byte* left = *(byte**)(root + k_treeNodeLeftOffset);
             ReleaseStdString(root + k_treeNodeValueOffset);
-            DestroyJson((nlohmann.arh*)(root + k_treeNodeValueOffset + 32));
+            DestroyJson((nlohmann.BasicJson*)(root + k_treeNodeValueOffset + 32));
             DeallocateRawBytes(root, (ulong)k_treeNodeSize);
             root = left;
         }
@@ -163,10 +163,10 @@ internal unsafe partial class Module1
     // ---- std::string
 
     /// <summary>basic_string::_Eos: sets the size and terminates the characters there.</summary>
-    internal static void TerminateStdStringAt(NativeInterop.aqz* self, ulong _New_size)
+    internal static void TerminateStdStringAt(NativeInterop.StdString* self, ulong _New_size)
     {
         *(ulong*)((byte*)self + 16) = _New_size;
-        GetBufferData((NativeInterop.awb*)self)[_New_size] = 0;
+        GetBufferData((NativeInterop.StdStringVal*)self)[_New_size] = 0;
     }
 
     // ---- std::vector<unsigned int>
@@ -215,14 +215,14 @@ internal unsafe partial class Module1
     // ---- std::vector<bool>
 
     /// <summary>_Vb_iter_base(word, offset, container).</summary>
-    internal static void ConstructVectorBoolIterator(NativeInterop.awf* self, uint* _Ptr, ulong _Off, NativeInterop._Container_base0* _Mypvbool)
+    internal static void ConstructVectorBoolIterator(NativeInterop.VectorBoolIteratorBase* self, uint* _Ptr, ulong _Off, NativeInterop._Container_base0* _Mypvbool)
     {
         *(uint**)self = _Ptr;
         *(ulong*)((byte*)self + 8) = _Off;
     }
 
     /// <summary>_Vb_iter_base::_Advance: moves the iterator by off bits.</summary>
-    internal static void AdvanceVectorBoolIterator(NativeInterop.apt* self, long _Off)
+    internal static void AdvanceVectorBoolIterator(NativeInterop.VectorBoolConstIterator* self, long _Off)
     {
         uint** word = (uint**)self;
         ulong* offset = (ulong*)((byte*)self + 8);
@@ -238,7 +238,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;bool&gt;::_Insert_n: inserts count copies of the value before where; output = the first inserted.</summary>
-    internal static void InsertVectorBoolBits(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output, NativeInterop.apt _Where, ulong _Count, bool* _Val)
+    internal static void InsertVectorBoolBits(NativeInterop.SlotRecordWide* self, NativeInterop.VectorBoolIterator* output, NativeInterop.VectorBoolConstIterator _Where, ulong _Count, bool* _Val)
     {
         bool value = *_Val;
         NativeInterop.SlotRecordN* words = (NativeInterop.SlotRecordN*)self;

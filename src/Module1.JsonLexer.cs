@@ -22,7 +22,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>lexer::get: reads the next character (or takes back the ungot one), records it in the token string and the position.</summary>
-    internal static int ReadLexerChar(nlohmann.detail.atp* self)
+    internal static int ReadLexerChar(nlohmann.detail.JsonLexer* self)
     {
         byte* p = (byte*)self;
         ++*(ulong*)(p + k_lexerCharsReadTotalOffset);
@@ -46,7 +46,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>lexer::unget: the next get returns the current character again.</summary>
-    internal static void UngetLexerChar(nlohmann.detail.atp* self)
+    internal static void UngetLexerChar(nlohmann.detail.JsonLexer* self)
     {
         byte* p = (byte*)self;
         p[k_lexerNextUngetOffset] = 1;
@@ -144,10 +144,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The lexer's byte vector (std::vector of trivially copyable elements {first, last, end}): ~vector.</summary>
-    internal static void DestroyByteVector(NativeInterop.aup* self) => TidyByteVector(self);
+    internal static void DestroyByteVector(NativeInterop.ByteVectorValue* self) => TidyByteVector(self);
 
     /// <summary>_Tidy: frees the storage and empties the vector.</summary>
-    internal static void TidyByteVector(NativeInterop.aup* self)
+    internal static void TidyByteVector(NativeInterop.ByteVectorValue* self)
     {
         byte** v = (byte**)self;
         if (null != v[0]) DeallocateRawBytes(v[0], (ulong)(v[2] - v[0]));
@@ -155,7 +155,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Copies the elements of other into the (empty) vector.</summary>
-    internal static void CopyConstructByteVector(NativeInterop.aup* self, NativeInterop.atn* other)
+    internal static void CopyConstructByteVector(NativeInterop.ByteVectorValue* self, NativeInterop.ByteVector* other)
     {
         byte** v = (byte**)self;
         byte** o = (byte**)other;
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Take_contents: moves the storage of right into the (empty) vector.</summary>
-    internal static void TakeByteVectorContents(NativeInterop.aup* self, NativeInterop.aup* _Right)
+    internal static void TakeByteVectorContents(NativeInterop.ByteVectorValue* self, NativeInterop.ByteVectorValue* _Right)
     {
         byte** v = (byte**)self;
         byte** r = (byte**)_Right;
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::move.</summary>
-    internal static NativeInterop.atn* ForwardByteVectorRvalue(NativeInterop.atn* _Arg) => _Arg;
+    internal static NativeInterop.ByteVector* ForwardByteVectorRvalue(NativeInterop.ByteVector* _Arg) => _Arg;
 
     /// <summary>shared_ptr: drops one use of the control block {vtable, uses (8), weaks (12)}; at the last use frees the
     /// object (unless it lives in the block, as make_shared puts it), at the last weak reference the block.</summary>
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>shared_ptr::reset: releases the object and empties the pointer.</summary>
-    internal static void ResetInputAdapterPtr(NativeInterop.asz* self)
+    internal static void ResetInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self)
     {
         void** s = (void**)self;
         void* pointer = s[0];
@@ -203,10 +203,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~shared_ptr.</summary>
-    internal static void DestroyInputAdapterPtr(NativeInterop.asz* self) => ResetInputAdapterPtr(self);
+    internal static void DestroyInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self) => ResetInputAdapterPtr(self);
 
     /// <summary>_Copy_construct_from: shares the object of other.</summary>
-    internal static void CopyConstructInputAdapterPtr(NativeInterop.asz* self, NativeInterop.NativeBlock61* _Other)
+    internal static void CopyConstructInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self, NativeInterop.NativeBlock61* _Other)
     {
         void** s = (void**)self;
         void** o = (void**)_Other;
@@ -219,7 +219,7 @@ internal unsafe partial class Module1
     internal static NativeInterop.NativeBlock61* ForwardInputAdapterRvalue(NativeInterop.NativeBlock61* _Arg) => _Arg;
 
     /// <summary>_Move_construct_from: takes the object of right.</summary>
-    internal static void MoveConstructInputAdapterPtr(NativeInterop.asz* self, NativeInterop.asz* _Right)
+    internal static void MoveConstructInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self, NativeInterop.InputAdapterPtrBase* _Right)
     {
         void** s = (void**)self;
         void** r = (void**)_Right;
@@ -229,16 +229,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::function::_Getimpl: the callable, kept in the last pointer of the 64-byte storage.</summary>
-    internal static void* GetStdFunctionImpl(NativeInterop.aso* self) => *(void**)((byte*)self + k_functionImplOffset);
+    internal static void* GetStdFunctionImpl(NativeInterop.JsonParserCallbackBase* self) => *(void**)((byte*)self + k_functionImplOffset);
 
     /// <summary>std::function::_Set.</summary>
-    internal static void SetStdFunctionImpl(NativeInterop.aso* self, long _Ptr)
+    internal static void SetStdFunctionImpl(NativeInterop.JsonParserCallbackBase* self, long _Ptr)
     {
         *(long*)((byte*)self + k_functionImplOffset) = _Ptr;
     }
 
     /// <summary>std::function::_Tidy: frees a callable held outside the storage, then empties the function.</summary>
-    internal static void TidyStdFunction(NativeInterop.aso* self)
+    internal static void TidyStdFunction(NativeInterop.JsonParserCallbackBase* self)
     {
         void* impl = GetStdFunctionImpl(self);
         if (null == impl) return;

@@ -2,13 +2,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe NativeInterop.atw* ZeroInitializeSingleParameterPtr(NativeInterop.atw* self, NativeInterop._Zero_then_variadic_args_t tag)
+	internal static unsafe NativeInterop.SingleParameterPtrPair* ZeroInitializeSingleParameterPtr(NativeInterop.SingleParameterPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag)
 	{
 		*(long*) self = 0L;
 
 		return self;
 	}
-	internal static unsafe NativeInterop.atw* InitializeSingleParameterPtrFromParameter(NativeInterop.atw* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.SingleParameter** parameter)
+	internal static unsafe NativeInterop.SingleParameterPtrPair* InitializeSingleParameterPtrFromParameter(NativeInterop.SingleParameterPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.SingleParameter** parameter)
 	{
 		*(long*) self = *(long*) PassSingleParameterHandle(parameter);
 
@@ -19,15 +19,15 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.atk* EmplaceBoolOptionalLayer(NativeInterop.atk* self, NativeInterop.in_place_t tag, bool* value)
+	internal static unsafe NativeInterop.BoolOptionalLayer* EmplaceBoolOptionalLayer(NativeInterop.BoolOptionalLayer* self, NativeInterop.in_place_t tag, bool* value)
 	{
-		ConstructOptionalBool((NativeInterop.auj*) self, tag, value);
+		ConstructOptionalBool((NativeInterop.BoolOptionalBase*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ars* EmplaceUtf16StringOptionalLayer1(NativeInterop.ars* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	internal static unsafe NativeInterop.Utf16StringOptionalLayer1* EmplaceUtf16StringOptionalLayer1(NativeInterop.Utf16StringOptionalLayer1* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
 	{
-		EmplaceUtf16StringOptionalLayer2((NativeInterop.art*) self, tag, value);
+		EmplaceUtf16StringOptionalLayer2((NativeInterop.Utf16StringOptionalLayer2*) self, tag, value);
 
 		return self;
 	}
@@ -36,22 +36,22 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.arh* CreateValueFromInt(NativeInterop.SlotRecordI* self, int* value)
+	internal static unsafe nlohmann.BasicJson* CreateValueFromInt(NativeInterop.SlotRecordI* self, int* value)
 	{
-		nlohmann.arh* result;
+		nlohmann.BasicJson* result;
 		var created = EmplaceBackJsonInt(self, PassIntPointer(value));
 		result = created;
 		return result;
 	}
-	internal static unsafe NativeInterop.ark* EmplacePropertyVariantMonostate(NativeInterop.ark* self, NativeInterop.ql tag, NativeInterop.monostate* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantMonostate(NativeInterop.PropertyVariantLayer1* self, NativeInterop.InPlaceIndex0 tag, NativeInterop.monostate* value)
 	{
-		EmplacePropertyVariantBaseMonostate((NativeInterop.arl*) self, tag, value);
+		EmplacePropertyVariantBaseMonostate((NativeInterop.PropertyVariantLayer2*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ark* EmplacePropertyVariantValueJson(NativeInterop.ark* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantValueJson(NativeInterop.PropertyVariantLayer1* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
 	{
-		EmplacePropertyVariantBaseValueJson((NativeInterop.arl*) self, tag, value);
+		EmplacePropertyVariantBaseValueJson((NativeInterop.PropertyVariantLayer2*) self, tag, value);
 
 		return self;
 	}
@@ -60,39 +60,39 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.att* PassValueIdDeleterPointer(NativeInterop.att* _Arg)
+	internal static unsafe NativeInterop.ValueIdDeleter* PassValueIdDeleterPointer(NativeInterop.ValueIdDeleter* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aga* InitializeIValuePtrWithValueId(NativeInterop.aga* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.att* _Val1, ATF.ValueId** valueId)
+	internal static unsafe NativeInterop.IValuePtrPair* InitializeIValuePtrWithValueId(NativeInterop.IValuePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.ValueIdDeleter* _Val1, ATF.ValueId** valueId)
 	{
-		PassIValueDeleterWithValueIdDeleter((NativeInterop.agb*) self, PassValueIdDeleterPointer(_Val1));
+		PassIValueDeleterWithValueIdDeleter((NativeInterop.IValueDeleter*) self, PassValueIdDeleterPointer(_Val1));
 		*(long*) self = *(long*) PassValueIdHandle(valueId);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.age* InitializeNameStrategyPtr(NativeInterop.age* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** strategy)
+	internal static unsafe NativeInterop.NameStrategyPtrPair* InitializeNameStrategyPtr(NativeInterop.NameStrategyPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** strategy)
 	{
 		*(long*) self = *(long*) PassNameStrategyHandle(strategy);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.agc* InitializeSchemaStrategyPtr(NativeInterop.agc* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** strategy)
+	internal static unsafe NativeInterop.SchemaStrategyPtrPair* InitializeSchemaStrategyPtr(NativeInterop.SchemaStrategyPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** strategy)
 	{
 		*(long*) self = *(long*) PassSchemaStrategyHandle(strategy);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.afq* InitializeDelayedPropertyPtr(NativeInterop.afq* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty** property)
+	internal static unsafe NativeInterop.DelayedPropertyPtrPair* InitializeDelayedPropertyPtr(NativeInterop.DelayedPropertyPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATFRevitProducer.ATFPDelayedProperty** property)
 	{
 		*(long*) self = *(long*) PassDelayedPropertyHandle(property);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ark* EmplacePropertyVariantDelayedProperty(NativeInterop.ark* self, NativeInterop.aqg tag, NativeInterop.NativeBlock96* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantDelayedProperty(NativeInterop.PropertyVariantLayer1* self, NativeInterop.InPlaceIndex2 tag, NativeInterop.NativeBlock96* value)
 	{
-		EmplacePropertyVariantBaseDelayedProperty((NativeInterop.arl*) self, tag, value);
+		EmplacePropertyVariantBaseDelayedProperty((NativeInterop.PropertyVariantLayer2*) self, tag, value);
 
 		return self;
 	}
@@ -101,42 +101,42 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.tr* EmplaceOptionalParametersIdLayer1(NativeInterop.tr* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
+	internal static unsafe NativeInterop.ParametersIdOptionalLayer1* EmplaceOptionalParametersIdLayer1(NativeInterop.ParametersIdOptionalLayer1* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
 	{
-		EmplaceOptionalParametersIdLayer2((NativeInterop.ts*) self, tag, value);
+		EmplaceOptionalParametersIdLayer2((NativeInterop.ParametersIdOptionalLayer2*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.atr* PassPropertySingleDeleterPointer(NativeInterop.atr* _Arg)
+	internal static unsafe NativeInterop.PropertySingleDeleter* PassPropertySingleDeleterPointer(NativeInterop.PropertySingleDeleter* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.anu* InitializeIPropertyPtrWithPropertySingle(NativeInterop.anu* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.atr* _Val1, ATF.PropertySingle** property)
+	internal static unsafe NativeInterop.IPropertyPtrPair* InitializeIPropertyPtrWithPropertySingle(NativeInterop.IPropertyPtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PropertySingleDeleter* _Val1, ATF.PropertySingle** property)
 	{
-		PassIPropertyDeleterWithPropertySingleDeleter((NativeInterop.anv*) self, PassPropertySingleDeleterPointer(_Val1));
+		PassIPropertyDeleterWithPropertySingleDeleter((NativeInterop.IPropertyDeleter*) self, PassPropertySingleDeleterPointer(_Val1));
 		*(long*) self = *(long*) PassPropertySingleHandle(property);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.anv* PassIPropertyDeleterPointer(NativeInterop.anv* _Arg)
+	internal static unsafe NativeInterop.IPropertyDeleter* PassIPropertyDeleterPointer(NativeInterop.IPropertyDeleter* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.anu* InitializeIPropertyPtrWithIProperty(NativeInterop.anu* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.anv* _Val1, ATF.IProperty** property)
+	internal static unsafe NativeInterop.IPropertyPtrPair* InitializeIPropertyPtrWithIProperty(NativeInterop.IPropertyPtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.IPropertyDeleter* _Val1, ATF.IProperty** property)
 	{
 		PassIPropertyDeleterPointer(_Val1);
 		*(long*) self = *(long*) PassIPropertyHandle(property);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.aqz* PassStdStringPointer(NativeInterop.aqz* _Arg)
+	internal static unsafe NativeInterop.StdString* PassStdStringPointer(NativeInterop.StdString* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.detail.auy* PassOutputStringAdapterPointer(nlohmann.detail.auy* _Val)
+	internal static unsafe nlohmann.detail.OutputStringAdapter* PassOutputStringAdapterPointer(nlohmann.detail.OutputStringAdapter* _Val)
 	{
 		var @return = _Val;
 		return @return;
@@ -146,7 +146,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void ReleaseJsonArrayIteratorRange(NativeInterop.app* _First, NativeInterop.app* _Last)
+	internal static unsafe void ReleaseJsonArrayIteratorRange(NativeInterop.JsonArrayIterator* _First, NativeInterop.JsonArrayIterator* _Last)
 	{
 	}
 	internal static unsafe ulong* PassULongValuePointer(ulong* _Val)
@@ -159,16 +159,16 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.arh* AllocateJsonArrayFromCount(NativeInterop.avk* _Al, ulong* _Count)
+	internal static unsafe nlohmann.BasicJson* AllocateJsonArrayFromCount(NativeInterop.JsonValueAllocator* _Al, ulong* _Count)
 	{
 		return AllocateJsonNodes(_Al, *_Count);
 	}
-	internal static unsafe nlohmann.arh* DereferenceJsonIterator(nlohmann.arh** _It)
+	internal static unsafe nlohmann.BasicJson* DereferenceJsonIterator(nlohmann.BasicJson** _It)
 	{
 		var @return = *_It;
 		return @return;
 	}
-	internal static unsafe nlohmann.arh* PassJsonPointer(nlohmann.arh* _Arg)
+	internal static unsafe nlohmann.BasicJson* PassJsonPointer(nlohmann.BasicJson* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -179,11 +179,11 @@ internal partial class Module1
 		*_Val = *_New_val;
 		return old;
 	}
-	internal static unsafe void DeallocateJsonObjectNode(NativeInterop.auv* allocator, NativeInterop.auw* _Ptr)
+	internal static unsafe void DeallocateJsonObjectNode(NativeInterop.JsonObjectAllocator* allocator, NativeInterop.JsonObjectMap* _Ptr)
 	{
-		xqr((NativeInterop.auw*) PlacementNewSized(16ul, _Ptr));
+		xqr((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr));
 	}
-	internal static unsafe void DeallocateAulNode(NativeInterop.aut* allocator, NativeInterop.SlotRecordI* _Ptr)
+	internal static unsafe void DeallocateAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.SlotRecordI* _Ptr)
 	{
 		wsd((NativeInterop.SlotRecordI*) PlacementNewSized(24ul, _Ptr));
 	}
@@ -192,21 +192,21 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignStdStringFromChars(NativeInterop.avc* allocator, NativeInterop.aqz* _Ptr, a.fn* value)
+	internal static unsafe void AssignStdStringFromChars(NativeInterop.JsonStringAllocator* allocator, NativeInterop.StdString* _Ptr, a.fn* value)
 	{
-		ConstructStdStringFromCString((NativeInterop.aqz*) PlacementNewSized(32ul, _Ptr), (sbyte*) PassFnPointer(value));
+		ConstructStdStringFromCString((NativeInterop.StdString*) PlacementNewSized(32ul, _Ptr), (sbyte*) PassFnPointer(value));
 	}
-	internal static unsafe NativeInterop.avo* PassCharAllocatorPointer(NativeInterop.avo* _Arg)
-	{
-		var @return = _Arg;
-		return @return;
-	}
-	internal static unsafe NativeInterop.awd* PassUintAllocatorPointer(NativeInterop.awd* _Arg)
+	internal static unsafe NativeInterop.CharAllocator* PassCharAllocatorPointer(NativeInterop.CharAllocator* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void ReleaseVectorBoolIteratorRange(NativeInterop.aqd* _First, NativeInterop.aqd* _Last)
+	internal static unsafe NativeInterop.UintAllocator* PassUintAllocatorPointer(NativeInterop.UintAllocator* _Arg)
+	{
+		var @return = _Arg;
+		return @return;
+	}
+	internal static unsafe void ReleaseVectorBoolIteratorRange(NativeInterop.VectorBoolIterator* _First, NativeInterop.VectorBoolIterator* _Last)
 	{
 	}
 	internal static unsafe NativeInterop.SlotRecordI* SwapAulPointers(NativeInterop.SlotRecordI** _Val, void** _New_val)
@@ -215,37 +215,37 @@ internal partial class Module1
 		*_Val = (NativeInterop.SlotRecordI*) *_New_val;
 		return old;
 	}
-	internal static unsafe NativeInterop.auw* SwapJsonObjectMapPointers(NativeInterop.auw** _Val, void** _New_val)
+	internal static unsafe NativeInterop.JsonObjectMap* SwapJsonObjectMapPointers(NativeInterop.JsonObjectMap** _Val, void** _New_val)
 	{
 		var old = *_Val;
-		*_Val = (NativeInterop.auw*) *_New_val;
+		*_Val = (NativeInterop.JsonObjectMap*) *_New_val;
 		return old;
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromValueType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromValueType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
 	{
 		return EmplaceBackJsonOfType(self, PassValueTypePointer(value));
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromString(NativeInterop.SlotRecordI* self, NativeInterop.aqz* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromString(NativeInterop.SlotRecordI* self, NativeInterop.StdString* value)
 	{
 		return EmplaceBackJsonString(self, PassStdStringPointer(value));
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromDouble(NativeInterop.SlotRecordI* self, double* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromDouble(NativeInterop.SlotRecordI* self, double* value)
 	{
 		return EmplaceBackJsonDouble(self, PassDoubleArg(value));
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
 	{
 		return EmplaceBackJsonUnsigned(self, PassULongArg(value));
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromSigned(NativeInterop.SlotRecordI* self, long* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromSigned(NativeInterop.SlotRecordI* self, long* value)
 	{
 		return EmplaceBackJsonSigned(self, PassLongArg(value));
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromBool(NativeInterop.SlotRecordI* self, bool* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromBool(NativeInterop.SlotRecordI* self, bool* value)
 	{
 		return EmplaceBackJsonBool(self, PassBoolPointer(value));
 	}
-	internal static unsafe nlohmann.arh* CreateJsonFromNull(NativeInterop.SlotRecordI* self, void** value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromNull(NativeInterop.SlotRecordI* self, void** value)
 	{
 		return EmplaceBackJsonNull(self, PassVoidHandle(value));
 	}
@@ -273,19 +273,19 @@ internal partial class Module1
 		*_Val = (ATF.ValueId*) *_New_val;
 		return old;
 	}
-	internal static unsafe nlohmann.arh* PassJsonNodePointer(nlohmann.arh* _Ptr)
+	internal static unsafe nlohmann.BasicJson* PassJsonNodePointer(nlohmann.BasicJson* _Ptr)
 	{
 		var @return = _Ptr;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aum* AdvanceJsonObjectIterator(NativeInterop.aum* self, NativeInterop.NativeRecord8Byte81* _It, int _Off)
+	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* AdvanceJsonObjectIterator(NativeInterop.JsonObjectUncheckedIterator* self, NativeInterop.NativeRecord8Byte81* _It, int _Off)
 	{
 		CopyIteratorToJsonObjectIterator(_It, self);
 		for (int i = 0; i < _Off; ++i)
-			IncrementTreeIterator((NativeInterop.aqx*) self);
+			IncrementTreeIterator((NativeInterop.JsonObjectUncheckedConstIterator*) self);
 		return self;
 	}
-	internal static unsafe void OffsetJsonArrayIterator(NativeInterop.app* _Where, int _Off)
+	internal static unsafe void OffsetJsonArrayIterator(NativeInterop.JsonArrayIterator* _Where, int _Off)
 	{
 		OffsetJsonArrayIteratorByLong(_Where, _Off);
 	}
@@ -294,27 +294,27 @@ internal partial class Module1
 	{
 		return _Left_size == _Right_size && CompareChars(_Left, _Right, _Left_size) == 0;
 	}
-	internal static unsafe NativeInterop.awt* InitializeStdStringPairFromCharAllocator(NativeInterop.awt* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.avo* _Val1)
+	internal static unsafe NativeInterop.StdStringPair* InitializeStdStringPairFromCharAllocator(NativeInterop.StdStringPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.CharAllocator* _Val1)
 	{
 		PassCharAllocatorArg(_Val1);
-		InitEmptyStdString((NativeInterop.awb*) self);
+		InitEmptyStdString((NativeInterop.StdStringVal*) self);
 
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool AlwaysEqual(NativeInterop.avo* _Lhs, NativeInterop.avo* _Rhs)
+	internal static unsafe bool AlwaysEqual(NativeInterop.CharAllocator* _Lhs, NativeInterop.CharAllocator* _Rhs)
 	{
 		return true;
 	}
-	internal static unsafe nlohmann.arh** PassJsonNodeHandle(nlohmann.arh** _Ptr)
+	internal static unsafe nlohmann.BasicJson** PassJsonNodeHandle(nlohmann.BasicJson** _Ptr)
 	{
 		var @return = _Ptr;
 		return @return;
 	}
-	internal static unsafe void NoOpJsonNodeRelease(NativeInterop.avs* allocator, nlohmann.arh** _Ptr)
+	internal static unsafe void NoOpJsonNodeRelease(NativeInterop.JsonPointerAllocator* allocator, nlohmann.BasicJson** _Ptr)
 	{
 	}
-	internal static unsafe nlohmann.arh** PassJsonNodeHandleArg(nlohmann.arh** _Arg)
+	internal static unsafe nlohmann.BasicJson** PassJsonNodeHandleArg(nlohmann.BasicJson** _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -324,53 +324,53 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.detail.atl.parse_event_t* PassParseEventPointer(nlohmann.detail.atl.parse_event_t* _Arg)
+	internal static unsafe nlohmann.detail.JsonParser.parse_event_t* PassParseEventPointer(nlohmann.detail.JsonParser.parse_event_t* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.arh* PassJsonNodeArg(nlohmann.arh* _Arg)
+	internal static unsafe nlohmann.BasicJson* PassJsonNodeArg(nlohmann.BasicJson* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.detail.ayc* DereferenceJsonRefIterator(nlohmann.detail.ayc** _It)
+	internal static unsafe nlohmann.detail.JsonRef* DereferenceJsonRefIterator(nlohmann.detail.JsonRef** _It)
 	{
 		var @return = *_It;
 		return @return;
 	}
-	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.aym* self, NativeInterop.SlotRecordI* @object)
+	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.JsonArrayCreateDeleter* self, NativeInterop.SlotRecordI* @object)
 	{
-		DeallocateJsonArrays((NativeInterop.aut*) *(long*) self, @object, 1ul);
+		DeallocateJsonArrays((NativeInterop.JsonArrayAllocator*) *(long*) self, @object, 1ul);
 	}
-	internal static unsafe nlohmann.aym* AssignJsonArrayStorage(nlohmann.aym* self, NativeInterop.aut* allocator)
-	{
-		*(long*) self = (long) allocator;
-		return self;
-	}
-	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.ea.__l2.ayn* self, NativeInterop.SlotRecordI* @object)
-	{
-		DeallocateJsonArrays((NativeInterop.aut*) *(long*) self, @object, 1ul);
-	}
-	internal static unsafe nlohmann.ea.__l2.ayn* AssignJsonArrayStorage(nlohmann.ea.__l2.ayn* self, NativeInterop.aut* allocator)
+	internal static unsafe nlohmann.JsonArrayCreateDeleter* AssignJsonArrayStorage(nlohmann.JsonArrayCreateDeleter* self, NativeInterop.JsonArrayAllocator* allocator)
 	{
 		*(long*) self = (long) allocator;
 		return self;
 	}
-	internal static unsafe void ReleaseJsonObjectStorage(nlohmann.ayo* self, NativeInterop.auw* @object)
+	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2* self, NativeInterop.SlotRecordI* @object)
 	{
-		DeallocateJsonObjects((NativeInterop.auv*) *(long*) self, @object, 1ul);
+		DeallocateJsonArrays((NativeInterop.JsonArrayAllocator*) *(long*) self, @object, 1ul);
 	}
-	internal static unsafe nlohmann.ayo* AssignJsonObjectStorage(nlohmann.ayo* self, NativeInterop.auv* allocator)
+	internal static unsafe nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2* AssignJsonArrayStorage(nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2* self, NativeInterop.JsonArrayAllocator* allocator)
 	{
 		*(long*) self = (long) allocator;
 		return self;
 	}
-	internal static unsafe void ReleaseJsonStringStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.aqz* @object)
+	internal static unsafe void ReleaseJsonObjectStorage(nlohmann.JsonObjectCreateDeleter* self, NativeInterop.JsonObjectMap* @object)
 	{
-		DeallocateJsonStrings((NativeInterop.avc*) *(long*) self, @object, 1ul);
+		DeallocateJsonObjects((NativeInterop.JsonObjectAllocator*) *(long*) self, @object, 1ul);
 	}
-	internal static unsafe nlohmann.dx.__l2.ayp* AssignJsonStringStorage(nlohmann.dx.__l2.ayp* self, NativeInterop.avc* allocator)
+	internal static unsafe nlohmann.JsonObjectCreateDeleter* AssignJsonObjectStorage(nlohmann.JsonObjectCreateDeleter* self, NativeInterop.JsonObjectAllocator* allocator)
+	{
+		*(long*) self = (long) allocator;
+		return self;
+	}
+	internal static unsafe void ReleaseJsonStringStorage(nlohmann.CreateJsonString.__l2.JsonStringCreateDeleter* self, NativeInterop.StdString* @object)
+	{
+		DeallocateJsonStrings((NativeInterop.JsonStringAllocator*) *(long*) self, @object, 1ul);
+	}
+	internal static unsafe nlohmann.CreateJsonString.__l2.JsonStringCreateDeleter* AssignJsonStringStorage(nlohmann.CreateJsonString.__l2.JsonStringCreateDeleter* self, NativeInterop.JsonStringAllocator* allocator)
 	{
 		*(long*) self = (long) allocator;
 		return self;
@@ -386,52 +386,52 @@ internal partial class Module1
 	}
 	internal static unsafe void ResetAyy(NativeInterop.NativeBlock62* self)
 	{
-		DestroyNewJsonArrayHolder((NativeInterop.aze*) self);
+		DestroyNewJsonArrayHolder((NativeInterop.JsonArrayCreatePtrPair*) self);
 	}
-	internal static unsafe NativeInterop.awz* AssignBitset(NativeInterop.awz* self, NativeInterop.awz* _Right)
+	internal static unsafe NativeInterop.BitsetReference* AssignBitset(NativeInterop.BitsetReference* self, NativeInterop.BitsetReference* _Right)
 	{
 		return SetBitsFlag(self, IsBitsetReferenceSet(_Right));
 	}
-	internal static unsafe NativeInterop.aqd* PreIncrementVectorBoolIterator(NativeInterop.aqd* self)
+	internal static unsafe NativeInterop.VectorBoolIterator* PreIncrementVectorBoolIterator(NativeInterop.VectorBoolIterator* self)
 	{
-		PreIncrementVectorBoolConstIterator((NativeInterop.apt*) self);
+		PreIncrementVectorBoolConstIterator((NativeInterop.VectorBoolConstIterator*) self);
 		return self;
 	}
-	internal static unsafe NativeInterop.aqd* PreDecrementVectorBoolIterator(NativeInterop.aqd* self)
+	internal static unsafe NativeInterop.VectorBoolIterator* PreDecrementVectorBoolIterator(NativeInterop.VectorBoolIterator* self)
 	{
-		PreDecrementVectorBoolConstIterator((NativeInterop.apt*) self);
+		PreDecrementVectorBoolConstIterator((NativeInterop.VectorBoolConstIterator*) self);
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NotEqualVectorBoolConstIterator(NativeInterop.apt* self, NativeInterop.apt* _Right)
+	internal static unsafe bool NotEqualVectorBoolConstIterator(NativeInterop.VectorBoolConstIterator* self, NativeInterop.VectorBoolConstIterator* _Right)
 	{
 		return !IsVectorBoolIteratorEqual(self, _Right);
 	}
-	internal static unsafe NativeInterop.aum* PreIncrementJsonObjectIterator(NativeInterop.aum* self)
+	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* PreIncrementJsonObjectIterator(NativeInterop.JsonObjectUncheckedIterator* self)
 	{
-		IncrementTreeIteratorAlt((NativeInterop.aqx*) self);
+		IncrementTreeIteratorAlt((NativeInterop.JsonObjectUncheckedConstIterator*) self);
 		return self;
 	}
-	internal static unsafe NativeInterop.apo* PassJsonArrayBackInserterPointer(NativeInterop.apo* self)
+	internal static unsafe NativeInterop.JsonArrayBackInserter* PassJsonArrayBackInserterPointer(NativeInterop.JsonArrayBackInserter* self)
 	{
 		var @return = self;
 		return @return;
 	}
-	internal static unsafe NativeInterop.apo* PassJsonArrayBackInserterPointerAlt(NativeInterop.apo* self)
+	internal static unsafe NativeInterop.JsonArrayBackInserter* PassJsonArrayBackInserterPointerAlt(NativeInterop.JsonArrayBackInserter* self)
 	{
 		var @return = self;
 		return @return;
 	}
-	internal static unsafe NativeInterop.apo* AssignBackInserterFromJson(NativeInterop.apo* self, nlohmann.arh* _Val)
+	internal static unsafe NativeInterop.JsonArrayBackInserter* AssignBackInserterFromJson(NativeInterop.JsonArrayBackInserter* self, nlohmann.BasicJson* _Val)
 	{
 		long target = *(long*) self;
 		var converted = ForwardJsonRvalue(_Val);
 		PushBackJsonArrayValue((NativeInterop.SlotRecordI*) target, converted);
 		return self;
 	}
-	internal static unsafe NativeInterop.app* OffsetJsonArrayIteratorByLong(NativeInterop.app* self, long _Off)
+	internal static unsafe NativeInterop.JsonArrayIterator* OffsetJsonArrayIteratorByLong(NativeInterop.JsonArrayIterator* self, long _Off)
 	{
-		AdvanceJsonArrayConstIterator((NativeInterop.aqv*) self, _Off);
+		AdvanceJsonArrayConstIterator((NativeInterop.JsonArrayConstIterator*) self, _Off);
 		return self;
 	}
 	internal static unsafe ulong ComputeAulGrowth(NativeInterop.SlotRecordI* self, ulong _Newsize)
@@ -444,16 +444,16 @@ internal partial class Module1
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe NativeInterop.aum* CopyIteratorToJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.aum* result)
+	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* CopyIteratorToJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.JsonObjectUncheckedIterator* result)
 	{
 		var container = NullContainerBase((NativeInterop._Iterator_base0*) self);
 		long pointer = *(long*) self;
-		ConstructJsonObjectUncheckedIterator(result, (NativeInterop.NativeRecord80Byte97*) pointer, (NativeInterop.avg*) container);
+		ConstructJsonObjectUncheckedIterator(result, (NativeInterop.NativeRecord80Byte97*) pointer, (NativeInterop.JsonObjectTreeValue*) container);
 		return result;
 	}
-	internal static unsafe nlohmann.arh* AllocateJsonNodes(NativeInterop.avk* self, ulong _Count)
+	internal static unsafe nlohmann.BasicJson* AllocateJsonNodes(NativeInterop.JsonValueAllocator* self, ulong _Count)
 	{
-		return (nlohmann.arh*) AllocateBytesChecked(ComputeFileChildByteSize(_Count));
+		return (nlohmann.BasicJson*) AllocateBytesChecked(ComputeFileChildByteSize(_Count));
 	}
 	internal static unsafe ulong ComputeAucGrowth(NativeInterop.SlotRecordF* self, ulong _Newsize)
 	{
@@ -475,34 +475,34 @@ internal partial class Module1
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe NativeInterop.et* ConvertStdStringToIterator(NativeInterop.aqz* self, NativeInterop.et* result)
+	internal static unsafe NativeInterop.StdStringIterator* ConvertStdStringToIterator(NativeInterop.StdString* self, NativeInterop.StdStringIterator* result)
 	{
-		var buffer = PassStringBufferPointer((NativeInterop.awb*) self);
-		sbyte* data = PassSByteArg(GetBufferPointer((NativeInterop.awb*) self));
+		var buffer = PassStringBufferPointer((NativeInterop.StdStringVal*) self);
+		sbyte* data = PassSByteArg(GetBufferPointer((NativeInterop.StdStringVal*) self));
 		InitStringIterator(result, data, (NativeInterop._Container_base0*) buffer);
 		return result;
 	}
 	internal static unsafe void ResetAyz(NativeInterop.NativeRecord16Byte129* self)
 	{
-		DestroyNewJsonObjectHolder((NativeInterop.ayx*) self);
+		DestroyNewJsonObjectHolder((NativeInterop.JsonObjectCreatePtrPair*) self);
 	}
-	internal static unsafe nlohmann.dx.__l2.ayp* CastToBinaryPointer(NativeInterop.aza* self)
+	internal static unsafe nlohmann.CreateJsonString.__l2.JsonStringCreateDeleter* CastToBinaryPointer(NativeInterop.JsonStringCreatePtr* self)
 	{
-		return (nlohmann.dx.__l2.ayp*) self;
+		return (nlohmann.CreateJsonString.__l2.JsonStringCreateDeleter*) self;
 	}
-	internal static unsafe nlohmann.ayo* CastToJsonStringPointer(NativeInterop.azb* self)
+	internal static unsafe nlohmann.JsonObjectCreateDeleter* CastToJsonStringPointer(NativeInterop.JsonObjectCreatePtr* self)
 	{
-		return (nlohmann.ayo*) self;
+		return (nlohmann.JsonObjectCreateDeleter*) self;
 	}
-	internal static unsafe nlohmann.ea.__l2.ayn* CastToJsonArrayPointer(NativeInterop.azc* self)
+	internal static unsafe nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2* CastToJsonArrayPointer(NativeInterop.JsonArrayCreatePtr2* self)
 	{
-		return (nlohmann.ea.__l2.ayn*) self;
+		return (nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2*) self;
 	}
-	internal static unsafe nlohmann.aym* CastToJsonObjectPointer(NativeInterop.azd* self)
+	internal static unsafe nlohmann.JsonArrayCreateDeleter* CastToJsonObjectPointer(NativeInterop.JsonArrayCreatePtr* self)
 	{
-		return (nlohmann.aym*) self;
+		return (nlohmann.JsonArrayCreateDeleter*) self;
 	}
-	internal static unsafe NativeInterop.awz* SetBitsFlag(NativeInterop.awz* self, [MarshalAs(UnmanagedType.U1)] bool _Val)
+	internal static unsafe NativeInterop.BitsetReference* SetBitsFlag(NativeInterop.BitsetReference* self, [MarshalAs(UnmanagedType.U1)] bool _Val)
 	{
 		if (_Val) {
 			uint mask = GetBitsetReferenceMask(self);
@@ -515,33 +515,33 @@ internal partial class Module1
 		}
 		return self;
 	}
-	internal static unsafe NativeInterop.apt* PreIncrementVectorBoolConstIterator(NativeInterop.apt* self)
+	internal static unsafe NativeInterop.VectorBoolConstIterator* PreIncrementVectorBoolConstIterator(NativeInterop.VectorBoolConstIterator* self)
 	{
 		IncrementVectorBoolIterator(self);
 		return self;
 	}
-	internal static unsafe NativeInterop.apt* PreDecrementVectorBoolConstIterator(NativeInterop.apt* self)
+	internal static unsafe NativeInterop.VectorBoolConstIterator* PreDecrementVectorBoolConstIterator(NativeInterop.VectorBoolConstIterator* self)
 	{
 		DecrementVectorBoolIterator(self);
 		return self;
 	}
-	internal static unsafe NativeInterop.avo* CastToCharAllocatorFromCharVector(NativeInterop.SlotRecordF* self)
+	internal static unsafe NativeInterop.CharAllocator* CastToCharAllocatorFromCharVector(NativeInterop.SlotRecordF* self)
 	{
-		return CastToCharAllocator((NativeInterop.avx*) self);
+		return CastToCharAllocator((NativeInterop.CharAllocatorPair*) self);
 	}
-	internal static unsafe void DeallocateAvfRange(NativeInterop.avl* self, NativeInterop.NativeRecord80Byte97* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAvfRange(NativeInterop.JsonObjectNodeAllocator* self, NativeInterop.NativeRecord80Byte97* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 80ul);
 	}
-	internal static unsafe NativeInterop.avo* CastToCharAllocator(NativeInterop.avx* self)
+	internal static unsafe NativeInterop.CharAllocator* CastToCharAllocator(NativeInterop.CharAllocatorPair* self)
 	{
-		return (NativeInterop.avo*) self;
+		return (NativeInterop.CharAllocator*) self;
 	}
-	internal static unsafe NativeInterop.agb* PassIValueDeleterWithValueIdDeleter(NativeInterop.agb* self, NativeInterop.att* value)
+	internal static unsafe NativeInterop.IValueDeleter* PassIValueDeleterWithValueIdDeleter(NativeInterop.IValueDeleter* self, NativeInterop.ValueIdDeleter* value)
 	{
 		return self;
 	}
-	internal static unsafe NativeInterop.anv* PassIPropertyDeleterWithPropertySingleDeleter(NativeInterop.anv* self, NativeInterop.atr* value)
+	internal static unsafe NativeInterop.IPropertyDeleter* PassIPropertyDeleterWithPropertySingleDeleter(NativeInterop.IPropertyDeleter* self, NativeInterop.PropertySingleDeleter* value)
 	{
 		return self;
 	}
@@ -563,14 +563,14 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void SetJsonDouble(nlohmann.arh* j, double* val)
+	internal static unsafe void SetJsonDouble(nlohmann.BasicJson* j, double* val)
 	{
 		var value = PassDoublePointer(val);
 		ToJsonDouble(lts, j, value);
 	}
-	internal static unsafe NativeInterop.art* EmplaceUtf16StringOptionalLayer2(NativeInterop.art* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	internal static unsafe NativeInterop.Utf16StringOptionalLayer2* EmplaceUtf16StringOptionalLayer2(NativeInterop.Utf16StringOptionalLayer2* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
 	{
-		ConstructOptionalUtf16String((NativeInterop.aru*) self, tag, value);
+		ConstructOptionalUtf16String((NativeInterop.Utf16StringOptionalLayer3*) self, tag, value);
 
 		return self;
 	}
@@ -579,56 +579,56 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void SetJsonSigned(nlohmann.arh* j, long* val)
+	internal static unsafe void SetJsonSigned(nlohmann.BasicJson* j, long* val)
 	{
 		var value = PassLongPointer(val);
 		ToJsonSigned(lts, j, value);
 	}
-	internal static unsafe NativeInterop.aqz* PassStdStringArg(NativeInterop.aqz* _Arg)
+	internal static unsafe NativeInterop.StdString* PassStdStringArg(NativeInterop.StdString* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void SetJsonString(nlohmann.arh* j, NativeInterop.aqz* val)
+	internal static unsafe void SetJsonString(nlohmann.BasicJson* j, NativeInterop.StdString* val)
 	{
 		var value = PassStdStringArg(val);
 		ToJsonString(lts, j, value);
 	}
-	internal static unsafe void SetJsonBool(nlohmann.arh* j, bool* val)
+	internal static unsafe void SetJsonBool(nlohmann.BasicJson* j, bool* val)
 	{
 		var value = ForwardBoolPointer(val);
 		ToJsonBool(lts, j, value);
 	}
-	internal static unsafe NativeInterop.arl* EmplacePropertyVariantBaseMonostate(NativeInterop.arl* self, NativeInterop.ql tag, NativeInterop.monostate* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseMonostate(NativeInterop.PropertyVariantLayer2* self, NativeInterop.InPlaceIndex0 tag, NativeInterop.monostate* value)
 	{
-		EmplaceMonostateAlternative((NativeInterop.arm*) self, tag, value);
+		EmplaceMonostateAlternative((NativeInterop.PropertyVariantLayer3*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.arl* EmplacePropertyVariantBaseValueJson(NativeInterop.arl* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseValueJson(NativeInterop.PropertyVariantLayer2* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
 	{
-		EmplaceValueJsonAlternative((NativeInterop.arm*) self, tag, value);
+		EmplaceValueJsonAlternative((NativeInterop.PropertyVariantLayer3*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.arl* EmplacePropertyVariantBaseDelayedProperty(NativeInterop.arl* self, NativeInterop.aqg tag, NativeInterop.NativeBlock96* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseDelayedProperty(NativeInterop.PropertyVariantLayer2* self, NativeInterop.InPlaceIndex2 tag, NativeInterop.NativeBlock96* value)
 	{
-		EmplaceDelayedPropertyAlternative((NativeInterop.arm*) self, tag, value);
+		EmplaceDelayedPropertyAlternative((NativeInterop.PropertyVariantLayer3*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ts* EmplaceOptionalParametersIdLayer2(NativeInterop.ts* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
+	internal static unsafe NativeInterop.ParametersIdOptionalLayer2* EmplaceOptionalParametersIdLayer2(NativeInterop.ParametersIdOptionalLayer2* self, NativeInterop.in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
 	{
-		ConstructOptionalParametersIdInPlace((NativeInterop.tt*) self, tag, value);
+		ConstructOptionalParametersIdInPlace((NativeInterop.ParametersIdOptionalLayer3*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe void SetJsonStringFromStdString(nlohmann.arh* j, NativeInterop.aqz* val)
+	internal static unsafe void SetJsonStringFromStdString(nlohmann.BasicJson* j, NativeInterop.StdString* val)
 	{
 		var value = PassStdStringPointer(val);
 		ToJsonStringAlt(lts, j, value);
 	}
-	internal static unsafe NativeInterop.aqz* GetJsonString(nlohmann.arh* self)
+	internal static unsafe NativeInterop.StdString* GetJsonString(nlohmann.BasicJson* self)
 	{
 		return GetJsonStringImplPtr(self, 0L);
 	}
@@ -637,13 +637,13 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe ulong AccumulatePropertyVariantOffset(ulong _Acc, NativeInterop.arj* _First)
+	internal static unsafe ulong AccumulatePropertyVariantOffset(ulong _Acc, NativeInterop.PropertyVariant* _First)
 	{
-		_Acc = _Acc + (GetPropertyVariantIndex((NativeInterop.ash*) _First) + 1ul);
+		_Acc = _Acc + (GetPropertyVariantIndex((NativeInterop.PropertyVariantBase*) _First) + 1ul);
 		return PassUlong(_Acc);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ValidateByIndex(ulong _Idx, Detail.dp.__l2.ValueValidator* _Obj, NativeInterop.arj* value)
+	internal static unsafe bool ValidateByIndex(ulong _Idx, Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, NativeInterop.PropertyVariant* value)
 	{
 		switch (_Idx) {
 			case 0ul:
@@ -663,7 +663,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.ans* InitializePropertySchemaPtr(NativeInterop.ans* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySchema** schema)
+	internal static unsafe NativeInterop.PropertySchemaPtrPair* InitializePropertySchemaPtr(NativeInterop.PropertySchemaPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySchema** schema)
 	{
 		*(long*) self = *(long*) ForwardPropertySchemaHandle(schema);
 
@@ -674,13 +674,13 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.atu* InitializeValueJsonPtr(NativeInterop.atu* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueJSON** value)
+	internal static unsafe NativeInterop.ValueJsonPtrPair* InitializeValueJsonPtr(NativeInterop.ValueJsonPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueJSON** value)
 	{
 		*(long*) self = *(long*) ForwardValueJsonHandle(value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.ats* InitializeValueIdPtr(NativeInterop.ats* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueId** value)
+	internal static unsafe NativeInterop.ValueIdPtrPair* InitializeValueIdPtr(NativeInterop.ValueIdPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.ValueId** value)
 	{
 		*(long*) self = *(long*) ForwardValueIdHandle(value);
 
@@ -710,16 +710,16 @@ internal partial class Module1
 	{
 		NativeInterop._Exact_args_t exactTag = default;
 		ForwardPairExact((NativeInterop.PairBase*) self, exactTag);
-		CopyConstructParametersIdMember((NativeInterop.arz*) self, IdentityParametersId(_This_arg));
+		CopyConstructParametersIdMember((NativeInterop.ParametersIdTupleVal*) self, IdentityParametersId(_This_arg));
 		return self;
 	}
-	internal static unsafe NativeInterop.azp* AssignAzpFromCreationResult(NativeInterop.azp* self, Detail.ParametersConverter.CreationResult* _Arg)
+	internal static unsafe NativeInterop.ParametersCreationResultSlot* AssignAzpFromCreationResult(NativeInterop.ParametersCreationResultSlot* self, Detail.ParametersConverter.CreationResult* _Arg)
 	{
 		*(int*) self = *(int*) PassCreationResultPointer(_Arg);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.atq* InitializePropertySinglePtr(NativeInterop.atq* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySingle** property)
+	internal static unsafe NativeInterop.PropertySinglePtrPair* InitializePropertySinglePtr(NativeInterop.PropertySinglePtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATF.PropertySingle** property)
 	{
 		*(long*) self = *(long*) ForwardPropertySingleHandle(property);
 
@@ -735,45 +735,45 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void EmplaceOutputStringAdapter(nlohmann.detail.auy* _Obj, NativeInterop.aqz* value)
+	internal static unsafe void EmplaceOutputStringAdapter(nlohmann.detail.OutputStringAdapter* _Obj, NativeInterop.StdString* value)
 	{
-		ConstructOutputStringAdapter((nlohmann.detail.auy*) PlacementNewSized(16ul, PassOutputStringAdapterPointer(_Obj)), PassStdStringPointer(value));
+		ConstructOutputStringAdapter((nlohmann.detail.OutputStringAdapter*) PlacementNewSized(16ul, PassOutputStringAdapterPointer(_Obj)), PassStdStringPointer(value));
 	}
-	internal static unsafe NativeInterop.apo* PassJsonArrayBackInserterArg(NativeInterop.apo* _Arg)
+	internal static unsafe NativeInterop.JsonArrayBackInserter* PassJsonArrayBackInserterArg(NativeInterop.JsonArrayBackInserter* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AppendJsonNode(nlohmann.arh* _Obj, nlohmann.arh* value)
+	internal static unsafe void AppendJsonNode(nlohmann.BasicJson* _Obj, nlohmann.BasicJson* value)
 	{
-		CopyConstructJson((nlohmann.arh*) PlacementNewSized(16ul, (void*) AddressOfJson(_Obj)), PassJsonPointer(value));
+		CopyConstructJson((nlohmann.BasicJson*) PlacementNewSized(16ul, (void*) AddressOfJson(_Obj)), PassJsonPointer(value));
 	}
-	internal static unsafe void AppendJsonNodeAt(NativeInterop.avk* allocator, nlohmann.arh* _Ptr, nlohmann.arh* value)
+	internal static unsafe void AppendJsonNodeAt(NativeInterop.JsonValueAllocator* allocator, nlohmann.BasicJson* _Ptr, nlohmann.BasicJson* value)
 	{
-		CopyConstructJson((nlohmann.arh*) PlacementNewSized(16ul, _Ptr), PassJsonPointer(value));
+		CopyConstructJson((nlohmann.BasicJson*) PlacementNewSized(16ul, _Ptr), PassJsonPointer(value));
 	}
-	internal static unsafe void ReleaseAtzStorage(NativeInterop.avl* allocator, NativeInterop.NativeBlock45* _Ptr)
+	internal static unsafe void ReleaseAtzStorage(NativeInterop.JsonObjectNodeAllocator* allocator, NativeInterop.NativeBlock45* _Ptr)
 	{
 		FreeAtzStorage(_Ptr, 0u);
 	}
-	internal static unsafe void AssignStdStringStorage(NativeInterop.avc* allocator, NativeInterop.aqz* _Ptr, NativeInterop.aqz* value)
+	internal static unsafe void AssignStdStringStorage(NativeInterop.JsonStringAllocator* allocator, NativeInterop.StdString* _Ptr, NativeInterop.StdString* value)
 	{
-		ConstructStdStringFromCString((NativeInterop.aqz*) PlacementNewSized(32ul, _Ptr), GetStdStringCStr(value));
+		ConstructStdStringFromCString((NativeInterop.StdString*) PlacementNewSized(32ul, _Ptr), GetStdStringCStr(value));
 	}
 	internal static unsafe void AssignSByteStorage(sbyte* _Obj, sbyte* value)
 	{
 		*(sbyte*) PlacementNewSized(1ul, (void*) AddressOfChar(_Obj)) = *PassSBytePointer(value);
 	}
-	internal static unsafe void AssignSByteAt(NativeInterop.avo* allocator, sbyte* _Ptr, sbyte* value)
+	internal static unsafe void AssignSByteAt(NativeInterop.CharAllocator* allocator, sbyte* _Ptr, sbyte* value)
 	{
 		*(sbyte*) PlacementNewSized(1ul, _Ptr) = *PassSBytePointer(value);
 	}
-	internal static unsafe NativeInterop.aqd* PassVectorBoolIteratorPointer(NativeInterop.aqd* _Arg)
+	internal static unsafe NativeInterop.VectorBoolIterator* PassVectorBoolIteratorPointer(NativeInterop.VectorBoolIterator* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe uint* AllocateUintBuffer(NativeInterop.awd* _Al, ulong* _Count)
+	internal static unsafe uint* AllocateUintBuffer(NativeInterop.UintAllocator* _Al, ulong* _Count)
 	{
 		return AllocateUintElements(_Al, *_Count);
 	}
@@ -812,40 +812,40 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aum* PassJsonObjectIteratorPointer(NativeInterop.aum* _Arg)
+	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* PassJsonObjectIteratorPointer(NativeInterop.JsonObjectUncheckedIterator* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.avo* PassCharAllocatorArg(NativeInterop.avo* _Arg)
+	internal static unsafe NativeInterop.CharAllocator* PassCharAllocatorArg(NativeInterop.CharAllocator* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.arh** PassJsonHandleA(nlohmann.arh** _Arg)
+	internal static unsafe nlohmann.BasicJson** PassJsonHandleA(nlohmann.BasicJson** _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.arh** PassJsonHandleB(nlohmann.arh** _Arg)
+	internal static unsafe nlohmann.BasicJson** PassJsonHandleB(nlohmann.BasicJson** _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.NativeBlock79* AssignAzrFromAqz(NativeInterop.NativeBlock79* self, NativeInterop.aqz* value)
+	internal static unsafe NativeInterop.NativeBlock79* AssignAzrFromAqz(NativeInterop.NativeBlock79* self, NativeInterop.StdString* value)
 	{
 		ybp(self, GetStdStringCStr(value));
 		return self;
 	}
-	internal static unsafe void ReleaseJsonRefRange(nlohmann.detail.ayc** _First, nlohmann.detail.ayc** _Last)
+	internal static unsafe void ReleaseJsonRefRange(nlohmann.detail.JsonRef** _First, nlohmann.detail.JsonRef** _Last)
 	{
 	}
-	internal static unsafe nlohmann.detail.ayc** PassJsonRefHandle(nlohmann.detail.ayc** _Arg)
+	internal static unsafe nlohmann.detail.JsonRef** PassJsonRefHandle(nlohmann.detail.JsonRef** _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.aqd* CopyAqdRange(NativeInterop.aqd* self, NativeInterop.aqd _First, NativeInterop.aqd _Last, NativeInterop.aqd _Dest)
+	internal static unsafe NativeInterop.VectorBoolIterator* CopyAqdRange(NativeInterop.VectorBoolIterator* self, NativeInterop.VectorBoolIterator _First, NativeInterop.VectorBoolIterator _Last, NativeInterop.VectorBoolIterator _Dest)
 	{
 		CopyVectorBoolRange(self, _First, _Last, _Dest);
 		return self;
@@ -855,18 +855,18 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignAulNode(NativeInterop.aut* allocator, NativeInterop.SlotRecordI* _Ptr, NativeInterop.SlotRecordI* value)
+	internal static unsafe void AssignAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.SlotRecordI* _Ptr, NativeInterop.SlotRecordI* value)
 	{
 		wsd((NativeInterop.SlotRecordI*) PlacementNewSized(24ul, _Ptr), PassAulArg(value));
 	}
-	internal static unsafe NativeInterop.auw* PassJsonObjectMapArg(NativeInterop.auw* _Arg)
+	internal static unsafe NativeInterop.JsonObjectMap* PassJsonObjectMapArg(NativeInterop.JsonObjectMap* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignJsonObjectNode(NativeInterop.auv* allocator, NativeInterop.auw* _Ptr, NativeInterop.auw* value)
+	internal static unsafe void AssignJsonObjectNode(NativeInterop.JsonObjectAllocator* allocator, NativeInterop.JsonObjectMap* _Ptr, NativeInterop.JsonObjectMap* value)
 	{
-		xqr((NativeInterop.auw*) PlacementNewSized(16ul, _Ptr), PassJsonObjectMapArg(value));
+		xqr((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr), PassJsonObjectMapArg(value));
 	}
 	internal static unsafe uint* PassUintArg(uint* _Arg)
 	{
@@ -887,20 +887,20 @@ internal partial class Module1
 		var @return = _Ptr;
 		return @return;
 	}
-	internal static unsafe NativeInterop.awb* PassStringBufferPointer(NativeInterop.awb* _Val)
+	internal static unsafe NativeInterop.StdStringVal* PassStringBufferPointer(NativeInterop.StdStringVal* _Val)
 	{
 		var @return = _Val;
 		return @return;
 	}
-	internal static unsafe NativeInterop.azs* InitializeJsonObjectMapFromComparator(NativeInterop.azs* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.azf* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
+	internal static unsafe NativeInterop.JsonObjectLessPair* InitializeJsonObjectMapFromComparator(NativeInterop.JsonObjectLessPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.JsonObjectKeyLess* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
 	{
 		ForwardJsonObjectKeyCompare(_Val1);
-		ConstructEmptyJsonObjectTree((NativeInterop.avu*) self, *ForwardZeroArgs(rest));
+		ConstructEmptyJsonObjectTree((NativeInterop.JsonObjectNodeAllocatorPair*) self, *ForwardZeroArgs(rest));
 		return self;
 	}
 	internal static unsafe NativeInterop.NativeBlock62* PassAyyPointer(NativeInterop.NativeBlock62* self)
 	{
-		ConstructNewJsonArrayHolder((NativeInterop.aze*) self);
+		ConstructNewJsonArrayHolder((NativeInterop.JsonArrayCreatePtrPair*) self);
 		return self;
 	}
 	internal static unsafe void* FreeAtzStorage(NativeInterop.NativeBlock45* self, uint flags)

@@ -13,42 +13,41 @@ using System.Diagnostics;
 
 internal partial class Module1
 {
-  internal static unsafe nlohmann.dy.__l2.bal* StorePointer(
-    nlohmann.dy.__l2.bal* b,
-    NativeInterop.avc* c)
+  internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* StorePointer(
+    nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* b,
+    NativeInterop.JsonStringAllocator* c)
   {
     *(long*) b = (long) c;
     return b;
   }
 
-  internal static unsafe nlohmann.dy.__l2.bal* CastToJsonStringDeleter(NativeInterop.ban* b)
+  internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* CastToJsonStringDeleter(NativeInterop.JsonStringCreatePtr2* b)
   {
-    nlohmann.dy.__l2.bal* dyBal = (nlohmann.dy.__l2.bal*) b;
+    nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* dyBal = (nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2*) b;
     return dyBal;
   }
 
   internal static unsafe void WriteIntJson(
     nlohmann.detail.to_json_fn* b,
-    nlohmann.arh* j,
+    nlohmann.BasicJson* j,
     int* val)
   {
     Module1.WriteJsonInt(j, (int) *Module1.PassIntPointer(val));
   }
 
-  internal static unsafe nlohmann.detail.ayc* ForwardJsonPointer(nlohmann.detail.ayc* _Arg)
+  internal static unsafe nlohmann.detail.JsonRef* ForwardJsonPointer(nlohmann.detail.JsonRef* _Arg)
   {
-    nlohmann.detail.ayc* ayc = _Arg;
-    return ayc;
+    return _Arg;
   }
 
   internal static unsafe void WriteJsonValueNew(
-    NativeInterop.avk* __unnamed000,
-    nlohmann.arh* _Ptr,
-    nlohmann.detail.ayc* b)
+    NativeInterop.JsonValueAllocator* __unnamed000,
+    nlohmann.BasicJson* _Ptr,
+    nlohmann.detail.JsonRef* b)
   {
     ulong num = 16;
     void* where = (void*) _Ptr;
-    Module1.ConstructJsonWrapper((nlohmann.arh*) Module1.PlacementNewSized(num, where), Module1.ForwardJsonPointer(b));
+    Module1.ConstructJsonWrapper((nlohmann.BasicJson*) Module1.PlacementNewSized(num, where), Module1.ForwardJsonPointer(b));
   }
 
   internal static unsafe NativeInterop.NativeRecord80Byte97* CreateFromPointer(NativeInterop.NativeRecord16Byte22* b, NativeInterop.NativeBlock45* c)
@@ -58,25 +57,25 @@ internal partial class Module1
     return Module1.BuyJsonObjectNode(Module1.GetJsonObjectNodeAllocator(b), num, _Last);
   }
 
-  internal static unsafe nlohmann.arh* ConstructJsonWrapper(
-    nlohmann.arh* b,
-    nlohmann.detail.ayc* @ref)
+  internal static unsafe nlohmann.BasicJson* ConstructJsonWrapper(
+    nlohmann.BasicJson* b,
+    nlohmann.detail.JsonRef* @ref)
   {
     Module1.ConstructJsonFromRef(@ref, b);
     return b;
   }
 
-  internal static unsafe void WriteJsonInt(nlohmann.arh* j, int val)
+  internal static unsafe void WriteJsonInt(nlohmann.BasicJson* j, int val)
   {
     Module1.ToJsonInt(j, val);
   }
 
-  internal static unsafe NativeInterop.asi* InitFromIterator(
-    NativeInterop.asi* b,
-    NativeInterop.nl __unnamed000,
+  internal static unsafe NativeInterop.PropertyVariantValueStorage* InitFromIterator(
+    NativeInterop.PropertyVariantValueStorage* b,
+    NativeInterop.IntegralConstant0 __unnamed000,
     NativeInterop.NativeBlock84* c)
   {
-    Module1.ConstructIValuePtrFromValueJson((NativeInterop.afw*) b, c);
+    Module1.ConstructIValuePtrFromValueJson((NativeInterop.IValuePtr*) b, c);
     return b;
   }
 
@@ -86,16 +85,16 @@ internal partial class Module1
     return atz;
   }
 
-  internal static unsafe nlohmann.dy.__l2.bal* CopyPointerValue(
-    nlohmann.dy.__l2.bal* b,
-    nlohmann.dy.__l2.bal* A_0)
+  internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* CopyPointerValue(
+    nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* b,
+    nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* A_0)
   {
     *(long*) b = *(long*) A_0;
     return b;
   }
 
   internal static unsafe void ConstructNodeInPlace(
-    NativeInterop.avl* __unnamed000,
+    NativeInterop.JsonObjectNodeAllocator* __unnamed000,
     NativeInterop.NativeBlock45* _Ptr,
     NativeInterop.NativeBlock45* b)
   {
@@ -104,30 +103,28 @@ internal partial class Module1
     Module1.CopyConstructJsonObjectEntry((NativeInterop.NativeBlock45*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
   }
 
-  internal static unsafe nlohmann.dy.__l2.bal* ForwardBalPointer(nlohmann.dy.__l2.bal* _Arg)
+  internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* ForwardBalPointer(nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* _Arg)
   {
-    nlohmann.dy.__l2.bal* bal = _Arg;
-    return bal;
+    return _Arg;
   }
 
-  internal static unsafe NativeInterop.atv* GetWrappedIterator(NativeInterop.NativeBlock84* b)
+  internal static unsafe NativeInterop.ValueJsonDeleter* GetWrappedIterator(NativeInterop.NativeBlock84* b)
   {
-    return Module1.GetValueJsonDeleter((NativeInterop.atu*) b);
+    return Module1.GetValueJsonDeleter((NativeInterop.ValueJsonPtrPair*) b);
   }
 
-  internal static unsafe NativeInterop.atv* ForwardValueJsonDeleter(NativeInterop.atv* _Arg)
+  internal static unsafe NativeInterop.ValueJsonDeleter* ForwardValueJsonDeleter(NativeInterop.ValueJsonDeleter* _Arg)
   {
-    NativeInterop.atv* atv = _Arg;
-    return atv;
+    return _Arg;
   }
 
-  internal static unsafe NativeInterop.aga* ConstructPairWithValue(
-    NativeInterop.aga* b,
+  internal static unsafe NativeInterop.IValuePtrPair* ConstructPairWithValue(
+    NativeInterop.IValuePtrPair* b,
     NativeInterop._One_then_variadic_args_t __unnamed000,
-    NativeInterop.atv* _Val1,
+    NativeInterop.ValueJsonDeleter* _Val1,
     ATF.ValueJSON** c)
   {
-    Module1.PassThroughIValueDeleter((NativeInterop.agb*) b, Module1.ForwardValueJsonDeleter(_Val1));
+    Module1.PassThroughIValueDeleter((NativeInterop.IValueDeleter*) b, Module1.ForwardValueJsonDeleter(_Val1));
     *(long*) b = *(long*) Module1.ForwardJsonValueSlot(c);
     return b;
   }
@@ -139,7 +136,7 @@ internal partial class Module1
     return voidP;
   }
 
-  internal static unsafe NativeInterop.agb* PassThroughIValueDeleter(NativeInterop.agb* b, NativeInterop.atv* A_0) => b;
+  internal static unsafe NativeInterop.IValueDeleter* PassThroughIValueDeleter(NativeInterop.IValueDeleter* b, NativeInterop.ValueJsonDeleter* A_0) => b;
 
   internal static unsafe ValueJSON** ForwardJsonValueSlot(ValueJSON** _Arg)
   {
@@ -157,7 +154,7 @@ internal partial class Module1
 
   internal static unsafe sbyte* ReadCharPointerCopy(sbyte** _Val) => *_Val;
 
-  internal static unsafe void AssignEmptyIterator(NativeInterop.et* b, NativeInterop.et* _Right)
+  internal static unsafe void AssignEmptyIterator(NativeInterop.StdStringIterator* b, NativeInterop.StdStringIterator* _Right)
   {
   }
 
@@ -170,8 +167,8 @@ internal partial class Module1
 
   internal static unsafe sbyte* ReadIteratorPointer(sbyte** _It) => *_It;
 
-  internal static unsafe NativeInterop.et* InitStringIterator(
-    NativeInterop.et* b,
+  internal static unsafe NativeInterop.StdStringIterator* InitStringIterator(
+    NativeInterop.StdStringIterator* b,
     sbyte* _Parg,
     NativeInterop._Container_base0* _Pstring)
   {
@@ -180,7 +177,7 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe sbyte* GetIteratorPointer(NativeInterop.et* b) => (sbyte*) *(long*) b;
+  internal static unsafe sbyte* GetIteratorPointer(NativeInterop.StdStringIterator* b) => (sbyte*) *(long*) b;
 
   internal static unsafe void CheckRangeNoop(sbyte** _First, sbyte** _Last)
   {
@@ -194,7 +191,7 @@ internal partial class Module1
 
   internal static sbyte ToSignedByte(int _Meta) => (sbyte) _Meta;
 
-  internal static unsafe NativeInterop.aqz* AssignStringFrom(NativeInterop.aqz* b, NativeInterop.aqz* _Right)
+  internal static unsafe NativeInterop.StdString* AssignStringFrom(NativeInterop.StdString* b, NativeInterop.StdString* _Right)
   {
     return Module1.yjw(b, _Right);
   }
@@ -204,7 +201,7 @@ internal partial class Module1
   internal static long GetMinLong() => long.MinValue;
 
   internal static unsafe void ResizeStringFill(
-    NativeInterop.aqz* b,
+    NativeInterop.StdString* b,
     ulong _New_size,
     sbyte _Ch)
   {
@@ -215,7 +212,7 @@ internal partial class Module1
       Module1.yjw(b, _New_size - num, _Ch);
   }
 
-  internal static unsafe NativeInterop.aqz* AppendCString(NativeInterop.aqz* b, sbyte* _Ptr)
+  internal static unsafe NativeInterop.StdString* AppendCString(NativeInterop.StdString* b, sbyte* _Ptr)
   {
     return Module1.yjw(b, _Ptr, Module1.ForwardLength(Module1.GetCStringLength(_Ptr)));
   }
@@ -244,13 +241,12 @@ internal partial class Module1
     Module1.DestroyRuntimeError((NativeInterop.runtime_error*) b);
   }
 
-  internal static unsafe NativeInterop.aqz* ForwardStringPointer(NativeInterop.aqz* _Arg)
+  internal static unsafe NativeInterop.StdString* ForwardStringPointer(NativeInterop.StdString* _Arg)
   {
-    NativeInterop.aqz* aqz = _Arg;
-    return aqz;
+    return _Arg;
   }
 
-  internal static unsafe NativeInterop.avo* ForwardAllocatorPointer(NativeInterop.avo* b, NativeInterop.avo* _Al) => b;
+  internal static unsafe NativeInterop.CharAllocator* ForwardAllocatorPointer(NativeInterop.CharAllocator* b, NativeInterop.CharAllocator* _Al) => b;
 
   internal static unsafe void* PlacementNew(
     ulong __unnamed000,
@@ -271,35 +267,32 @@ internal partial class Module1
     Module1.DestroyExceptionBase((NativeInterop.exception*) b);
   }
 
-  internal static unsafe NativeInterop.avo* ForwardAllocator(NativeInterop.avo* _Arg)
+  internal static unsafe NativeInterop.CharAllocator* ForwardAllocator(NativeInterop.CharAllocator* _Arg)
   {
-    NativeInterop.avo* avo = _Arg;
-    return avo;
+    return _Arg;
   }
 
-  internal static unsafe NativeInterop.awt* ConstructWithAllocator(
-    NativeInterop.awt* b,
+  internal static unsafe NativeInterop.StdStringPair* ConstructWithAllocator(
+    NativeInterop.StdStringPair* b,
     NativeInterop._One_then_variadic_args_t __unnamed000,
-    NativeInterop.avo* _Val1)
+    NativeInterop.CharAllocator* _Val1)
   {
     Module1.ForwardAllocator(_Val1);
-    Module1.InitEmptyStdString((NativeInterop.awb*) b);
+    Module1.InitEmptyStdString((NativeInterop.StdStringVal*) b);
     return b;
   }
 
-  internal static unsafe NativeInterop.avo* ForwardAllocatorRef(NativeInterop.avo* _Arg)
+  internal static unsafe NativeInterop.CharAllocator* ForwardAllocatorRef(NativeInterop.CharAllocator* _Arg)
   {
-    NativeInterop.avo* avo = _Arg;
-    return avo;
+    return _Arg;
   }
 
-  internal static unsafe NativeInterop.awb* ForwardBufferPointer(NativeInterop.awb* _Val)
+  internal static unsafe NativeInterop.StdStringVal* ForwardBufferPointer(NativeInterop.StdStringVal* _Val)
   {
-    NativeInterop.awb* awb = _Val;
-    return awb;
+    return _Val;
   }
 
-  internal static unsafe void SwapContainers(NativeInterop.aqz* b, NativeInterop.aqz* _Right)
+  internal static unsafe void SwapContainers(NativeInterop.StdString* b, NativeInterop.StdString* _Right)
   {
     Module1.NoOpContainerBase((NativeInterop._Container_base0*) b, (NativeInterop._Container_base0*) _Right);
   }
@@ -318,7 +311,7 @@ internal partial class Module1
     *slot = *Module1.ForwardCharPointerSlot(b);
   }
 
-  internal static unsafe void DestroyBufferNoop(NativeInterop.awb* b)
+  internal static unsafe void DestroyBufferNoop(NativeInterop.StdStringVal* b)
   {
   }
 
@@ -331,7 +324,7 @@ internal partial class Module1
     return _First1;
   }
 
-  internal static unsafe sbyte* GetBufferData(NativeInterop.awb* b)
+  internal static unsafe sbyte* GetBufferData(NativeInterop.StdStringVal* b)
   {
     sbyte* yArray = (sbyte*) b;
     if (Module1.IsLargeStringEngaged(b))
@@ -339,29 +332,29 @@ internal partial class Module1
     return yArray;
   }
 
-  internal static unsafe NativeInterop.avo* ForwardAllocatorValue(NativeInterop.avo* b) => b;
+  internal static unsafe NativeInterop.CharAllocator* ForwardAllocatorValue(NativeInterop.CharAllocator* b) => b;
 
-  internal static unsafe NativeInterop.awt* ConstructEmptyWithAllocator(NativeInterop.awt* b, NativeInterop._Zero_then_variadic_args_t A_0)
+  internal static unsafe NativeInterop.StdStringPair* ConstructEmptyWithAllocator(NativeInterop.StdStringPair* b, NativeInterop._Zero_then_variadic_args_t A_0)
   {
-    Module1.ForwardAllocatorValue((NativeInterop.avo*) b);
-    Module1.InitEmptyStdString((NativeInterop.awb*) b);
+    Module1.ForwardAllocatorValue((NativeInterop.CharAllocator*) b);
+    Module1.InitEmptyStdString((NativeInterop.StdStringVal*) b);
     return b;
   }
 
-  internal static unsafe ulong GetMaxSize(NativeInterop.avo* A_0) => ulong.MaxValue;
+  internal static unsafe ulong GetMaxSize(NativeInterop.CharAllocator* A_0) => ulong.MaxValue;
 
-  internal static unsafe NativeInterop.avo* CastToAllocator(NativeInterop.awt* b) => (NativeInterop.avo*) b;
+  internal static unsafe NativeInterop.CharAllocator* CastToAllocator(NativeInterop.StdStringPair* b) => (NativeInterop.CharAllocator*) b;
 
-  internal static unsafe NativeInterop.avo* CastStringToAllocator(NativeInterop.aqz* b)
+  internal static unsafe NativeInterop.CharAllocator* CastStringToAllocator(NativeInterop.StdString* b)
   {
-    return Module1.CastToAllocator((NativeInterop.awt*) b);
+    return Module1.CastToAllocator((NativeInterop.StdStringPair*) b);
   }
 
   internal static unsafe ulong* MaxPointer(ulong* _Left, ulong* _Right) => (ulong) *_Left >= (ulong) *_Right ? _Left : _Right;
 
-  internal static unsafe sbyte* AllocateFromCount(NativeInterop.avo* _Al, ulong* _Count) => Module1.AllocateBytes(_Al, (ulong) *_Count);
+  internal static unsafe sbyte* AllocateFromCount(NativeInterop.CharAllocator* _Al, ulong* _Count) => Module1.AllocateBytes(_Al, (ulong) *_Count);
 
-  internal static unsafe sbyte* AllocateWithTemporaryCount(NativeInterop.avo* _Al, ulong* _Capacity)
+  internal static unsafe sbyte* AllocateWithTemporaryCount(NativeInterop.CharAllocator* _Al, ulong* _Capacity)
   {
     *(long*) _Capacity = *(long*) _Capacity + 1L;
     sbyte* yArray = Module1.AllocateFromCount(_Al, _Capacity);
@@ -393,33 +386,33 @@ internal partial class Module1
     return (sbyte*) memset((void*) _First, (int) _Ch, _Count);
   }
 
-  internal static unsafe void DestroyBxtyNoop(NativeInterop.awb._Bxty* b)
+  internal static unsafe void DestroyBxtyNoop(NativeInterop.StdStringVal._Bxty* b)
   {
   }
 
-  internal static unsafe void DestroyBufferBase(NativeInterop.awb* b)
+  internal static unsafe void DestroyBufferBase(NativeInterop.StdStringVal* b)
   {
-    Module1.DestroyBxtyNoop((NativeInterop.awb._Bxty*) b);
+    Module1.DestroyBxtyNoop((NativeInterop.StdStringVal._Bxty*) b);
   }
 
-  internal static unsafe void DestroyWrapper(NativeInterop.awt* b)
+  internal static unsafe void DestroyWrapper(NativeInterop.StdStringPair* b)
   {
-    Module1.DestroyBufferBase((NativeInterop.awb*) b);
+    Module1.DestroyBufferBase((NativeInterop.StdStringVal*) b);
   }
 
-  internal static unsafe NativeInterop.avo* CastWrapperToAllocator(NativeInterop.awt* b) => (NativeInterop.avo*) b;
+  internal static unsafe NativeInterop.CharAllocator* CastWrapperToAllocator(NativeInterop.StdStringPair* b) => (NativeInterop.CharAllocator*) b;
 
-  internal static unsafe NativeInterop.avo* CastStringToAllocatorAlt(NativeInterop.aqz* b)
+  internal static unsafe NativeInterop.CharAllocator* CastStringToAllocatorAlt(NativeInterop.StdString* b)
   {
-    return Module1.CastWrapperToAllocator((NativeInterop.awt*) b);
+    return Module1.CastWrapperToAllocator((NativeInterop.StdStringPair*) b);
   }
 
-  internal static unsafe void DeallocateBytes(NativeInterop.avo* b, sbyte* _Ptr, ulong _Count)
+  internal static unsafe void DeallocateBytes(NativeInterop.CharAllocator* b, sbyte* _Ptr, ulong _Count)
   {
     Module1.DeallocateRawBytes((void*) _Ptr, _Count);
   }
 
-  internal static unsafe void DeallocateWithCapacity(NativeInterop.avo* _Al, sbyte* _Old_ptr, ulong _Capacity)
+  internal static unsafe void DeallocateWithCapacity(NativeInterop.CharAllocator* _Al, sbyte* _Old_ptr, ulong _Capacity)
   {
     Module1.DeallocateBytes(_Al, _Old_ptr, _Capacity + 1UL);
   }
@@ -428,7 +421,7 @@ internal partial class Module1
   {
   }
 
-  internal static unsafe void ReleaseBxty(NativeInterop.awb._Bxty* b)
+  internal static unsafe void ReleaseBxty(NativeInterop.StdStringVal._Bxty* b)
   {
     Module1.ReleaseCharSlotNoop((sbyte**) b);
   }
@@ -440,7 +433,7 @@ internal partial class Module1
 
   internal static unsafe sbyte* ForwardCharPointer(sbyte* _Ptr) => _Ptr;
 
-  internal static unsafe sbyte* GetBufferPointer(NativeInterop.awb* b)
+  internal static unsafe sbyte* GetBufferPointer(NativeInterop.StdStringVal* b)
   {
     sbyte* yArray = (sbyte*) b;
     if (Module1.IsLargeStringEngaged(b))
@@ -448,9 +441,9 @@ internal partial class Module1
     return yArray;
   }
 
-  internal static unsafe sbyte* GetStringPointer(NativeInterop.aqz* b)
+  internal static unsafe sbyte* GetStringPointer(NativeInterop.StdString* b)
   {
-    return Module1.GetBufferPointer((NativeInterop.awb*) b);
+    return Module1.GetBufferPointer((NativeInterop.StdStringVal*) b);
   }
 
   internal static View GetViewById(Document hDoc, ElementId hViewId)
@@ -494,20 +487,20 @@ internal partial class Module1
 
   internal static unsafe ATFPObjectManager* GetObjectManagerAlt(NativeInterop.NativeBlock109* b) => (ATFPObjectManager*) *(long*) b;
 
-  internal static unsafe NativeInterop.apk* ResetOptionalEmpty(NativeInterop.apk* b, NativeInterop.nullopt_t A_0)
+  internal static unsafe NativeInterop.BoolOptional* ResetOptionalEmpty(NativeInterop.BoolOptional* b, NativeInterop.nullopt_t A_0)
   {
-    Module1.ConstructOptionalBoolFromNullopt((NativeInterop.auj*) b);
+    Module1.ConstructOptionalBoolFromNullopt((NativeInterop.BoolOptionalBase*) b);
     return b;
   }
 
-  internal static unsafe NativeInterop.apk* ResetOptional(NativeInterop.apk* b)
+  internal static unsafe NativeInterop.BoolOptional* ResetOptional(NativeInterop.BoolOptional* b)
   {
-    Module1.ConstructEmptyOptionalBool((NativeInterop.atk*) b);
+    Module1.ConstructEmptyOptionalBool((NativeInterop.BoolOptionalLayer*) b);
     return b;
   }
 
   [SecuritySafeCritical]
-  internal static unsafe Autodesk.Revit.ApplicationServices.Application GetApplicationFromHandle(msclr.acf* b)
+  internal static unsafe Autodesk.Revit.ApplicationServices.Application GetApplicationFromHandle(msclr.ApplicationHandleCell* b)
   {
     return (Autodesk.Revit.ApplicationServices.Application) GCHandle.FromIntPtr(new IntPtr(*(long*) b)).Target;
   }
@@ -515,14 +508,14 @@ internal partial class Module1
   internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessorDefault(NativeInterop.NativeBlock100* b)
   {
     NativeInterop._Zero_then_variadic_args_t t1 = default(NativeInterop._Zero_then_variadic_args_t);
-    Module1.ConstructEmptyNodeProcessorOwner((NativeInterop.acn*) b, t1);
+    Module1.ConstructEmptyNodeProcessorOwner((NativeInterop.NodeProcessorPtrPair*) b, t1);
     return b;
   }
 
   internal static unsafe NativeInterop.NativeBlock100* AssignNodeProcessor(NativeInterop.NativeBlock100* b, NativeInterop.NativeBlock100* _Right)
   {
     Module1.ResetNodeProcessorPointer(b, Module1.ReleaseNodeProcessorPointer(_Right));
-    Module1.ForwardNodeProcessorDeleter((NativeInterop.aco*) Module1.CastToNodeProcessorDeleter((NativeInterop.NodeProcessorPointerPair*) _Right));
+    Module1.ForwardNodeProcessorDeleter((NativeInterop.NodeProcessorDefaultDelete*) Module1.CastToNodeProcessorDeleter((NativeInterop.NodeProcessorPointerPair*) _Right));
     Module1.CastToNodeProcessorDeleter((NativeInterop.NodeProcessorPointerPair*) b);
     return b;
   }
@@ -562,7 +555,7 @@ internal partial class Module1
     return alo;
   }
 
-  internal static unsafe NativeInterop.aco* ForwardNodeProcessorDeleter(NativeInterop.aco* _Arg) => _Arg;
+  internal static unsafe NativeInterop.NodeProcessorDefaultDelete* ForwardNodeProcessorDeleter(NativeInterop.NodeProcessorDefaultDelete* _Arg) => _Arg;
 
   internal static unsafe ATFPExportWithoutGeometryContext* ForwardExportContext(ATFPExportWithoutGeometryContext* _Val)
   {
@@ -578,8 +571,8 @@ internal partial class Module1
     return voidP;
   }
 
-  internal static unsafe NativeInterop.acp* ConstructObjectManagerHolder(
-    NativeInterop.acp* b,
+  internal static unsafe NativeInterop.ObjectManagerPtrPair* ConstructObjectManagerHolder(
+    NativeInterop.ObjectManagerPtrPair* b,
     NativeInterop._Zero_then_variadic_args_t __unnamed000,
     ATFPObjectManager** c)
   {
@@ -593,24 +586,23 @@ internal partial class Module1
     return atfpObjectManagerPp;
   }
 
-  internal static unsafe NativeInterop.lh* CastHelixHolderToDeleter(NativeInterop.NativeBlock95* b) => (NativeInterop.lh*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
+  internal static unsafe NativeInterop.CylindricalHelixImplDeleter* CastHelixHolderToDeleter(NativeInterop.NativeBlock95* b) => (NativeInterop.CylindricalHelixImplDeleter*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
 
-  internal static unsafe NativeInterop.lu* CastEllipseHolderToDeleter(NativeInterop.NativeBlock99* b) => (NativeInterop.lu*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
+  internal static unsafe NativeInterop.EllipseImplDeleter* CastEllipseHolderToDeleter(NativeInterop.NativeBlock99* b) => (NativeInterop.EllipseImplDeleter*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
 
-  internal static unsafe NativeInterop.lz* CastLineHolderToDeleter(NativeInterop.NativeBlock106* b) => (NativeInterop.lz*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
+  internal static unsafe NativeInterop.LineImplDeleter* CastLineHolderToDeleter(NativeInterop.NativeBlock106* b) => (NativeInterop.LineImplDeleter*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
 
-  internal static unsafe NativeInterop.mf* CastNurbsCurveHolderToDeleter(NativeInterop.NativeBlock107* b) => (NativeInterop.mf*) Module1.ReinterpretAsNurbsCurveDeleter((NativeInterop.CurvePtrPair*) b);
+  internal static unsafe NativeInterop.NurbsCurveImplDeleter* CastNurbsCurveHolderToDeleter(NativeInterop.NativeBlock107* b) => (NativeInterop.NurbsCurveImplDeleter*) Module1.ReinterpretAsNurbsCurveDeleter((NativeInterop.CurvePtrPair*) b);
 
-  internal static unsafe NativeInterop.mf* ForwardNurbsCurveDeleter(NativeInterop.mf* _Arg)
+  internal static unsafe NativeInterop.NurbsCurveImplDeleter* ForwardNurbsCurveDeleter(NativeInterop.NurbsCurveImplDeleter* _Arg)
   {
-    NativeInterop.mf* mf = _Arg;
-    return mf;
+    return _Arg;
   }
 
   internal static unsafe NativeInterop.NodeBufferSlot* ConstructNurbsCurveWrapper(
     NativeInterop.NodeBufferSlot* b,
     NativeInterop._One_then_variadic_args_t __unnamed000,
-    NativeInterop.mf* _Val1,
+    NativeInterop.NurbsCurveImplDeleter* _Val1,
     ATFPNurbsCurveImpl** c)
   {
     Module1.AttachNurbsCurve((NativeInterop.NodeBuffer*) b, Module1.ForwardNurbsCurveDeleter(_Val1));
@@ -618,16 +610,15 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe NativeInterop.lz* ForwardLineDeleter(NativeInterop.lz* _Arg)
+  internal static unsafe NativeInterop.LineImplDeleter* ForwardLineDeleter(NativeInterop.LineImplDeleter* _Arg)
   {
-    NativeInterop.lz* lz = _Arg;
-    return lz;
+    return _Arg;
   }
 
   internal static unsafe NativeInterop.NodeBufferSlot* ConstructLineWrapper(
     NativeInterop.NodeBufferSlot* b,
     NativeInterop._One_then_variadic_args_t __unnamed000,
-    NativeInterop.lz* _Val1,
+    NativeInterop.LineImplDeleter* _Val1,
     ATFPLineImpl** c)
   {
     Module1.AttachLine((NativeInterop.NodeBuffer*) b, Module1.ForwardLineDeleter(_Val1));
@@ -635,16 +626,15 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe NativeInterop.lu* ForwardEllipseDeleter(NativeInterop.lu* _Arg)
+  internal static unsafe NativeInterop.EllipseImplDeleter* ForwardEllipseDeleter(NativeInterop.EllipseImplDeleter* _Arg)
   {
-    NativeInterop.lu* lu = _Arg;
-    return lu;
+    return _Arg;
   }
 
   internal static unsafe NativeInterop.NodeBufferSlot* ConstructEllipseWrapper(
     NativeInterop.NodeBufferSlot* b,
     NativeInterop._One_then_variadic_args_t __unnamed000,
-    NativeInterop.lu* _Val1,
+    NativeInterop.EllipseImplDeleter* _Val1,
     ATFPEllipseImpl** c)
   {
     Module1.AttachEllipse((NativeInterop.NodeBuffer*) b, Module1.ForwardEllipseDeleter(_Val1));
@@ -652,16 +642,15 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe NativeInterop.lh* ForwardHelixDeleter(NativeInterop.lh* _Arg)
+  internal static unsafe NativeInterop.CylindricalHelixImplDeleter* ForwardHelixDeleter(NativeInterop.CylindricalHelixImplDeleter* _Arg)
   {
-    NativeInterop.lh* lh = _Arg;
-    return lh;
+    return _Arg;
   }
 
   internal static unsafe NativeInterop.NodeBufferSlot* ConstructHelixWrapper(
     NativeInterop.NodeBufferSlot* b,
     NativeInterop._One_then_variadic_args_t __unnamed000,
-    NativeInterop.lh* _Val1,
+    NativeInterop.CylindricalHelixImplDeleter* _Val1,
     ATFPCylindricalHelixImpl** c)
   {
     Module1.AttachHelix((NativeInterop.NodeBuffer*) b, Module1.ForwardHelixDeleter(_Val1));
@@ -699,13 +688,13 @@ internal partial class Module1
     return curveImpl;
   }
 
-  internal static unsafe NativeInterop.NodeBuffer* AttachNurbsCurve(NativeInterop.NodeBuffer* b, NativeInterop.mf* A_0) => b;
+  internal static unsafe NativeInterop.NodeBuffer* AttachNurbsCurve(NativeInterop.NodeBuffer* b, NativeInterop.NurbsCurveImplDeleter* A_0) => b;
 
-  internal static unsafe NativeInterop.NodeBuffer* AttachLine(NativeInterop.NodeBuffer* b, NativeInterop.lz* A_0) => b;
+  internal static unsafe NativeInterop.NodeBuffer* AttachLine(NativeInterop.NodeBuffer* b, NativeInterop.LineImplDeleter* A_0) => b;
 
-  internal static unsafe NativeInterop.NodeBuffer* AttachEllipse(NativeInterop.NodeBuffer* b, NativeInterop.lu* A_0) => b;
+  internal static unsafe NativeInterop.NodeBuffer* AttachEllipse(NativeInterop.NodeBuffer* b, NativeInterop.EllipseImplDeleter* A_0) => b;
 
-  internal static unsafe NativeInterop.NodeBuffer* AttachHelix(NativeInterop.NodeBuffer* b, NativeInterop.lh* A_0) => b;
+  internal static unsafe NativeInterop.NodeBuffer* AttachHelix(NativeInterop.NodeBuffer* b, NativeInterop.CylindricalHelixImplDeleter* A_0) => b;
 
   internal static unsafe ATFPNurbsCurveImpl** ForwardNurbsSlot(ATFPNurbsCurveImpl** _Arg)
   {

@@ -16,17 +16,17 @@ internal unsafe partial class Module1
 
 	// ---- std::string ----
 
-	private static ulong StdStringSize(NativeInterop.aqz* self)
+	private static ulong StdStringSize(NativeInterop.StdString* self)
 	{
 		return *(ulong*)((byte*)self + 16);
 	}
 
-	private static sbyte* StdStringData(NativeInterop.aqz* self)
+	private static sbyte* StdStringData(NativeInterop.StdString* self)
 	{
 		return *(ulong*)((byte*)self + 24) > 15ul ? (sbyte*)*(long*)self : (sbyte*)self;
 	}
 
-	private static void StdStringConstruct(NativeInterop.aqz* self, sbyte* data, ulong length)
+	private static void StdStringConstruct(NativeInterop.StdString* self, sbyte* data, ulong length)
 	{
 		sbyte* target;
 		if (length < 16ul)
@@ -48,18 +48,18 @@ internal unsafe partial class Module1
 		*(ulong*)((byte*)self + 16) = length;
 	}
 
-	private static void StdStringDestroy(NativeInterop.aqz* self)
+	private static void StdStringDestroy(NativeInterop.StdString* self)
 	{
 		ulong capacity = *(ulong*)((byte*)self + 24);
 		if (capacity > 15ul)
 		{
 			DeallocateRawBytes((void*)*(long*)self, capacity + 1ul);
 		}
-		InitEmptyStdString((NativeInterop.awb*)self);
+		InitEmptyStdString((NativeInterop.StdStringVal*)self);
 	}
 
 	// std::_String_val(): an empty string in the small buffer.
-	internal static void InitEmptyStdString(NativeInterop.awb* self)
+	internal static void InitEmptyStdString(NativeInterop.StdStringVal* self)
 	{
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = 0L;
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
 	}
 
 	// std::string(const char*)
-	internal static void ConstructStdStringFromCString(NativeInterop.aqz* self, sbyte* value)
+	internal static void ConstructStdStringFromCString(NativeInterop.StdString* self, sbyte* value)
 	{
 		ulong length = 0ul;
 		while (0 != value[length])
@@ -81,11 +81,11 @@ internal unsafe partial class Module1
 	// Constructs the string at self from a C string.
 	internal static void ybp(NativeInterop.NativeBlock79* self, sbyte* value)
 	{
-		ConstructStdStringFromCString((NativeInterop.aqz*)self, value);
+		ConstructStdStringFromCString((NativeInterop.StdString*)self, value);
 	}
 
 	// c_str()
-	internal static sbyte* GetStdStringCStr(NativeInterop.aqz* self)
+	internal static sbyte* GetStdStringCStr(NativeInterop.StdString* self)
 	{
 		return StdStringData(self);
 	}
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
 	}
 
 	// nlohmann::detail::output_string_adapter(std::string&): {vtable, string&}.
-	internal static void ConstructOutputStringAdapter(nlohmann.detail.auy* self, NativeInterop.aqz* value)
+	internal static void ConstructOutputStringAdapter(nlohmann.detail.OutputStringAdapter* self, NativeInterop.StdString* value)
 	{
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = (long)value;
@@ -112,7 +112,7 @@ internal unsafe partial class Module1
 
 	// ---- basic_json values ----
 
-	private static void JsonDestroyValue(nlohmann.arh* self)
+	private static void JsonDestroyValue(nlohmann.BasicJson* self)
 	{
 		byte type = *(byte*)self;
 		void* value = (void*)*(long*)((byte*)self + 8);
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
 			case JsonObject:
 				if (null != value)
 				{
-					xqr((NativeInterop.auw*)value);
+					xqr((NativeInterop.JsonObjectMap*)value);
 					DeallocateRawBytes(value, 16ul);
 				}
 				break;
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
 			case JsonString:
 				if (null != value)
 				{
-					StdStringDestroy((NativeInterop.aqz*)value);
+					StdStringDestroy((NativeInterop.StdString*)value);
 					DeallocateRawBytes(value, 32ul);
 				}
 				break;
@@ -181,15 +181,15 @@ internal unsafe partial class Module1
 		return copy;
 	}
 
-	private static NativeInterop.aqz* JsonStringCopy(NativeInterop.aqz* source)
+	private static NativeInterop.StdString* JsonStringCopy(NativeInterop.StdString* source)
 	{
-		var copy = (NativeInterop.aqz*)AllocateBytesChecked(32ul);
+		var copy = (NativeInterop.StdString*)AllocateBytesChecked(32ul);
 		StdStringConstruct(copy, StdStringData(source), StdStringSize(source));
 		return copy;
 	}
 
 	// basic_json(const basic_json&): the value is copied deeply.
-	private static void JsonCopyValue(nlohmann.arh* self, nlohmann.arh* source)
+	private static void JsonCopyValue(nlohmann.BasicJson* self, nlohmann.BasicJson* source)
 	{
 		byte type = *(byte*)source;
 		long value = *(long*)((byte*)source + 8);
@@ -203,8 +203,8 @@ internal unsafe partial class Module1
 		{
 			case JsonObject:
 				{
-					var copy = (NativeInterop.auw*)AllocateBytesChecked(16ul);
-					xqr(copy, (NativeInterop.auw*)value);
+					var copy = (NativeInterop.JsonObjectMap*)AllocateBytesChecked(16ul);
+					xqr(copy, (NativeInterop.JsonObjectMap*)value);
 					*(long*)((byte*)self + 8) = (long)copy;
 					break;
 				}
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
 					break;
 				}
 			case JsonString:
-				*(long*)((byte*)self + 8) = (long)JsonStringCopy((NativeInterop.aqz*)value);
+				*(long*)((byte*)self + 8) = (long)JsonStringCopy((NativeInterop.StdString*)value);
 				break;
 			case JsonBinary:
 				*(long*)((byte*)self + 8) = (long)JsonBinaryCopy((byte*)value);
@@ -225,34 +225,34 @@ internal unsafe partial class Module1
 	}
 
 	// Constructs a json at self as a copy of value.
-	internal static void CopyConstructJson(nlohmann.arh* self, nlohmann.arh* value)
+	internal static void CopyConstructJson(nlohmann.BasicJson* self, nlohmann.BasicJson* value)
 	{
 		JsonCopyValue(self, value);
 	}
 
 	// basic_json::get_impl_ptr(string_t*): the string held, or null for another type.
-	internal static NativeInterop.aqz* GetJsonStringImplPtr(nlohmann.arh* self, long unused)
+	internal static NativeInterop.StdString* GetJsonStringImplPtr(nlohmann.BasicJson* self, long unused)
 	{
-		return JsonString == *(byte*)self ? (NativeInterop.aqz*)*(long*)((byte*)self + 8) : null;
+		return JsonString == *(byte*)self ? (NativeInterop.StdString*)*(long*)((byte*)self + 8) : null;
 	}
 
 	// ---- to_json ----
 
-	internal static void ToJsonDouble(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, double* value)
+	internal static void ToJsonDouble(nlohmann.detail.to_json_fn fn, nlohmann.BasicJson* j, double* value)
 	{
 		JsonDestroyValue(j);
 		*(byte*)j = JsonFloat;
 		*(double*)((byte*)j + 8) = *value;
 	}
 
-	internal static void ToJsonSigned(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, long* value)
+	internal static void ToJsonSigned(nlohmann.detail.to_json_fn fn, nlohmann.BasicJson* j, long* value)
 	{
 		JsonDestroyValue(j);
 		*(byte*)j = JsonInteger;
 		*(long*)((byte*)j + 8) = *value;
 	}
 
-	internal static void ToJsonString(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
+	internal static void ToJsonString(nlohmann.detail.to_json_fn fn, nlohmann.BasicJson* j, NativeInterop.StdString* value)
 	{
 		var copy = JsonStringCopy(value);
 		JsonDestroyValue(j);
@@ -260,14 +260,14 @@ internal unsafe partial class Module1
 		*(long*)((byte*)j + 8) = (long)copy;
 	}
 
-	internal static void ToJsonBool(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, bool* value)
+	internal static void ToJsonBool(nlohmann.detail.to_json_fn fn, nlohmann.BasicJson* j, bool* value)
 	{
 		JsonDestroyValue(j);
 		*(byte*)j = JsonBoolean;
 		*(long*)((byte*)j + 8) = *value ? 1L : 0L;
 	}
 
-	internal static void ToJsonStringAlt(nlohmann.detail.to_json_fn fn, nlohmann.arh* j, NativeInterop.aqz* value)
+	internal static void ToJsonStringAlt(nlohmann.detail.to_json_fn fn, nlohmann.BasicJson* j, NativeInterop.StdString* value)
 	{
 		ToJsonString(fn, j, value);
 	}
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
 			byte* last = (byte*)*(long*)((byte*)self + 8);
 			for (byte* element = first; element < last; element += 16)
 			{
-				JsonDestroyValue((nlohmann.arh*)element);
+				JsonDestroyValue((nlohmann.BasicJson*)element);
 			}
 			DeallocateRawBytes(first, GetJsonArrayCapacity(self) * 16ul);
 		}
@@ -312,7 +312,7 @@ internal unsafe partial class Module1
 		byte* copy = (byte*)AllocateJsonNodes(null, count);
 		for (ulong i = 0ul; i < count; ++i)
 		{
-			JsonCopyValue((nlohmann.arh*)(copy + i * 16ul), (nlohmann.arh*)(first + i * 16ul));
+			JsonCopyValue((nlohmann.BasicJson*)(copy + i * 16ul), (nlohmann.BasicJson*)(first + i * 16ul));
 		}
 		*(long*)self = (long)copy;
 		*(long*)((byte*)self + 8) = (long)(copy + count * 16ul);
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
 	}
 
 	// The slot for a new last element, the buffer grown when full (json values move bitwise).
-	private static nlohmann.arh* JsonArrayEmplaceSlot(NativeInterop.SlotRecordI* self)
+	private static nlohmann.BasicJson* JsonArrayEmplaceSlot(NativeInterop.SlotRecordI* self)
 	{
 		byte* first = (byte*)*(long*)self;
 		byte* last = (byte*)*(long*)((byte*)self + 8);
@@ -346,11 +346,11 @@ internal unsafe partial class Module1
 		*(long*)((byte*)self + 8) = (long)(last + 16);
 		*(byte*)last = JsonNull;
 		*(long*)(last + 8) = 0L;
-		return (nlohmann.arh*)last;
+		return (nlohmann.BasicJson*)last;
 	}
 
 	// emplace_back(value_t): a json of that type with its default value.
-	internal static nlohmann.arh* EmplaceBackJsonOfType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonOfType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		byte type = *(byte*)value;
@@ -359,8 +359,8 @@ internal unsafe partial class Module1
 		{
 			case JsonObject:
 				{
-					var map = (NativeInterop.auw*)AllocateBytesChecked(16ul);
-					ConstructEmptyJsonObjectTree((NativeInterop.avu*)map, default(NativeInterop._Zero_then_variadic_args_t));
+					var map = (NativeInterop.JsonObjectMap*)AllocateBytesChecked(16ul);
+					ConstructEmptyJsonObjectTree((NativeInterop.JsonObjectNodeAllocatorPair*)map, default(NativeInterop._Zero_then_variadic_args_t));
 					*(long*)((byte*)j + 8) = (long)map;
 					break;
 				}
@@ -376,8 +376,8 @@ internal unsafe partial class Module1
 				}
 			case JsonString:
 				{
-					var text = (NativeInterop.aqz*)AllocateBytesChecked(32ul);
-					InitEmptyStdString((NativeInterop.awb*)text);
+					var text = (NativeInterop.StdString*)AllocateBytesChecked(32ul);
+					InitEmptyStdString((NativeInterop.StdStringVal*)text);
 					*(long*)((byte*)j + 8) = (long)text;
 					break;
 				}
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* EmplaceBackJsonInt(NativeInterop.SlotRecordI* self, int* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonInt(NativeInterop.SlotRecordI* self, int* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonInteger;
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* EmplaceBackJsonString(NativeInterop.SlotRecordI* self, NativeInterop.aqz* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonString(NativeInterop.SlotRecordI* self, NativeInterop.StdString* value)
 	{
 		var copy = JsonStringCopy(value);
 		var j = JsonArrayEmplaceSlot(self);
@@ -412,7 +412,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* EmplaceBackJsonDouble(NativeInterop.SlotRecordI* self, double* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonDouble(NativeInterop.SlotRecordI* self, double* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonFloat;
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* EmplaceBackJsonUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonUnsigned;
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* EmplaceBackJsonSigned(NativeInterop.SlotRecordI* self, long* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonSigned(NativeInterop.SlotRecordI* self, long* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonInteger;
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.arh* EmplaceBackJsonBool(NativeInterop.SlotRecordI* self, bool* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonBool(NativeInterop.SlotRecordI* self, bool* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonBoolean;
@@ -445,24 +445,24 @@ internal unsafe partial class Module1
 	}
 
 	// emplace_back(nullptr)
-	internal static nlohmann.arh* EmplaceBackJsonNull(NativeInterop.SlotRecordI* self, void** value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonNull(NativeInterop.SlotRecordI* self, void** value)
 	{
 		return JsonArrayEmplaceSlot(self);
 	}
 
 	// The unique_ptr that holds a new array_t while it is built ({deleter, pointer}): gives the storage back when still set.
-	internal static void DestroyNewJsonArrayHolder(NativeInterop.aze* self)
+	internal static void DestroyNewJsonArrayHolder(NativeInterop.JsonArrayCreatePtrPair* self)
 	{
 		long array = *(long*)((byte*)self + 8);
 		if (0L != array)
 		{
-			ReleaseJsonArrayStorage((nlohmann.aym*)self, (NativeInterop.SlotRecordI*)array);
+			ReleaseJsonArrayStorage((nlohmann.JsonArrayCreateDeleter*)self, (NativeInterop.SlotRecordI*)array);
 			*(long*)((byte*)self + 8) = 0L;
 		}
 	}
 
 	// Its construction: no array held yet.
-	internal static void ConstructNewJsonArrayHolder(NativeInterop.aze* self)
+	internal static void ConstructNewJsonArrayHolder(NativeInterop.JsonArrayCreatePtrPair* self)
 	{
 		*(long*)((byte*)self + 8) = 0L;
 	}
@@ -470,13 +470,13 @@ internal unsafe partial class Module1
 	// ---- object_t: std::map<std::string, basic_json>, nodes of 80 bytes (pair<const string, json> at 32) ----
 
 	// The map's _Tree_val: the head sentinel, no element.
-	internal static void ConstructEmptyJsonObjectTree(NativeInterop.avu* self, NativeInterop._Zero_then_variadic_args_t tag)
+	internal static void ConstructEmptyJsonObjectTree(NativeInterop.JsonObjectNodeAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(80ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
-	internal static NativeInterop.azf* ForwardJsonObjectKeyCompare(NativeInterop.azf* _Arg)
+	internal static NativeInterop.JsonObjectKeyLess* ForwardJsonObjectKeyCompare(NativeInterop.JsonObjectKeyLess* _Arg)
 	{
 		return _Arg;
 	}
@@ -503,15 +503,15 @@ internal unsafe partial class Module1
 		*(long*)(node + 8) = (long)parent;
 		node[24] = source[24];
 		node[25] = 0;
-		StdStringConstruct((NativeInterop.aqz*)(node + 32), StdStringData((NativeInterop.aqz*)(source + 32)), StdStringSize((NativeInterop.aqz*)(source + 32)));
-		JsonCopyValue((nlohmann.arh*)(node + 64), (nlohmann.arh*)(source + 64));
+		StdStringConstruct((NativeInterop.StdString*)(node + 32), StdStringData((NativeInterop.StdString*)(source + 32)), StdStringSize((NativeInterop.StdString*)(source + 32)));
+		JsonCopyValue((nlohmann.BasicJson*)(node + 64), (nlohmann.BasicJson*)(source + 64));
 		*(long*)node = (long)JsonTreeCopy((byte*)*(long*)source, node, head);
 		*(long*)(node + 16) = (long)JsonTreeCopy((byte*)*(long*)(source + 16), node, head);
 		return node;
 	}
 
 	// ~map()
-	internal static void xqr(NativeInterop.auw* self)
+	internal static void xqr(NativeInterop.JsonObjectMap* self)
 	{
 		byte* head = (byte*)*(long*)self;
 		if (null == head)
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
 	}
 
 	// map(const map&): the tree is copied node by node with its colours.
-	internal static void xqr(NativeInterop.auw* self, NativeInterop.auw* source)
+	internal static void xqr(NativeInterop.JsonObjectMap* self, NativeInterop.JsonObjectMap* source)
 	{
 		byte* head = (byte*)BuyTreeHeadNode(80ul);
 		byte* sourceHead = (byte*)*(long*)source;
@@ -556,12 +556,12 @@ internal unsafe partial class Module1
 	// ~pair<const std::string, basic_json>()
 	internal static void DestroyJsonObjectEntry(NativeInterop.NativeBlock45* self)
 	{
-		JsonDestroyValue((nlohmann.arh*)((byte*)self + 32));
-		StdStringDestroy((NativeInterop.aqz*)self);
+		JsonDestroyValue((nlohmann.BasicJson*)((byte*)self + 32));
+		StdStringDestroy((NativeInterop.StdString*)self);
 	}
 
 	// Tree iterator ++: to the next node in key order.
-	internal static void IncrementTreeIteratorAlt(NativeInterop.aqx* self)
+	internal static void IncrementTreeIteratorAlt(NativeInterop.JsonObjectUncheckedConstIterator* self)
 	{
 		byte* node = (byte*)*(long*)self;
 		byte* right = (byte*)*(long*)(node + 16);
@@ -586,12 +586,12 @@ internal unsafe partial class Module1
 	}
 
 	// The unique_ptr that holds a new object_t while it is built ({deleter, pointer}): gives the storage back when still set.
-	internal static void DestroyNewJsonObjectHolder(NativeInterop.ayx* self)
+	internal static void DestroyNewJsonObjectHolder(NativeInterop.JsonObjectCreatePtrPair* self)
 	{
 		long map = *(long*)((byte*)self + 8);
 		if (0L != map)
 		{
-			ReleaseJsonObjectStorage((nlohmann.ayo*)self, (NativeInterop.auw*)map);
+			ReleaseJsonObjectStorage((nlohmann.JsonObjectCreateDeleter*)self, (NativeInterop.JsonObjectMap*)map);
 			*(long*)((byte*)self + 8) = 0L;
 		}
 	}
@@ -617,7 +617,7 @@ internal unsafe partial class Module1
 	}
 
 	// allocator<uint>::allocate
-	internal static uint* AllocateUintElements(NativeInterop.awd* self, ulong _Count)
+	internal static uint* AllocateUintElements(NativeInterop.UintAllocator* self, ulong _Count)
 	{
 		return (uint*)AllocateBytesChecked(ComputeByteSize(_Count));
 	}
@@ -635,33 +635,33 @@ internal unsafe partial class Module1
 
 	// ---- std::bitset::reference {bitset*, position} (32-bit words) ----
 
-	internal static uint* GetBitsetReferenceWord(NativeInterop.awz* self)
+	internal static uint* GetBitsetReferenceWord(NativeInterop.BitsetReference* self)
 	{
 		ulong position = *(ulong*)((byte*)self + 8);
 		return (uint*)*(long*)self + position / 32ul;
 	}
 
-	internal static uint GetBitsetReferenceMask(NativeInterop.awz* self)
+	internal static uint GetBitsetReferenceMask(NativeInterop.BitsetReference* self)
 	{
 		ulong position = *(ulong*)((byte*)self + 8);
 		return 1u << (int)(position % 32ul);
 	}
 
 	// reference::operator bool
-	internal static bool IsBitsetReferenceSet(NativeInterop.awz* self)
+	internal static bool IsBitsetReferenceSet(NativeInterop.BitsetReference* self)
 	{
 		return 0u != (*GetBitsetReferenceWord(self) & GetBitsetReferenceMask(self));
 	}
 
 	// ---- std::vector<bool> iterators {uint* word, offset} ----
 
-	internal static bool IsVectorBoolIteratorEqual(NativeInterop.apt* self, NativeInterop.apt* _Right)
+	internal static bool IsVectorBoolIteratorEqual(NativeInterop.VectorBoolConstIterator* self, NativeInterop.VectorBoolConstIterator* _Right)
 	{
 		return *(long*)self == *(long*)_Right && *(ulong*)((byte*)self + 8) == *(ulong*)((byte*)_Right + 8);
 	}
 
 	// ++
-	internal static void IncrementVectorBoolIterator(NativeInterop.apt* self)
+	internal static void IncrementVectorBoolIterator(NativeInterop.VectorBoolConstIterator* self)
 	{
 		ulong* offset = (ulong*)((byte*)self + 8);
 		if (*offset < 31ul)
@@ -676,7 +676,7 @@ internal unsafe partial class Module1
 	}
 
 	// --
-	internal static void DecrementVectorBoolIterator(NativeInterop.apt* self)
+	internal static void DecrementVectorBoolIterator(NativeInterop.VectorBoolConstIterator* self)
 	{
 		ulong* offset = (ulong*)((byte*)self + 8);
 		if (0ul != *offset)
@@ -691,11 +691,11 @@ internal unsafe partial class Module1
 	}
 
 	// std::copy over vector<bool> iterators: the bits of [_First, _Last) to _Dest; self receives the end of the copy.
-	internal static void CopyVectorBoolRange(NativeInterop.aqd* self, NativeInterop.aqd _First, NativeInterop.aqd _Last, NativeInterop.aqd _Dest)
+	internal static void CopyVectorBoolRange(NativeInterop.VectorBoolIterator* self, NativeInterop.VectorBoolIterator _First, NativeInterop.VectorBoolIterator _Last, NativeInterop.VectorBoolIterator _Dest)
 	{
-		var first = (NativeInterop.apt*)&_First;
-		var last = (NativeInterop.apt*)&_Last;
-		var dest = (NativeInterop.apt*)&_Dest;
+		var first = (NativeInterop.VectorBoolConstIterator*)&_First;
+		var last = (NativeInterop.VectorBoolConstIterator*)&_Last;
+		var dest = (NativeInterop.VectorBoolConstIterator*)&_Dest;
 		while (!IsVectorBoolIteratorEqual(first, last))
 		{
 			uint* sourceWord = (uint*)*(long*)first;
@@ -719,14 +719,14 @@ internal unsafe partial class Module1
 	// ---- optionals and handle forwards ----
 
 	// std::optional<bool>: value at 0, engaged at 1.
-	internal static void ConstructOptionalBool(NativeInterop.auj* self, NativeInterop.in_place_t tag, bool* value)
+	internal static void ConstructOptionalBool(NativeInterop.BoolOptionalBase* self, NativeInterop.in_place_t tag, bool* value)
 	{
 		*(bool*)self = *value;
 		*((byte*)self + 1) = 1;
 	}
 
 	// std::optional<ATF::UTF16String>: the string (16 bytes) at 0, engaged at 16.
-	internal static void ConstructOptionalUtf16String(NativeInterop.aru* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
+	internal static void ConstructOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer3* self, NativeInterop.in_place_t tag, ATF.UTF16String* value)
 	{
 		ATF.UTF16String.Construct((ATF.UTF16String*)self, new string(ATF.UTF16String.GetChars(value)));
 		*((byte*)self + 16) = 1;
@@ -753,7 +753,7 @@ internal unsafe partial class Module1
 	}
 
 	// std::addressof
-	internal static void* AddressOfJson(nlohmann.arh* _Val)
+	internal static void* AddressOfJson(nlohmann.BasicJson* _Val)
 	{
 		return _Val;
 	}

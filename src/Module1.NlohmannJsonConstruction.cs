@@ -7,9 +7,9 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>basic_json(const json_ref&amp;): json_ref::moved_or_copied, the owned value moved or the referenced one copied.</summary>
-    internal static void ConstructJsonFromRef(nlohmann.detail.ayc* @ref, arh* self)
+    internal static void ConstructJsonFromRef(nlohmann.detail.JsonRef* @ref, BasicJson* self)
     {
-        arh* referenced = (arh*)*(long*)((byte*)@ref + 16);
+        BasicJson* referenced = (BasicJson*)*(long*)((byte*)@ref + 16);
         if (null == referenced)
         {
             *(byte*)self = *(byte*)@ref;
@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>json = int (to_json for number_integer): the old value is destroyed.</summary>
-    internal static void ToJsonInt(arh* self, int val)
+    internal static void ToJsonInt(BasicJson* self, int val)
     {
         JsonDestroyValue(self);
         *(byte*)self = JsonInteger;
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Tree_node::_Buynode: a red node with head as its links, holding a copy of the pair.</summary>
-    internal static NativeRecord80Byte97* BuyJsonObjectNode(avl* _Al, long _Myhead, NativeBlock45* _Val)
+    internal static NativeRecord80Byte97* BuyJsonObjectNode(JsonObjectNodeAllocator* _Al, long _Myhead, NativeBlock45* _Val)
     {
         byte* node = (byte*)AllocateBytesChecked(80ul);
         *(long*)node = _Myhead;
@@ -47,13 +47,13 @@ internal unsafe partial class Module1
     /// <summary>pair&lt;const std::string, basic_json&gt;(const pair&amp;): copies of the key and of the value.</summary>
     internal static void CopyConstructJsonObjectEntry(NativeBlock45* self, NativeBlock45* _Right)
     {
-        InitEmptyStdString((awb*)self);
-        yjw((aqz*)self, (aqz*)_Right);
-        CopyConstructJson((arh*)((byte*)self + 32), (arh*)((byte*)_Right + 32));
+        InitEmptyStdString((StdStringVal*)self);
+        yjw((StdString*)self, (StdString*)_Right);
+        CopyConstructJson((BasicJson*)((byte*)self + 32), (BasicJson*)((byte*)_Right + 32));
     }
 
     /// <summary>unique_ptr&lt;ValueJSON&gt;(unique_ptr&amp;&amp;) in a variant's storage: takes the pointer over.</summary>
-    internal static void ConstructIValuePtrFromValueJson(afw* self, NativeBlock84* _Right)
+    internal static void ConstructIValuePtrFromValueJson(IValuePtr* self, NativeBlock84* _Right)
     {
         *(long*)self = *(long*)_Right;
         *(long*)_Right = 0L;

@@ -17,27 +17,27 @@ internal unsafe partial class Module1
 
     // The processing stack.
 
-    internal static ulong* GetProcessingStackOffset(adc* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
+    internal static ulong* GetProcessingStackOffset(ChildCollectorDeque* self) => (ulong*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static ulong* GetProcessingStackSize(adc* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
+    internal static ulong* GetProcessingStackSize(ChildCollectorDeque* self) => (ulong*)((byte*)self + k_dequeSizeOffset);
 
-    internal static ATFPIChildCollector** GetChildCollectorMapSlot(ado* self, ulong index) =>
+    internal static ATFPIChildCollector** GetChildCollectorMapSlot(ChildCollectorDequeValue* self, ulong index) =>
         (ATFPIChildCollector**)(*(long*)((byte*)self + k_dequeMapOffset)) + index % *(ulong*)((byte*)self + k_dequeMapSizeOffset);
 
-    internal static ATFPIChildCollector** GetChildCollectorItem(ado* self, ulong index) => GetChildCollectorMapSlot(self, index);
+    internal static ATFPIChildCollector** GetChildCollectorItem(ChildCollectorDequeValue* self, ulong index) => GetChildCollectorMapSlot(self, index);
 
     /// <summary>Constructs the processing stack empty.</summary>
-    internal static void ConstructEmptyProcessingStack(adc* self) => ConstructEmptyChildCollectorDeque((ado*)self);
+    internal static void ConstructEmptyProcessingStack(ChildCollectorDeque* self) => ConstructEmptyChildCollectorDeque((ChildCollectorDequeValue*)self);
 
     /// <summary>Constructs a deque of child collectors empty.</summary>
-    internal static void ConstructEmptyChildCollectorDeque(ado* self)
+    internal static void ConstructEmptyChildCollectorDeque(ChildCollectorDequeValue* self)
     {
         for (int offset = 0; offset < k_dequeBytes; offset += 8)
             *(long*)((byte*)self + offset) = 0;
     }
 
     /// <summary>Pushes a child collector on the front of the processing stack, growing its ring when full.</summary>
-    internal static void PushFrontChildCollector(adc* self, ATFPIChildCollector** _Val)
+    internal static void PushFrontChildCollector(ChildCollectorDeque* self, ATFPIChildCollector** _Val)
     {
         ulong* mapSize = (ulong*)((byte*)self + k_dequeMapSizeOffset);
         ulong size = *GetProcessingStackSize(self);
@@ -46,7 +46,7 @@ internal unsafe partial class Module1
             ulong newMapSize = 0 == *mapSize ? 4 : *mapSize * 2;
             ATFPIChildCollector** newMap = (ATFPIChildCollector**)AllocateMemory(newMapSize * 8);
             for (ulong index = 0; index < size; ++index)
-                newMap[index] = *GetChildCollectorMapSlot((ado*)self, *GetProcessingStackOffset(self) + index);
+                newMap[index] = *GetChildCollectorMapSlot((ChildCollectorDequeValue*)self, *GetProcessingStackOffset(self) + index);
             if (0 != *(long*)((byte*)self + k_dequeMapOffset))
                 delete((void*)*(long*)((byte*)self + k_dequeMapOffset));
             *(long*)((byte*)self + k_dequeMapOffset) = (long)newMap;
@@ -55,49 +55,49 @@ internal unsafe partial class Module1
         }
         ulong first = *GetProcessingStackOffset(self) % *mapSize;
         first = (0 == first ? *mapSize : first) - 1;
-        *GetChildCollectorMapSlot((ado*)self, first) = *_Val;
+        *GetChildCollectorMapSlot((ChildCollectorDequeValue*)self, first) = *_Val;
         *GetProcessingStackOffset(self) = first;
         *GetProcessingStackSize(self) = size + 1;
     }
 
     /// <summary>The child collector on top of the processing stack, null when it is empty.</summary>
-    private static ATFPIChildCollector* PeekChildCollector(adc* self) => 0 == *GetProcessingStackSize(self) ? null : *GetChildCollectorMapSlot((ado*)self, *GetProcessingStackOffset(self));
+    private static ATFPIChildCollector* PeekChildCollector(ChildCollectorDeque* self) => 0 == *GetProcessingStackSize(self) ? null : *GetChildCollectorMapSlot((ChildCollectorDequeValue*)self, *GetProcessingStackOffset(self));
 
-    internal static ATFPAssemblyWithIGroups* PeekAssemblyWithGroups(ATFPObjectManager.ATFPProcessingStack* self) => (ATFPAssemblyWithIGroups*)PeekChildCollector((adc*)self);
+    internal static ATFPAssemblyWithIGroups* PeekAssemblyWithGroups(ATFPObjectManager.ATFPProcessingStack* self) => (ATFPAssemblyWithIGroups*)PeekChildCollector((ChildCollectorDeque*)self);
 
-    internal static ATFPFile* PeekFile(adc* container) => (ATFPFile*)PeekChildCollector(container);
+    internal static ATFPFile* PeekFile(ChildCollectorDeque* container) => (ATFPFile*)PeekChildCollector(container);
 
-    internal static IComponent* PeekComponent(adc* container) => (IComponent*)PeekChildCollector(container);
+    internal static IComponent* PeekComponent(ChildCollectorDeque* container) => (IComponent*)PeekChildCollector(container);
 
-    internal static void AsChildCollectorAllocatorPointer(adp* self) { }
+    internal static void AsChildCollectorAllocatorPointer(ChildCollectorDequeAllocator* self) { }
 
     // The document manager.
 
-    internal static long* GetDocumentDequeOffset(ade* self) => (long*)((byte*)self + k_dequeOffsetOffset);
+    internal static long* GetDocumentDequeOffset(DocumentHandleDeque* self) => (long*)((byte*)self + k_dequeOffsetOffset);
 
-    internal static long* GetDocumentDequeSize(ade* self) => (long*)((byte*)self + k_dequeSizeOffset);
+    internal static long* GetDocumentDequeSize(DocumentHandleDeque* self) => (long*)((byte*)self + k_dequeSizeOffset);
 
-    internal static msclr.acg* GetDocumentHandleItem(adq* self, ulong index) => (msclr.acg*)GetDocumentQueueBlockItem((DocumentQueueBase*)self, index);
+    internal static msclr.DocumentHandleCell* GetDocumentHandleItem(DocumentHandleDequeValue* self, ulong index) => (msclr.DocumentHandleCell*)GetDocumentQueueBlockItem((DocumentQueueBase*)self, index);
 
     /// <summary>Constructs the document manager empty.</summary>
-    internal static void ConstructEmptyDocumentManager(ade* self) => ConstructEmptyDocumentDeque((adq*)self);
+    internal static void ConstructEmptyDocumentManager(DocumentHandleDeque* self) => ConstructEmptyDocumentDeque((DocumentHandleDequeValue*)self);
 
     /// <summary>Constructs a deque of document handles empty.</summary>
-    internal static void ConstructEmptyDocumentDeque(adq* self)
+    internal static void ConstructEmptyDocumentDeque(DocumentHandleDequeValue* self)
     {
         for (int offset = 0; offset < k_dequeBytes; offset += 8)
             *(long*)((byte*)self + offset) = 0;
     }
 
     /// <summary>Pushes (a new handle on) the document of a handle on the back of the document manager.</summary>
-    internal static void PushBackDocumentHandle(ade* self, msclr.acg* _Val) => SetDocument((ATFPObjectManager.ATFPDocumentManager*)self, GetDocumentFromHandle(_Val));
+    internal static void PushBackDocumentHandle(DocumentHandleDeque* self, msclr.DocumentHandleCell* _Val) => SetDocument((ATFPObjectManager.ATFPDocumentManager*)self, GetDocumentFromHandle(_Val));
 
-    internal static void AsDocumentCellAllocatorPointer(adr* self) { }
+    internal static void AsDocumentCellAllocatorPointer(DocumentHandleDequeAllocator* self) { }
 
     // The component collector and the link map.
 
     /// <summary>Constructs the component collector's map empty.</summary>
-    internal static void ConstructEmptyComponentMap(acr* self)
+    internal static void ConstructEmptyComponentMap(ComponentMap* self)
     {
         *(long*)self = 0;
         *(long*)((byte*)self + 8) = 0;
@@ -153,17 +153,17 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Constructs the link map of a compressed pair empty.</summary>
-    internal static void ResetAdl(aec* self, _Zero_then_variadic_args_t tag)
+    internal static void ResetAdl(MaterialMapNodeAllocatorPair* self, _Zero_then_variadic_args_t tag)
     {
         *(long*)self = 0;
         *(long*)((byte*)self + 8) = 0;
     }
 
-    internal static adk* AsLinkMapListPointer(adk* self) => self;
+    internal static MaterialMapTreeValue* AsLinkMapListPointer(MaterialMapTreeValue* self) => self;
 
-    internal static adm* AsComponentMapListPointer(adm* self) => self;
+    internal static ComponentMapTreeValue* AsComponentMapListPointer(ComponentMapTreeValue* self) => self;
 
-    internal static void AsLinkMapComparatorPointer(amb* self) { }
+    internal static void AsLinkMapComparatorPointer(MaterialComparator* self) { }
 
     // The object manager.
 
@@ -176,7 +176,7 @@ internal unsafe partial class Module1
     /// <summary>The assembly (with its groups) of the object manager's current document, null without a document.</summary>
     internal static ATFPAssemblyWithIGroups* GetCurrentDocumentAssembly(ATFPObjectManager* self)
     {
-        if (0 == *GetDocumentDequeSize((ade*)GetDocumentManager(self)))
+        if (0 == *GetDocumentDequeSize((DocumentHandleDeque*)GetDocumentManager(self)))
             return null;
         CollectedObject assembly = GetDocumentAssembly(self, GetDocument(GetDocumentManager(self)));
         return (ATFPAssemblyWithIGroups*)assembly.Object.ToPointer();

@@ -38,40 +38,40 @@ internal unsafe partial class Module1
 	}
 
 	// std::_Tree_val::_Tree_val(): the head sentinel of a tree of 72-byte nodes, no element.
-	internal static void ConstructTreeVal72(adw* self)
+	internal static void ConstructTreeVal72(Tree72Value* self)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(72ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
 	// std::_Tree_val::_Tree_val(): the head sentinel of a tree of 56-byte nodes, no element.
-	internal static void ConstructTreeVal56(ady* self)
+	internal static void ConstructTreeVal56(Tree56Value* self)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(56ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
 	// std::_Tree_val::_Tree_val(): the head sentinel of a tree of 64-byte nodes, no element.
-	internal static void ConstructTreeVal64(aea* self)
+	internal static void ConstructTreeVal64(Tree64Value* self)
 	{
 		*(long*)self = (long)BuyTreeHeadNode(64ul);
 		*(ulong*)((byte*)self + 8) = 0ul;
 	}
 
 	// ~_Tree_temp_node of the 72-byte node tree.
-	internal static void DestroyTreeTempNode72(aoi* self)
+	internal static void DestroyTreeTempNode72(Tree72TempNodeBase* self)
 	{
 		ReleaseTreeTempNode(self, 72ul);
 	}
 
 	// ~_Tree_temp_node of the 56-byte node tree.
-	internal static void DestroyTreeTempNode56(aok* self)
+	internal static void DestroyTreeTempNode56(Tree56TempNodeBase* self)
 	{
 		ReleaseTreeTempNode(self, 56ul);
 	}
 
 	// ~_Tree_temp_node of the 64-byte node tree.
-	internal static void DestroyTreeTempNode64(aot* self)
+	internal static void DestroyTreeTempNode64(Tree64TempNodeBase* self)
 	{
 		ReleaseTreeTempNode(self, 64ul);
 	}
@@ -88,36 +88,36 @@ internal unsafe partial class Module1
 	}
 
 	// Swaps the key comparators of two trees: std::less<ATFPParametersId> holds no state, so there is nothing to exchange.
-	internal static void SwapTreeComparators(any* _Left, any* _Right)
+	internal static void SwapTreeComparators(ParametersIdLess* _Left, ParametersIdLess* _Right)
 	{
 	}
 
 	// _Tree::_Get_scary(): the tree's value (head sentinel and size), which is the tree record itself.
-	internal static vk* GetTreeValueHead(NativeRecord16Byte23* self)
+	internal static NameSetTreeValue* GetTreeValueHead(NativeRecord16Byte23* self)
 	{
-		return (vk*)self;
+		return (NameSetTreeValue*)self;
 	}
 
 	// Tree iterator constructed on a node of the given tree value.
-	internal static void EmplaceSetLink(NativeRecord8Byte26* self, vx* _Pnode, vk* _Plist)
+	internal static void EmplaceSetLink(NativeRecord8Byte26* self, NameSetNode* _Pnode, NameSetTreeValue* _Plist)
 	{
 		*(long*)self = (long)_Pnode;
 		ReleaseIterator((_Iterator_base0*)self, (void*)_Plist);
 	}
 
 	// Tree iterator (64-byte nodes) constructed on a node.
-	internal static void InitAnlFromNode(NativeRecord8Byte30* self, NativeRecord64Byte86* _Pnode, aea* _Plist)
+	internal static void InitAnlFromNode(NativeRecord8Byte30* self, NativeRecord64Byte86* _Pnode, Tree64Value* _Plist)
 	{
-		InitPairIterator((anx*)self, _Pnode, _Plist);
+		InitPairIterator((Tree64UncheckedConstIterator*)self, _Pnode, _Plist);
 	}
 
 	// Tree iterator (56-byte nodes) constructed on a node.
-	internal static void InitAnmFromNode(NativeRecord8Byte32* self, NativeRecord56Byte88* _Pnode, ady* _Plist)
+	internal static void InitAnmFromNode(NativeRecord8Byte32* self, NativeRecord56Byte88* _Pnode, Tree56Value* _Plist)
 	{
-		InitNodeIterator((anw*)self, _Pnode, _Plist);
+		InitNodeIterator((Tree56UncheckedConstIterator*)self, _Pnode, _Plist);
 	}
 
-	internal static vm* ForwardUtf8KeyCompareArg(vm* _Arg)
+	internal static Utf8StringLess* ForwardUtf8KeyCompareArg(Utf8StringLess* _Arg)
 	{
 		return _Arg;
 	}
@@ -139,7 +139,7 @@ internal unsafe partial class Module1
 	}
 
 	// std::vector<std::unique_ptr<ATFPDelayedProperty>>: {first, last, end}.
-	internal static void ConstructEmptyDelayedPropertyVector(afs* self)
+	internal static void ConstructEmptyDelayedPropertyVector(DelayedPropertyVectorValue* self)
 	{
 		*(long*)self = 0L;
 		*(long*)((byte*)self + 8) = 0L;
@@ -169,14 +169,14 @@ internal unsafe partial class Module1
 
 	// std::variant<monostate, unique_ptr<IValue>, unique_ptr<ATFPDelayedProperty>, unique_ptr<ValueJSON>>: the alternative's
 	// storage at 0, the index of the held alternative at k_variantIndexOffset (8).
-	internal static void EmplaceMonostateAlternative(arm* self, ql tag, monostate* value)
+	internal static void EmplaceMonostateAlternative(PropertyVariantLayer3* self, InPlaceIndex0 tag, monostate* value)
 	{
 		*(long*)self = 0L;
 		*((byte*)self + 8) = 0;
 	}
 
 	// Emplaces alternative 3, the unique_ptr<ValueJSON>, taking the value over.
-	internal static void EmplaceValueJsonAlternative(arm* self, akl tag, NativeBlock84* value)
+	internal static void EmplaceValueJsonAlternative(PropertyVariantLayer3* self, akl tag, NativeBlock84* value)
 	{
 		*(long*)self = *(long*)value;
 		*(long*)value = 0L;
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
 	}
 
 	// Emplaces alternative 2, the unique_ptr<ATFPDelayedProperty>, taking the property over.
-	internal static void EmplaceDelayedPropertyAlternative(arm* self, aqg tag, NativeBlock96* value)
+	internal static void EmplaceDelayedPropertyAlternative(PropertyVariantLayer3* self, InPlaceIndex2 tag, NativeBlock96* value)
 	{
 		*(long*)self = *(long*)value;
 		*(long*)value = 0L;
@@ -192,7 +192,7 @@ internal unsafe partial class Module1
 	}
 
 	// Destroys the held alternative.
-	internal static void DestroyPropertyVariantAlternative(asg* self)
+	internal static void DestroyPropertyVariantAlternative(PropertyVariantDestroyLayer* self)
 	{
 		byte which = *((byte*)self + 8);
 		if (1 == which)
@@ -211,42 +211,42 @@ internal unsafe partial class Module1
 	}
 
 	// Move assignment: the held alternative is destroyed and the other's is taken over.
-	internal static void MoveAssignPropertyVariant(arm* self, arm* _Other)
+	internal static void MoveAssignPropertyVariant(PropertyVariantLayer3* self, PropertyVariantLayer3* _Other)
 	{
 		if (self == _Other)
 		{
 			return;
 		}
-		DestroyPropertyVariantAlternative((asg*)self);
+		DestroyPropertyVariantAlternative((PropertyVariantDestroyLayer*)self);
 		*(long*)self = *(long*)_Other;
 		*((byte*)self + 8) = *((byte*)_Other + 8);
 		*(long*)_Other = 0L;
 	}
 
 	// Visits of Detail::ValueValidator, one per alternative.
-	internal static bool ValidateMonostateAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateMonostateAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)
 	{
-		return ValidateMonostate(_Obj, *GetMonostateFromAro((aro*)value));
+		return ValidateMonostate(_Obj, *GetMonostateFromAro((PropertyVariantStorage*)value));
 	}
 
-	internal static bool ValidateValueAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateValueAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)
 	{
-		return ValidateValue(_Obj, (afw*)value);
+		return ValidateValue(_Obj, (IValuePtr*)value);
 	}
 
-	internal static bool ValidateDelayedPropertyAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateDelayedPropertyAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)
 	{
 		return ValidateDelayed(_Obj, (NativeBlock96*)value);
 	}
 
 	// A ValueJSON is valid when one was made.
-	internal static bool ValidateValueJsonAlternative(Detail.dp.__l2.ValueValidator* _Obj, arj* value)
+	internal static bool ValidateValueJsonAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)
 	{
 		return 0L != *(long*)value;
 	}
 
 	// A value is valid when one was made.
-	internal static bool IsValidValue(void* unused, afw* oIValue)
+	internal static bool IsValidValue(void* unused, IValuePtr* oIValue)
 	{
 		return 0L != *(long*)oIValue;
 	}
@@ -264,14 +264,14 @@ internal unsafe partial class Module1
 	}
 
 	// std::optional<ATFPParametersId>: the id at 0, engaged flag at 16.
-	internal static void ConstructOptionalParametersIdInPlace(tt* self, in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
+	internal static void ConstructOptionalParametersIdInPlace(ParametersIdOptionalLayer3* self, in_place_t tag, ATFRevitProducer.ATFPParametersId* value)
 	{
 		CopyParametersIdInto(self, value);
 		*((byte*)self + 16) = 1;
 	}
 
 	// The ATFPParametersId member of a pair, copied from the argument.
-	internal static void CopyConstructParametersIdMember(arz* self, ATFRevitProducer.ATFPParametersId* value)
+	internal static void CopyConstructParametersIdMember(ParametersIdTupleVal* self, ATFRevitProducer.ATFPParametersId* value)
 	{
 		CopyParametersIdInto(self, value);
 	}
@@ -294,25 +294,25 @@ internal unsafe partial class Module1
 	}
 
 	// basic_json::get_ref<const string_t&>() of a string value.
-	internal static aqz* GetJsonStringRef(nlohmann.arh* self)
+	internal static StdString* GetJsonStringRef(nlohmann.BasicJson* self)
 	{
 		if (3 != *(byte*)self)
 		{
 			throw new InvalidOperationException("[json.exception.type_error.303] incompatible ReferenceType for get_ref");
 		}
-		return (aqz*)*(long*)((byte*)self + 8);
+		return (StdString*)*(long*)((byte*)self + 8);
 	}
 
 	// A parent schema name is usable when it is not empty.
-	internal static bool IsNonEmptySchemaName(aqz* schema)
+	internal static bool IsNonEmptySchemaName(StdString* schema)
 	{
 		return 0ul != StdStringSize(schema);
 	}
 
 	// Whether the schema of a parent-schema record is the tested one.
-	internal static bool IsSameSchemaName(long schema, aqz* testSchema)
+	internal static bool IsSameSchemaName(long schema, StdString* testSchema)
 	{
-		aqz* own = (aqz*)schema;
+		StdString* own = (StdString*)schema;
 		if (null == own || null == testSchema)
 		{
 			return own == testSchema;

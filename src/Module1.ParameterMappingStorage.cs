@@ -6,14 +6,14 @@ using NativeInterop;
 
 internal partial class Module1
 {
-	internal static unsafe anw* InitNodeIterator(anw* self, NativeRecord56Byte88* _Pnode, ady* _Plist)
+	internal static unsafe Tree56UncheckedConstIterator* InitNodeIterator(Tree56UncheckedConstIterator* self, NativeRecord56Byte88* _Pnode, Tree56Value* _Plist)
 	{
 		*(long*)self = (long)_Pnode;
 		ReleaseIterator((_Iterator_base0*)self, (void*)_Plist);
 		return self;
 	}
 
-	internal static unsafe anx* InitPairIterator(anx* self, NativeRecord64Byte86* _Pnode, aea* _Plist)
+	internal static unsafe Tree64UncheckedConstIterator* InitPairIterator(Tree64UncheckedConstIterator* self, NativeRecord64Byte86* _Pnode, Tree64Value* _Plist)
 	{
 		*(long*)self = (long)_Pnode;
 		ReleaseIterator((_Iterator_base0*)self, (void*)_Plist);
@@ -26,9 +26,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe adw* AsTreeVal72Pointer(NativeRecord16Byte14* self)
+	internal static unsafe Tree72Value* AsTreeVal72Pointer(NativeRecord16Byte14* self)
 	{
-		adw* result = IdentityTreeVal72((adw*)self);
+		Tree72Value* result = IdentityTreeVal72((Tree72Value*)self);
 		return result;
 	}
 
@@ -40,33 +40,33 @@ internal partial class Module1
 
 	internal static unsafe NativeRecord8Byte26* GetNameSetHeadIterator(NativeRecord16Byte23* self, NativeRecord8Byte26* target)
 	{
-		vk* head = GetTreeValueHead(self);
-		EmplaceSetLink(target, (vx*)(*(long*)head), head);
+		NameSetTreeValue* head = GetTreeValueHead(self);
+		EmplaceSetLink(target, (NameSetNode*)(*(long*)head), head);
 		return target;
 	}
 
-	internal static unsafe ady* GetTreeVal56Pointer(NativeRecord16Byte13* self)
+	internal static unsafe Tree56Value* GetTreeVal56Pointer(NativeRecord16Byte13* self)
 	{
-		ady* result = IdentityTreeVal56((ady*)self);
+		Tree56Value* result = IdentityTreeVal56((Tree56Value*)self);
 		return result;
 	}
 
 	internal static unsafe NativeRecord8Byte32* GetTree56HeadIterator(NativeRecord16Byte13* self, NativeRecord8Byte32* target)
 	{
-		ady* list = GetTreeVal56Pointer(self);
+		Tree56Value* list = GetTreeVal56Pointer(self);
 		InitAnmFromNode(target, (NativeRecord56Byte88*)(*(long*)list), list);
 		return target;
 	}
 
-	internal static unsafe aea* GetTreeVal64Pointer(NativeRecord16Byte11* self)
+	internal static unsafe Tree64Value* GetTreeVal64Pointer(NativeRecord16Byte11* self)
 	{
-		aea* result = IdentityTreeVal64((aea*)self);
+		Tree64Value* result = IdentityTreeVal64((Tree64Value*)self);
 		return result;
 	}
 
 	internal static unsafe NativeRecord8Byte30* GetTree64HeadIterator(NativeRecord16Byte11* self, NativeRecord8Byte30* target)
 	{
-		aea* list = GetTreeVal64Pointer(self);
+		Tree64Value* list = GetTreeVal64Pointer(self);
 		InitAnlFromNode(target, (NativeRecord64Byte86*)(*(long*)list), list);
 		return target;
 	}
@@ -101,7 +101,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void CopyAssignParametersIdMap72(acy* _Left, acy* _Right)
+	internal static unsafe void CopyAssignParametersIdMap72(ParametersIdMap72* _Left, ParametersIdMap72* _Right)
 	{
 		CopyAssignAdh(_Left, _Right);
 	}
@@ -144,46 +144,46 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe adw* IdentityTreeVal72(adw* _Val)
+	internal static unsafe Tree72Value* IdentityTreeVal72(Tree72Value* _Val)
 	{
-		adw* result = _Val;
+		Tree72Value* result = _Val;
 		return result;
 	}
 
-	internal static unsafe aod* ConstructTree72PairWithNil(aod* self, _One_then_variadic_args_t tag, any* _Val1, _Zero_then_variadic_args_t* args)
+	internal static unsafe Tree72LessPair* ConstructTree72PairWithNil(Tree72LessPair* self, _One_then_variadic_args_t tag, ParametersIdLess* _Val1, _Zero_then_variadic_args_t* args)
 	{
 		IdentityAny(_Val1);
-		ResetTreeVal72Pair((aei*)self, *ForwardZeroArgs(args));
+		ResetTreeVal72Pair((Tree72NodeAllocatorPair*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
-	internal static unsafe ady* IdentityTreeVal56(ady* _Val)
+	internal static unsafe Tree56Value* IdentityTreeVal56(Tree56Value* _Val)
 	{
-		ady* result = (ady*)_Val;
+		Tree56Value* result = (Tree56Value*)_Val;
 		return result;
 	}
 
-	internal static unsafe aoe* ConstructTree56PairWithNil(aoe* self, _One_then_variadic_args_t tag, any* _Val1, _Zero_then_variadic_args_t* args)
+	internal static unsafe Tree56LessPair* ConstructTree56PairWithNil(Tree56LessPair* self, _One_then_variadic_args_t tag, ParametersIdLess* _Val1, _Zero_then_variadic_args_t* args)
 	{
 		IdentityAny(_Val1);
-		ResetTreeVal56Pair((aej*)self, *ForwardZeroArgs(args));
+		ResetTreeVal56Pair((Tree56NodeAllocatorPair*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
-	internal static unsafe aea* IdentityTreeVal64(aea* _Val)
+	internal static unsafe Tree64Value* IdentityTreeVal64(Tree64Value* _Val)
 	{
-		aea* result = _Val;
+		Tree64Value* result = _Val;
 		return result;
 	}
 
-	internal static unsafe aof* ConstructTree64PairWithNil(aof* self, _One_then_variadic_args_t tag, vm* _Val1, _Zero_then_variadic_args_t* args)
+	internal static unsafe Tree64LessPair* ConstructTree64PairWithNil(Tree64LessPair* self, _One_then_variadic_args_t tag, Utf8StringLess* _Val1, _Zero_then_variadic_args_t* args)
 	{
 		ForwardUtf8KeyCompareArg(_Val1);
-		ResetTreeVal64Pair((aek*)self, *ForwardZeroArgs(args));
+		ResetTreeVal64Pair((Tree64NodeAllocatorPair*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
-	internal static unsafe NativeRecord8Byte74* ConstructAogFromRange(NativeRecord8Byte74* self, NativeRecord64Byte86* first, aea* list)
+	internal static unsafe NativeRecord8Byte74* ConstructAogFromRange(NativeRecord8Byte74* self, NativeRecord64Byte86* first, Tree64Value* list)
 	{
 		InitAnlFromNode((NativeRecord8Byte30*)self, first, list);
 		return self;
@@ -201,24 +201,24 @@ internal partial class Module1
 		return *(long*)self != 0L;
 	}
 
-	internal static unsafe void CopyAssignAdh(acy* self, acy* _Right)
+	internal static unsafe void CopyAssignAdh(ParametersIdMap72* self, ParametersIdMap72* _Right)
 	{
 		MoveAssignAdh((NativeRecord16Byte14*)self, (NativeRecord16Byte14*)_Right);
 	}
 
-	internal static unsafe NativeRecord72Byte89* AllocateAeu(adx* self, ulong _Count)
+	internal static unsafe NativeRecord72Byte89* AllocateAeu(Tree72NodeAllocator* self, ulong _Count)
 	{
 		NativeRecord72Byte89* result = (NativeRecord72Byte89*)AllocateBytesChecked(ComputeAeuByteSize(_Count));
 		return result;
 	}
 
-	internal static unsafe NativeRecord56Byte88* AllocateAev(adz* self, ulong _Count)
+	internal static unsafe NativeRecord56Byte88* AllocateAev(Tree56NodeAllocator* self, ulong _Count)
 	{
 		NativeRecord56Byte88* result = (NativeRecord56Byte88*)AllocateBytesChecked(GetAllocationBytes56(_Count));
 		return result;
 	}
 
-	internal static unsafe NativeRecord64Byte86* AllocateAew(aeb* self, ulong _Count)
+	internal static unsafe NativeRecord64Byte86* AllocateAew(Tree64NodeAllocator* self, ulong _Count)
 	{
 		NativeRecord64Byte86* result = (NativeRecord64Byte86*)AllocateBytesChecked(ComputeAewByteSize(_Count));
 		return result;
@@ -226,102 +226,102 @@ internal partial class Module1
 
 	internal static unsafe void DestroyAol(NativeRecord16Byte120* self)
 	{
-		DestroyTreeTempNode72((aoi*)self);
+		DestroyTreeTempNode72((Tree72TempNodeBase*)self);
 	}
 
 	internal static unsafe void DestroyAom(NativeRecord16Byte121* self)
 	{
-		DestroyTreeTempNode56((aok*)self);
+		DestroyTreeTempNode56((Tree56TempNodeBase*)self);
 	}
 
 	internal static unsafe void MoveAssignAdh(NativeRecord16Byte14* self, NativeRecord16Byte14* _Right)
 	{
 		if ((nint)self != (nint)IdentityAdh(_Right))
 		{
-			adx* rightBase = (adx*)GetTreeNodeAllocator72Base(_Right);
-			NoOpSwapTreeNodeAllocator72((adx*)GetTreeNodeAllocator72Base(self), rightBase);
+			Tree72NodeAllocator* rightBase = (Tree72NodeAllocator*)GetTreeNodeAllocator72Base(_Right);
+			NoOpSwapTreeNodeAllocator72((Tree72NodeAllocator*)GetTreeNodeAllocator72Base(self), rightBase);
 			SwapTreeVal(self, _Right);
-			any* rightValue = GetAnyFromAdh(_Right);
+			ParametersIdLess* rightValue = GetAnyFromAdh(_Right);
 			SwapTreeComparators(GetAnyFromAdh(self), rightValue);
 		}
 	}
 
-	internal static unsafe adx* GetTreeNodeAllocator72FromTree72(NativeRecord16Byte14* self)
+	internal static unsafe Tree72NodeAllocator* GetTreeNodeAllocator72FromTree72(NativeRecord16Byte14* self)
 	{
-		adx* result = CastToTreeNodeAllocator72((aei*)self);
+		Tree72NodeAllocator* result = CastToTreeNodeAllocator72((Tree72NodeAllocatorPair*)self);
 		return result;
 	}
 
-	internal static unsafe any* GetAnyFromAdh(NativeRecord16Byte14* self)
+	internal static unsafe ParametersIdLess* GetAnyFromAdh(NativeRecord16Byte14* self)
 	{
-		any* result = CastToAny((aod*)self);
+		ParametersIdLess* result = CastToAny((Tree72LessPair*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxElementsTreeNodeAllocator72(adx* unused)
+	internal static unsafe ulong MaxElementsTreeNodeAllocator72(Tree72NodeAllocator* unused)
 	{
 		ulong result = 256204778801521550uL;
 		return result;
 	}
 
-	internal static unsafe void DeallocateAeu(adx* self, NativeRecord72Byte89* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAeu(Tree72NodeAllocator* self, NativeRecord72Byte89* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 72);
 	}
 
-	internal static unsafe adz* GetTreeNodeAllocator56FromTree56(NativeRecord16Byte13* self)
+	internal static unsafe Tree56NodeAllocator* GetTreeNodeAllocator56FromTree56(NativeRecord16Byte13* self)
 	{
-		adz* result = CastToTreeNodeAllocator56((aej*)self);
+		Tree56NodeAllocator* result = CastToTreeNodeAllocator56((Tree56NodeAllocatorPair*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxElementsTreeNodeAllocator56(adz* unused)
+	internal static unsafe ulong MaxElementsTreeNodeAllocator56(Tree56NodeAllocator* unused)
 	{
 		ulong result = 329406144173384850uL;
 		return result;
 	}
 
-	internal static unsafe void DeallocateAev(adz* self, NativeRecord56Byte88* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAev(Tree56NodeAllocator* self, NativeRecord56Byte88* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 56);
 	}
 
-	internal static unsafe any* CastToAny(aod* self)
+	internal static unsafe ParametersIdLess* CastToAny(Tree72LessPair* self)
 	{
-		any* result = (any*)self;
+		ParametersIdLess* result = (ParametersIdLess*)self;
 		return result;
 	}
 
-	internal static unsafe adx* CastToTreeNodeAllocator72(aei* self)
+	internal static unsafe Tree72NodeAllocator* CastToTreeNodeAllocator72(Tree72NodeAllocatorPair* self)
 	{
-		adx* result = (adx*)self;
+		Tree72NodeAllocator* result = (Tree72NodeAllocator*)self;
 		return result;
 	}
 
-	internal static unsafe adz* CastToTreeNodeAllocator56(aej* self)
+	internal static unsafe Tree56NodeAllocator* CastToTreeNodeAllocator56(Tree56NodeAllocatorPair* self)
 	{
-		adz* result = (adz*)self;
+		Tree56NodeAllocator* result = (Tree56NodeAllocator*)self;
 		return result;
 	}
 
-	internal static unsafe aei* ResetTreeVal72Pair(aei* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe Tree72NodeAllocatorPair* ResetTreeVal72Pair(Tree72NodeAllocatorPair* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityTreeNodeAllocator72((adx*)self);
-		ConstructTreeVal72((adw*)self);
+		IdentityTreeNodeAllocator72((Tree72NodeAllocator*)self);
+		ConstructTreeVal72((Tree72Value*)self);
 		return self;
 	}
 
-	internal static unsafe aej* ResetTreeVal56Pair(aej* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe Tree56NodeAllocatorPair* ResetTreeVal56Pair(Tree56NodeAllocatorPair* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityTreeNodeAllocator56((adz*)self);
-		ConstructTreeVal56((ady*)self);
+		IdentityTreeNodeAllocator56((Tree56NodeAllocator*)self);
+		ConstructTreeVal56((Tree56Value*)self);
 		return self;
 	}
 
-	internal static unsafe aek* ResetTreeVal64Pair(aek* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe Tree64NodeAllocatorPair* ResetTreeVal64Pair(Tree64NodeAllocatorPair* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityTreeNodeAllocator64((aeb*)self);
-		ConstructTreeVal64((aea*)self);
+		IdentityTreeNodeAllocator64((Tree64NodeAllocator*)self);
+		ConstructTreeVal64((Tree64Value*)self);
 		return self;
 	}
 
@@ -356,9 +356,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe any* IdentityAny(any* _Arg)
+	internal static unsafe ParametersIdLess* IdentityAny(ParametersIdLess* _Arg)
 	{
-		any* result = _Arg;
+		ParametersIdLess* result = _Arg;
 		return result;
 	}
 
@@ -423,7 +423,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void NoOpSwapTreeNodeAllocator72(adx* _Left, adx* _Right)
+	internal static unsafe void NoOpSwapTreeNodeAllocator72(Tree72NodeAllocator* _Left, Tree72NodeAllocator* _Right)
 	{
 	}
 
@@ -451,113 +451,113 @@ internal partial class Module1
 		return newCapacity;
 	}
 
-	internal static unsafe any* GetAnyFromAdhPtr(NativeRecord16Byte14* self)
+	internal static unsafe ParametersIdLess* GetAnyFromAdhPtr(NativeRecord16Byte14* self)
 	{
-		any* result = CastToAnyPtr((aod*)self);
+		ParametersIdLess* result = CastToAnyPtr((Tree72LessPair*)self);
 		return result;
 	}
 
-	internal static unsafe adx* IdentityTreeNodeAllocator72(adx* _This)
+	internal static unsafe Tree72NodeAllocator* IdentityTreeNodeAllocator72(Tree72NodeAllocator* _This)
 	{
 		return _This;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool EqualsParametersId(any* self, ATFRevitProducer.ATFPParametersId* _Left, ATFRevitProducer.ATFPParametersId* _Right)
+	internal static unsafe bool EqualsParametersId(ParametersIdLess* self, ATFRevitProducer.ATFPParametersId* _Left, ATFRevitProducer.ATFPParametersId* _Right)
 	{
 		bool result = IsDifferentParametersId(_Left, _Right);
 		return result;
 	}
 
-	internal static unsafe any* GetAnyFromAdi(NativeRecord16Byte13* self)
+	internal static unsafe ParametersIdLess* GetAnyFromAdi(NativeRecord16Byte13* self)
 	{
-		any* result = GetParametersIdCompareFromTree56Pair((aoe*)self);
+		ParametersIdLess* result = GetParametersIdCompareFromTree56Pair((Tree56LessPair*)self);
 		return result;
 	}
 
-	internal static unsafe adz* IdentityTreeNodeAllocator56(adz* _This)
+	internal static unsafe Tree56NodeAllocator* IdentityTreeNodeAllocator56(Tree56NodeAllocator* _This)
 	{
 		return _This;
 	}
 
-	internal static unsafe vm* GetUtf8KeyCompareFromTree64(NativeRecord16Byte11* self)
+	internal static unsafe Utf8StringLess* GetUtf8KeyCompareFromTree64(NativeRecord16Byte11* self)
 	{
-		vm* result = CastToUtf8KeyCompare((aof*)self);
+		Utf8StringLess* result = CastToUtf8KeyCompare((Tree64LessPair*)self);
 		return result;
 	}
 
-	internal static unsafe aeb* IdentityTreeNodeAllocator64(aeb* _This)
+	internal static unsafe Tree64NodeAllocator* IdentityTreeNodeAllocator64(Tree64NodeAllocator* _This)
 	{
 		return _This;
 	}
 
 	internal static unsafe void DestroyAou(NativeRecord16Byte118* self)
 	{
-		DestroyTreeTempNode64((aot*)self);
+		DestroyTreeTempNode64((Tree64TempNodeBase*)self);
 	}
 
-	internal static unsafe afm* GetDelayedPropertyVectorAllocator(SlotRecordL* self)
+	internal static unsafe DelayedPropertyPtrAllocator* GetDelayedPropertyVectorAllocator(SlotRecordL* self)
 	{
-		afm* result = CastToDelayedPropertyVectorAllocator((afo*)self);
+		DelayedPropertyPtrAllocator* result = CastToDelayedPropertyVectorAllocator((DelayedPropertyPtrAllocatorPair*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxCountDelayedPropertyVectorAllocator(afm* unused)
+	internal static unsafe ulong MaxCountDelayedPropertyVectorAllocator(DelayedPropertyPtrAllocator* unused)
 	{
 		ulong result = 2305843009213693951uL;
 		return result;
 	}
 
-	internal static unsafe any* CastToAnyPtr(aod* self)
+	internal static unsafe ParametersIdLess* CastToAnyPtr(Tree72LessPair* self)
 	{
-		any* result = (any*)self;
+		ParametersIdLess* result = (ParametersIdLess*)self;
 		return result;
 	}
 
-	internal static unsafe any* GetParametersIdCompareFromTree56Pair(aoe* self)
+	internal static unsafe ParametersIdLess* GetParametersIdCompareFromTree56Pair(Tree56LessPair* self)
 	{
-		any* result = (any*)self;
+		ParametersIdLess* result = (ParametersIdLess*)self;
 		return result;
 	}
 
-	internal static unsafe vm* CastToUtf8KeyCompare(aof* self)
+	internal static unsafe Utf8StringLess* CastToUtf8KeyCompare(Tree64LessPair* self)
 	{
-		vm* result = (vm*)self;
+		Utf8StringLess* result = (Utf8StringLess*)self;
 		return result;
 	}
 
-	internal static unsafe afm* CastToDelayedPropertyVectorAllocator(afo* self)
+	internal static unsafe DelayedPropertyPtrAllocator* CastToDelayedPropertyVectorAllocator(DelayedPropertyPtrAllocatorPair* self)
 	{
-		afm* result = (afm*)self;
+		DelayedPropertyPtrAllocator* result = (DelayedPropertyPtrAllocator*)self;
 		return result;
 	}
 
-	internal static unsafe aeb* GetTreeNodeAllocator64FromTree64(NativeRecord16Byte11* self)
+	internal static unsafe Tree64NodeAllocator* GetTreeNodeAllocator64FromTree64(NativeRecord16Byte11* self)
 	{
-		aeb* result = CastToTreeNodeAllocator64((aek*)self);
+		Tree64NodeAllocator* result = CastToTreeNodeAllocator64((Tree64NodeAllocatorPair*)self);
 		return result;
 	}
 
-	internal static unsafe ulong MaxCountTreeNodeAllocator64(aeb* unused)
+	internal static unsafe ulong MaxCountTreeNodeAllocator64(Tree64NodeAllocator* unused)
 	{
 		ulong result = 288230376151711743uL;
 		return result;
 	}
 
-	internal static unsafe void DeallocateAew(aeb* self, NativeRecord64Byte86* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAew(Tree64NodeAllocator* self, NativeRecord64Byte86* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 64);
 	}
 
-	internal static unsafe aeb* CastToTreeNodeAllocator64(aek* self)
+	internal static unsafe Tree64NodeAllocator* CastToTreeNodeAllocator64(Tree64NodeAllocatorPair* self)
 	{
-		aeb* result = (aeb*)self;
+		Tree64NodeAllocator* result = (Tree64NodeAllocator*)self;
 		return result;
 	}
 
-	internal static unsafe any* PassThroughAny(any* _Arg)
+	internal static unsafe ParametersIdLess* PassThroughAny(ParametersIdLess* _Arg)
 	{
-		any* result = _Arg;
+		ParametersIdLess* result = _Arg;
 		return result;
 	}
 
@@ -579,13 +579,13 @@ internal partial class Module1
 		MoveConstructDelayedPropertyPtr((NativeBlock96*)PlacementNewSized(8uL, (void*)IdentityAfnVal(_Obj)), IdentityAfnArg(source));
 	}
 
-	internal static unsafe NativeBlock96* AllocateAfn(afm* _Al, ulong* _Count)
+	internal static unsafe NativeBlock96* AllocateAfn(DelayedPropertyPtrAllocator* _Al, ulong* _Count)
 	{
 		NativeBlock96* result = AllocateAfnBlock(_Al, *_Count);
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAfnAt(afm* unused, NativeBlock96* _Ptr, NativeBlock96* source)
+	internal static unsafe void CopyConstructAfnAt(DelayedPropertyPtrAllocator* unused, NativeBlock96* _Ptr, NativeBlock96* source)
 	{
 		MoveConstructDelayedPropertyPtr((NativeBlock96*)PlacementNewSized(8uL, (void*)_Ptr), IdentityAfnArg(source));
 	}
@@ -700,7 +700,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeBlock96* AllocateAfnBlock(afm* self, ulong _Count)
+	internal static unsafe NativeBlock96* AllocateAfnBlock(DelayedPropertyPtrAllocator* self, ulong _Count)
 	{
 		NativeBlock96* result = (NativeBlock96*)AllocateBytesChecked(ComputePlByteSize(_Count));
 		return result;
@@ -741,7 +741,7 @@ internal partial class Module1
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
-		AssignParametersIdTupleVal((apa*)self, ExtractParametersId(_This_arg));
+		AssignParametersIdTupleVal((ParametersIdRefTupleVal*)self, ExtractParametersId(_This_arg));
 		return self;
 	}
 
@@ -757,19 +757,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe afr* GetDelayedPropertyDeleter(NativeBlock96* self)
+	internal static unsafe DelayedPropertyDeleter* GetDelayedPropertyDeleter(NativeBlock96* self)
 	{
-		afr* result = (afr*)CastToDelayedPropertyDeleter((NativeBlock96Pair*)(afq*)self);
+		DelayedPropertyDeleter* result = (DelayedPropertyDeleter*)CastToDelayedPropertyDeleter((NativeBlock96Pair*)(DelayedPropertyPtrPair*)self);
 		return result;
 	}
 
-	internal static unsafe afr* PassThroughDelayedPropertyDeleter(afr* _Arg)
+	internal static unsafe DelayedPropertyDeleter* PassThroughDelayedPropertyDeleter(DelayedPropertyDeleter* _Arg)
 	{
-		afr* result = _Arg;
+		DelayedPropertyDeleter* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe afq* ConstructDelayedPropertyPtrPair(afq* self, _One_then_variadic_args_t tag, afr* _Val1, ATFRevitProducer.ATFPDelayedProperty** delayed)
+	internal static unsafe DelayedPropertyPtrPair* ConstructDelayedPropertyPtrPair(DelayedPropertyPtrPair* self, _One_then_variadic_args_t tag, DelayedPropertyDeleter* _Val1, ATFRevitProducer.ATFPDelayedProperty** delayed)
 	{
 		PassThroughDelayedPropertyDeleter(_Val1);
 		*(long*)self = *(long*)IdentityDelayedPtr(delayed);
@@ -780,7 +780,7 @@ internal partial class Module1
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
-		AssignParametersIdTupleVal((apb*)self, IdentityParametersId(_This_arg));
+		AssignParametersIdTupleVal((ParametersIdRefTupleValB*)self, IdentityParametersId(_This_arg));
 		return self;
 	}
 
@@ -790,7 +790,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe apa* AssignParametersIdTupleVal(apa* self, ATFRevitProducer.ATFPParametersId* _Arg)
+	internal static unsafe ParametersIdRefTupleVal* AssignParametersIdTupleVal(ParametersIdRefTupleVal* self, ATFRevitProducer.ATFPParametersId* _Arg)
 	{
 		*(long*)self = (long)ExtractParametersId(_Arg);
 		return self;
@@ -824,7 +824,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe apb* AssignParametersIdTupleVal(apb* self, ATFRevitProducer.ATFPParametersId* _Arg)
+	internal static unsafe ParametersIdRefTupleValB* AssignParametersIdTupleVal(ParametersIdRefTupleValB* self, ATFRevitProducer.ATFPParametersId* _Arg)
 	{
 		*(long*)self = (long)IdentityParametersId(_Arg);
 		return self;
@@ -848,14 +848,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe afo* ConstructDelayedPropertyVectorPairZero(afo* self, _Zero_then_variadic_args_t tag)
+	internal static unsafe DelayedPropertyPtrAllocatorPair* ConstructDelayedPropertyVectorPairZero(DelayedPropertyPtrAllocatorPair* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityDelayedPropertyVectorAllocator((afm*)self);
-		ConstructEmptyDelayedPropertyVector((afs*)self);
+		IdentityDelayedPropertyVectorAllocator((DelayedPropertyPtrAllocator*)self);
+		ConstructEmptyDelayedPropertyVector((DelayedPropertyVectorValue*)self);
 		return self;
 	}
 
-	internal static unsafe afm* IdentityDelayedPropertyVectorAllocator(afm* _This)
+	internal static unsafe DelayedPropertyPtrAllocator* IdentityDelayedPropertyVectorAllocator(DelayedPropertyPtrAllocator* _This)
 	{
 		return _This;
 	}
@@ -991,9 +991,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseAso(ard* self)
+	internal unsafe static void ReleaseAso(JsonParserCallback* self)
 	{
-		DestroyStdFunction((aso*)self);
+		DestroyStdFunction((JsonParserCallbackBase*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1051,20 +1051,20 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool MatchesSchema(Detail.ParentSchemas.Support.ParentSchemaRecord* self, aqz* testSchema)
+	internal unsafe static bool MatchesSchema(Detail.ParentSchemas.Support.ParentSchemaRecord* self, StdString* testSchema)
 	{
 		bool result = IsSameSchemaName(*(long*)self, testSchema);
 		return result;
 	}
 
-	internal unsafe static Detail.ParentSchemas.Support.ParentSchemaRecord* SetSchemaPointer(Detail.ParentSchemas.Support.ParentSchemaRecord* self, aqz* schema)
+	internal unsafe static Detail.ParentSchemas.Support.ParentSchemaRecord* SetSchemaPointer(Detail.ParentSchemas.Support.ParentSchemaRecord* self, StdString* schema)
 	{
 		*(long*)self = (long)schema;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsParentValid(Detail.ParentSchemas.NonUnifiedParameter.dv.__l2.apj* self, nlohmann.arh* parent)
+	internal unsafe static bool IsParentValid(Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* self, nlohmann.BasicJson* parent)
 	{
 		return IsJsonString(parent) && IsNonEmptySchemaName(GetJsonStringRef(parent));
 	}
@@ -1075,78 +1075,78 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static Detail.ParentSchemas.NonUnifiedParameter.dv.__l2.apj* IdentityApj(Detail.ParentSchemas.NonUnifiedParameter.dv.__l2.apj* self, Detail.ParentSchemas.NonUnifiedParameter.dv.__l2.apj* other)
+	internal unsafe static Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* IdentityApj(Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* self, Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* other)
 	{
 		return self;
 	}
 
-	internal unsafe static void DestroyArj(arj* self)
+	internal unsafe static void DestroyArj(PropertyVariant* self)
 	{
-		DestroyArk((ark*)self);
+		DestroyArk((PropertyVariantLayer1*)self);
 	}
 
-	internal unsafe static void DestroyArk(ark* self)
+	internal unsafe static void DestroyArk(PropertyVariantLayer1* self)
 	{
-		DestroyArl((arl*)self);
+		DestroyArl((PropertyVariantLayer2*)self);
 	}
 
-	internal unsafe static void DestroyArl(arl* self)
+	internal unsafe static void DestroyArl(PropertyVariantLayer2* self)
 	{
-		DestroyArm((arm*)self);
+		DestroyArm((PropertyVariantLayer3*)self);
 	}
 
-	internal unsafe static void DestroyArm(arm* self)
+	internal unsafe static void DestroyArm(PropertyVariantLayer3* self)
 	{
-		DestroyArn((arn*)self);
+		DestroyArn((PropertyVariantLayer4*)self);
 	}
 
-	internal unsafe static void DestroyArn(arn* self)
+	internal unsafe static void DestroyArn(PropertyVariantLayer4* self)
 	{
-		DestroyPropertyVariantAlternative((asg*)self);
+		DestroyPropertyVariantAlternative((PropertyVariantDestroyLayer*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ValidateMonostate(Detail.dp.__l2.ValueValidator* self, monostate value)
+	internal unsafe static bool ValidateMonostate(Detail.PropertyVariantValidation.__l2.ValueValidator* self, monostate value)
 	{
 		bool result = false;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ValidateValue(Detail.dp.__l2.ValueValidator* self, afw* oIValue)
+	internal unsafe static bool ValidateValue(Detail.PropertyVariantValidation.__l2.ValueValidator* self, IValuePtr* oIValue)
 	{
 		bool result = IsValidValue(null, oIValue);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ValidateDelayed(Detail.dp.__l2.ValueValidator* self, NativeBlock96* oDelayedProperty)
+	internal unsafe static bool ValidateDelayed(Detail.PropertyVariantValidation.__l2.ValueValidator* self, NativeBlock96* oDelayedProperty)
 	{
 		bool result = IsValidDelayedProperty(null, oDelayedProperty);
 		return result;
 	}
 
-	internal unsafe static monostate* GetMonostateFromAro(aro* _Obj)
+	internal unsafe static monostate* GetMonostateFromAro(PropertyVariantStorage* _Obj)
 	{
 		monostate* result = GetMonostateStorageHead(_Obj);
 		return result;
 	}
 
-	internal unsafe static arj* AssignArj(arj* self, arj* other)
+	internal unsafe static PropertyVariant* AssignArj(PropertyVariant* self, PropertyVariant* other)
 	{
-		AssignArk((ark*)self, (ark*)other);
+		AssignArk((PropertyVariantLayer1*)self, (PropertyVariantLayer1*)other);
 		return self;
 	}
 
-	internal unsafe static ark* AssignArk(ark* self, ark* other)
+	internal unsafe static PropertyVariantLayer1* AssignArk(PropertyVariantLayer1* self, PropertyVariantLayer1* other)
 	{
-		AssignArl((arl*)self, (arl*)other);
+		AssignArl((PropertyVariantLayer2*)self, (PropertyVariantLayer2*)other);
 		return self;
 	}
 
-	internal unsafe static arl* AssignArl(arl* self, arl* other)
+	internal unsafe static PropertyVariantLayer2* AssignArl(PropertyVariantLayer2* self, PropertyVariantLayer2* other)
 	{
-		MoveAssignPropertyVariant((arm*)self, (arm*)other);
+		MoveAssignPropertyVariant((PropertyVariantLayer3*)self, (PropertyVariantLayer3*)other);
 		return self;
 	}
 }

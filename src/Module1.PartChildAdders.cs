@@ -28,90 +28,90 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.StringLessComparer* AsStringLessComparer(NativeInterop.wf* self)
+    internal static unsafe NativeInterop.StringLessComparer* AsStringLessComparer(NativeInterop.StringLessComparerPair* self)
     {
         NativeInterop.StringLessComparer* result = (NativeInterop.StringLessComparer*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.vf* GetRecord93Allocator(NativeInterop.NativeRecord16Byte18* self)
+    internal static unsafe NativeInterop.TypeGroupMapNodeAllocator* GetRecord93Allocator(NativeInterop.NativeRecord16Byte18* self)
     {
-        NativeInterop.vf* result = AsRecord93Allocator((NativeInterop.vq*)self);
+        NativeInterop.TypeGroupMapNodeAllocator* result = AsRecord93Allocator((NativeInterop.TypeGroupMapAllocatorPair*)self);
         return result;
     }
 
-    internal static unsafe ulong MaxRecord93Count(NativeInterop.vf* allocator)
+    internal static unsafe ulong MaxRecord93Count(NativeInterop.TypeGroupMapNodeAllocator* allocator)
     {
         ulong result = 384307168202282325uL;
         return result;
     }
 
-    internal static unsafe void DeallocateRecord93Array(NativeInterop.vf* allocator, NativeInterop.NativeRecord48Byte93* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateRecord93Array(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeRecord48Byte93* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
-    internal static unsafe NativeInterop.vi* GetRecord96Allocator(NativeInterop.NativeRecord16Byte21* self)
+    internal static unsafe NativeInterop.FamilyGroupMapNodeAllocator* GetRecord96Allocator(NativeInterop.NativeRecord16Byte21* self)
     {
-        NativeInterop.vi* result = AsRecord96Allocator((NativeInterop.vs*)self);
+        NativeInterop.FamilyGroupMapNodeAllocator* result = AsRecord96Allocator((NativeInterop.FamilyGroupMapAllocatorPair*)self);
         return result;
     }
 
-    internal static unsafe ulong MaxRecord96Count(NativeInterop.vi* allocator)
+    internal static unsafe ulong MaxRecord96Count(NativeInterop.FamilyGroupMapNodeAllocator* allocator)
     {
         ulong result = 384307168202282325uL;
         return result;
     }
 
-    internal static unsafe void DeallocateRecord96Array(NativeInterop.vi* allocator, NativeInterop.NativeRecord48Byte96* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateRecord96Array(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeRecord48Byte96* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
-    internal static unsafe NativeInterop.vl* GetRecord82Allocator(NativeInterop.NativeRecord16Byte23* self)
+    internal static unsafe NativeInterop.NameSetNodeAllocator* GetRecord82Allocator(NativeInterop.NativeRecord16Byte23* self)
     {
-        NativeInterop.vl* result = AsRecord82Allocator((NativeInterop.vv*)self);
+        NativeInterop.NameSetNodeAllocator* result = AsRecord82Allocator((NativeInterop.NameSetAllocatorPair*)self);
         return result;
     }
 
-    internal static unsafe ulong MaxRecord82Count(NativeInterop.vl* allocator)
+    internal static unsafe ulong MaxRecord82Count(NativeInterop.NameSetNodeAllocator* allocator)
     {
         ulong result = 384307168202282325uL;
         return result;
     }
 
-    internal static unsafe void DeallocateRecord82Array(NativeInterop.vl* allocator, NativeInterop.NativeRecord48Byte82* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateRecord82Array(NativeInterop.NameSetNodeAllocator* allocator, NativeInterop.NativeRecord48Byte82* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
-    internal static unsafe NativeInterop.vf* AsRecord93Allocator(NativeInterop.vq* self)
+    internal static unsafe NativeInterop.TypeGroupMapNodeAllocator* AsRecord93Allocator(NativeInterop.TypeGroupMapAllocatorPair* self)
     {
-        NativeInterop.vf* result = (NativeInterop.vf*)self;
+        NativeInterop.TypeGroupMapNodeAllocator* result = (NativeInterop.TypeGroupMapNodeAllocator*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.vi* AsRecord96Allocator(NativeInterop.vs* self)
+    internal static unsafe NativeInterop.FamilyGroupMapNodeAllocator* AsRecord96Allocator(NativeInterop.FamilyGroupMapAllocatorPair* self)
     {
-        NativeInterop.vi* result = (NativeInterop.vi*)self;
+        NativeInterop.FamilyGroupMapNodeAllocator* result = (NativeInterop.FamilyGroupMapNodeAllocator*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.vl* AsRecord82Allocator(NativeInterop.vv* self)
+    internal static unsafe NativeInterop.NameSetNodeAllocator* AsRecord82Allocator(NativeInterop.NameSetAllocatorPair* self)
     {
-        NativeInterop.vl* result = (NativeInterop.vl*)self;
+        NativeInterop.NameSetNodeAllocator* result = (NativeInterop.NameSetNodeAllocator*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.nu* ConstructOptionalUtf8StringNode(NativeInterop.nu* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.Utf8StringOptionalLayer1* ConstructOptionalUtf8StringNode(NativeInterop.Utf8StringOptionalLayer1* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructOptionalUtf8StringEntry((NativeInterop.nw*)self, tag, value);
+        ConstructOptionalUtf8StringEntry((NativeInterop.Utf8StringOptionalLayer2*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.nt* ConstructChangeKeyStringNode(NativeInterop.nt* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.ChangeKeyVariantLayer2* ConstructChangeKeyStringNode(NativeInterop.ChangeKeyVariantLayer2* self, NativeInterop.InPlaceIndex0 tag, ATF.UTF8String* value)
     {
-        ConstructChangeKeyStringEntry((NativeInterop.nv*)self, tag, value);
+        ConstructChangeKeyStringEntry((NativeInterop.ChangeKeyVariantLayer3*)self, tag, value);
         return self;
     }
 
@@ -144,14 +144,14 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CanDeleteCategoryGroupCleanup(ATFPCategoryGroup.su* _Arg)
+    internal static unsafe bool CanDeleteCategoryGroupCleanup(ATFPCategoryGroup.CategoryGroupCleanupGuard* _Arg)
     {
         bool flag = true;
         return flag;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CanDeleteCategoryGroupRelease(ATFPCategoryGroup.sv* _Arg)
+    internal static unsafe bool CanDeleteCategoryGroupRelease(ATFPCategoryGroup.CategoryGroupReleaseGuard* _Arg)
     {
         bool flag = true;
         return flag;
@@ -164,7 +164,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CanDeleteFamilyGroupCleanup(ATFPFamilyGroup.tn* _Arg)
+    internal static unsafe bool CanDeleteFamilyGroupCleanup(ATFPFamilyGroup.FamilyGroupCleanupGuard* _Arg)
     {
         bool flag = true;
         return flag;
@@ -298,7 +298,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyBlock20At(NativeInterop.vi* allocator, NativeInterop.NativeBlock20* _Ptr)
+    internal static unsafe void DestroyBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock20* _Ptr)
     {
         ReleaseBlock20(_Ptr, 0U);
     }
@@ -318,7 +318,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyBlock17At(NativeInterop.vf* allocator, NativeInterop.NativeBlock17* _Ptr)
+    internal static unsafe void DestroyBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock17* _Ptr)
     {
         ReleaseBlock17(_Ptr, 0U);
     }
@@ -332,58 +332,58 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATFPFamilyGroup.tn* PassFamilyGroupCleanupValue(ATFPFamilyGroup.tn* _Val)
+    internal static unsafe ATFPFamilyGroup.FamilyGroupCleanupGuard* PassFamilyGroupCleanupValue(ATFPFamilyGroup.FamilyGroupCleanupGuard* _Val)
     {
-        ATFPFamilyGroup.tn* result = _Val;
+        ATFPFamilyGroup.FamilyGroupCleanupGuard* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroyFamilyGroupCleanupInPlace(ATFPFamilyGroup.tn* _Obj)
+    internal static unsafe void DestroyFamilyGroupCleanupInPlace(ATFPFamilyGroup.FamilyGroupCleanupGuard* _Obj)
     {
         DestroyFamilyGroupCleanup((ATFPFamilyGroup.FamilyGroupCleanup*)_Obj);
     }
 
-    internal static unsafe ATFPFamilyGroup.tn* PassFamilyGroupCleanup(ATFPFamilyGroup.tn* _Arg)
+    internal static unsafe ATFPFamilyGroup.FamilyGroupCleanupGuard* PassFamilyGroupCleanup(ATFPFamilyGroup.FamilyGroupCleanupGuard* _Arg)
     {
-        ATFPFamilyGroup.tn* result = _Arg;
+        ATFPFamilyGroup.FamilyGroupCleanupGuard* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.sv* PassCategoryGroupReleaseValue(ATFPCategoryGroup.sv* _Val)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupReleaseGuard* PassCategoryGroupReleaseValue(ATFPCategoryGroup.CategoryGroupReleaseGuard* _Val)
     {
-        ATFPCategoryGroup.sv* result = _Val;
+        ATFPCategoryGroup.CategoryGroupReleaseGuard* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroyCategoryGroupReleaseInPlace(ATFPCategoryGroup.sv* _Obj)
+    internal static unsafe void DestroyCategoryGroupReleaseInPlace(ATFPCategoryGroup.CategoryGroupReleaseGuard* _Obj)
     {
         DestroyCategoryGroupRelease((ATFPCategoryGroup.CategoryGroupRelease*)_Obj);
     }
 
-    internal static unsafe ATFPCategoryGroup.sv* PassCategoryGroupRelease(ATFPCategoryGroup.sv* _Arg)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupReleaseGuard* PassCategoryGroupRelease(ATFPCategoryGroup.CategoryGroupReleaseGuard* _Arg)
     {
-        ATFPCategoryGroup.sv* result = _Arg;
+        ATFPCategoryGroup.CategoryGroupReleaseGuard* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.su* PassCategoryGroupCleanupValue(ATFPCategoryGroup.su* _Val)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupCleanupGuard* PassCategoryGroupCleanupValue(ATFPCategoryGroup.CategoryGroupCleanupGuard* _Val)
     {
-        ATFPCategoryGroup.su* result = _Val;
+        ATFPCategoryGroup.CategoryGroupCleanupGuard* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroyCategoryGroupCleanupInPlace(ATFPCategoryGroup.su* _Obj)
+    internal static unsafe void DestroyCategoryGroupCleanupInPlace(ATFPCategoryGroup.CategoryGroupCleanupGuard* _Obj)
     {
         DestroyCategoryGroupCleanup((ATFPCategoryGroup.CategoryGroupCleanup*)_Obj);
     }
 
-    internal static unsafe ATFPCategoryGroup.su* PassCategoryGroupCleanup(ATFPCategoryGroup.su* _Arg)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupCleanupGuard* PassCategoryGroupCleanup(ATFPCategoryGroup.CategoryGroupCleanupGuard* _Arg)
     {
-        ATFPCategoryGroup.su* result = _Arg;
+        ATFPCategoryGroup.CategoryGroupCleanupGuard* result = _Arg;
         return result;
     }
 
-    internal static unsafe void DestroyUtf8At(NativeInterop.vl* allocator, ATF.UTF8String* _Ptr)
+    internal static unsafe void DestroyUtf8At(NativeInterop.NameSetNodeAllocator* allocator, ATF.UTF8String* _Ptr)
     {
         DeleteUtf8String(_Ptr, 0U);
     }
@@ -425,21 +425,21 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe ATFPFamilyGroup.tn* AssignFamilyGroupCleanup(ATFPFamilyGroup.tn* self, ATFPFamilyGroup.tn* other)
+    internal static unsafe ATFPFamilyGroup.FamilyGroupCleanupGuard* AssignFamilyGroupCleanup(ATFPFamilyGroup.FamilyGroupCleanupGuard* self, ATFPFamilyGroup.FamilyGroupCleanupGuard* other)
     {
         *(long*)self = *(long*)other;
         return self;
     }
 
     [SpecialName]
-    internal static unsafe ATFPCategoryGroup.sv* AssignCategoryGroupRelease(ATFPCategoryGroup.sv* self, ATFPCategoryGroup.sv* other)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupReleaseGuard* AssignCategoryGroupRelease(ATFPCategoryGroup.CategoryGroupReleaseGuard* self, ATFPCategoryGroup.CategoryGroupReleaseGuard* other)
     {
         *(long*)self = *(long*)other;
         return self;
     }
 
     [SpecialName]
-    internal static unsafe ATFPCategoryGroup.su* AssignCategoryGroupCleanup(ATFPCategoryGroup.su* self, ATFPCategoryGroup.su* other)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupCleanupGuard* AssignCategoryGroupCleanup(ATFPCategoryGroup.CategoryGroupCleanupGuard* self, ATFPCategoryGroup.CategoryGroupCleanupGuard* other)
     {
         *(long*)self = *(long*)other;
         return self;
@@ -456,21 +456,21 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool CompareUtf8Keys(NativeInterop.vm* self, ATF.UTF8String* _Left, ATF.UTF8String* _Right)
+    internal static unsafe bool CompareUtf8Keys(NativeInterop.Utf8StringLess* self, ATF.UTF8String* _Left, ATF.UTF8String* _Right)
     {
         bool flag = AreUtf8Different(_Left, _Right);
         return flag;
     }
 
-    internal static unsafe NativeInterop.nw* ConstructOptionalUtf8StringEntry(NativeInterop.nw* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.Utf8StringOptionalLayer2* ConstructOptionalUtf8StringEntry(NativeInterop.Utf8StringOptionalLayer2* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructOptionalUtf8StringSlot((NativeInterop.ny*)self, tag, value);
+        ConstructOptionalUtf8StringSlot((NativeInterop.Utf8StringOptionalLayer3*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.nv* ConstructChangeKeyStringEntry(NativeInterop.nv* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.ChangeKeyVariantLayer3* ConstructChangeKeyStringEntry(NativeInterop.ChangeKeyVariantLayer3* self, NativeInterop.InPlaceIndex0 tag, ATF.UTF8String* value)
     {
-        ConstructChangeKeyStringSlot((NativeInterop.nx*)self, tag, value);
+        ConstructChangeKeyStringSlot((NativeInterop.ChangeKeyVariantLayer4*)self, tag, value);
         return self;
     }
 
@@ -480,7 +480,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructUtf8At(NativeInterop.vl* allocator, ATF.UTF8String* _Ptr, ATF.UTF8String* source)
+    internal static unsafe void ConstructUtf8At(NativeInterop.NameSetNodeAllocator* allocator, ATF.UTF8String* _Ptr, ATF.UTF8String* source)
     {
         JoinUtf8((ATF.UTF8String*)PlacementNewSized(16uL, _Ptr), PassThroughUtf8Alt(source));
     }
@@ -502,7 +502,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructBlock17At(NativeInterop.vf* allocator, NativeInterop.NativeBlock17* _Ptr, msclr.ProbeCell* cell, NativeInterop.NativeBlock55* block)
+    internal static unsafe void ConstructBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock17* _Ptr, msclr.ProbeCell* cell, NativeInterop.NativeBlock55* block)
     {
         ConstructTypeGroupPair((NativeInterop.NativeBlock17*)PlacementNewSized(16uL, _Ptr), ForwardUb(cell), ForwardUh(block));
     }
@@ -524,7 +524,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructBlock20At(NativeInterop.vi* allocator, NativeInterop.NativeBlock20* _Ptr, msclr.IndexCell* cell, NativeInterop.NativeBlock51* block)
+    internal static unsafe void ConstructBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock20* _Ptr, msclr.IndexCell* cell, NativeInterop.NativeBlock51* block)
     {
         ConstructFamilyGroupPair((NativeInterop.NativeBlock20*)PlacementNewSized(16uL, _Ptr), ForwardUc(cell), ForwardUj(block));
     }
@@ -540,33 +540,33 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATFPFamilyGroup.tn* ForwardFamilyGroupCleanup(ATFPFamilyGroup.tn* _Arg)
+    internal static unsafe ATFPFamilyGroup.FamilyGroupCleanupGuard* ForwardFamilyGroupCleanup(ATFPFamilyGroup.FamilyGroupCleanupGuard* _Arg)
     {
-        ATFPFamilyGroup.tn* result = _Arg;
+        ATFPFamilyGroup.FamilyGroupCleanupGuard* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.sv* ForwardCategoryGroupRelease(ATFPCategoryGroup.sv* _Arg)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupReleaseGuard* ForwardCategoryGroupRelease(ATFPCategoryGroup.CategoryGroupReleaseGuard* _Arg)
     {
-        ATFPCategoryGroup.sv* result = _Arg;
+        ATFPCategoryGroup.CategoryGroupReleaseGuard* result = _Arg;
         return result;
     }
 
-    internal static unsafe ATFPCategoryGroup.su* ForwardCategoryGroupCleanup(ATFPCategoryGroup.su* _Arg)
+    internal static unsafe ATFPCategoryGroup.CategoryGroupCleanupGuard* ForwardCategoryGroupCleanup(ATFPCategoryGroup.CategoryGroupCleanupGuard* _Arg)
     {
-        ATFPCategoryGroup.su* result = _Arg;
+        ATFPCategoryGroup.CategoryGroupCleanupGuard* result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.ny* ConstructOptionalUtf8StringSlot(NativeInterop.ny* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.Utf8StringOptionalLayer3* ConstructOptionalUtf8StringSlot(NativeInterop.Utf8StringOptionalLayer3* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructOptionalUtf8StringTail((NativeInterop.nz*)self, tag, value);
+        ConstructOptionalUtf8StringTail((NativeInterop.Utf8StringOptionalLayer4*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.nx* ConstructChangeKeyStringSlot(NativeInterop.nx* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.ChangeKeyVariantLayer4* ConstructChangeKeyStringSlot(NativeInterop.ChangeKeyVariantLayer4* self, NativeInterop.InPlaceIndex0 tag, ATF.UTF8String* value)
     {
-        ConstructChangeKeyStringTail((NativeInterop.oc*)self, tag, value);
+        ConstructChangeKeyStringTail((NativeInterop.ChangeKeyVariantDestroyLayer*)self, tag, value);
         return self;
     }
 
@@ -592,19 +592,19 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.nz* ConstructOptionalUtf8StringTail(NativeInterop.nz* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.Utf8StringOptionalLayer4* ConstructOptionalUtf8StringTail(NativeInterop.Utf8StringOptionalLayer4* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)
     {
-        ConstructOptionalUtf8((NativeInterop.oa*)self, tag, value);
+        ConstructOptionalUtf8((NativeInterop.Utf8StringOptionalBase*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.oc* ConstructChangeKeyStringTail(NativeInterop.oc* self, NativeInterop.ql tag, ATF.UTF8String* value)
+    internal static unsafe NativeInterop.ChangeKeyVariantDestroyLayer* ConstructChangeKeyStringTail(NativeInterop.ChangeKeyVariantDestroyLayer* self, NativeInterop.InPlaceIndex0 tag, ATF.UTF8String* value)
     {
         ConstructUtf8Alternative((NativeInterop.DeallocatableBuffer*)self, tag, value);
         return self;
     }
 
-    internal static unsafe NativeInterop.ObjectRef* ConstructObjectRef(NativeInterop.ObjectRef* self, NativeInterop.nl tag, ATF.UTF8String* source)
+    internal static unsafe NativeInterop.ObjectRef* ConstructObjectRef(NativeInterop.ObjectRef* self, NativeInterop.IntegralConstant0 tag, ATF.UTF8String* source)
     {
         ConcatUtf8((ATF.UTF8String*)self, source);
         return self;
@@ -647,7 +647,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.yd* deleter = GetInstanceDeleter((NativeInterop.yc*)self);
+            NativeInterop.InstanceDeleter* deleter = GetInstanceDeleter((NativeInterop.InstancePtrPair*)self);
             ATFPInstance* instance = *(ATFPInstance**)self;
             DeleteInstance(deleter, instance);
         }
@@ -660,13 +660,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.yd* GetInstanceDeleter(NativeInterop.yc* self)
+    internal static unsafe NativeInterop.InstanceDeleter* GetInstanceDeleter(NativeInterop.InstancePtrPair* self)
     {
-        NativeInterop.yd* result = (NativeInterop.yd*)self;
+        NativeInterop.InstanceDeleter* result = (NativeInterop.InstanceDeleter*)self;
         return result;
     }
 
-    internal static unsafe void DeleteInstance(NativeInterop.yd* self, ATFPInstance* _Ptr)
+    internal static unsafe void DeleteInstance(NativeInterop.InstanceDeleter* self, ATFPInstance* _Ptr)
     {
         ATFPInstance* instance = _Ptr;
         void* result;
@@ -688,17 +688,17 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NativeBlock104* ConstructInstanceOwner(NativeInterop.NativeBlock104* self, void* unused)
     {
-        InitEmptyInstanceDeleter((NativeInterop.yc*)self, default);
+        InitEmptyInstanceDeleter((NativeInterop.InstancePtrPair*)self, default);
         return self;
     }
 
-    internal static unsafe NativeInterop.yc* InitEmptyInstanceDeleter(NativeInterop.yc* self, NativeInterop._Zero_then_variadic_args_t tag)
+    internal static unsafe NativeInterop.InstancePtrPair* InitEmptyInstanceDeleter(NativeInterop.InstancePtrPair* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe NativeInterop.yc* InitInstanceDeleter(NativeInterop.yc* self, NativeInterop._Zero_then_variadic_args_t tag, ATFPInstance** instance)
+    internal static unsafe NativeInterop.InstancePtrPair* InitInstanceDeleter(NativeInterop.InstancePtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATFPInstance** instance)
     {
         *(long*)self = *(long*)PassInstanceSlot(instance);
         return self;
@@ -745,7 +745,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyPart(ATFPPart* self)
     {
-        DestroyPartObjectBase((yj*)self);
+        DestroyPartObjectBase((PartObjectBase*)self);
     }
 
     internal static unsafe ATF.FileProperties* GetPartFileProperties(ATFPPart* self)
@@ -758,7 +758,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.yo* deleter = GetPartDeleter((NativeInterop.yn*)self);
+            NativeInterop.PartDeleter* deleter = GetPartDeleter((NativeInterop.PartPtrPair*)self);
             ATFPPart* part = *(ATFPPart**)self;
             DeletePart(deleter, part);
         }
@@ -768,7 +768,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.yq* deleter = GetPartChildAdderDeleter((NativeInterop.yp*)self);
+            NativeInterop.PartChildAdderDeleter* deleter = GetPartChildAdderDeleter((NativeInterop.PartChildAdderPtrPair*)self);
             Detail.ATFPPartChildAdder* adder = *(Detail.ATFPPartChildAdder**)self;
             DeletePartChildAdder(deleter, adder);
         }
@@ -791,13 +791,13 @@ internal partial class Module1
         DestroyPartInterface((Detail.FilterRecord*)self);
     }
 
-    internal static unsafe NativeInterop.yo* GetPartDeleter(NativeInterop.yn* self)
+    internal static unsafe NativeInterop.PartDeleter* GetPartDeleter(NativeInterop.PartPtrPair* self)
     {
-        NativeInterop.yo* result = (NativeInterop.yo*)self;
+        NativeInterop.PartDeleter* result = (NativeInterop.PartDeleter*)self;
         return result;
     }
 
-    internal static unsafe void DeletePart(NativeInterop.yo* self, ATFPPart* _Ptr)
+    internal static unsafe void DeletePart(NativeInterop.PartDeleter* self, ATFPPart* _Ptr)
     {
         ATFPPart* part = _Ptr;
         void* result;
@@ -811,13 +811,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe NativeInterop.yq* GetPartChildAdderDeleter(NativeInterop.yp* self)
+    internal static unsafe NativeInterop.PartChildAdderDeleter* GetPartChildAdderDeleter(NativeInterop.PartChildAdderPtrPair* self)
     {
-        NativeInterop.yq* result = (NativeInterop.yq*)self;
+        NativeInterop.PartChildAdderDeleter* result = (NativeInterop.PartChildAdderDeleter*)self;
         return result;
     }
 
-    internal static unsafe void DeletePartChildAdder(NativeInterop.yq* self, Detail.ATFPPartChildAdder* _Ptr)
+    internal static unsafe void DeletePartChildAdder(NativeInterop.PartChildAdderDeleter* self, Detail.ATFPPartChildAdder* _Ptr)
     {
         Detail.ATFPPartChildAdder* adder = _Ptr;
         void* result;
@@ -836,20 +836,20 @@ internal partial class Module1
         TidyPartChildIds(self);
     }
 
-    internal static unsafe NativeInterop.yt* GetPartChildIdAllocator(NativeInterop.SlotRecordC* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* GetPartChildIdAllocator(NativeInterop.SlotRecordC* self)
     {
-        NativeInterop.yt* result = AsPartChildIdAllocator((NativeInterop.yv*)self);
+        NativeInterop.PartChildIdAllocator* result = AsPartChildIdAllocator((NativeInterop.PartChildIdAllocatorPair*)self);
         return result;
     }
 
-    internal static unsafe void DeallocatePartChildIds(NativeInterop.yt* self, ATF.PartChildId* _Ptr, ulong _Count)
+    internal static unsafe void DeallocatePartChildIds(NativeInterop.PartChildIdAllocator* self, ATF.PartChildId* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)16u);
     }
 
-    internal static unsafe NativeInterop.yt* AsPartChildIdAllocator(NativeInterop.yv* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* AsPartChildIdAllocator(NativeInterop.PartChildIdAllocatorPair* self)
     {
-        NativeInterop.yt* result = (NativeInterop.yt*)self;
+        NativeInterop.PartChildIdAllocator* result = (NativeInterop.PartChildIdAllocator*)self;
         return result;
     }
 
@@ -859,9 +859,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.yq* GetOwnedPartChildAdderDeleter(NativeInterop.NativeBlock122* self)
+    internal static unsafe NativeInterop.PartChildAdderDeleter* GetOwnedPartChildAdderDeleter(NativeInterop.NativeBlock122* self)
     {
-        NativeInterop.yq* result = GetPartChildAdderDeleter((NativeInterop.yp*)self);
+        NativeInterop.PartChildAdderDeleter* result = GetPartChildAdderDeleter((NativeInterop.PartChildAdderPtrPair*)self);
         return result;
     }
 
@@ -871,20 +871,20 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.yq* PassPartChildAdderDeleter(NativeInterop.yq* _Arg)
+    internal static unsafe NativeInterop.PartChildAdderDeleter* PassPartChildAdderDeleter(NativeInterop.PartChildAdderDeleter* _Arg)
     {
-        NativeInterop.yq* result = _Arg;
+        NativeInterop.PartChildAdderDeleter* result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.rw* ConstructPartChildAdderOwner(NativeInterop.rw* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.yq* _Val1, Detail.ATFPPartChildAdder** adder)
+    internal static unsafe NativeInterop.ChildAdderPtrPair* ConstructPartChildAdderOwner(NativeInterop.ChildAdderPtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PartChildAdderDeleter* _Val1, Detail.ATFPPartChildAdder** adder)
     {
-        ConstructChildAdderDeleter((NativeInterop.rx*)self, PassPartChildAdderDeleter(_Val1));
+        ConstructChildAdderDeleter((NativeInterop.ChildAdderDefaultDelete*)self, PassPartChildAdderDeleter(_Val1));
         *(long*)self = *(long*)PassPartChildAdderSlot(adder);
         return self;
     }
 
-    internal static unsafe NativeInterop.yn* ConstructPartOwner(NativeInterop.yn* self, NativeInterop._Zero_then_variadic_args_t tag, ATFPPart** part)
+    internal static unsafe NativeInterop.PartPtrPair* ConstructPartOwner(NativeInterop.PartPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, ATFPPart** part)
     {
         *(long*)self = *(long*)PassPartSlot(part);
         return self;
@@ -905,10 +905,10 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.yv* ConstructPartChildIdStorage(NativeInterop.yv* self, NativeInterop._Zero_then_variadic_args_t tag)
+    internal static unsafe NativeInterop.PartChildIdAllocatorPair* ConstructPartChildIdStorage(NativeInterop.PartChildIdAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        PassPartChildIdAllocator((NativeInterop.yt*)self);
-        ConstructEmptyPartChildIds((NativeInterop.yx*)self);
+        PassPartChildIdAllocator((NativeInterop.PartChildIdAllocator*)self);
+        ConstructEmptyPartChildIds((NativeInterop.PartChildIdVectorValue*)self);
         return self;
     }
 
@@ -940,35 +940,35 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.yt* PassPartChildIdAllocator(NativeInterop.yt* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* PassPartChildIdAllocator(NativeInterop.PartChildIdAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe NativeInterop.yt* GetPartChildIdAllocatorAlt(NativeInterop.SlotRecordC* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* GetPartChildIdAllocatorAlt(NativeInterop.SlotRecordC* self)
     {
-        NativeInterop.yt* result = AsPartChildIdAllocatorAlt((NativeInterop.yv*)self);
+        NativeInterop.PartChildIdAllocator* result = AsPartChildIdAllocatorAlt((NativeInterop.PartChildIdAllocatorPair*)self);
         return result;
     }
 
-    internal static unsafe ulong MaxPartChildIdCount(NativeInterop.yt* allocator)
+    internal static unsafe ulong MaxPartChildIdCount(NativeInterop.PartChildIdAllocator* allocator)
     {
         ulong result = 1152921504606846975uL;
         return result;
     }
 
-    internal static unsafe NativeInterop.yt* AsPartChildIdAllocatorAlt(NativeInterop.yv* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* AsPartChildIdAllocatorAlt(NativeInterop.PartChildIdAllocatorPair* self)
     {
-        NativeInterop.yt* result = (NativeInterop.yt*)self;
+        NativeInterop.PartChildIdAllocator* result = (NativeInterop.PartChildIdAllocator*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.rx* ConstructChildAdderDeleter(NativeInterop.rx* self, NativeInterop.yq* deleter)
+    internal static unsafe NativeInterop.ChildAdderDefaultDelete* ConstructChildAdderDeleter(NativeInterop.ChildAdderDefaultDelete* self, NativeInterop.PartChildAdderDeleter* deleter)
     {
         return self;
     }
 
-    internal static unsafe ATF.PartChildId* AllocatePartChildIdsFor(NativeInterop.yt* allocator, ulong* _Count)
+    internal static unsafe ATF.PartChildId* AllocatePartChildIdsFor(NativeInterop.PartChildIdAllocator* allocator, ulong* _Count)
     {
         ATF.PartChildId* result = AllocatePartChildIds(allocator, *_Count);
         return result;
@@ -980,7 +980,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.yp* InitPartChildAdderDeleter(NativeInterop.yp* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.ATFPPartChildAdder** adder)
+    internal static unsafe NativeInterop.PartChildAdderPtrPair* InitPartChildAdderDeleter(NativeInterop.PartChildAdderPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag, Detail.ATFPPartChildAdder** adder)
     {
         *(long*)self = *(long*)ForwardPartChildAdderSlot(adder);
         return self;
@@ -998,7 +998,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATF.PartChildId* AllocatePartChildIds(NativeInterop.yt* self, ulong _Count)
+    internal static unsafe ATF.PartChildId* AllocatePartChildIds(NativeInterop.PartChildIdAllocator* self, ulong _Count)
     {
         ATF.PartChildId* result = (ATF.PartChildId*)AllocateBytesChecked(ComputeFileChildByteSize(_Count));
         return result;
@@ -1052,7 +1052,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAssembly(ATFPAssembly* self)
     {
-        DestroyAssemblyObjectBase((ud*)self);
+        DestroyAssemblyObjectBase((AssemblyObjectBase*)self);
     }
 
     internal static unsafe ATF.FileProperties* GetAssemblyFileProperties(ATFPAssembly* self)
@@ -1061,7 +1061,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ClearCategoryGroupMap(NativeInterop.zh* self)
+    internal static unsafe void ClearCategoryGroupMap(NativeInterop.CategoryGroupMap* self)
     {
         ClearBuffer((NativeInterop.NativeRecord16Byte16*)self);
     }
@@ -1076,45 +1076,45 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.zn* deleter = (NativeInterop.zn*)AsZnPointer((NativeInterop.GroupsAssemblyPtrHolder*)self);
+            NativeInterop.AssemblyWithIGroupsDeleter* deleter = (NativeInterop.AssemblyWithIGroupsDeleter*)AsZnPointer((NativeInterop.GroupsAssemblyPtrHolder*)self);
             long pointer = *(long*)self;
             DeleteAssemblyWithGroups(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.qs* InitEmptyOptionalCommonData(NativeInterop.qs* self, NativeInterop.nullopt_t tag)
+    internal static unsafe NativeInterop.CommonDataOptional* InitEmptyOptionalCommonData(NativeInterop.CommonDataOptional* self, NativeInterop.nullopt_t tag)
     {
-        InitOptionalCommonDataLayer2((NativeInterop.qt*)self);
+        InitOptionalCommonDataLayer2((NativeInterop.CommonDataOptionalLayer2*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qt* InitOptionalCommonDataLayer2(NativeInterop.qt* self)
+    internal static unsafe NativeInterop.CommonDataOptionalLayer2* InitOptionalCommonDataLayer2(NativeInterop.CommonDataOptionalLayer2* self)
     {
-        InitOptionalCommonDataLayer3((NativeInterop.qu*)self);
+        InitOptionalCommonDataLayer3((NativeInterop.CommonDataOptionalLayer3*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qu* InitOptionalCommonDataLayer3(NativeInterop.qu* self)
+    internal static unsafe NativeInterop.CommonDataOptionalLayer3* InitOptionalCommonDataLayer3(NativeInterop.CommonDataOptionalLayer3* self)
     {
-        InitOptionalCommonDataLayer4((NativeInterop.qv*)self);
+        InitOptionalCommonDataLayer4((NativeInterop.CommonDataOptionalLayer4*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qv* InitOptionalCommonDataLayer4(NativeInterop.qv* self)
+    internal static unsafe NativeInterop.CommonDataOptionalLayer4* InitOptionalCommonDataLayer4(NativeInterop.CommonDataOptionalLayer4* self)
     {
-        InitOptionalCommonDataLayer5((NativeInterop.qw*)self);
+        InitOptionalCommonDataLayer5((NativeInterop.CommonDataOptionalLayer5*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qw* InitOptionalCommonDataLayer5(NativeInterop.qw* self)
+    internal static unsafe NativeInterop.CommonDataOptionalLayer5* InitOptionalCommonDataLayer5(NativeInterop.CommonDataOptionalLayer5* self)
     {
-        InitOptionalCommonDataLayer6((NativeInterop.qx*)self);
+        InitOptionalCommonDataLayer6((NativeInterop.CommonDataOptionalLayer6*)self);
         return self;
     }
 
-    internal static unsafe NativeInterop.qx* InitOptionalCommonDataLayer6(NativeInterop.qx* self)
+    internal static unsafe NativeInterop.CommonDataOptionalLayer6* InitOptionalCommonDataLayer6(NativeInterop.CommonDataOptionalLayer6* self)
     {
-        ConstructEmptyOptionalCommonData((NativeInterop.rf*)self);
+        ConstructEmptyOptionalCommonData((NativeInterop.CommonDataOptionalBase*)self);
         return self;
     }
 
@@ -1122,7 +1122,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.zp* deleter = (NativeInterop.zp*)AsZpPointer((NativeInterop.AssemblyPtrHolder*)self);
+            NativeInterop.AssemblyDeleter* deleter = (NativeInterop.AssemblyDeleter*)AsZpPointer((NativeInterop.AssemblyPtrHolder*)self);
             long pointer = *(long*)self;
             DeleteOwnedAssembly(deleter, pointer);
         }
@@ -1132,7 +1132,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.zr* deleter = (NativeInterop.zr*)AsZrPointer((NativeInterop.ChildAdderPtrHolder*)self);
+            NativeInterop.AssemblyChildAdderDeleter* deleter = (NativeInterop.AssemblyChildAdderDeleter*)AsZrPointer((NativeInterop.ChildAdderPtrHolder*)self);
             Detail.ATFPAssemblyChildAdder* adder = *(Detail.ATFPAssemblyChildAdder**)self;
             AttachChildAdder((NativeInterop.ChildAdderPtrStorage*)deleter, adder);
         }

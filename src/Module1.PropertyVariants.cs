@@ -6,47 +6,47 @@ using Autodesk.Revit.DB.Architecture;
 
 internal partial class Module1
 {
-    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.arr* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.Utf16StringOptional* self)
     {
-        DestroyOptionalUtf16String(((NativeInterop.ars*)self));
+        DestroyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer1*)self));
     }
-    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.ars* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer1* self)
     {
-        DestroyOptionalUtf16String(((NativeInterop.art*)self));
+        DestroyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer2*)self));
     }
-    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.art* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer2* self)
     {
-        DestroyOptionalUtf16String(((NativeInterop.aru*)self));
+        DestroyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer3*)self));
     }
-    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.aru* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer3* self)
     {
-        DestroyOptionalUtf16String(((NativeInterop.arv*)self));
+        DestroyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer4*)self));
     }
-    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.arv* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer4* self)
     {
-        DestroyOptionalUtf16String(((NativeInterop.arw*)self));
+        DestroyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer5*)self));
     }
-    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.arw* self)
+    internal static unsafe void DestroyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer5* self)
     {
-        DestroyOptionalUtf16String(((NativeInterop.ase*)self));
+        DestroyOptionalUtf16String(((NativeInterop.Utf16StringOptionalBase*)self));
     }
-    internal static unsafe NativeInterop.afw* GetValueAlternative(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.IValuePtr* GetValueAlternative(NativeInterop.PropertyVariant* _Var)
     {
-        NativeInterop.afw* result;
+        NativeInterop.IValuePtr* result;
         result = GetValueAlternativeByIndex(PassPropertyVariant(_Var));
         return result;
     }
-    internal static unsafe NativeInterop.afw* GetValueAlternativeByIndex(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.IValuePtr* GetValueAlternativeByIndex(NativeInterop.PropertyVariant* _Var)
     {
-        NativeInterop.afw* result = default(NativeInterop.afw*);
-        if (GetPropertyVariantIndex(((NativeInterop.ash*)_Var)) == 1UL) result = GetValueAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.ash*)PassPropertyVariant(_Var))));
+        NativeInterop.IValuePtr* result = default(NativeInterop.IValuePtr*);
+        if (GetPropertyVariantIndex(((NativeInterop.PropertyVariantBase*)_Var)) == 1UL) result = GetValueAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.PropertyVariantBase*)PassPropertyVariant(_Var))));
         else
             ThrowBadVariantAccessError();
         return result;
     }
-    internal static unsafe NativeInterop.afw* GetValueAlternativeFromStorageRvalue(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.IValuePtr* GetValueAlternativeFromStorageRvalue(NativeInterop.PropertyVariantStorage* _Obj)
     {
-        NativeInterop.afw* result = GetValueStorageHeadRvalue(((NativeInterop.asi*)_Obj));
+        NativeInterop.IValuePtr* result = GetValueStorageHeadRvalue(((NativeInterop.PropertyVariantValueStorage*)_Obj));
         return result;
     }
     internal static unsafe void DestroyDelayedPropertyWithGenericElementCreation(Detail.ATFPDelayedPropertyWithGenericElementCreation* self)
@@ -77,23 +77,23 @@ internal partial class Module1
     {
         DestroySingleParameter(((Detail.SingleParameter*)self));
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternative(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternative(NativeInterop.PropertyVariant* _Var)
     {
         NativeInterop.NativeBlock96* result;
         result = GetDelayedPropertyAlternativeByIndex(PassPropertyVariant(_Var));
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeByIndex(NativeInterop.arj* _Var)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeByIndex(NativeInterop.PropertyVariant* _Var)
     {
         NativeInterop.NativeBlock96* result = default(NativeInterop.NativeBlock96*);
-        if (GetPropertyVariantIndex(((NativeInterop.ash*)_Var)) == 2UL) result = GetDelayedPropertyAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.ash*)PassPropertyVariant(_Var))));
+        if (GetPropertyVariantIndex(((NativeInterop.PropertyVariantBase*)_Var)) == 2UL) result = GetDelayedPropertyAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.PropertyVariantBase*)PassPropertyVariant(_Var))));
         else
             ThrowBadVariantAccessError();
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorageRvalue(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorageRvalue(NativeInterop.PropertyVariantStorage* _Obj)
     {
-        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHeadRvalue(((NativeInterop.ask*)_Obj));
+        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHeadRvalue(((NativeInterop.PropertyVariantDelayedStorage*)_Obj));
         return result;
     }
     internal static unsafe void DestroyParametersIdHolder(NativeInterop.NativeBlock75* self)
@@ -113,9 +113,9 @@ internal partial class Module1
     }
     internal static unsafe void DestroyParametersIdTuple(NativeInterop.NativeBlock73* self)
     {
-        DestroyParametersIdMember(((NativeInterop.arz*)self));
+        DestroyParametersIdMember(((NativeInterop.ParametersIdTupleVal*)self));
     }
-    internal static unsafe void DestroyParametersIdMember(NativeInterop.arz* self)
+    internal static unsafe void DestroyParametersIdMember(NativeInterop.ParametersIdTupleVal* self)
     {
         ReleaseParametersId(((ATFRevitProducer.ATFPParametersId*)self));
     }
@@ -191,7 +191,7 @@ internal partial class Module1
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.atr* deleter = GetPropertySingleDeleter(((NativeInterop.atq*)self));
+            NativeInterop.PropertySingleDeleter* deleter = GetPropertySingleDeleter(((NativeInterop.PropertySinglePtrPair*)self));
             long pointer = *((long*)self);
             DeletePropertySingle(deleter, pointer);
         }
@@ -199,39 +199,39 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NativeBlock01* ConstructEmptyOptionalParametersId(NativeInterop.NativeBlock01* self, NativeInterop.nullopt_t nullopt)
     {
-        ConstructEmptyOptionalParametersId(((NativeInterop.tr*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalLayer1*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tr* ConstructEmptyOptionalParametersId(NativeInterop.tr* self)
+    internal static unsafe NativeInterop.ParametersIdOptionalLayer1* ConstructEmptyOptionalParametersId(NativeInterop.ParametersIdOptionalLayer1* self)
     {
-        ConstructEmptyOptionalParametersId(((NativeInterop.ts*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalLayer2*)self));
         return self;
     }
-    internal static unsafe NativeInterop.ts* ConstructEmptyOptionalParametersId(NativeInterop.ts* self)
+    internal static unsafe NativeInterop.ParametersIdOptionalLayer2* ConstructEmptyOptionalParametersId(NativeInterop.ParametersIdOptionalLayer2* self)
     {
-        ConstructEmptyOptionalParametersId(((NativeInterop.tt*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalLayer3*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tt* ConstructEmptyOptionalParametersId(NativeInterop.tt* self)
+    internal static unsafe NativeInterop.ParametersIdOptionalLayer3* ConstructEmptyOptionalParametersId(NativeInterop.ParametersIdOptionalLayer3* self)
     {
-        ConstructEmptyOptionalParametersId(((NativeInterop.tu*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalLayer4*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tu* ConstructEmptyOptionalParametersId(NativeInterop.tu* self)
+    internal static unsafe NativeInterop.ParametersIdOptionalLayer4* ConstructEmptyOptionalParametersId(NativeInterop.ParametersIdOptionalLayer4* self)
     {
-        ConstructEmptyOptionalParametersId(((NativeInterop.tv*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalLayer5*)self));
         return self;
     }
-    internal static unsafe NativeInterop.tv* ConstructEmptyOptionalParametersId(NativeInterop.tv* self)
+    internal static unsafe NativeInterop.ParametersIdOptionalLayer5* ConstructEmptyOptionalParametersId(NativeInterop.ParametersIdOptionalLayer5* self)
     {
-        ConstructEmptyOptionalParametersId(((NativeInterop.ty*)self));
+        ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalBase*)self));
         return self;
     }
     internal static unsafe void DestroyValueIdPtr(NativeInterop.NativeBlock83* self)
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.att* deleter = GetValueIdDeleter(((NativeInterop.ats*)self));
+            NativeInterop.ValueIdDeleter* deleter = GetValueIdDeleter(((NativeInterop.ValueIdPtrPair*)self));
             long pointer = *((long*)self);
             DeleteValueId(deleter, pointer);
         }
@@ -241,40 +241,40 @@ internal partial class Module1
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.atv* deleter = GetValueJsonDeleter(((NativeInterop.atu*)self));
+            NativeInterop.ValueJsonDeleter* deleter = GetValueJsonDeleter(((NativeInterop.ValueJsonPtrPair*)self));
             long pointer = *((long*)self);
             DeleteValueJson(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.arr* ConstructEmptyOptionalUtf16String(NativeInterop.arr* self, NativeInterop.nullopt_t nullopt)
+    internal static unsafe NativeInterop.Utf16StringOptional* ConstructEmptyOptionalUtf16String(NativeInterop.Utf16StringOptional* self, NativeInterop.nullopt_t nullopt)
     {
-        ConstructEmptyOptionalUtf16String(((NativeInterop.ars*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer1*)self));
         return self;
     }
-    internal static unsafe NativeInterop.ars* ConstructEmptyOptionalUtf16String(NativeInterop.ars* self)
+    internal static unsafe NativeInterop.Utf16StringOptionalLayer1* ConstructEmptyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer1* self)
     {
-        ConstructEmptyOptionalUtf16String(((NativeInterop.art*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer2*)self));
         return self;
     }
-    internal static unsafe NativeInterop.art* ConstructEmptyOptionalUtf16String(NativeInterop.art* self)
+    internal static unsafe NativeInterop.Utf16StringOptionalLayer2* ConstructEmptyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer2* self)
     {
-        ConstructEmptyOptionalUtf16String(((NativeInterop.aru*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer3*)self));
         return self;
     }
-    internal static unsafe NativeInterop.aru* ConstructEmptyOptionalUtf16String(NativeInterop.aru* self)
+    internal static unsafe NativeInterop.Utf16StringOptionalLayer3* ConstructEmptyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer3* self)
     {
-        ConstructEmptyOptionalUtf16String(((NativeInterop.arv*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer4*)self));
         return self;
     }
-    internal static unsafe NativeInterop.arv* ConstructEmptyOptionalUtf16String(NativeInterop.arv* self)
+    internal static unsafe NativeInterop.Utf16StringOptionalLayer4* ConstructEmptyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer4* self)
     {
-        ConstructEmptyOptionalUtf16String(((NativeInterop.arw*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.Utf16StringOptionalLayer5*)self));
         return self;
     }
-    internal static unsafe NativeInterop.arw* ConstructEmptyOptionalUtf16String(NativeInterop.arw* self)
+    internal static unsafe NativeInterop.Utf16StringOptionalLayer5* ConstructEmptyOptionalUtf16String(NativeInterop.Utf16StringOptionalLayer5* self)
     {
-        ConstructEmptyOptionalUtf16String(((NativeInterop.ase*)self));
+        ConstructEmptyOptionalUtf16String(((NativeInterop.Utf16StringOptionalBase*)self));
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -291,28 +291,28 @@ internal partial class Module1
     {
         if (*((long*)self) != 0L)
         {
-            NativeInterop.atx* deleter = GetSingleParameterDeleter(((NativeInterop.atw*)self));
+            NativeInterop.SingleParameterDeleter* deleter = GetSingleParameterDeleter(((NativeInterop.SingleParameterPtrPair*)self));
             long pointer = *((long*)self);
             DeleteSingleParameter(deleter, pointer);
         }
     }
 
-    internal static unsafe NativeInterop.aro* GetPropertyVariantStorageRvalue(NativeInterop.ash* self)
+    internal static unsafe NativeInterop.PropertyVariantStorage* GetPropertyVariantStorageRvalue(NativeInterop.PropertyVariantBase* self)
     {
-        NativeInterop.aro* result = (NativeInterop.aro*)GetPropertyVariantStorage(self);
+        NativeInterop.PropertyVariantStorage* result = (NativeInterop.PropertyVariantStorage*)GetPropertyVariantStorage(self);
         return result;
     }
-    internal static unsafe NativeInterop.monostate* GetMonostateStorageHead(NativeInterop.aro* self)
+    internal static unsafe NativeInterop.monostate* GetMonostateStorageHead(NativeInterop.PropertyVariantStorage* self)
     {
         NativeInterop.monostate* result = (NativeInterop.monostate*)self;
         return result;
     }
-    internal static unsafe NativeInterop.afw* GetValueStorageHeadRvalue(NativeInterop.asi* self)
+    internal static unsafe NativeInterop.IValuePtr* GetValueStorageHeadRvalue(NativeInterop.PropertyVariantValueStorage* self)
     {
-        NativeInterop.afw* result = (NativeInterop.afw*)ForwardIValuePtr(((NativeInterop.NativeBlock86*)self));
+        NativeInterop.IValuePtr* result = (NativeInterop.IValuePtr*)ForwardIValuePtr(((NativeInterop.NativeBlock86*)self));
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHeadRvalue(NativeInterop.ask* self)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHeadRvalue(NativeInterop.PropertyVariantDelayedStorage* self)
     {
         NativeInterop.NativeBlock96* result = PassThroughAfn2(((NativeInterop.NativeBlock96*)self));
         return result;
@@ -343,53 +343,53 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.ard* ConstructNullStdFunction(NativeInterop.ard* self, void* nullPointer)
+    internal static unsafe NativeInterop.JsonParserCallback* ConstructNullStdFunction(NativeInterop.JsonParserCallback* self, void* nullPointer)
     {
-        ConstructEmptyStdFunction(((NativeInterop.aso*)self));
+        ConstructEmptyStdFunction(((NativeInterop.JsonParserCallbackBase*)self));
         return self;
     }
 
-    internal static unsafe void DestroyStdFunction(NativeInterop.aso* self)
+    internal static unsafe void DestroyStdFunction(NativeInterop.JsonParserCallbackBase* self)
     {
         TidyStdFunction(self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonString(nlohmann.arh* self)
+    internal static unsafe bool IsJsonString(nlohmann.BasicJson* self)
     {
         return *((byte*)self) == 3;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonArray(nlohmann.arh* self)
+    internal static unsafe bool IsJsonArray(nlohmann.BasicJson* self)
     {
         return *((byte*)self) == 2;
     }
 
     internal static unsafe void DestroyInputAdapterPtr(NativeInterop.NativeBlock61* self)
     {
-        DestroyInputAdapterPtr(((NativeInterop.asz*)self));
+        DestroyInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe NativeInterop.NativeBlock61* AssignInputAdapterPtr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Other)
     {
-        ResetInputAdapterPtr(((NativeInterop.asz*)self));
-        CopyConstructInputAdapterPtr(((NativeInterop.asz*)self), _Other);
+        ResetInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
+        CopyConstructInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self), _Other);
         return self;
     }
     internal static unsafe NativeInterop.NativeBlock61* AssignInputAdapterPtr(NativeInterop.NativeBlock61* self, void* nullPointer)
     {
-        ResetInputAdapterPtr(((NativeInterop.asz*)self));
+        ResetInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
         return self;
     }
 
-    internal static unsafe NativeInterop.apk* ResetOptional(NativeInterop.apk* self, NativeInterop.nullopt_t nullopt)
+    internal static unsafe NativeInterop.BoolOptional* ResetOptional(NativeInterop.BoolOptional* self, NativeInterop.nullopt_t nullopt)
     {
-        ConstructEmptyOptionalBool(((NativeInterop.atk*)self));
+        ConstructEmptyOptionalBool(((NativeInterop.BoolOptionalLayer*)self));
         return self;
     }
-    internal static unsafe NativeInterop.atk* ConstructEmptyOptionalBool(NativeInterop.atk* self)
+    internal static unsafe NativeInterop.BoolOptionalLayer* ConstructEmptyOptionalBool(NativeInterop.BoolOptionalLayer* self)
     {
-        ConstructEmptyOptionalBool(((NativeInterop.auj*)self));
+        ConstructEmptyOptionalBool(((NativeInterop.BoolOptionalBase*)self));
         return self;
     }
 
@@ -401,48 +401,48 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.arn* ConstructMonostatePropertyVariant(NativeInterop.arn* self)
+    internal static unsafe NativeInterop.PropertyVariantLayer4* ConstructMonostatePropertyVariant(NativeInterop.PropertyVariantLayer4* self)
     {
-        ConstructMonostatePropertyVariant(((NativeInterop.asg*)self));
+        ConstructMonostatePropertyVariant(((NativeInterop.PropertyVariantDestroyLayer*)self));
         return self;
     }
-    internal static unsafe NativeInterop.asg* ConstructMonostatePropertyVariant(NativeInterop.asg* self)
+    internal static unsafe NativeInterop.PropertyVariantDestroyLayer* ConstructMonostatePropertyVariant(NativeInterop.PropertyVariantDestroyLayer* self)
     {
-        ConstructMonostatePropertyVariant(((NativeInterop.ash*)self));
+        ConstructMonostatePropertyVariant(((NativeInterop.PropertyVariantBase*)self));
         return self;
     }
-    internal static unsafe void DestroyPropertyVariantStorage(NativeInterop.ash* self)
+    internal static unsafe void DestroyPropertyVariantStorage(NativeInterop.PropertyVariantBase* self)
     {
-        DestroyPropertyVariantStorage(((NativeInterop.aro*)self));
+        DestroyPropertyVariantStorage(((NativeInterop.PropertyVariantStorage*)self));
     }
 
-    internal static unsafe void DestroyByteVector(nlohmann.detail.atm* self)
+    internal static unsafe void DestroyByteVector(nlohmann.detail.ByteContainerWithSubtype* self)
     {
-        DestroyByteVector(((NativeInterop.atn*)self));
+        DestroyByteVector(((NativeInterop.ByteVector*)self));
     }
 
-    internal static unsafe NativeInterop.atr* GetPropertySingleDeleter(NativeInterop.atq* self)
+    internal static unsafe NativeInterop.PropertySingleDeleter* GetPropertySingleDeleter(NativeInterop.PropertySinglePtrPair* self)
     {
-        NativeInterop.atr* result = (NativeInterop.atr*)self;
+        NativeInterop.PropertySingleDeleter* result = (NativeInterop.PropertySingleDeleter*)self;
         return result;
     }
-    internal static unsafe NativeInterop.att* GetValueIdDeleter(NativeInterop.ats* self)
+    internal static unsafe NativeInterop.ValueIdDeleter* GetValueIdDeleter(NativeInterop.ValueIdPtrPair* self)
     {
-        NativeInterop.att* result = (NativeInterop.att*)self;
+        NativeInterop.ValueIdDeleter* result = (NativeInterop.ValueIdDeleter*)self;
         return result;
     }
-    internal static unsafe NativeInterop.atv* GetValueJsonDeleter(NativeInterop.atu* self)
+    internal static unsafe NativeInterop.ValueJsonDeleter* GetValueJsonDeleter(NativeInterop.ValueJsonPtrPair* self)
     {
-        NativeInterop.atv* result = (NativeInterop.atv*)self;
+        NativeInterop.ValueJsonDeleter* result = (NativeInterop.ValueJsonDeleter*)self;
         return result;
     }
-    internal static unsafe NativeInterop.atx* GetSingleParameterDeleter(NativeInterop.atw* self)
+    internal static unsafe NativeInterop.SingleParameterDeleter* GetSingleParameterDeleter(NativeInterop.SingleParameterPtrPair* self)
     {
-        NativeInterop.atx* result = (NativeInterop.atx*)self;
+        NativeInterop.SingleParameterDeleter* result = (NativeInterop.SingleParameterDeleter*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.monostate* GetMonostateAlternativeFromStorageRvalue(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.monostate* GetMonostateAlternativeFromStorageRvalue(NativeInterop.PropertyVariantStorage* _Obj)
     {
         NativeInterop.monostate* result = GetMonostateStorageHeadRvalue(_Obj);
         return result;
@@ -452,15 +452,15 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe NativeInterop.afw* GetValueAlternativeFromStorage(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.IValuePtr* GetValueAlternativeFromStorage(NativeInterop.PropertyVariantStorage* _Obj)
     {
-        NativeInterop.afw* result = GetValueStorageHead(((NativeInterop.asi*)_Obj));
+        NativeInterop.IValuePtr* result = GetValueStorageHead(((NativeInterop.PropertyVariantValueStorage*)_Obj));
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorage(NativeInterop.aro* _Obj)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorage(NativeInterop.PropertyVariantStorage* _Obj)
     {
-        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHead(((NativeInterop.ask*)_Obj));
+        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHead(((NativeInterop.PropertyVariantDelayedStorage*)_Obj));
         return result;
     }
 
@@ -468,18 +468,18 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void DestroyPropertyVariantStorage(NativeInterop.aro* self)
+    internal static unsafe void DestroyPropertyVariantStorage(NativeInterop.PropertyVariantStorage* self)
     {
     }
 
-    internal static unsafe nlohmann.arh* DereferenceJsonArrayIterator(NativeInterop.app* self)
+    internal static unsafe nlohmann.BasicJson* DereferenceJsonArrayIterator(NativeInterop.JsonArrayIterator* self)
     {
-        nlohmann.arh* result = DereferenceJsonArrayConstIterator(((NativeInterop.aqv*)self));
+        nlohmann.BasicJson* result = DereferenceJsonArrayConstIterator(((NativeInterop.JsonArrayConstIterator*)self));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonArrayIteratorEqual(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
+    internal static unsafe bool IsJsonArrayIteratorEqual(NativeInterop.JsonArrayConstIterator* self, NativeInterop.JsonArrayConstIterator* _Right)
     {
         VerifyJsonArrayIteratorsCompatible(self, _Right);
         return *((long*)self) == *((long*)_Right);
@@ -503,23 +503,23 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.aso* ConstructEmptyStdFunction(NativeInterop.aso* self)
+    internal static unsafe NativeInterop.JsonParserCallbackBase* ConstructEmptyStdFunction(NativeInterop.JsonParserCallbackBase* self)
     {
         SetStdFunctionImpl(self, 0L);
         return self;
     }
 
-    internal static unsafe void DestroyJson(nlohmann.arh* self)
+    internal static unsafe void DestroyJson(nlohmann.BasicJson* self)
     {
     }
-    internal static unsafe void DestroyByteVector(NativeInterop.atn* self)
+    internal static unsafe void DestroyByteVector(NativeInterop.ByteVector* self)
     {
-        DestroyByteVector(((NativeInterop.aup*)self));
+        DestroyByteVector(((NativeInterop.ByteVectorValue*)self));
     }
-    internal static unsafe NativeInterop.atn* MoveAssignByteVector(NativeInterop.atn* self, NativeInterop.atn* _Right)
+    internal static unsafe NativeInterop.ByteVector* MoveAssignByteVector(NativeInterop.ByteVector* self, NativeInterop.ByteVector* _Right)
     {
-        TidyByteVector(((NativeInterop.aup*)self));
-        TakeByteVectorContents(((NativeInterop.aup*)self), ((NativeInterop.aup*)ForwardByteVectorRvalue(_Right)));
+        TidyByteVector(((NativeInterop.ByteVectorValue*)self));
+        TakeByteVectorContents(((NativeInterop.ByteVectorValue*)self), ((NativeInterop.ByteVectorValue*)ForwardByteVectorRvalue(_Right)));
         return self;
     }
 
@@ -528,7 +528,7 @@ internal partial class Module1
         TidyCharVector(self);
     }
 
-    internal static unsafe void* DestroyIValueHolder(NativeInterop.afw* self, uint flags)
+    internal static unsafe void* DestroyIValueHolder(NativeInterop.IValuePtr* self, uint flags)
     {
         ReleaseIValuePtr((NativeInterop.NativeBlock86*)self);
         if ((flags & 1u) != 0u) delete((void*)self, 8UL);
@@ -543,13 +543,13 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
     {
-        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self));
+        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
         return self;
     }
 
-    internal static unsafe NativeInterop.app* ConstructJsonArrayIterator(NativeInterop.app* self)
+    internal static unsafe NativeInterop.JsonArrayIterator* ConstructJsonArrayIterator(NativeInterop.JsonArrayIterator* self)
     {
-        ConstructJsonArrayConstIterator(((NativeInterop.aqv*)self));
+        ConstructJsonArrayConstIterator(((NativeInterop.JsonArrayConstIterator*)self));
         return self;
     }
 
@@ -564,32 +564,32 @@ internal partial class Module1
         TidyJsonPointerVector(self);
     }
 
-    internal static unsafe NativeInterop.aum* IncrementJsonObjectUncheckedIterator(NativeInterop.aum* self)
+    internal static unsafe NativeInterop.JsonObjectUncheckedIterator* IncrementJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self)
     {
-        IncrementTreeIterator(((NativeInterop.aqx*)self));
-        NativeInterop.aum* result = self;
+        IncrementTreeIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
+        NativeInterop.JsonObjectUncheckedIterator* result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedIterator(NativeInterop.aum* self)
+    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self)
     {
-        NativeInterop.NativeBlock45* result = DereferenceJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self));
+        NativeInterop.NativeBlock45* result = DereferenceJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
         return result;
     }
 
-    internal static unsafe void DeallocateJsonArrays(NativeInterop.aut* _Al, NativeInterop.SlotRecordI* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonArrays(NativeInterop.JsonArrayAllocator* _Al, NativeInterop.SlotRecordI* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 24UL);
     }
-    internal static unsafe NativeInterop.aut* ConstructJsonArrayAllocator(NativeInterop.aut* self)
+    internal static unsafe NativeInterop.JsonArrayAllocator* ConstructJsonArrayAllocator(NativeInterop.JsonArrayAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void DeallocateJsonObjects(NativeInterop.auv* _Al, NativeInterop.auw* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonObjects(NativeInterop.JsonObjectAllocator* _Al, NativeInterop.JsonObjectMap* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 16UL);
     }
-    internal static unsafe NativeInterop.auv* ConstructJsonObjectAllocator(NativeInterop.auv* self)
+    internal static unsafe NativeInterop.JsonObjectAllocator* ConstructJsonObjectAllocator(NativeInterop.JsonObjectAllocator* self)
     {
         return self;
     }
@@ -602,92 +602,92 @@ internal partial class Module1
 
     internal static unsafe void DestroyJsonObjectMap(NativeInterop.NativeBlock64* self)
     {
-        EraseJsonObjectTree(((NativeInterop.avj*)self));
+        EraseJsonObjectTree(((NativeInterop.JsonObjectTree*)self));
     }
 
-    internal static unsafe NativeInterop.aro* GetPropertyVariantStorageLvalue(NativeInterop.ash* self)
+    internal static unsafe NativeInterop.PropertyVariantStorage* GetPropertyVariantStorageLvalue(NativeInterop.PropertyVariantBase* self)
     {
-        NativeInterop.aro* result = (NativeInterop.aro*)self;
+        NativeInterop.PropertyVariantStorage* result = (NativeInterop.PropertyVariantStorage*)self;
         return result;
     }
-    internal static unsafe NativeInterop.monostate* GetMonostateStorageHeadRvalue(NativeInterop.aro* self)
+    internal static unsafe NativeInterop.monostate* GetMonostateStorageHeadRvalue(NativeInterop.PropertyVariantStorage* self)
     {
         NativeInterop.monostate* result = AddressOfMonostate(((NativeInterop.monostate*)self));
         return result;
     }
 
-    internal static unsafe NativeInterop.aro* wrk(NativeInterop.aro* self)
+    internal static unsafe NativeInterop.PropertyVariantStorage* wrk(NativeInterop.PropertyVariantStorage* self)
     {
         return self;
     }
 
-    internal static unsafe NativeInterop.afw* GetValueStorageHead(NativeInterop.asi* self)
+    internal static unsafe NativeInterop.IValuePtr* GetValueStorageHead(NativeInterop.PropertyVariantValueStorage* self)
     {
-        NativeInterop.afw* result = (NativeInterop.afw*)self;
+        NativeInterop.IValuePtr* result = (NativeInterop.IValuePtr*)self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHead(NativeInterop.ask* self)
+    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHead(NativeInterop.PropertyVariantDelayedStorage* self)
     {
         NativeInterop.NativeBlock96* result = (NativeInterop.NativeBlock96*)self;
         return result;
     }
 
-    internal static unsafe void VerifyJsonArrayIteratorsCompatible(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
+    internal static unsafe void VerifyJsonArrayIteratorsCompatible(NativeInterop.JsonArrayConstIterator* self, NativeInterop.JsonArrayConstIterator* _Right)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonArrayIteratorNotEqual(NativeInterop.aqv* self, NativeInterop.aqv* _Right)
+    internal static unsafe bool IsJsonArrayIteratorNotEqual(NativeInterop.JsonArrayConstIterator* self, NativeInterop.JsonArrayConstIterator* _Right)
     {
         return !(IsJsonArrayIteratorEqual(self, _Right));
     }
 
-    internal static unsafe NativeInterop.aqv* IncrementJsonArrayConstIterator(NativeInterop.aqv* self)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* IncrementJsonArrayConstIterator(NativeInterop.JsonArrayConstIterator* self)
     {
         *((long*)self) += 16L;
-        NativeInterop.aqv* result = self;
+        NativeInterop.JsonArrayConstIterator* result = self;
         return result;
     }
 
-    internal static unsafe nlohmann.arh* DereferenceJsonArrayConstIterator(NativeInterop.aqv* self)
+    internal static unsafe nlohmann.BasicJson* DereferenceJsonArrayConstIterator(NativeInterop.JsonArrayConstIterator* self)
     {
-        nlohmann.arh* result = *((nlohmann.arh**)self);
+        nlohmann.BasicJson* result = *((nlohmann.BasicJson**)self);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqv* ConstructJsonArrayConstIterator(NativeInterop.aqv* self)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* ConstructJsonArrayConstIterator(NativeInterop.JsonArrayConstIterator* self)
     {
         *((long*)self) = 0L;
         return self;
     }
 
-    internal static unsafe NativeInterop.aqv* GetJsonArrayCEnd(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayCEnd(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
     {
         InitJsonArrayEndIterator(self, output);
-        NativeInterop.aqv* result = output;
+        NativeInterop.JsonArrayConstIterator* result = output;
         return result;
     }
-    internal static unsafe NativeInterop.aqv* GetJsonArrayCBegin(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayCBegin(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
     {
         GetJsonArrayBegin(self, output);
-        NativeInterop.aqv* result = output;
+        NativeInterop.JsonArrayConstIterator* result = output;
         return result;
     }
     
-    internal static unsafe NativeInterop.app* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.app* output)
+    internal static unsafe NativeInterop.JsonArrayIterator* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayIterator* output)
     {
-        NativeInterop.awp* vector = (NativeInterop.awp*)self;
-        NativeInterop.app* result;
-        nlohmann.arh* first;
+        NativeInterop.JsonArrayVectorValue* vector = (NativeInterop.JsonArrayVectorValue*)self;
+        NativeInterop.JsonArrayIterator* result;
+        nlohmann.BasicJson* first;
 
-        NativeInterop.awp* container = GetJsonArrayContainerBase(vector);
-        first = *((nlohmann.arh**)vector);
+        NativeInterop.JsonArrayVectorValue* container = GetJsonArrayContainerBase(vector);
+        first = *((nlohmann.BasicJson**)vector);
         ConstructJsonArrayIterator(output, first, ((NativeInterop._Container_base0*)container));
         result = output;
         return result;
     }
 
-    internal static unsafe void PushBackJsonArrayValue(NativeInterop.SlotRecordI* self, nlohmann.arh* _Val)
+    internal static unsafe void PushBackJsonArrayValue(NativeInterop.SlotRecordI* self, nlohmann.BasicJson* _Val)
     {
         EmplaceBackJson(self, ForwardJsonRvalue(_Val));
     }
@@ -705,7 +705,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NativeRecord8Byte39* IncrementJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
     {
-        IncrementTreeIterator(((NativeInterop.aqx*)self));
+        IncrementTreeIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
         NativeInterop.NativeRecord8Byte39* result = self;
         return result;
     }
@@ -715,7 +715,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.aqx* ConstructJsonObjectUncheckedConstIterator(NativeInterop.aqx* self)
+    internal static unsafe NativeInterop.JsonObjectUncheckedConstIterator* ConstructJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self)
     {
         *((long*)self) = 0L;
         return self;
@@ -729,89 +729,89 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.NativeRecord8Byte81* GetJsonObjectBegin(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte81* output)
     {
-        NativeInterop.avg* list = GetMutableJsonObjectScaryValue(self);
+        NativeInterop.JsonObjectTreeValue* list = GetMutableJsonObjectScaryValue(self);
         ConstructJsonObjectIterator(output, *((NativeInterop.NativeRecord80Byte97**)list), list);
         NativeInterop.NativeRecord8Byte81* result = output;
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasStdFunctionTarget(NativeInterop.ard* self)
+    internal static unsafe bool HasStdFunctionTarget(NativeInterop.JsonParserCallback* self)
     {
-        return !(IsStdFunctionEmpty(((NativeInterop.aso*)self)));
+        return !(IsStdFunctionEmpty(((NativeInterop.JsonParserCallbackBase*)self)));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsStdFunctionStoredLocally(NativeInterop.aso* self)
+    internal static unsafe bool IsStdFunctionStoredLocally(NativeInterop.JsonParserCallbackBase* self)
     {
         return ((GetStdFunctionImpl(self))) == self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsStdFunctionEmpty(NativeInterop.aso* self)
+    internal static unsafe bool IsStdFunctionEmpty(NativeInterop.JsonParserCallbackBase* self)
     {
         return GetStdFunctionImpl(self) == null;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonBinary(nlohmann.arh* self)
+    internal static unsafe bool IsJsonBinary(nlohmann.BasicJson* self)
     {
         return *((byte*)self) == 8;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonObject(nlohmann.arh* self)
+    internal static unsafe bool IsJsonObject(nlohmann.BasicJson* self)
     {
         return *((byte*)self) == 1;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeInterop.atn* CopyAssignByteVector(NativeInterop.atn* self, NativeInterop.atn* _Other)
+    internal static unsafe NativeInterop.ByteVector* CopyAssignByteVector(NativeInterop.ByteVector* self, NativeInterop.ByteVector* _Other)
     {
-        TidyByteVector(((NativeInterop.aup*)self));
-        CopyConstructByteVector(((NativeInterop.aup*)self), _Other);
+        TidyByteVector(((NativeInterop.ByteVectorValue*)self));
+        CopyConstructByteVector(((NativeInterop.ByteVectorValue*)self), _Other);
         return self;
     }
 
-    internal static unsafe void DeallocateJsonStrings(NativeInterop.avc* _Al, NativeInterop.aqz* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonStrings(NativeInterop.JsonStringAllocator* _Al, NativeInterop.StdString* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 32UL);
     }
-    internal static unsafe NativeInterop.avc* ConstructJsonStringAllocator(NativeInterop.avc* self)
+    internal static unsafe NativeInterop.JsonStringAllocator* ConstructJsonStringAllocator(NativeInterop.JsonStringAllocator* self)
     {
         return self;
     }
 
     internal static unsafe void DestroyVectorBool(NativeInterop.SlotRecordWide* self)
     {
-        DestroyVectorBoolBase(((NativeInterop.avp*)self));
+        DestroyVectorBoolBase(((NativeInterop.VectorBoolBase*)self));
     }
 
-    internal static unsafe NativeInterop.app* ConstructJsonArrayIterator(NativeInterop.app* self, nlohmann.arh* node, NativeInterop._Container_base0* container)
+    internal static unsafe NativeInterop.JsonArrayIterator* ConstructJsonArrayIterator(NativeInterop.JsonArrayIterator* self, nlohmann.BasicJson* node, NativeInterop._Container_base0* container)
     {
-        ConstructJsonArrayConstIterator(((NativeInterop.aqv*)self), node, container);
+        ConstructJsonArrayConstIterator(((NativeInterop.JsonArrayConstIterator*)self), node, container);
         return self;
     }
 
-    internal static unsafe NativeInterop.aum* ConstructJsonObjectUncheckedIterator(NativeInterop.aum* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
+    internal static unsafe NativeInterop.JsonObjectUncheckedIterator* ConstructJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.JsonObjectTreeValue* list)
     {
-        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self), node, list);
+        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self), node, list);
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte81* ConstructJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
+    internal static unsafe NativeInterop.NativeRecord8Byte81* ConstructJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.JsonObjectTreeValue* list)
     {
         ConstructJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self), node, list);
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.avg* list)
+    internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.JsonObjectTreeValue* list)
     {
-        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.aqx*)self), node, list);
+        ConstructJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self), node, list);
         return self;
     }
 
-    internal static unsafe sbyte* GetControlCharBufferData(NativeInterop.avh* self)
+    internal static unsafe sbyte* GetControlCharBufferData(NativeInterop.JsonControlCharBuffer* self)
     {
         sbyte* result = (sbyte*)self;
         return result;
     }
-    internal static unsafe ulong GetControlCharBufferSize(NativeInterop.avh* self)
+    internal static unsafe ulong GetControlCharBufferSize(NativeInterop.JsonControlCharBuffer* self)
     {
         ulong result = 9UL;
         return result;
@@ -823,36 +823,36 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.aqv* RetreatJsonArrayConstIterator(NativeInterop.aqv* self, long _Off)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* RetreatJsonArrayConstIterator(NativeInterop.JsonArrayConstIterator* self, long _Off)
     {
-        NativeInterop.aqv* result = AdvanceJsonArrayConstIterator(self, -_Off);
+        NativeInterop.JsonArrayConstIterator* result = AdvanceJsonArrayConstIterator(self, -_Off);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqv* ConstructJsonArrayConstIterator(NativeInterop.aqv* self, nlohmann.arh* _Parg, NativeInterop._Container_base0* _Pvector)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* ConstructJsonArrayConstIterator(NativeInterop.JsonArrayConstIterator* self, nlohmann.BasicJson* _Parg, NativeInterop._Container_base0* _Pvector)
     {
-        *((nlohmann.arh**)self) = _Parg;
+        *((nlohmann.BasicJson**)self) = _Parg;
         ReleaseIterator(((NativeInterop._Iterator_base0*)self), (void*)_Pvector);
         return self;
     }
-    internal static unsafe NativeInterop.avk* GetJsonArrayAllocator(NativeInterop.SlotRecordI* self)
+    internal static unsafe NativeInterop.JsonValueAllocator* GetJsonArrayAllocator(NativeInterop.SlotRecordI* self)
     {
-        NativeInterop.avk* result = GetJsonArrayAllocatorFromPair(((NativeInterop.avt*)self));
+        NativeInterop.JsonValueAllocator* result = GetJsonArrayAllocatorFromPair(((NativeInterop.JsonValueAllocatorPair*)self));
         return result;
     }
 
-    internal static unsafe void DestroyJsonArrayElements(NativeInterop.SlotRecordI* self, nlohmann.arh* first, nlohmann.arh* last)
+    internal static unsafe void DestroyJsonArrayElements(NativeInterop.SlotRecordI* self, nlohmann.BasicJson* first, nlohmann.BasicJson* last)
     {
     }
 
-    internal static unsafe NativeInterop.aqv* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.aqv* output)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
     {
-        NativeInterop.awp* vector = (NativeInterop.awp*)self;
-        NativeInterop.aqv* result;
-        nlohmann.arh* first;
+        NativeInterop.JsonArrayVectorValue* vector = (NativeInterop.JsonArrayVectorValue*)self;
+        NativeInterop.JsonArrayConstIterator* result;
+        nlohmann.BasicJson* first;
 
-        NativeInterop.awp* container = GetConstJsonArrayContainerBase(vector);
-        first = *((nlohmann.arh**)vector);
+        NativeInterop.JsonArrayVectorValue* container = GetConstJsonArrayContainerBase(vector);
+        first = *((nlohmann.BasicJson**)vector);
         ConstructJsonArrayConstIterator(output, first, ((NativeInterop._Container_base0*)container));
         result = output;
         return result;
@@ -863,53 +863,53 @@ internal partial class Module1
         NativeInterop.NativeBlock45* result = (NativeInterop.NativeBlock45*)((*((long*)self)) + 32L);
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedConstIterator(NativeInterop.aqx* self)
+    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self)
     {
         NativeInterop.NativeBlock45* result = (NativeInterop.NativeBlock45*)((*((long*)self)) + 32L);
         return result;
     }
 
-    internal static unsafe NativeInterop.aqx* ConstructJsonObjectUncheckedConstIterator(NativeInterop.aqx* self, NativeInterop.NativeRecord80Byte97* _Pnode, NativeInterop.avg* _Plist)
+    internal static unsafe NativeInterop.JsonObjectUncheckedConstIterator* ConstructJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self, NativeInterop.NativeRecord80Byte97* _Pnode, NativeInterop.JsonObjectTreeValue* _Plist)
     {
         *((NativeInterop.NativeRecord80Byte97**)self) = _Pnode;
         ReleaseIterator(((NativeInterop._Iterator_base0*)self), (void*)_Plist);
         return self;
     }
 
-    internal static unsafe void wud(NativeInterop.avg* self, NativeInterop.NativeRecord80Byte97* _Ptr)
+    internal static unsafe void wud(NativeInterop.JsonObjectTreeValue* self, NativeInterop.NativeRecord80Byte97* _Ptr)
     {
     }
 
-    internal static unsafe NativeInterop.avg* GetJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.JsonObjectTreeValue* GetJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
     {
-        NativeInterop.avg* result = GetJsonObjectTreeValAlt(((NativeInterop.avg*)self));
+        NativeInterop.JsonObjectTreeValue* result = GetJsonObjectTreeValAlt(((NativeInterop.JsonObjectTreeValue*)self));
         return result;
     }
-    internal static unsafe NativeInterop.avg* GetMutableJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.JsonObjectTreeValue* GetMutableJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
     {
-        NativeInterop.avg* result = GetJsonObjectTreeVal(((NativeInterop.avg*)self));
+        NativeInterop.JsonObjectTreeValue* result = GetJsonObjectTreeVal(((NativeInterop.JsonObjectTreeValue*)self));
         return result;
     }
-    internal static unsafe NativeInterop.avl* GetJsonObjectNodeAllocator(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.JsonObjectNodeAllocator* GetJsonObjectNodeAllocator(NativeInterop.NativeRecord16Byte22* self)
     {
-        NativeInterop.avl* result = GetJsonObjectNodeAllocatorFromPair(((NativeInterop.avu*)self));
+        NativeInterop.JsonObjectNodeAllocator* result = GetJsonObjectNodeAllocatorFromPair(((NativeInterop.JsonObjectNodeAllocatorPair*)self));
         return result;
     }
 
-    internal static unsafe sbyte* GetStringBufferData(NativeInterop.avm* self)
+    internal static unsafe sbyte* GetStringBufferData(NativeInterop.JsonSerializerStringBuffer* self)
     {
         sbyte* result = (sbyte*)self;
         return result;
     }
-    internal static unsafe ulong GetStringBufferSize(NativeInterop.avm* self)
+    internal static unsafe ulong GetStringBufferSize(NativeInterop.JsonSerializerStringBuffer* self)
     {
         ulong result = 512UL;
         return result;
     }
 
-    internal static unsafe NativeInterop.avo* GetCharVectorAllocator(NativeInterop.SlotRecordF* self)
+    internal static unsafe NativeInterop.CharAllocator* GetCharVectorAllocator(NativeInterop.SlotRecordF* self)
     {
-        NativeInterop.avo* result = GetCharVectorAllocatorFromPair(((NativeInterop.avx*)self));
+        NativeInterop.CharAllocator* result = GetCharVectorAllocatorFromPair(((NativeInterop.CharAllocatorPair*)self));
         return result;
     }
     
@@ -919,61 +919,61 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyVectorBoolBase(NativeInterop.avp* self)
+    internal static unsafe void DestroyVectorBoolBase(NativeInterop.VectorBoolBase* self)
     {
         DestroyUintVector(((NativeInterop.SlotRecordN*)self));
     }
 
     internal static unsafe NativeInterop.NativeBlock61* MoveAssignInputAdapterPtr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Right)
     {
-        ResetInputAdapterPtr(((NativeInterop.asz*)self));
-        MoveConstructInputAdapterPtr(((NativeInterop.asz*)self), ((NativeInterop.asz*)ForwardInputAdapterRvalue(_Right)));
+        ResetInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
+        MoveConstructInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self), ((NativeInterop.InputAdapterPtrBase*)ForwardInputAdapterRvalue(_Right)));
         return self;
     }
 
-    internal static unsafe NativeInterop.aqz* AppendCStringToStdString(NativeInterop.aqz* self, sbyte* _Ptr)
+    internal static unsafe NativeInterop.StdString* AppendCStringToStdString(NativeInterop.StdString* self, sbyte* _Ptr)
     {
-        NativeInterop.aqz* result = AppendCString(self, _Ptr);
+        NativeInterop.StdString* result = AppendCString(self, _Ptr);
         return result;
     }
 
-    internal static unsafe NativeInterop.avs* GetJsonPointerVectorAllocator(NativeInterop.SlotRecordH* self)
+    internal static unsafe NativeInterop.JsonPointerAllocator* GetJsonPointerVectorAllocator(NativeInterop.SlotRecordH* self)
     {
-        NativeInterop.avs* result = GetJsonPointerVectorAllocatorFromPair(((NativeInterop.awc*)self));
+        NativeInterop.JsonPointerAllocator* result = GetJsonPointerVectorAllocatorFromPair(((NativeInterop.JsonPointerAllocatorPair*)self));
         return result;
     }
 
-    internal static unsafe void DeallocateJsonPointers(NativeInterop.avs* self, nlohmann.arh** _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonPointers(NativeInterop.JsonPointerAllocator* self, nlohmann.BasicJson** _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 8UL);
     }
 
-    internal static unsafe NativeInterop.aqv* AdvanceJsonArrayConstIterator(NativeInterop.aqv* self, long _Off)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* AdvanceJsonArrayConstIterator(NativeInterop.JsonArrayConstIterator* self, long _Off)
     {
         VerifyJsonArrayIteratorOffset(self, _Off);
         *((long*)self) += (_Off * 16L);
-        NativeInterop.aqv* result = self;
+        NativeInterop.JsonArrayConstIterator* result = self;
         return result;
     }
 
-    internal static unsafe NativeInterop.avk* GetJsonArrayAllocatorFromPair(NativeInterop.avt* self)
+    internal static unsafe NativeInterop.JsonValueAllocator* GetJsonArrayAllocatorFromPair(NativeInterop.JsonValueAllocatorPair* self)
     {
-        NativeInterop.avk* result = (NativeInterop.avk*)self;
+        NativeInterop.JsonValueAllocator* result = (NativeInterop.JsonValueAllocator*)self;
         return result;
     }
-    internal static unsafe NativeInterop.avk* GetMutableJsonArrayAllocator(NativeInterop.SlotRecordI* self)
+    internal static unsafe NativeInterop.JsonValueAllocator* GetMutableJsonArrayAllocator(NativeInterop.SlotRecordI* self)
     {
-        NativeInterop.avk* result = GetMutableJsonArrayAllocatorFromPair(((NativeInterop.avt*)self));
+        NativeInterop.JsonValueAllocator* result = GetMutableJsonArrayAllocatorFromPair(((NativeInterop.JsonValueAllocatorPair*)self));
         return result;
     }
-    internal static unsafe NativeInterop.avl* GetJsonObjectNodeAllocatorFromPair(NativeInterop.avu* self)
+    internal static unsafe NativeInterop.JsonObjectNodeAllocator* GetJsonObjectNodeAllocatorFromPair(NativeInterop.JsonObjectNodeAllocatorPair* self)
     {
-        NativeInterop.avl* result = (NativeInterop.avl*)self;
+        NativeInterop.JsonObjectNodeAllocator* result = (NativeInterop.JsonObjectNodeAllocator*)self;
         return result;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SkipUtf8Bom(nlohmann.detail.atp* self)
+    internal static unsafe bool SkipUtf8Bom(nlohmann.detail.JsonLexer* self)
     {
         bool result;
         if (ReadLexerChar(self) == (239))
@@ -992,40 +992,40 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ulong GetJsonAllocatorMaxSize(NativeInterop.avk* allocator)
+    internal static unsafe ulong GetJsonAllocatorMaxSize(NativeInterop.JsonValueAllocator* allocator)
     {
         ulong result = 1152921504606846975UL;
         return result;
     }
 
-    internal static unsafe void DeallocateJsonValues(NativeInterop.avk* self, nlohmann.arh* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonValues(NativeInterop.JsonValueAllocator* self, nlohmann.BasicJson* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 16UL);
     }
 
-    internal static unsafe sbyte* GetNumberBufferData(NativeInterop.avw* self)
+    internal static unsafe sbyte* GetNumberBufferData(NativeInterop.JsonSerializerNumberBuffer* self)
     {
         sbyte* result = (sbyte*)self;
         return result;
     }
-    internal static unsafe ulong GetNumberBufferSize(NativeInterop.avw* self)
+    internal static unsafe ulong GetNumberBufferSize(NativeInterop.JsonSerializerNumberBuffer* self)
     {
         ulong result = 64UL;
         return result;
     }
 
-    internal static unsafe NativeInterop.avo* GetCharVectorAllocatorFromPair(NativeInterop.avx* self)
+    internal static unsafe NativeInterop.CharAllocator* GetCharVectorAllocatorFromPair(NativeInterop.CharAllocatorPair* self)
     {
-        NativeInterop.avo* result = (NativeInterop.avo*)self;
+        NativeInterop.CharAllocator* result = (NativeInterop.CharAllocator*)self;
         return result;
     }
 
-    internal static unsafe NativeInterop.aqd* InsertVectorBoolValue(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output, NativeInterop.apt _Where, bool* _Val)
+    internal static unsafe NativeInterop.VectorBoolIterator* InsertVectorBoolValue(NativeInterop.SlotRecordWide* self, NativeInterop.VectorBoolIterator* output, NativeInterop.VectorBoolConstIterator _Where, bool* _Val)
     {
         InsertVectorBoolBits(
             self,
             output, _Where, 1UL, _Val);
-        NativeInterop.aqd* result = output;
+        NativeInterop.VectorBoolIterator* result = output;
         return result;
     }
     internal static unsafe void DestroyUintVector(NativeInterop.SlotRecordN* self)
@@ -1038,19 +1038,19 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.avs* GetJsonPointerVectorAllocatorFromPair(NativeInterop.awc* self)
+    internal static unsafe NativeInterop.JsonPointerAllocator* GetJsonPointerVectorAllocatorFromPair(NativeInterop.JsonPointerAllocatorPair* self)
     {
-        NativeInterop.avs* result = (NativeInterop.avs*)self;
+        NativeInterop.JsonPointerAllocator* result = (NativeInterop.JsonPointerAllocator*)self;
         return result;
     }
 
-    internal static unsafe void VerifyJsonArrayIteratorOffset(NativeInterop.aqv* self, long _Off)
+    internal static unsafe void VerifyJsonArrayIteratorOffset(NativeInterop.JsonArrayConstIterator* self, long _Off)
     {
     }
 
-    internal static unsafe NativeInterop.avk* GetMutableJsonArrayAllocatorFromPair(NativeInterop.avt* self)
+    internal static unsafe NativeInterop.JsonValueAllocator* GetMutableJsonArrayAllocatorFromPair(NativeInterop.JsonValueAllocatorPair* self)
     {
-        NativeInterop.avk* result = (NativeInterop.avk*)self;
+        NativeInterop.JsonValueAllocator* result = (NativeInterop.JsonValueAllocator*)self;
         return result;
     }
 
@@ -1064,23 +1064,23 @@ internal partial class Module1
         EmplaceBackChar(self, (ForwardCharArg(_Val)));
     }
 
-    internal static unsafe NativeInterop.aqd* GetVectorBoolBegin(NativeInterop.SlotRecordWide* self, NativeInterop.aqd* output)
+    internal static unsafe NativeInterop.VectorBoolIterator* GetVectorBoolBegin(NativeInterop.SlotRecordWide* self, NativeInterop.VectorBoolIterator* output)
     {
         ConstructVectorBoolIteratorAtWord(
             output, GetUintVectorData(((NativeInterop.SlotRecordN*)self)), ((NativeInterop._Container_base0*)self));
-        NativeInterop.aqd* result = output;
+        NativeInterop.VectorBoolIterator* result = output;
         return result;
     }
 
-    internal static unsafe sbyte* GetStdStringBufferData(NativeInterop.aqz* self)
+    internal static unsafe sbyte* GetStdStringBufferData(NativeInterop.StdString* self)
     {
-        sbyte* result = GetBufferData(((NativeInterop.awb*)self));
+        sbyte* result = GetBufferData(((NativeInterop.StdStringVal*)self));
         return result;
     }
 
-    internal static unsafe NativeInterop.aqd* ConstructVectorBoolIteratorAtWord(NativeInterop.aqd* self, uint* pointer, NativeInterop._Container_base0* container)
+    internal static unsafe NativeInterop.VectorBoolIterator* ConstructVectorBoolIteratorAtWord(NativeInterop.VectorBoolIterator* self, uint* pointer, NativeInterop._Container_base0* container)
     {
-        ConstructVectorBoolConstIteratorAtWord(((NativeInterop.apt*)self), pointer, container);
+        ConstructVectorBoolConstIteratorAtWord(((NativeInterop.VectorBoolConstIterator*)self), pointer, container);
         return self;
     }
 
@@ -1090,21 +1090,21 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.aqd* AddAssignVectorBoolIterator(NativeInterop.aqd* self, long _Off)
+    internal static unsafe NativeInterop.VectorBoolIterator* AddAssignVectorBoolIterator(NativeInterop.VectorBoolIterator* self, long _Off)
     {
-        AdvanceVectorBoolIterator(((NativeInterop.apt*)self), _Off);
-        NativeInterop.aqd* result = self;
+        AdvanceVectorBoolIterator(((NativeInterop.VectorBoolConstIterator*)self), _Off);
+        NativeInterop.VectorBoolIterator* result = self;
         return result;
     }
 
-    internal static unsafe NativeInterop.apt* ConstructVectorBoolConstIteratorAtWord(NativeInterop.apt* self, uint* _Ptr, NativeInterop._Container_base0* _Mypvbool)
+    internal static unsafe NativeInterop.VectorBoolConstIterator* ConstructVectorBoolConstIteratorAtWord(NativeInterop.VectorBoolConstIterator* self, uint* _Ptr, NativeInterop._Container_base0* _Mypvbool)
     {
-        ConstructVectorBoolIterator(((NativeInterop.awf*)self), _Ptr, 0UL, _Mypvbool);
+        ConstructVectorBoolIterator(((NativeInterop.VectorBoolIteratorBase*)self), _Ptr, 0UL, _Mypvbool);
         return self;
     }
-    internal static unsafe NativeInterop.awd* GetUintVectorAllocator(NativeInterop.SlotRecordN* self)
+    internal static unsafe NativeInterop.UintAllocator* GetUintVectorAllocator(NativeInterop.SlotRecordN* self)
     {
-        NativeInterop.awd* result = GetUintVectorAllocatorFromPair(((NativeInterop.awg*)self));
+        NativeInterop.UintAllocator* result = GetUintVectorAllocatorFromPair(((NativeInterop.UintAllocatorPair*)self));
         return result;
     }
 
@@ -1114,12 +1114,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DeallocateUints(NativeInterop.awd* self, uint* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateUints(NativeInterop.UintAllocator* self, uint* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 4UL);
     }
 
-    internal static unsafe void ClearStdString(NativeInterop.aqz* self)
+    internal static unsafe void ClearStdString(NativeInterop.StdString* self)
     {
         TerminateStdStringAt(self, 0UL);
     }
@@ -1136,9 +1136,9 @@ internal partial class Module1
         else result = (count * 32UL);
         return result;
     }
-    internal static unsafe NativeInterop.awd* GetUintVectorAllocatorFromPair(NativeInterop.awg* self)
+    internal static unsafe NativeInterop.UintAllocator* GetUintVectorAllocatorFromPair(NativeInterop.UintAllocatorPair* self)
     {
-        NativeInterop.awd* result = (NativeInterop.awd*)self;
+        NativeInterop.UintAllocator* result = (NativeInterop.UintAllocator*)self;
         return result;
     }
 

@@ -8,7 +8,7 @@ internal unsafe partial class Module1
 {
     private const int k_providerHandleOffset = 8, k_providerEngagedOffset = 16;
 
-    internal static Document GetProviderDocument(Detail.RevitDocumentProvider* self) => GetDocumentFromHandle((msclr.acg*)((byte*)self + k_providerHandleOffset));
+    internal static Document GetProviderDocument(Detail.RevitDocumentProvider* self) => GetDocumentFromHandle((msclr.DocumentHandleCell*)((byte*)self + k_providerHandleOffset));
 
     internal static Element GetProviderElement(Detail.RevitElementProvider* self) => GetElement((msclr.MarkCell*)((byte*)self + k_providerHandleOffset));
 
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The optional provider's destructor.</summary>
-    internal static void DestroyOptionalElementProvider(alb* self)
+    internal static void DestroyOptionalElementProvider(ElementProviderOptionalBase* self)
     {
         if (0 != *((byte*)self + k_providerEngagedOffset))
         {
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Constructs the optional provider empty.</summary>
-    internal static void ConstructEmptyOptionalElementProvider(alb* self)
+    internal static void ConstructEmptyOptionalElementProvider(ElementProviderOptionalBase* self)
     {
         *(long*)self = 0;
         *(long*)((byte*)self + k_providerHandleOffset) = 0;
@@ -51,7 +51,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Assigns a provider to the optional provider: assigns the element if engaged, else constructs a copy.</summary>
-    internal static void AssignOptionalElementProvider(ala* self, Detail.RevitElementProvider* provider)
+    internal static void AssignOptionalElementProvider(ElementProviderOptionalLayer5* self, Detail.RevitElementProvider* provider)
     {
         Detail.RevitElementProvider* value = (Detail.RevitElementProvider*)self;
         if (0 != *((byte*)self + k_providerEngagedOffset) && 0 != *(long*)((byte*)self + k_providerHandleOffset) && 0 != *(long*)((byte*)provider + k_providerHandleOffset))
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
             AssignElementHandle((msclr.MarkCell*)((byte*)value + k_providerHandleOffset), (msclr.MarkCell*)((byte*)provider + k_providerHandleOffset));
             return;
         }
-        DestroyOptionalElementProvider((alb*)self);
+        DestroyOptionalElementProvider((ElementProviderOptionalBase*)self);
         CopyElementProvider(value, provider);
         *((byte*)self + k_providerEngagedOffset) = 1;
     }

@@ -22,7 +22,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr(): holds no processor.</summary>
-    internal static void ConstructEmptyNodeProcessorOwner(acn* self, _Zero_then_variadic_args_t tag) => *(long*)self = 0L;
+    internal static void ConstructEmptyNodeProcessorOwner(NodeProcessorPtrPair* self, _Zero_then_variadic_args_t tag) => *(long*)self = 0L;
 
     /// <summary>The export context's base, constructed from the producer's handle: the ATFPRevitProducerImpl* it holds.</summary>
     internal static void ConstructExportContextBase(OptionHandle* self, FamilyHandle _Handle) => *(long*)self = *(long*)&_Handle;

@@ -6,7 +6,7 @@ using ATFRevitProducer;
 
 internal unsafe partial class Module1
 {
-    internal static Document GetOptionsDocument(ATFPRevitProducerOptionsImpl* options) => GetDocumentFromHandle((msclr.acg*)((byte*)options + 24));
+    internal static Document GetOptionsDocument(ATFPRevitProducerOptionsImpl* options) => GetDocumentFromHandle((msclr.DocumentHandleCell*)((byte*)options + 24));
 
     internal static void ReleaseProducerOptionsImpl(ATFPRevitProducerOptionsImpl* @this)
     {

@@ -11,7 +11,7 @@ using msclr;
 internal unsafe partial class Module1
 {
 
-  internal static unsafe sbyte* AllocateBytes(NativeInterop.avo* b, ulong _Count) => (sbyte*) Module1.AllocateBytesChecked(Module1.ForwardCount(_Count));
+  internal static unsafe sbyte* AllocateBytes(NativeInterop.CharAllocator* b, ulong _Count) => (sbyte*) Module1.AllocateBytesChecked(Module1.ForwardCount(_Count));
 
   internal static ulong ForwardCount(ulong _Count) => _Count;
 
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Autodesk.Revit.DB.Document GetDocumentFromHandle(msclr.acg* self)
+    internal static Autodesk.Revit.DB.Document GetDocumentFromHandle(msclr.DocumentHandleCell* self)
     {
         Autodesk.Revit.DB.Document document;
         System.IntPtr pointer = new System.IntPtr(*(long*)self);

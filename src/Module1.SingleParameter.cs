@@ -13,7 +13,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>default_delete&lt;SingleParameter&gt;: destroys and frees the parameter.</summary>
-    internal static void DeleteSingleParameter(NativeInterop.atx* deleter, long pointer)
+    internal static void DeleteSingleParameter(NativeInterop.SingleParameterDeleter* deleter, long pointer)
     {
         DestroySingleParameter((Detail.SingleParameter*)pointer);
         delete((void*)pointer);

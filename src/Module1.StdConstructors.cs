@@ -35,24 +35,24 @@ internal unsafe partial class Module1
     }
 
     /// <summary>optional&lt;UTF8String&gt;(in_place, const UTF8String&amp;): a copy of the string, engaged.</summary>
-    internal static void ConstructOptionalUtf8(oa* self, in_place_t tag, UTF8String* value)
+    internal static void ConstructOptionalUtf8(Utf8StringOptionalBase* self, in_place_t tag, UTF8String* value)
     {
         JoinUtf8((UTF8String*)self, value);
         *((byte*)self + k_optionalUtf8EngagedOffset) = 1;
     }
 
     /// <summary>The variant storage's UTF8String alternative, constructed as a copy of the string.</summary>
-    internal static void ConstructUtf8Alternative(DeallocatableBuffer* self, ql tag, UTF8String* value) => JoinUtf8((UTF8String*)self, value);
+    internal static void ConstructUtf8Alternative(DeallocatableBuffer* self, InPlaceIndex0 tag, UTF8String* value) => JoinUtf8((UTF8String*)self, value);
 
     /// <summary>optional&lt;ATFPObjectCommonData&gt;(): empty.</summary>
-    internal static void ConstructEmptyOptionalCommonData(rf* self)
+    internal static void ConstructEmptyOptionalCommonData(CommonDataOptionalBase* self)
     {
         *(byte*)self = 0;
         *((byte*)self + k_optionalCommonDataEngagedOffset) = 0;
     }
 
     /// <summary>optional&lt;bool&gt;(): empty.</summary>
-    internal static void ConstructOptionalBoolFromNullopt(auj* self)
+    internal static void ConstructOptionalBoolFromNullopt(BoolOptionalBase* self)
     {
         *(byte*)self = 0;
         *((byte*)self + k_optionalBoolEngagedOffset) = 0;

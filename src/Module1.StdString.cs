@@ -6,10 +6,10 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>_String_val::_Large_string_engaged: whether the characters are on the heap.</summary>
-    internal static bool IsLargeStringEngaged(awb* self) => *(ulong*)((byte*)self + 24) > 15ul;
+    internal static bool IsLargeStringEngaged(StdStringVal* self) => *(ulong*)((byte*)self + 24) > 15ul;
 
     /// <summary>basic_string::size.</summary>
-    internal static ulong GetStdStringSize(aqz* self) => *(ulong*)((byte*)self + 16);
+    internal static ulong GetStdStringSize(StdString* self) => *(ulong*)((byte*)self + 16);
 
     /// <summary>strlen.</summary>
     internal static ulong GetCStringLength(sbyte* _Ptr)
@@ -21,7 +21,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>basic_string::operator=(const basic_string&amp;).</summary>
-    internal static aqz* yjw(aqz* self, aqz* _Right)
+    internal static StdString* yjw(StdString* self, StdString* _Right)
     {
         if (self != _Right)
         {
@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>basic_string::append(count, ch).</summary>
-    internal static aqz* yjw(aqz* self, ulong _Count, sbyte _Ch)
+    internal static StdString* yjw(StdString* self, ulong _Count, sbyte _Ch)
     {
         ulong size = GetStdStringSize(self);
         sbyte* data = GrowStdString(self, size + _Count, null, 0ul);
@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>basic_string::append(ptr, count); ptr may point into the string itself.</summary>
-    internal static aqz* yjw(aqz* self, sbyte* _Ptr, ulong _Count)
+    internal static StdString* yjw(StdString* self, sbyte* _Ptr, ulong _Count)
     {
         ulong size = GetStdStringSize(self);
         sbyte* data;
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    private static void SetStdStringSize(aqz* self, sbyte* data, ulong size)
+    private static void SetStdStringSize(StdString* self, sbyte* data, ulong size)
     {
         data[size] = 0;
         *(ulong*)((byte*)self + 16) = size;
@@ -70,7 +70,7 @@ internal unsafe partial class Module1
     /// characters at source (which may lie in the old storage) are appended to the new one before the old one is freed.
     /// Returns the characters.
     /// </summary>
-    private static sbyte* GrowStdString(aqz* self, ulong newSize, sbyte* source, ulong count)
+    private static sbyte* GrowStdString(StdString* self, ulong newSize, sbyte* source, ulong count)
     {
         ulong capacity = *(ulong*)((byte*)self + 24);
         if (newSize <= capacity)

@@ -38,13 +38,14 @@ for line in open(os.path.join(HERE, 'extra.txt')):
     if line.strip():
         ns, path = line.strip().split('.', 1)
         names[ns].add(path)
-TAGS = {'_Zero_then_variadic_args_t', '_One_then_variadic_args_t', '_Exact_args_t', 'in_place_t', 'ql', 'nl', 'Utf8Tag',
+TAGS = {'_Zero_then_variadic_args_t', '_One_then_variadic_args_t', '_Exact_args_t', 'in_place_t', 'InPlaceIndex0', 'IntegralConstant0', 'Utf8Tag',
         'InPlaceNameTag', 'nullopt_t', 'piecewise_construct_t', 'monostate', '__clr_placement_new_t'}
 SIZES = {}
 for line in open(os.path.join(HERE, 'sizes.txt')):
     if line.strip() and not line.startswith('#'):
         k, v = line.split(); SIZES[k] = int(v)
-NAMESPACE_SEGMENTS = {'interop', 'details', 'detail', 'VisitHelpers', 'Metadata', 'ParentSchemas', 'Detail'}
+NAMESPACE_SEGMENTS = {'interop', 'details', 'detail', 'VisitHelpers', 'Metadata', 'ParentSchemas', 'Detail', 'PropertyVariantValidation',
+                      'CreateJsonString', 'CreateJsonString2', 'CreateJsonArray', 'JsonParser'}
 def size_of(ns, path):
     full = ns + '.' + path
     if full in SIZES: return SIZES[full]

@@ -16,9 +16,9 @@ namespace ATFRevitProducer
     internal unsafe partial struct ATFPBodyData { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPCategoryGroup { private fixed byte m_bytes[8];
         internal unsafe partial struct CategoryGroupCleanup { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct CategoryGroupCleanupGuard { private fixed byte m_bytes[8]; }
         internal unsafe partial struct CategoryGroupRelease { private fixed byte m_bytes[8]; }
-        internal unsafe partial struct su { private fixed byte m_bytes[8]; }
-        internal unsafe partial struct sv { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct CategoryGroupReleaseGuard { private fixed byte m_bytes[8]; }
     }
     internal unsafe partial struct ATFPChildAdder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPComponentCreationResult { private fixed byte m_bytes[8]; }
@@ -39,7 +39,7 @@ namespace ATFRevitProducer
     internal unsafe partial struct ATFPExporterContextNodeProcessor { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ATFPFamilyGroup { private fixed byte m_bytes[8];
         internal unsafe partial struct FamilyGroupCleanup { private fixed byte m_bytes[8]; }
-        internal unsafe partial struct tn { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct FamilyGroupCleanupGuard { private fixed byte m_bytes[8]; }
     }
     internal unsafe partial struct ATFPFile { private fixed byte m_bytes[8];
         internal unsafe partial struct ReferencedFileData { private fixed byte m_bytes[8]; }
@@ -97,6 +97,7 @@ namespace ATFRevitProducer
         }
     }
     internal unsafe partial struct ATFPVertexInfo { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyObjectBase { private fixed byte m_bytes[8]; }
     namespace Detail
     {
         internal unsafe partial struct ChangeKeyVisitor { private fixed byte m_bytes[8]; }
@@ -119,13 +120,12 @@ namespace ATFRevitProducer
     internal unsafe partial struct GroupHandle { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LevelHandle { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LinkHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialComparator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OptionHandle { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParameterHandle { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartObjectBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ViewHandle { private fixed byte m_bytes[8]; }
     internal unsafe partial struct WorksetHandle { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct amb { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ud { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yj { private fixed byte m_bytes[8]; }
 }
 
 namespace ATFRevitProducerUtil
@@ -233,9 +233,9 @@ namespace Detail
     namespace ParentSchemas
     {
         internal unsafe partial struct NonUnifiedParameter { private fixed byte m_bytes[8];
-            internal unsafe partial struct dv { private fixed byte m_bytes[8];
+            internal unsafe partial struct ParentSchemaValidation { private fixed byte m_bytes[8];
                 internal unsafe partial struct __l2 { private fixed byte m_bytes[8];
-                    internal unsafe partial struct apj { private fixed byte m_bytes[8]; }
+                    internal unsafe partial struct ValidParentPredicate { private fixed byte m_bytes[8]; }
                 }
             }
         }
@@ -244,6 +244,13 @@ namespace Detail
         }
     }
     internal unsafe partial struct PayloadRecord { private fixed byte m_bytes[8]; }
+    namespace PropertyVariantValidation
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct ValueValidator { private fixed byte m_bytes[8]; }
+        }
+    }
     internal unsafe partial struct QueryRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ReaderRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ResolverRecord { private fixed byte m_bytes[8]; }
@@ -259,13 +266,6 @@ namespace Detail
     internal unsafe partial struct TokenRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ValueRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct WriterRecord { private fixed byte m_bytes[8]; }
-    namespace dp
-    {
-        namespace __l2
-        {
-            internal unsafe partial struct ValueValidator { private fixed byte m_bytes[8]; }
-        }
-    }
 }
 
 namespace InteropDetails
@@ -275,10 +275,14 @@ namespace InteropDetails
 
 namespace NativeInterop
 {
+    internal unsafe partial struct AssemblyChildAdderDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct AssemblyPtrHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct AssemblyPtrStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyWithIGroupsDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BRepDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BRepPointerBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BitsetReference { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockAllocator02 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockBase02 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockPair02 { private fixed byte m_bytes[8]; }
@@ -288,27 +292,55 @@ namespace NativeInterop
     internal unsafe partial struct BodyDataDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BodyDataOwner { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BodyDataPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BoolOptional { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BoolOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BoolOptionalLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ByteVector { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ByteVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CallbackSource { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CallbackTarget { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryGroupMap { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CategoryIdSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVariantDestroyLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVariantLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVariantLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVariantLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVariantLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CharAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CharAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderCompressedPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderDefaultDelete { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderDeleterHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPointerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPtrHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPtrStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildCollectorAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildCollectorAllocatorSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorDeque { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorDequeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorDequeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildCollectorDequeValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildCollectorMapAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildCollectorQueue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildCollectorQueueBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildIdAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildIdAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildIdVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptional { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CommonDataOptionalLayer6 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CommonDataRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CommonDataRefBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CommonDataRefStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ComponentCollectorStore { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMap { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMapTreeValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConeDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConeImplDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConeImplPair { private fixed byte m_bytes[8]; }
@@ -333,9 +365,19 @@ namespace NativeInterop
     internal unsafe partial struct CurveVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CylinderDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CylinderHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CylindricalHelixImplDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DeallocatableBuffer { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct DelayedPropertyDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyPtrAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyPtrAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCellAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCellAllocatorSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentHandleDeque { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentHandleDequeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentHandleDequeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentHandleDequeValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentMapAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentQueue { private fixed byte m_bytes[40]; }
     internal unsafe partial struct DocumentQueueBase { private fixed byte m_bytes[8]; }
@@ -350,8 +392,15 @@ namespace NativeInterop
     internal unsafe partial struct EdgeNodeIteratorBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EdgeNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ElementIdComparer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptionalLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EllipseDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EllipseHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EllipseImplDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceAllocatorCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceComparatorPair { private fixed byte m_bytes[8]; }
@@ -360,6 +409,8 @@ namespace NativeInterop
     internal unsafe partial struct FaceNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceSetIteratorBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FamilyGroupDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupMapAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupMapNodeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FamilyGroupPointerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildAllocatorPair { private fixed byte m_bytes[8]; }
@@ -386,14 +437,57 @@ namespace NativeInterop
     internal unsafe partial struct HandleListValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct HelixDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct HelixHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IPropertyDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IPropertyPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IValueDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IValuePtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IValuePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IdMapDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IdMapPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InPlaceIndex0 { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct InPlaceIndex2 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct InPlaceNameTag { private fixed byte m_bytes[1]; }
     internal unsafe partial struct IndexTag { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InputAdapterPtrBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InstanceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InstancePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntCurveCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntCurveSlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntHolderCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IntegralConstant0 { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct JsonArrayAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayBackInserter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayCreatePtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayCreatePtr2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayCreatePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonControlCharBuffer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectCreatePtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectCreatePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectKeyLess { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectLessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectMap { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectNodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectNodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectTree { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectUncheckedConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectUncheckedIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonParserCallback { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonParserCallbackBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonPointerAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonPointerAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonSerializerNumberBuffer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonSerializerStringBuffer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonStringAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonStringCreatePtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonStringCreatePtr2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonValueAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonValueAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct KeyStorageBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct KeyStorageLeaf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct KeyStorageNode { private fixed byte m_bytes[8]; }
@@ -401,6 +495,7 @@ namespace NativeInterop
     internal unsafe partial struct KeyStorageStepB { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LineDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LineHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LineImplDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ListHeadPointer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ListHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MapHolder { private fixed byte m_bytes[8]; }
@@ -412,6 +507,10 @@ namespace NativeInterop
     internal unsafe partial struct MapLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MapNodeBufferBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MarkerRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialComparatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapNodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapUncheckedConstIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MeshDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MeshPtrHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameOptionalLayer1 { private fixed byte m_bytes[8]; }
@@ -419,6 +518,11 @@ namespace NativeInterop
     internal unsafe partial struct NameOptionalLayer3 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameOptionalLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetNode { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetNodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameStrategyPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock01 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock02 { private fixed byte m_bytes[40]; }
     internal unsafe partial struct NativeBlock03 { private fixed byte m_bytes[8]; }
@@ -596,18 +700,42 @@ namespace NativeInterop
     internal unsafe partial struct NodeBufferCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeBufferSlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeList { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeProcessorDefaultDelete { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeProcessorDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeProcessorPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeProcessorPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NurbsCurveDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NurbsCurveImplDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NurbsSurfaceDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectManagerDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectManagerPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectManagerPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OffsetDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OffsetPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OffsetSurfaceDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OptionalBodyData { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PairBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersCreationResultSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdLess { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdMap72 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdRefTupleVal { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdRefTupleValB { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdTupleVal { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildAdderDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildAdderPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildIdAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildIdAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildIdVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartialChangeKeyStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartialKeySlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartialKeyTag { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PlAllocator { private fixed byte m_bytes[8]; }
@@ -628,6 +756,19 @@ namespace NativeInterop
     internal unsafe partial struct PolygonOptionalMove { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonOptionalStorage { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertySchemaPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertySingleDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertySinglePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariant { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantDelayedStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantDestroyLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantStorage { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyVariantValueStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ProxyAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RecordAllocator10 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RecordAllocator11 { private fixed byte m_bytes[8]; }
@@ -667,11 +808,14 @@ namespace NativeInterop
     internal unsafe partial struct RuledDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RuledPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RuledSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SchemaStrategyPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetNodeBufferBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SingleParameterDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SingleParameterPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotAllocatorSource { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotRecordA { private fixed byte m_bytes[8]; }
@@ -688,7 +832,14 @@ namespace NativeInterop
     internal unsafe partial struct SlotRecordM { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotRecordN { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotRecordWide { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StdString { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StdStringIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StdStringPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StdStringVal { private fixed byte m_bytes[8];
+        internal unsafe partial struct _Bxty { private fixed byte m_bytes[8]; }
+    }
     internal unsafe partial struct StringLessComparer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StringLessComparerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StylesMapDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StylesMapPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SurfaceBuffer { private fixed byte m_bytes[8]; }
@@ -704,6 +855,23 @@ namespace NativeInterop
     internal unsafe partial struct TimeOptionalLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TimeOptionalLayer6 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TraceRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56LessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56NodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56NodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56TempNodeBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56UncheckedConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56Value { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64LessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64NodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64NodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64TempNodeBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64UncheckedConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64Value { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72LessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72NodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72NodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72TempNodeBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72Value { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeHeadSource { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeNodeCore { private fixed byte m_bytes[8]; }
@@ -711,6 +879,8 @@ namespace NativeInterop
     internal unsafe partial struct TreeSizeHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeSizeSource { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeGroupDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupMapAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupMapNodeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeGroupPointerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeLess { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeLessPair { private fixed byte m_bytes[8]; }
@@ -727,9 +897,28 @@ namespace NativeInterop
     internal unsafe partial struct TypeSetIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeTreeHead { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UintAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UintAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct UnitOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct UnitOptionalLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptional { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8StringLess { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8StringOptionalBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8StringOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8StringOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8StringOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf8StringOptionalLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf8Tag { private fixed byte m_bytes[1]; }
+    internal unsafe partial struct ValueIdDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueIdPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueJsonDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueJsonPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantStorageLeaf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantStorageNode { private fixed byte m_bytes[8]; }
@@ -737,6 +926,10 @@ namespace NativeInterop
     internal unsafe partial struct VariantStorageStepB { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantValueBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VectorBoolBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VectorBoolConstIterator { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct VectorBoolIterator { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct VectorBoolIteratorBase { private fixed byte m_bytes[16]; }
     internal unsafe partial struct VertexEntryCell { private fixed byte m_bytes[8]; }
     namespace VisitHelpers
     {
@@ -756,241 +949,50 @@ namespace NativeInterop
     internal unsafe partial struct _Ref_count_base { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _System_error { private fixed byte m_bytes[8]; }
     internal unsafe partial struct _Zero_then_variadic_args_t { private fixed byte m_bytes[1]; }
-    internal unsafe partial struct acn { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aco { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct acp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct acr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct acy { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ade { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adk { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adm { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ado { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adq { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ady { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct adz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aea { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aeb { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aec { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aee { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aef { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aei { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aej { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aek { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct afm { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct afo { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct afq { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct afr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct afs { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct afw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aga { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct agb { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct agc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct age { private fixed byte m_bytes[8]; }
     internal unsafe partial struct akl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct akw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct akx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aky { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct akz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ala { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct alb { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct alz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ami { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ann { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ano { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ans { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct anu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct anv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct anw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct anx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct any { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aod { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aoe { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aof { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aoi { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aok { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aot { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct apa { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct apb { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct apk { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct apo { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct app { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct apt { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct aqd { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct aqg { private fixed byte m_bytes[8]; }
     internal unsafe partial struct aqp { private fixed byte m_bytes[8]; }
     internal unsafe partial struct aqq { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aqv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aqx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aqz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ard { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arj { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ark { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arm { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arn { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aro { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ars { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct art { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aru { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct arz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ase { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct asg { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ash { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct asi { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ask { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aso { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct asz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atk { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atn { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atq { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ats { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct att { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct atx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct auj { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aum { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aup { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aut { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct auv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct auw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avg { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avh { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avj { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avk { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avm { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avo { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avs { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avt { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct avx { private fixed byte m_bytes[8]; }
     internal unsafe partial struct avz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct awb { private fixed byte m_bytes[8];
-        internal unsafe partial struct _Bxty { private fixed byte m_bytes[8]; }
-    }
-    internal unsafe partial struct awc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct awd { private fixed byte m_bytes[8]; }
     internal unsafe partial struct awe { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct awf { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct awg { private fixed byte m_bytes[8]; }
     internal unsafe partial struct awn { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct awp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct awt { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct awz { private fixed byte m_bytes[8]; }
     internal unsafe partial struct axu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ayx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aza { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct azb { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct azc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct azd { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aze { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct azf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct azh { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct azp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct azs { private fixed byte m_bytes[8]; }
     internal unsafe partial struct bad_alloc { private fixed byte m_bytes[24]; }
     internal unsafe partial struct bad_array_new_length { private fixed byte m_bytes[24]; }
     internal unsafe partial struct bad_optional_access { private fixed byte m_bytes[24]; }
     internal unsafe partial struct bad_variant_access { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ban { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ec { private fixed byte m_bytes[8];
         internal unsafe partial struct __l3 { private fixed byte m_bytes[8];
             internal unsafe partial struct aty { private fixed byte m_bytes[8]; }
         }
     }
-    internal unsafe partial struct et { private fixed byte m_bytes[8]; }
     internal unsafe partial struct exception { private fixed byte m_bytes[24]; }
     internal unsafe partial struct exception_ptr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct in_place_t { private fixed byte m_bytes[1]; }
     internal unsafe partial struct ios_base { private fixed byte m_bytes[8];
         internal unsafe partial struct failure { private fixed byte m_bytes[8]; }
     }
-    internal unsafe partial struct lh { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct lu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct lz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct mf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct monostate { private fixed byte m_bytes[1]; }
-    internal unsafe partial struct nl { private fixed byte m_bytes[1]; }
-    internal unsafe partial struct nr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct nt { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct nu { private fixed byte m_bytes[8]; }
     internal unsafe partial struct nullopt_t { private fixed byte m_bytes[1]; }
-    internal unsafe partial struct nv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct nw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct nx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ny { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct nz { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct oa { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct oc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct oj { private fixed byte m_bytes[8]; }
     internal unsafe partial struct piecewise_construct_t { private fixed byte m_bytes[1]; }
-    internal unsafe partial struct ql { private fixed byte m_bytes[1]; }
-    internal unsafe partial struct qs { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct qt { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct qu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct qv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct qw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct qx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct rf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct runtime_error { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct rw { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct rx { private fixed byte m_bytes[8]; }
     internal unsafe partial struct system_error { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct tr { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ts { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct tt { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct tu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct tv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ty { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vf { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vi { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vk { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vl { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vm { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vq { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vs { private fixed byte m_bytes[8]; }
     internal unsafe partial struct vu { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct vx { private fixed byte m_bytes[8]; }
     internal unsafe partial struct we { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct wf { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yc { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yd { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yn { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yo { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yq { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yt { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yv { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct yx { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct zh { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct zn { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct zp { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct zr { private fixed byte m_bytes[8]; }
 }
 
 namespace msclr
 {
+    internal unsafe partial struct ApplicationHandleCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BatchCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BitCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CellWrapper { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChunkCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CountCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentHandleCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FlagCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct GuardCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct HashCell { private fixed byte m_bytes[8]; }
@@ -1020,8 +1022,6 @@ namespace msclr
     internal unsafe partial struct TimerCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ValueCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct WrapperCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct acf { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct acg { private fixed byte m_bytes[8]; }
     namespace interop
     {
         namespace details
@@ -1033,20 +1033,41 @@ namespace msclr
 
 namespace nlohmann
 {
-    internal unsafe partial struct arh { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct aym { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ayo { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BasicJson { private fixed byte m_bytes[8]; }
+    namespace CreateJsonArray
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct JsonArrayCreateDeleter2 { private fixed byte m_bytes[8]; }
+        }
+    }
+    namespace CreateJsonString
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct JsonStringCreateDeleter { private fixed byte m_bytes[8]; }
+        }
+    }
+    namespace CreateJsonString2
+    {
+        namespace __l2
+        {
+            internal unsafe partial struct JsonStringCreateDeleter2 { private fixed byte m_bytes[8]; }
+        }
+    }
+    internal unsafe partial struct JsonArrayCreateDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectCreateDeleter { private fixed byte m_bytes[8]; }
     namespace detail
     {
-        internal unsafe partial struct ari { private fixed byte m_bytes[8]; }
-        namespace atl
+        internal unsafe partial struct ByteContainerWithSubtype { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct JsonLexer { private fixed byte m_bytes[8]; }
+        namespace JsonParser
         {
             internal unsafe partial struct parse_event_t { private fixed byte m_bytes[8]; }
         }
-        internal unsafe partial struct atm { private fixed byte m_bytes[8]; }
-        internal unsafe partial struct atp { private fixed byte m_bytes[8]; }
-        internal unsafe partial struct auy { private fixed byte m_bytes[8]; }
-        internal unsafe partial struct ayc { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct JsonRef { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct OutputStringAdapter { private fixed byte m_bytes[8]; }
+        internal unsafe partial struct ari { private fixed byte m_bytes[8]; }
         internal unsafe partial struct exception { private fixed byte m_bytes[8]; }
         internal unsafe partial struct input_adapter { private fixed byte m_bytes[8]; }
         internal unsafe partial struct input_adapter_protocol { private fixed byte m_bytes[8]; }
@@ -1060,26 +1081,5 @@ namespace nlohmann
         internal unsafe partial struct to_json_fn { private fixed byte m_bytes[8]; }
         internal unsafe partial struct type_error { private fixed byte m_bytes[8]; }
         internal unsafe partial struct value_t { private fixed byte m_bytes[8]; }
-    }
-    namespace dx
-    {
-        namespace __l2
-        {
-            internal unsafe partial struct ayp { private fixed byte m_bytes[8]; }
-        }
-    }
-    namespace dy
-    {
-        namespace __l2
-        {
-            internal unsafe partial struct bal { private fixed byte m_bytes[8]; }
-        }
-    }
-    namespace ea
-    {
-        namespace __l2
-        {
-            internal unsafe partial struct ayn { private fixed byte m_bytes[8]; }
-        }
     }
 }
