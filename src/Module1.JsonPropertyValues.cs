@@ -713,7 +713,7 @@ internal partial class Module1
 		CopyConstructParametersIdMember((NativeInterop.ParametersIdTupleVal*) self, IdentityParametersId(_This_arg));
 		return self;
 	}
-	internal static unsafe NativeInterop.ParametersCreationResultSlot* AssignAzpFromCreationResult(NativeInterop.ParametersCreationResultSlot* self, Detail.ParametersConverter.CreationResult* _Arg)
+	internal static unsafe NativeInterop.ParametersCreationResultSlot* AssignParametersCreationResult(NativeInterop.ParametersCreationResultSlot* self, Detail.ParametersConverter.CreationResult* _Arg)
 	{
 		*(int*) self = *(int*) PassCreationResultPointer(_Arg);
 
@@ -845,7 +845,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.VectorBoolIterator* CopyAqdRange(NativeInterop.VectorBoolIterator* self, NativeInterop.VectorBoolIterator _First, NativeInterop.VectorBoolIterator _Last, NativeInterop.VectorBoolIterator _Dest)
+	internal static unsafe NativeInterop.VectorBoolIterator* CopyVectorBoolIteratorRange(NativeInterop.VectorBoolIterator* self, NativeInterop.VectorBoolIterator _First, NativeInterop.VectorBoolIterator _Last, NativeInterop.VectorBoolIterator _Dest)
 	{
 		CopyVectorBoolRange(self, _First, _Last, _Dest);
 		return self;

@@ -103,7 +103,7 @@ internal partial class Module1
     Module1.CopyConstructJsonObjectEntry((NativeInterop.NativeBlock45*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
   }
 
-  internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* ForwardBalPointer(nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* _Arg)
+  internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* ForwardJsonStringCreateDeleter2(nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* _Arg)
   {
     return _Arg;
   }

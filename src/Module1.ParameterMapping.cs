@@ -226,7 +226,7 @@ internal unsafe partial class Module1
 	// Visits of Detail::ValueValidator, one per alternative.
 	internal static bool ValidateMonostateAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)
 	{
-		return ValidateMonostate(_Obj, *GetMonostateFromAro((PropertyVariantStorage*)value));
+		return ValidateMonostate(_Obj, *GetMonostateFromPropertyVariantStorage((PropertyVariantStorage*)value));
 	}
 
 	internal static bool ValidateValueAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)

@@ -991,7 +991,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseAso(JsonParserCallback* self)
+	internal unsafe static void ReleaseJsonParserCallback(JsonParserCallback* self)
 	{
 		DestroyStdFunction((JsonParserCallbackBase*)self);
 	}
@@ -1075,32 +1075,32 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* IdentityApj(Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* self, Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* other)
+	internal unsafe static Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* IdentityValidParentPredicate(Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* self, Detail.ParentSchemas.NonUnifiedParameter.ParentSchemaValidation.__l2.ValidParentPredicate* other)
 	{
 		return self;
 	}
 
-	internal unsafe static void DestroyArj(PropertyVariant* self)
+	internal unsafe static void DestroyPropertyVariant(PropertyVariant* self)
 	{
-		DestroyArk((PropertyVariantLayer1*)self);
+		DestroyPropertyVariantLayer1((PropertyVariantLayer1*)self);
 	}
 
-	internal unsafe static void DestroyArk(PropertyVariantLayer1* self)
+	internal unsafe static void DestroyPropertyVariantLayer1(PropertyVariantLayer1* self)
 	{
-		DestroyArl((PropertyVariantLayer2*)self);
+		DestroyPropertyVariantLayer2((PropertyVariantLayer2*)self);
 	}
 
-	internal unsafe static void DestroyArl(PropertyVariantLayer2* self)
+	internal unsafe static void DestroyPropertyVariantLayer2(PropertyVariantLayer2* self)
 	{
-		DestroyArm((PropertyVariantLayer3*)self);
+		DestroyPropertyVariantLayer3((PropertyVariantLayer3*)self);
 	}
 
-	internal unsafe static void DestroyArm(PropertyVariantLayer3* self)
+	internal unsafe static void DestroyPropertyVariantLayer3(PropertyVariantLayer3* self)
 	{
-		DestroyArn((PropertyVariantLayer4*)self);
+		DestroyPropertyVariantLayer4((PropertyVariantLayer4*)self);
 	}
 
-	internal unsafe static void DestroyArn(PropertyVariantLayer4* self)
+	internal unsafe static void DestroyPropertyVariantLayer4(PropertyVariantLayer4* self)
 	{
 		DestroyPropertyVariantAlternative((PropertyVariantDestroyLayer*)self);
 	}
@@ -1126,25 +1126,25 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static monostate* GetMonostateFromAro(PropertyVariantStorage* _Obj)
+	internal unsafe static monostate* GetMonostateFromPropertyVariantStorage(PropertyVariantStorage* _Obj)
 	{
 		monostate* result = GetMonostateStorageHead(_Obj);
 		return result;
 	}
 
-	internal unsafe static PropertyVariant* AssignArj(PropertyVariant* self, PropertyVariant* other)
+	internal unsafe static PropertyVariant* AssignPropertyVariant(PropertyVariant* self, PropertyVariant* other)
 	{
-		AssignArk((PropertyVariantLayer1*)self, (PropertyVariantLayer1*)other);
+		AssignPropertyVariantLayer1((PropertyVariantLayer1*)self, (PropertyVariantLayer1*)other);
 		return self;
 	}
 
-	internal unsafe static PropertyVariantLayer1* AssignArk(PropertyVariantLayer1* self, PropertyVariantLayer1* other)
+	internal unsafe static PropertyVariantLayer1* AssignPropertyVariantLayer1(PropertyVariantLayer1* self, PropertyVariantLayer1* other)
 	{
-		AssignArl((PropertyVariantLayer2*)self, (PropertyVariantLayer2*)other);
+		AssignPropertyVariantLayer2((PropertyVariantLayer2*)self, (PropertyVariantLayer2*)other);
 		return self;
 	}
 
-	internal unsafe static PropertyVariantLayer2* AssignArl(PropertyVariantLayer2* self, PropertyVariantLayer2* other)
+	internal unsafe static PropertyVariantLayer2* AssignPropertyVariantLayer2(PropertyVariantLayer2* self, PropertyVariantLayer2* other)
 	{
 		MoveAssignPropertyVariant((PropertyVariantLayer3*)self, (PropertyVariantLayer3*)other);
 		return self;

@@ -1076,7 +1076,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.AssemblyWithIGroupsDeleter* deleter = (NativeInterop.AssemblyWithIGroupsDeleter*)AsZnPointer((NativeInterop.GroupsAssemblyPtrHolder*)self);
+            NativeInterop.AssemblyWithIGroupsDeleter* deleter = (NativeInterop.AssemblyWithIGroupsDeleter*)AsGroupsAssemblyPtrStorage((NativeInterop.GroupsAssemblyPtrHolder*)self);
             long pointer = *(long*)self;
             DeleteAssemblyWithGroups(deleter, pointer);
         }
@@ -1122,7 +1122,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.AssemblyDeleter* deleter = (NativeInterop.AssemblyDeleter*)AsZpPointer((NativeInterop.AssemblyPtrHolder*)self);
+            NativeInterop.AssemblyDeleter* deleter = (NativeInterop.AssemblyDeleter*)AsAssemblyPtrStorage((NativeInterop.AssemblyPtrHolder*)self);
             long pointer = *(long*)self;
             DeleteOwnedAssembly(deleter, pointer);
         }
@@ -1132,7 +1132,7 @@ internal partial class Module1
     {
         if (*(long*)self != 0L)
         {
-            NativeInterop.AssemblyChildAdderDeleter* deleter = (NativeInterop.AssemblyChildAdderDeleter*)AsZrPointer((NativeInterop.ChildAdderPtrHolder*)self);
+            NativeInterop.AssemblyChildAdderDeleter* deleter = (NativeInterop.AssemblyChildAdderDeleter*)AsChildAdderPtrStorage((NativeInterop.ChildAdderPtrHolder*)self);
             Detail.ATFPAssemblyChildAdder* adder = *(Detail.ATFPAssemblyChildAdder**)self;
             AttachChildAdder((NativeInterop.ChildAdderPtrStorage*)deleter, adder);
         }

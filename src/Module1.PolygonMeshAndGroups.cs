@@ -38,19 +38,19 @@ internal partial class Module1
 		return assembly;
 	}
 
-	internal unsafe static GroupsAssemblyPtrStorage* AsZnPointer(GroupsAssemblyPtrHolder* self)
+	internal unsafe static GroupsAssemblyPtrStorage* AsGroupsAssemblyPtrStorage(GroupsAssemblyPtrHolder* self)
 	{
 		GroupsAssemblyPtrStorage* result = (GroupsAssemblyPtrStorage*)self;
 		return result;
 	}
 
-	internal unsafe static AssemblyPtrStorage* AsZpPointer(AssemblyPtrHolder* self)
+	internal unsafe static AssemblyPtrStorage* AsAssemblyPtrStorage(AssemblyPtrHolder* self)
 	{
 		AssemblyPtrStorage* result = (AssemblyPtrStorage*)self;
 		return result;
 	}
 
-	internal unsafe static ChildAdderPtrStorage* AsZrPointer(ChildAdderPtrHolder* self)
+	internal unsafe static ChildAdderPtrStorage* AsChildAdderPtrStorage(ChildAdderPtrHolder* self)
 	{
 		ChildAdderPtrStorage* result = (ChildAdderPtrStorage*)self;
 		return result;
@@ -140,7 +140,7 @@ internal partial class Module1
 
 	internal unsafe static ChildAdderPtrStorage* AsZrFromZj(NativeBlock120* self)
 	{
-		ChildAdderPtrStorage* result = AsZrPointer((ChildAdderPtrHolder*)self);
+		ChildAdderPtrStorage* result = AsChildAdderPtrStorage((ChildAdderPtrHolder*)self);
 		return result;
 	}
 
@@ -163,7 +163,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ChildAdderPtrStorage* IdentityZr(ChildAdderPtrStorage* _Arg)
+	internal unsafe static ChildAdderPtrStorage* IdentityChildAdderPtrStorage(ChildAdderPtrStorage* _Arg)
 	{
 		ChildAdderPtrStorage* result = _Arg;
 		return result;
@@ -171,7 +171,7 @@ internal partial class Module1
 
 	internal unsafe static ChildAdderCompressedPair* ConstructZrWithAdder(ChildAdderCompressedPair* self, _One_then_variadic_args_t tag, ChildAdderPtrStorage* _Val1, Detail.ATFPAssemblyChildAdder** source)
 	{
-		IdentityRx((ChildAdderDeleterHolder*)self, IdentityZr(_Val1));
+		IdentityChildAdderDeleterHolder((ChildAdderDeleterHolder*)self, IdentityChildAdderPtrStorage(_Val1));
 		*(Detail.ATFPAssemblyChildAdder**)self = *IdentityAdderPointer(source);
 		return self;
 	}
@@ -312,7 +312,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ChildAdderDeleterHolder* IdentityRx(ChildAdderDeleterHolder* self, ChildAdderPtrStorage* deleter)
+	internal unsafe static ChildAdderDeleterHolder* IdentityChildAdderDeleterHolder(ChildAdderDeleterHolder* self, ChildAdderPtrStorage* deleter)
 	{
 		return self;
 	}

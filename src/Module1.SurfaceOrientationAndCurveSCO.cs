@@ -402,25 +402,25 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static NativeInterop.VariantStorageLeaf* PassThroughNy(NativeInterop.VariantStorageLeaf* b)
+    internal unsafe static NativeInterop.VariantStorageLeaf* PassThroughVariantStorageLeaf(NativeInterop.VariantStorageLeaf* b)
     {
-        Module1.PassThroughNz((NativeInterop.VariantValue*)b);
+        Module1.PassThroughVariantValue((NativeInterop.VariantValue*)b);
         return b;
     }
 
-    internal unsafe static NativeInterop.VariantValue* PassThroughNz(NativeInterop.VariantValue* b)
+    internal unsafe static NativeInterop.VariantValue* PassThroughVariantValue(NativeInterop.VariantValue* b)
     {
         Module1.ForwardPairStorage((NativeInterop.VariantValueBase*)b);
         return b;
     }
 
-    internal unsafe static NativeInterop.KeyStorageLeaf* PassThroughNx(NativeInterop.KeyStorageLeaf* b)
+    internal unsafe static NativeInterop.KeyStorageLeaf* PassThroughKeyStorageLeaf(NativeInterop.KeyStorageLeaf* b)
     {
-        Module1.PassThroughOc((NativeInterop.KeyStorageBase*)b);
+        Module1.PassThroughKeyStorageBase((NativeInterop.KeyStorageBase*)b);
         return b;
     }
 
-    internal unsafe static NativeInterop.KeyStorageBase* PassThroughOc(NativeInterop.KeyStorageBase* b)
+    internal unsafe static NativeInterop.KeyStorageBase* PassThroughKeyStorageBase(NativeInterop.KeyStorageBase* b)
     {
         Module1.ForwardVectorStorage((NativeInterop.DeallocatableBuffer*)b);
         return b;
@@ -475,12 +475,12 @@ internal partial class Module1
 
     internal unsafe static PartialChangeKey* PassThroughPartialKey(PartialChangeKey* _Arg) => _Arg;
 
-    internal unsafe static ATF.UTF8String* GetUtf8FromNz(NativeInterop.VariantValue* b)
+    internal unsafe static ATF.UTF8String* GetUtf8FromVariantValue(NativeInterop.VariantValue* b)
     {
         return Module1.PassThroughUtf8((ATF.UTF8String*)b);
     }
 
-    internal unsafe static NativeInterop.VariantValue* PassThroughNzAlt(NativeInterop.VariantValue* _Arg) => _Arg;
+    internal unsafe static NativeInterop.VariantValue* PassThroughVariantValueAlt(NativeInterop.VariantValue* _Arg) => _Arg;
 
     internal unsafe static void AssignFunctorSource(NativeInterop.CallbackTarget* b, NativeInterop.CallbackSource* _Source)
     {
@@ -490,7 +490,7 @@ internal partial class Module1
 
     internal unsafe static void AssignUtf8Value(ATF.UTF8String* _Obj, ATF.UTF8String* b) => Module1.JoinUtf8((ATF.UTF8String*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughUtf8Value(_Obj)), Module1.PassThroughUtf8Alt(b));
 
-    internal unsafe static void AssignUtf8IntoObj(NativeInterop.ObjectRef* _Obj, NativeInterop.Utf8Tag* b, ATF.UTF8String* c) => Module1.AssignUtf8Pair((NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughOgAlt(_Obj)), *Module1.PassThroughNl(b), Module1.PassThroughUtf8Alt(c));
+    internal unsafe static void AssignUtf8IntoObj(NativeInterop.ObjectRef* _Obj, NativeInterop.Utf8Tag* b, ATF.UTF8String* c) => Module1.AssignUtf8Pair((NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughOgAlt(_Obj)), *Module1.PassThroughUtf8Tag(b), Module1.PassThroughUtf8Alt(c));
 
     internal unsafe static void AssignPartialKeyIntoObj(
         NativeInterop.ObjectRef* _Obj,
@@ -519,13 +519,13 @@ internal partial class Module1
 
     internal unsafe static NativeInterop.ObjectRef* PassThroughOgAlt(NativeInterop.ObjectRef* _Val) => _Val;
 
-    internal unsafe static NativeInterop.Utf8Tag* PassThroughNl(NativeInterop.Utf8Tag* _Arg) => _Arg;
+    internal unsafe static NativeInterop.Utf8Tag* PassThroughUtf8Tag(NativeInterop.Utf8Tag* _Arg) => _Arg;
 
     internal unsafe static NativeInterop.PartialKeyTag* PassThroughNm(NativeInterop.PartialKeyTag* _Arg) => _Arg;
 
     internal unsafe static PartialChangeKey* PassThroughPartialKeyAlt(PartialChangeKey* _Arg) => _Arg;
 
-    internal unsafe static void NoOpOj(NativeInterop.PartialKeySlot* b)
+    internal unsafe static void NoOpPartialKeySlot(NativeInterop.PartialKeySlot* b)
     {
     }
 
