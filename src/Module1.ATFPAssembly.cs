@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~IAssembly, the destructor of the ATF interface at the bottom of the assembly's bases: the interface owns nothing.</summary>
-    internal static void ForwardDetailUf(Detail.ValueRecord* self)
+    internal static void DestroyAssemblyInterface(Detail.ValueRecord* self)
     {
     }
 
@@ -28,7 +28,7 @@ internal unsafe partial class Module1
         AssemblyChildId** pointers = (AssemblyChildId**)self;
         if (null != pointers[0])
         {
-            FreeAssemblyChildIds(GetVyFromVd(self), pointers[0], GetVectorCapacity(self));
+            FreeAssemblyChildIds(GetChildIdAllocator(self), pointers[0], GetVectorCapacity(self));
             pointers[0] = null;
             pointers[1] = null;
             pointers[2] = null;
@@ -41,7 +41,7 @@ internal unsafe partial class Module1
         return (ulong)((byte*)pointers[2] - (byte*)pointers[0]) / 16ul;
     }
 
-    internal static ulong GetVectorMaxSize(SlotRecordA* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxVySize(GetVyFromVdAlt(self)));
+    internal static ulong GetVectorMaxSize(SlotRecordA* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxChildIdAllocatorSize(GetChildIdAllocatorAlt(self)));
 
     /// <summary>Constructs the vector's {first, last, end} empty.</summary>
     internal static void InitVectorValue(ChildIdVectorValue* self)

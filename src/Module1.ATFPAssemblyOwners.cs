@@ -34,11 +34,11 @@ internal unsafe partial class Module1
                 ThrowBadArrayLength();
             ulong capacity = GetVectorCapacity(self);
             ulong newCapacity = capacity > maxSize - capacity / 2ul ? maxSize : Math.Max(capacity + capacity / 2ul, size + 1ul);
-            byte* storage = (byte*)AllocateAssemblyChildIdsRaw(GetVyFromVd(self), newCapacity);
+            byte* storage = (byte*)AllocateAssemblyChildIdsRaw(GetChildIdAllocator(self), newCapacity);
             if (0L != vector[0])
             {
                 Buffer.MemoryCopy((void*)vector[0], storage, size * 16ul, size * 16ul);
-                FreeAssemblyChildIds(GetVyFromVd(self), (AssemblyChildId*)vector[0], capacity);
+                FreeAssemblyChildIds(GetChildIdAllocator(self), (AssemblyChildId*)vector[0], capacity);
             }
             vector[0] = (long)storage;
             vector[1] = (long)(storage + size * 16ul);

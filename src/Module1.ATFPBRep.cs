@@ -26,11 +26,11 @@ internal unsafe partial class Module1
     internal static void DestroyBRep(ATFPBRep* self)
     {
         ReleaseBodyDataVector((NativeInterop.BodyDataOwner*)((byte*)self + k_brepBodyDataOffset));
-        DestroyDetailNp((Detail.SourceRecord*)self);
+        DestroyBRepBaseLayer1((Detail.SourceRecord*)self);
     }
 
     /// <summary>The destructor of the BRep's object base: its common data.</summary>
-    internal static void DestroyDetailKm(Detail.ContextRecord* self) => DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
+    internal static void DestroyBRepObjectBase(Detail.ContextRecord* self) => DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
 
     /// <summary>~ATFPBodyData: the ATF maps, the body cache, then the handles of the id manager, the lumps and the solid.</summary>
     internal static void ReleaseBodyData(ATFPBodyData* self)

@@ -20,11 +20,11 @@ internal unsafe partial class Module1
         if (0L != vector[0])
             DeallocateCurves(GetCurveStorage(creators), (NativeInterop.NativeBlock103*)vector[0], (ulong)(vector[2] - vector[0]) / 8ul);
         InitCurveRange((NativeInterop.CurveVectorValue*)creators);
-        DestroyDetailPn((Detail.TargetRecord*)self);
+        DestroyCurveScoBaseLayer1((Detail.TargetRecord*)self);
     }
 
     /// <summary>The destructor of the SCO's object base: its common data.</summary>
-    internal static void DestroyDetailPp(Detail.BindingRecord* self) => DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
+    internal static void DestroyCurveScoObjectBase(Detail.BindingRecord* self) => DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + 8));
 
     /// <summary>~ATFPPolyLine: frees the handle of the Revit poly-line.</summary>
     internal static void DestroyPolyLine(ATFPPolyLine* self)

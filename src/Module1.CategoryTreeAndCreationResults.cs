@@ -73,7 +73,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* AllocateObjectTags(NativeInterop.TagAllocator* _This, ulong _Count)
     {
-        var _Result = (ATFRevitProducer.ATFPGeometryObjectTag*)AllocateBytesChecked(ComputePlByteSize(_Count));
+        var _Result = (ATFRevitProducer.ATFPGeometryObjectTag*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
         return _Result;
     }
 

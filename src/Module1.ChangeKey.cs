@@ -54,7 +54,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyExceptionBase(NativeInterop.exception* self) => DestroyException(self);
 
-    internal static void EmplaceOdName(DeallocatableBuffer* self, InPlaceNameTag tag, UTF8String* value)
+    internal static void EmplaceNameOptionalBase(DeallocatableBuffer* self, InPlaceNameTag tag, UTF8String* value)
     {
         ConcatUtf8((UTF8String*)self, value);
         *((byte*)self + 16) = 1;

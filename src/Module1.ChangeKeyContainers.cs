@@ -955,7 +955,7 @@ internal unsafe partial class Module1
     internal static bool IsFileNotEqual(void* unused, NativeInterop.NativeBlock102* _Right)
     {
         int flag;
-        if (!IsNullQr(null, _Right))
+        if (!IsNullFilePointer(null, _Right))
         {
             flag = 1;
         }

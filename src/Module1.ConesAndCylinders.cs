@@ -13,33 +13,33 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe NativeInterop.NativeBlock76* ReturnSameIi(NativeInterop.NativeBlock76* _Arg)
+  internal static unsafe NativeInterop.NativeBlock76* ReturnSameEdgePair(NativeInterop.NativeBlock76* _Arg)
   {
     NativeInterop.NativeBlock76* result = _Arg;
     return result;
   }
 
-  internal static unsafe NativeInterop.NativeBlock105* ZeroInitGn(NativeInterop.NativeBlock105* self)
+  internal static unsafe NativeInterop.NativeBlock105* ZeroInitIntCurvePointer(NativeInterop.NativeBlock105* self)
   {
     NativeInterop._Zero_then_variadic_args_t tag = default;
-    ZeroInitHc((NativeInterop.IntCurveCell*)self, tag);
+    ZeroInitIntCurveCell((NativeInterop.IntCurveCell*)self, tag);
     return self;
   }
 
-  internal static unsafe NativeInterop.NativeBlock77* ReturnSameIl(NativeInterop.NativeBlock77* _Arg)
+  internal static unsafe NativeInterop.NativeBlock77* ReturnSameFacePair(NativeInterop.NativeBlock77* _Arg)
   {
     NativeInterop.NativeBlock77* result = _Arg;
     return result;
   }
 
-  internal static unsafe NativeInterop.SurfaceHandle* ZeroInitGl(NativeInterop.SurfaceHandle* self)
+  internal static unsafe NativeInterop.SurfaceHandle* ZeroInitSurfaceHandle(NativeInterop.SurfaceHandle* self)
   {
     NativeInterop._Zero_then_variadic_args_t tag = default;
-    ZeroInitHf((NativeInterop.SetCell*)self, tag);
+    ZeroInitSurfacePointerPair((NativeInterop.SetCell*)self, tag);
     return self;
   }
 
-  internal static unsafe NativeInterop.IntCurveCell* ZeroInitHc(
+  internal static unsafe NativeInterop.IntCurveCell* ZeroInitIntCurveCell(
     NativeInterop.IntCurveCell* self,
     NativeInterop._Zero_then_variadic_args_t tag)
   {
@@ -47,7 +47,7 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe NativeInterop.SetCell* ZeroInitHf(
+  internal static unsafe NativeInterop.SetCell* ZeroInitSurfacePointerPair(
     NativeInterop.SetCell* self,
     NativeInterop._Zero_then_variadic_args_t tag)
   {
@@ -65,7 +65,7 @@ internal partial class Module1
   }
 
   [System.Runtime.CompilerServices.SpecialName]
-  internal static unsafe NativeInterop.PairBase* AssignIj(NativeInterop.PairBase* self, NativeInterop.PairBase* other)
+  internal static unsafe NativeInterop.PairBase* AssignEmptyPairBase(NativeInterop.PairBase* self, NativeInterop.PairBase* other)
   {
     return self;
   }
@@ -408,14 +408,14 @@ internal partial class Module1
     return result;
   }
 
-  internal static unsafe NativeInterop.BodyDataOwner* ZeroInitJe(NativeInterop.BodyDataOwner* self, void* nullValue)
+  internal static unsafe NativeInterop.BodyDataOwner* ZeroInitBodyDataOwner(NativeInterop.BodyDataOwner* self, void* nullValue)
   {
     NativeInterop._Zero_then_variadic_args_t tag = default;
-    ZeroInitJm((NativeInterop.BodyDataPair*)self, tag);
+    ZeroInitBodyDataPair((NativeInterop.BodyDataPair*)self, tag);
     return self;
   }
 
-  internal static unsafe NativeInterop.BodyDataPair* ZeroInitJm(
+  internal static unsafe NativeInterop.BodyDataPair* ZeroInitBodyDataPair(
     NativeInterop.BodyDataPair* self,
     NativeInterop._Zero_then_variadic_args_t tag)
   {

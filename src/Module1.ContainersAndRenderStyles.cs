@@ -84,14 +84,14 @@ internal partial class Module1
         *(long*) _Arg = (long) r0;
         return _Arg;
     }
-    internal static unsafe NativeBlock114* InitEmptyPm(NativeBlock114* t0, void* __param0)
+    internal static unsafe NativeBlock114* InitEmptyPolyLinePointer(NativeBlock114* t0, void* __param0)
     {
         {
-            ZeroInitPr((PolyLinePointerPair*)t0, default(_Zero_then_variadic_args_t));
+            ZeroInitPolyLinePointerPair((PolyLinePointerPair*)t0, default(_Zero_then_variadic_args_t));
         }
         return t0;
     }
-    internal static unsafe PolyLinePointerPair* ZeroInitPr(PolyLinePointerPair* _this, _Zero_then_variadic_args_t __param0)
+    internal static unsafe PolyLinePointerPair* ZeroInitPolyLinePointerPair(PolyLinePointerPair* _this, _Zero_then_variadic_args_t __param0)
     {
         {
             *(long*) _this = 0L;
@@ -809,14 +809,14 @@ internal partial class Module1
     {
         DestroyAfgHandle(_Ptr, 0);
     }
-    internal static unsafe HashCell* PassThroughGs(HashCell* _Val)
+    internal static unsafe HashCell* PassThroughFaceHandle(HashCell* _Val)
     {
         HashCell* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyGsItem(RecordAllocator25* __unnamed000, HashCell* _Ptr)
+    internal static unsafe void DestroyFaceHandleElement(RecordAllocator25* __unnamed000, HashCell* _Ptr)
     {
-        DestroyGsHandle(_Ptr, 0);
+        DestroyFaceHandle(_Ptr, 0);
     }
     internal static unsafe NativeBlock14* PassThroughAfh(NativeBlock14* _Val)
     {
@@ -871,7 +871,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyGsHandle(HashCell* _this, uint flags)
+    internal static unsafe void* DestroyFaceHandle(HashCell* _this, uint flags)
     {
         FreeFaceHandle(_this);
         if ((flags & 1) != 0)

@@ -214,7 +214,7 @@ internal partial class Module1
     internal static unsafe NativeInterop.NativeBlock105* ResetSurfaceHolder(NativeInterop.NativeBlock105* holder, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
-        ZeroInitHc((NativeInterop.IntCurveCell*)holder, tag);
+        ZeroInitIntCurveCell((NativeInterop.IntCurveCell*)holder, tag);
         return holder;
     }
     internal static unsafe void* DestroyEllipseImpl(ATFPEllipseImpl* ellipse, uint flags)

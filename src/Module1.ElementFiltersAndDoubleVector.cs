@@ -335,7 +335,7 @@ internal partial class Module1
     internal static unsafe double* AllocateDoubles(NativeInterop.DoubleAllocator* self, ulong _Count)
     {
         double* pointer;
-        pointer = (double*)AllocateBytesChecked(ComputePlByteSize(_Count));
+        pointer = (double*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
         return pointer;
     }
     internal static unsafe double* FindMinElement(double* _First, double* _Last)
@@ -768,7 +768,7 @@ internal partial class Module1
     internal static unsafe NativeInterop.SurfaceHandle* InitDefaultValue(NativeInterop.SurfaceHandle* self, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
-        ZeroInitHf((NativeInterop.SetCell*)self, tag);
+        ZeroInitSurfacePointerPair((NativeInterop.SetCell*)self, tag);
         return self;
     }
     internal static unsafe NativeInterop.RuledSurfaceDeleter* GetNodeBase(NativeInterop.NativeBlock118* self)
@@ -777,13 +777,13 @@ internal partial class Module1
         deleter = (NativeInterop.RuledSurfaceDeleter*)ReinterpretRuledIter((NativeInterop.RuledPtrPair*)self);
         return deleter;
     }
-    internal static unsafe NativeInterop.PlaneDeleter* GetMtAllocator(NativeInterop.NativeBlock112* self)
+    internal static unsafe NativeInterop.PlaneDeleter* GetPlaneDeleter(NativeInterop.NativeBlock112* self)
     {
         NativeInterop.PlaneDeleter* deleter;
         deleter = ReinterpretPlaneIter((NativeInterop.PlanePtrPair*)self);
         return deleter;
     }
-    internal static unsafe NativeInterop.PlaneDeleter* PassThroughMt(NativeInterop.PlaneDeleter* _Arg)
+    internal static unsafe NativeInterop.PlaneDeleter* PassThroughPlaneDeleter(NativeInterop.PlaneDeleter* _Arg)
     {
         NativeInterop.PlaneDeleter* result;
         result = _Arg;
@@ -791,11 +791,11 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.SetCell* ConstructPlaneWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PlaneDeleter* _Val1, ATFRevitProducer.ATFPPlaneImpl** pointer)
     {
-        SetPlaneArgument((NativeInterop.SetSlot*)self, PassThroughMt(_Val1));
+        SetPlaneArgument((NativeInterop.SetSlot*)self, PassThroughPlaneDeleter(_Val1));
         *(ATFRevitProducer.ATFPPlaneImpl**)self = *PassPlanePointerRef(pointer);
         return self;
     }
-    internal static unsafe NativeInterop.RuledSurfaceDeleter* PassThroughNd(NativeInterop.RuledSurfaceDeleter* _Arg)
+    internal static unsafe NativeInterop.RuledSurfaceDeleter* PassThroughRuledSurfaceDeleter(NativeInterop.RuledSurfaceDeleter* _Arg)
     {
         NativeInterop.RuledSurfaceDeleter* result;
         result = _Arg;
@@ -803,7 +803,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.SetCell* ConstructRuledSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RuledSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRuledSurfaceImpl** pointer)
     {
-        SetRuledSurfaceArgument((NativeInterop.SetSlot*)self, PassThroughNd(_Val1));
+        SetRuledSurfaceArgument((NativeInterop.SetSlot*)self, PassThroughRuledSurfaceDeleter(_Val1));
         *(ATFRevitProducer.ATFPRuledSurfaceImpl**)self = *PassRuledSurfacePointerRef(pointer);
         return self;
     }

@@ -21,15 +21,15 @@ internal unsafe partial class Module1
     {
         byte* file = (byte*)self;
         ClearFileChildBlock((NativeBlock121*)(file + k_fileChildAdderOffset));
-        DestroyQyBlock((TimeOptionalLayer1*)(file + k_fileModificationTimeOffset));
-        DestroyQyBlock((TimeOptionalLayer1*)(file + k_fileCreationTimeOffset));
+        DestroyOptionalTime((TimeOptionalLayer1*)(file + k_fileModificationTimeOffset));
+        DestroyOptionalTime((TimeOptionalLayer1*)(file + k_fileCreationTimeOffset));
         ClearFileChildIds((SlotRecordB*)(file + k_fileChildIdsOffset));
         ClearReferencedFiles((SlotRecordD*)(file + k_fileReferencedFilesOffset));
         DestroyOptionalCommonData((FileOptionalLayer1*)(file + k_fileCommonDataOffset));
     }
 
     /// <summary>Whether a file owner holds no file.</summary>
-    internal static bool IsNullQr(void* unused, NativeBlock102* _Right) => 0 == *(long*)_Right;
+    internal static bool IsNullFilePointer(void* unused, NativeBlock102* _Right) => 0 == *(long*)_Right;
 
     internal static void FreeBytes(void* _Ptr, ulong _Bytes) => delete(_Ptr, _Bytes);
 
@@ -162,14 +162,14 @@ internal unsafe partial class Module1
     // The optional times and unit type.
 
     /// <summary>Constructs the optional time empty.</summary>
-    internal static void ResetRjBlock(TimeOptionalBase* self)
+    internal static void ConstructEmptyOptionalTime(TimeOptionalBase* self)
     {
         *(long*)self = 0;
         *((byte*)self + 8) = 0;
     }
 
     /// <summary>Empties the optional time.</summary>
-    internal static void ResetRjStorage(TimeOptionalBase* self)
+    internal static void ResetOptionalTime(TimeOptionalBase* self)
     {
         if (0 != *((byte*)self + 8))
         {
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void DestroyRjBlock(TimeOptionalBase* self) => ResetRjStorage(self);
+    internal static void DestroyOptionalTimeBase(TimeOptionalBase* self) => ResetOptionalTime(self);
 
     /// <summary>Constructs the optional time's value as a copy of time.</summary>
     internal static Time* EmplaceTime(TimeOptionalLayer6* self, Time* time)
@@ -189,7 +189,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Constructs the optional unit type empty.</summary>
-    internal static void ResetRtBlock(UnitOptionalBase* self)
+    internal static void ConstructEmptyOptionalUnitType(UnitOptionalBase* self)
     {
         *(int*)self = 0;
         *((byte*)self + 4) = 0;
@@ -203,12 +203,12 @@ internal unsafe partial class Module1
 
     // The curve creators (a vector of owners of ATFPICurveCreator).
 
-    internal static ulong GetPlCapacity(SlotRecordM* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 8);
+    internal static ulong GetCurveCreatorVectorCapacity(SlotRecordM* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 8);
 
-    internal static ulong GetPlMaxSize(SlotRecordM* self) => GetMaxElementCount(ToPxPointer(self));
+    internal static ulong GetCurveCreatorVectorMaxSize(SlotRecordM* self) => GetMaxElementCount(ToCurveAllocatorPointer(self));
 
     /// <summary>Move-constructs a curve creator owner: takes the source's creator.</summary>
-    internal static void ConstructPlCopy(NativeBlock103* self, NativeBlock103* source)
+    internal static void MoveConstructCurveCreatorOwner(NativeBlock103* self, NativeBlock103* source)
     {
         *(long*)self = *(long*)source;
         *(long*)source = 0;

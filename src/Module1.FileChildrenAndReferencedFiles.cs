@@ -14,7 +14,7 @@ internal partial class Module1
 {
     internal static unsafe NativeInterop.CurveCreatorPair* ConstructPolyLineSize(NativeInterop.CurveCreatorPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PolyLineDeleter* _Val1, ATFRevitProducer.ATFPPolyLine** polyLine)
     {
-        PassPuPointerWithSize((NativeInterop.CurveCreatorDeleter*)(self), PassThroughPs(_Val1));
+        PassCurveCreatorDeleterFromPolyLineDeleter((NativeInterop.CurveCreatorDeleter*)(self), PassThroughPolyLineDeleter(_Val1));
         long basePointer;
         long polyLineAddress = *(long*)PassPolyLinePointer(polyLine);
         if (polyLineAddress != 0)
@@ -30,31 +30,31 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* PassPlPointer(NativeInterop.NativeBlock103* _Arg)
+    internal static unsafe NativeInterop.NativeBlock103* PassCurveCreatorOwnerPointer(NativeInterop.NativeBlock103* _Arg)
     {
         NativeInterop.NativeBlock103* result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.PlAllocator* PassPxPointer(NativeInterop.PlAllocator* _Arg)
+    internal static unsafe NativeInterop.PlAllocator* PassCurveAllocatorPointer(NativeInterop.PlAllocator* _Arg)
     {
         NativeInterop.PlAllocator* result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103** PassPlPointerPointer(NativeInterop.NativeBlock103** _Arg)
+    internal static unsafe NativeInterop.NativeBlock103** PassCurveCreatorOwnerPointerPointer(NativeInterop.NativeBlock103** _Arg)
     {
         NativeInterop.NativeBlock103** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* PassPlPointerCopy(NativeInterop.NativeBlock103* _Ptr)
+    internal static unsafe NativeInterop.NativeBlock103* PassCurveCreatorOwnerPointerCopy(NativeInterop.NativeBlock103* _Ptr)
     {
         NativeInterop.NativeBlock103* result = _Ptr;
         return result;
     }
 
-    internal static unsafe void DestroyPlArray(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr)
+    internal static unsafe void DestroyCurveCreatorOwnerAt(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr)
     {
         DeallocateBlock(_Ptr, 0);
         return;
@@ -81,7 +81,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void NoOpPlRange(NativeInterop.SlotRecordM* self, NativeInterop.NativeBlock103* first, NativeInterop.NativeBlock103* last)
+    internal static unsafe void NoOpCurveCreatorOwnerRange(NativeInterop.SlotRecordM* self, NativeInterop.NativeBlock103* first, NativeInterop.NativeBlock103* last)
     {
         return;
     }
@@ -89,9 +89,9 @@ internal partial class Module1
     internal static unsafe ulong ComputeGrowCapacity(NativeInterop.SlotRecordM* self, ulong _Newsize)
     {
         ulong result;
-        ulong oldCapacity = GetPlCapacity(self);
+        ulong oldCapacity = GetCurveCreatorVectorCapacity(self);
         ulong geometric;
-        ulong maxSize = GetPlMaxSize(self);
+        ulong maxSize = GetCurveCreatorVectorMaxSize(self);
         if (oldCapacity > (ulong)(maxSize - oldCapacity / 2))
         {
             result = maxSize;
@@ -112,9 +112,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.PlAllocator* ToPxPointer(NativeInterop.SlotRecordM* self)
+    internal static unsafe NativeInterop.PlAllocator* ToCurveAllocatorPointer(NativeInterop.SlotRecordM* self)
     {
-        NativeInterop.PlAllocator* result = CastToPx((NativeInterop.PlAllocatorPair*)(self));
+        NativeInterop.PlAllocator* result = CastToCurveAllocator((NativeInterop.PlAllocatorPair*)(self));
         return result;
     }
 
@@ -124,18 +124,18 @@ internal partial class Module1
         return (ulong)(result);
     }
 
-    internal static unsafe NativeInterop.PlAllocator* CastToPx(NativeInterop.PlAllocatorPair* self)
+    internal static unsafe NativeInterop.PlAllocator* CastToCurveAllocator(NativeInterop.PlAllocatorPair* self)
     {
         NativeInterop.PlAllocator* result = (NativeInterop.PlAllocator*)(self);
         return result;
     }
 
-    internal static unsafe NativeInterop.CurveCreatorDeleter* PassPuPointer(NativeInterop.CurveCreatorDeleter* self, NativeInterop.NodeBuffer* other)
+    internal static unsafe NativeInterop.CurveCreatorDeleter* PassCurveCreatorDeleterPointer(NativeInterop.CurveCreatorDeleter* self, NativeInterop.NodeBuffer* other)
     {
         return self;
     }
 
-    internal static unsafe NativeInterop.CurveCreatorDeleter* PassPuPointerWithSize(NativeInterop.CurveCreatorDeleter* self, NativeInterop.PolyLineDeleter* other)
+    internal static unsafe NativeInterop.CurveCreatorDeleter* PassCurveCreatorDeleterFromPolyLineDeleter(NativeInterop.CurveCreatorDeleter* self, NativeInterop.PolyLineDeleter* other)
     {
         return self;
     }
@@ -152,49 +152,49 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructPlNode(NativeInterop.NativeBlock103* _Obj, NativeInterop.NativeBlock103* source)
+    internal static unsafe void ConstructCurveCreatorOwnerInPlace(NativeInterop.NativeBlock103* _Obj, NativeInterop.NativeBlock103* source)
     {
-        ConstructPlCopy((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(PassPlValue((NativeInterop.NativeBlock103*)(_Obj))))), PassPlPointer(source));
+        MoveConstructCurveCreatorOwner((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(PassCurveCreatorOwnerValue((NativeInterop.NativeBlock103*)(_Obj))))), PassCurveCreatorOwnerPointer(source));
         return;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* AllocatePlArray(NativeInterop.PlAllocator* _Al, ulong* _Count)
+    internal static unsafe NativeInterop.NativeBlock103* AllocateCurveCreatorOwnerArray(NativeInterop.PlAllocator* _Al, ulong* _Count)
     {
-        NativeInterop.NativeBlock103* result = AllocatePlStorage(_Al, unchecked((ulong)*(long*)(_Count)));
+        NativeInterop.NativeBlock103* result = AllocateCurveCreatorOwnerStorage(_Al, unchecked((ulong)*(long*)(_Count)));
         return result;
     }
 
-    internal static unsafe void ConstructPlNodeAt(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr, NativeInterop.NativeBlock103* source)
+    internal static unsafe void ConstructCurveCreatorOwnerAt(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr, NativeInterop.NativeBlock103* source)
     {
-        ConstructPlCopy((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(_Ptr))), PassPlPointer(source));
+        MoveConstructCurveCreatorOwner((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(_Ptr))), PassCurveCreatorOwnerPointer(source));
         return;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* DereferencePlIterator(NativeInterop.NativeBlock103** _It)
+    internal static unsafe NativeInterop.NativeBlock103* DereferenceCurveCreatorOwnerIterator(NativeInterop.NativeBlock103** _It)
     {
         NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)*(long*)(_It);
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* AllocatePlStorage(NativeInterop.PlAllocator* self, ulong _Count)
+    internal static unsafe NativeInterop.NativeBlock103* AllocateCurveCreatorOwnerStorage(NativeInterop.PlAllocator* self, ulong _Count)
     {
-        NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)(AllocateBytesChecked(ComputePlByteSize(_Count)));
+        NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)(AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count)));
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* PassPlValue(NativeInterop.NativeBlock103* _Val)
+    internal static unsafe NativeInterop.NativeBlock103* PassCurveCreatorOwnerValue(NativeInterop.NativeBlock103* _Val)
     {
         NativeInterop.NativeBlock103* result = _Val;
         return result;
     }
 
-    internal static unsafe NativeInterop.CurveCreatorDeleter* ToPuPointer(NativeInterop.NativeBlock103* self)
+    internal static unsafe NativeInterop.CurveCreatorDeleter* ToCurveCreatorDeleterPointer(NativeInterop.NativeBlock103* self)
     {
-        NativeInterop.CurveCreatorDeleter* result = (NativeInterop.CurveCreatorDeleter*)CastToPu((NativeInterop.CurvePointerPair*)(self));
+        NativeInterop.CurveCreatorDeleter* result = (NativeInterop.CurveCreatorDeleter*)CastToCurveDeleter((NativeInterop.CurvePointerPair*)(self));
         return result;
     }
 
-    internal static unsafe NativeInterop.CurveCreatorDeleter* PassPuValue(NativeInterop.CurveCreatorDeleter* _Arg)
+    internal static unsafe NativeInterop.CurveCreatorDeleter* PassCurveCreatorDeleterValue(NativeInterop.CurveCreatorDeleter* _Arg)
     {
         NativeInterop.CurveCreatorDeleter* result = _Arg;
         return result;
@@ -202,7 +202,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.CurveCreatorPair* ConstructFromCurveCreator(NativeInterop.CurveCreatorPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.CurveCreatorDeleter* _Val1, ATFRevitProducer.ATFPICurveCreator** creator)
     {
-        PassPuValue(_Val1);
+        PassCurveCreatorDeleterValue(_Val1);
         *(long*)(self) = *(long*)(PassCurveCreatorPointer(creator));
         return self;
     }
@@ -312,39 +312,39 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyQyBlock(NativeInterop.TimeOptionalLayer1* self)
+    internal static unsafe void DestroyOptionalTime(NativeInterop.TimeOptionalLayer1* self)
     {
-        DestroyQzBlock((NativeInterop.TimeOptionalLayer2*)(self));
+        DestroyOptionalTimeLayer2((NativeInterop.TimeOptionalLayer2*)(self));
         return;
     }
 
-    internal static unsafe void DestroyQzBlock(NativeInterop.TimeOptionalLayer2* self)
+    internal static unsafe void DestroyOptionalTimeLayer2(NativeInterop.TimeOptionalLayer2* self)
     {
-        DestroyRaBlock((NativeInterop.TimeOptionalLayer3*)(self));
+        DestroyOptionalTimeLayer3((NativeInterop.TimeOptionalLayer3*)(self));
         return;
     }
 
-    internal static unsafe void DestroyRaBlock(NativeInterop.TimeOptionalLayer3* self)
+    internal static unsafe void DestroyOptionalTimeLayer3(NativeInterop.TimeOptionalLayer3* self)
     {
-        DestroyRbBlock((NativeInterop.TimeOptionalLayer4*)(self));
+        DestroyOptionalTimeLayer4((NativeInterop.TimeOptionalLayer4*)(self));
         return;
     }
 
-    internal static unsafe void DestroyRbBlock(NativeInterop.TimeOptionalLayer4* self)
+    internal static unsafe void DestroyOptionalTimeLayer4(NativeInterop.TimeOptionalLayer4* self)
     {
-        DestroyRcBlock((NativeInterop.TimeOptionalLayer5*)(self));
+        DestroyOptionalTimeLayer5((NativeInterop.TimeOptionalLayer5*)(self));
         return;
     }
 
-    internal static unsafe void DestroyRcBlock(NativeInterop.TimeOptionalLayer5* self)
+    internal static unsafe void DestroyOptionalTimeLayer5(NativeInterop.TimeOptionalLayer5* self)
     {
-        DestroyRdBlock((NativeInterop.TimeOptionalLayer6*)(self));
+        DestroyOptionalTimeLayer6((NativeInterop.TimeOptionalLayer6*)(self));
         return;
     }
 
-    internal static unsafe void DestroyRdBlock(NativeInterop.TimeOptionalLayer6* self)
+    internal static unsafe void DestroyOptionalTimeLayer6(NativeInterop.TimeOptionalLayer6* self)
     {
-        DestroyRjBlock((NativeInterop.TimeOptionalBase*)(self));
+        DestroyOptionalTimeBase((NativeInterop.TimeOptionalBase*)(self));
         return;
     }
 
@@ -370,7 +370,7 @@ internal partial class Module1
     {
         if (*(long*)(self) != 0)
         {
-            NativeInterop.FileDeleter* deleter = ToRqPointer((NativeInterop.FilePointerPair*)(self));
+            NativeInterop.FileDeleter* deleter = ToFileDeleterPointer((NativeInterop.FilePointerPair*)(self));
             long fileAddress = *(long*)(self);
             ReleaseFileHandle((NativeInterop.FileDeleter*)(deleter), (ATFRevitProducer.ATFPFile*)(fileAddress));
         }
@@ -382,7 +382,7 @@ internal partial class Module1
     {
         if (*(long*)(self) != 0)
         {
-            NativeInterop.FileChildDeleter* deleter = ToRsPointer((NativeInterop.FileChildPointerPair*)(self));
+            NativeInterop.FileChildDeleter* deleter = ToFileChildDeleterPointer((NativeInterop.FileChildPointerPair*)(self));
             long adderAddress = *(long*)(self);
             ReleaseFileChildHandle((NativeInterop.FileChildDeleter*)(deleter), (Detail.ATFPFileChildAdder*)(adderAddress));
         }
@@ -398,7 +398,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.UnitOptionalLayer* ResetOptionalBlock(NativeInterop.UnitOptionalLayer* self)
     {
-        ResetRtBlock((NativeInterop.UnitOptionalBase*)(self));
+        ConstructEmptyOptionalUnitType((NativeInterop.UnitOptionalBase*)(self));
         return self;
     }
 
@@ -408,39 +408,39 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.TimeOptionalLayer1* ResetQyBlock(NativeInterop.TimeOptionalLayer1* self)
+    internal static unsafe NativeInterop.TimeOptionalLayer1* InitEmptyOptionalTime(NativeInterop.TimeOptionalLayer1* self)
     {
-        ResetQzBlock((NativeInterop.TimeOptionalLayer2*)(self));
+        InitOptionalTimeLayer2((NativeInterop.TimeOptionalLayer2*)(self));
         return self;
     }
 
-    internal static unsafe NativeInterop.TimeOptionalLayer2* ResetQzBlock(NativeInterop.TimeOptionalLayer2* self)
+    internal static unsafe NativeInterop.TimeOptionalLayer2* InitOptionalTimeLayer2(NativeInterop.TimeOptionalLayer2* self)
     {
-        ResetRaBlock((NativeInterop.TimeOptionalLayer3*)(self));
+        InitOptionalTimeLayer3((NativeInterop.TimeOptionalLayer3*)(self));
         return self;
     }
 
-    internal static unsafe NativeInterop.TimeOptionalLayer3* ResetRaBlock(NativeInterop.TimeOptionalLayer3* self)
+    internal static unsafe NativeInterop.TimeOptionalLayer3* InitOptionalTimeLayer3(NativeInterop.TimeOptionalLayer3* self)
     {
-        ResetRbBlock((NativeInterop.TimeOptionalLayer4*)(self));
+        InitOptionalTimeLayer4((NativeInterop.TimeOptionalLayer4*)(self));
         return self;
     }
 
-    internal static unsafe NativeInterop.TimeOptionalLayer4* ResetRbBlock(NativeInterop.TimeOptionalLayer4* self)
+    internal static unsafe NativeInterop.TimeOptionalLayer4* InitOptionalTimeLayer4(NativeInterop.TimeOptionalLayer4* self)
     {
-        ResetRcBlock((NativeInterop.TimeOptionalLayer5*)(self));
+        InitOptionalTimeLayer5((NativeInterop.TimeOptionalLayer5*)(self));
         return self;
     }
 
-    internal static unsafe NativeInterop.TimeOptionalLayer5* ResetRcBlock(NativeInterop.TimeOptionalLayer5* self)
+    internal static unsafe NativeInterop.TimeOptionalLayer5* InitOptionalTimeLayer5(NativeInterop.TimeOptionalLayer5* self)
     {
-        ResetRdBlock((NativeInterop.TimeOptionalLayer6*)(self));
+        InitOptionalTimeLayer6((NativeInterop.TimeOptionalLayer6*)(self));
         return self;
     }
 
-    internal static unsafe NativeInterop.TimeOptionalLayer6* ResetRdBlock(NativeInterop.TimeOptionalLayer6* self)
+    internal static unsafe NativeInterop.TimeOptionalLayer6* InitOptionalTimeLayer6(NativeInterop.TimeOptionalLayer6* self)
     {
-        ResetRjBlock((NativeInterop.TimeOptionalBase*)(self));
+        ConstructEmptyOptionalTime((NativeInterop.TimeOptionalBase*)(self));
         return self;
     }
 
@@ -494,19 +494,19 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyRnBlock(Detail.StateRecord* self)
+    internal static unsafe void DestroySchemaRecordLayer1(Detail.StateRecord* self)
     {
-        DestroyRoBlock((Detail.ItemRecord*)(self));
+        DestroySchemaRecordLayer2((Detail.ItemRecord*)(self));
         return;
     }
 
-    internal static unsafe void DestroyRoBlock(Detail.ItemRecord* self)
+    internal static unsafe void DestroySchemaRecordLayer2(Detail.ItemRecord* self)
     {
         DestroySchemaRecord((Detail.SchemaRecord*)(self));
         return;
     }
 
-    internal static unsafe NativeInterop.FileDeleter* ToRqPointer(NativeInterop.FilePointerPair* self)
+    internal static unsafe NativeInterop.FileDeleter* ToFileDeleterPointer(NativeInterop.FilePointerPair* self)
     {
         NativeInterop.FileDeleter* result = (NativeInterop.FileDeleter*)(self);
         return result;
@@ -528,7 +528,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe NativeInterop.FileChildDeleter* ToRsPointer(NativeInterop.FileChildPointerPair* self)
+    internal static unsafe NativeInterop.FileChildDeleter* ToFileChildDeleterPointer(NativeInterop.FileChildPointerPair* self)
     {
         NativeInterop.FileChildDeleter* result = (NativeInterop.FileChildDeleter*)(self);
         return result;
@@ -552,7 +552,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileVector(NativeInterop.SlotRecordD* self)
     {
-        NativeInterop.ReferencedFileAllocator* result = ToRvPointer((NativeInterop.ReferencedFileAllocatorPair*)(self));
+        NativeInterop.ReferencedFileAllocator* result = ToReferencedFileAllocatorPointer((NativeInterop.ReferencedFileAllocatorPair*)(self));
         return result;
     }
 
@@ -574,7 +574,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.ReferencedFileAllocator* ToRvPointer(NativeInterop.ReferencedFileAllocatorPair* self)
+    internal static unsafe NativeInterop.ReferencedFileAllocator* ToReferencedFileAllocatorPointer(NativeInterop.ReferencedFileAllocatorPair* self)
     {
         NativeInterop.ReferencedFileAllocator* result = (NativeInterop.ReferencedFileAllocator*)(self);
         return result;
@@ -582,7 +582,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileStorage(NativeInterop.SlotRecordD* self)
     {
-        NativeInterop.ReferencedFileAllocator* result = CastToRv((NativeInterop.ReferencedFileAllocatorPair*)(self));
+        NativeInterop.ReferencedFileAllocator* result = CastToReferencedFileAllocator((NativeInterop.ReferencedFileAllocatorPair*)(self));
         return result;
     }
 
@@ -598,7 +598,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe NativeInterop.ReferencedFileAllocator* CastToRv(NativeInterop.ReferencedFileAllocatorPair* self)
+    internal static unsafe NativeInterop.ReferencedFileAllocator* CastToReferencedFileAllocator(NativeInterop.ReferencedFileAllocatorPair* self)
     {
         NativeInterop.ReferencedFileAllocator* result = (NativeInterop.ReferencedFileAllocator*)(self);
         return result;
@@ -606,7 +606,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.FileChildAllocator* GetFileChildStorage(NativeInterop.SlotRecordB* self)
     {
-        NativeInterop.FileChildAllocator* result = ToSdPointer((NativeInterop.FileChildAllocatorPair*)(self));
+        NativeInterop.FileChildAllocator* result = ToFileChildAllocatorPointer((NativeInterop.FileChildAllocatorPair*)(self));
         return result;
     }
 
@@ -616,7 +616,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe NativeInterop.FileChildAllocator* ToSdPointer(NativeInterop.FileChildAllocatorPair* self)
+    internal static unsafe NativeInterop.FileChildAllocator* ToFileChildAllocatorPointer(NativeInterop.FileChildAllocatorPair* self)
     {
         NativeInterop.FileChildAllocator* result = (NativeInterop.FileChildAllocator*)(self);
         return result;
@@ -669,7 +669,7 @@ internal partial class Module1
 
     internal static unsafe ATF.Time* ConstructTimeFromBlock(NativeInterop.TimeOptionalLayer1* self, ATF.Time* time)
     {
-        ResetRjStorage((NativeInterop.TimeOptionalBase*)(self));
+        ResetOptionalTime((NativeInterop.TimeOptionalBase*)(self));
         ATF.Time* result = EmplaceTime((NativeInterop.TimeOptionalLayer6*)(self), PassTimePointer(time));
         return result;
     }
@@ -688,18 +688,18 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ReferencedFileAllocatorPair* ResetReferencedFileStorage(NativeInterop.ReferencedFileAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        PassRvPointer((NativeInterop.ReferencedFileAllocator*)(self));
+        PassReferencedFileAllocatorPointer((NativeInterop.ReferencedFileAllocator*)(self));
         InitializeReferencedFileVector((NativeInterop.ReferencedFileVectorValue*)(self));
         return self;
     }
 
     internal static unsafe NativeInterop.FileChildDeleter* GetFileChildHandle(NativeInterop.NativeBlock121* self)
     {
-        NativeInterop.FileChildDeleter* result = ToRsPointer((NativeInterop.FileChildPointerPair*)(self));
+        NativeInterop.FileChildDeleter* result = ToFileChildDeleterPointer((NativeInterop.FileChildPointerPair*)(self));
         return result;
     }
 
-    internal static unsafe NativeInterop.ReferencedFileAllocator* PassRvPointer(NativeInterop.ReferencedFileAllocator* self)
+    internal static unsafe NativeInterop.ReferencedFileAllocator* PassReferencedFileAllocatorPointer(NativeInterop.ReferencedFileAllocator* self)
     {
         return self;
     }
@@ -722,13 +722,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.SlotRecordB** PassQmPointerPointer(NativeInterop.SlotRecordB** _Arg)
+    internal static unsafe NativeInterop.SlotRecordB** PassFileChildIdVectorPointerPointer(NativeInterop.SlotRecordB** _Arg)
     {
         NativeInterop.SlotRecordB** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.FileChildDeleter* PassRsPointer(NativeInterop.FileChildDeleter* _Arg)
+    internal static unsafe NativeInterop.FileChildDeleter* PassFileChildDeleterPointer(NativeInterop.FileChildDeleter* _Arg)
     {
         NativeInterop.FileChildDeleter* result = _Arg;
         return result;
@@ -736,7 +736,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.ChildAdderPointerPair* ConstructChildAdderFromHandle(NativeInterop.ChildAdderPointerPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.FileChildDeleter* _Val1, Detail.ATFPFileChildAdder** adder)
     {
-        PassChildAdderDeleterPointer((NativeInterop.ChildAdderDeleter*)(self), PassRsPointer(_Val1));
+        PassChildAdderDeleterPointer((NativeInterop.ChildAdderDeleter*)(self), PassFileChildDeleterPointer(_Val1));
         *(long*)(self) = *(long*)(PassChildAdderPointerPointer(adder));
         return self;
     }
@@ -806,7 +806,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.FileChildAllocatorPair* ResetFileChildStorage(NativeInterop.FileChildAllocatorPair* self, NativeInterop._Zero_then_variadic_args_t tag)
     {
-        PassSdPointer((NativeInterop.FileChildAllocator*)(self));
+        PassFileChildAllocatorPointer((NativeInterop.FileChildAllocator*)(self));
         InitializeFileChildVector((NativeInterop.FileChildVectorValue*)(self));
         return self;
     }
@@ -891,14 +891,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.FileChildAllocator* PassSdPointer(NativeInterop.FileChildAllocator* self)
+    internal static unsafe NativeInterop.FileChildAllocator* PassFileChildAllocatorPointer(NativeInterop.FileChildAllocator* self)
     {
         return self;
     }
 
     internal static unsafe NativeInterop.FileChildAllocator* GetFileChildAllocator(NativeInterop.SlotRecordB* self)
     {
-        NativeInterop.FileChildAllocator* result = CastToSd((NativeInterop.FileChildAllocatorPair*)(self));
+        NativeInterop.FileChildAllocator* result = CastToFileChildAllocator((NativeInterop.FileChildAllocatorPair*)(self));
         return result;
     }
 
@@ -908,7 +908,7 @@ internal partial class Module1
         return (ulong)(result);
     }
 
-    internal static unsafe NativeInterop.FileChildAllocator* CastToSd(NativeInterop.FileChildAllocatorPair* self)
+    internal static unsafe NativeInterop.FileChildAllocator* CastToFileChildAllocator(NativeInterop.FileChildAllocatorPair* self)
     {
         NativeInterop.FileChildAllocator* result = (NativeInterop.FileChildAllocator*)(self);
         return result;
@@ -1057,7 +1057,7 @@ internal partial class Module1
 
     internal static unsafe NativeInterop.NameOptionalLayer5* EmplaceNameOptionalLayer5(NativeInterop.NameOptionalLayer5* self, NativeInterop.InPlaceNameTag tag, ATF.UTF8String* value)
     {
-        EmplaceOdName((NativeInterop.DeallocatableBuffer*)(self), tag, value);
+        EmplaceNameOptionalBase((NativeInterop.DeallocatableBuffer*)(self), tag, value);
         return self;
     }
 
@@ -1097,73 +1097,73 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroySyBlock(NativeInterop.ListHolder* self)
+    internal static unsafe void DestroyCategoryGroupList(NativeInterop.ListHolder* self)
     {
         ClearListNodes((NativeInterop.NodeList*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTbBlock(NativeInterop.MapHolderB* self)
+    internal static unsafe void DestroyCategoryGroupTreeMap(NativeInterop.MapHolderB* self)
     {
-        DestroyTfBlock((NativeInterop.MapLayer1*)(self));
+        DestroyCategoryGroupTreeMapLayer1((NativeInterop.MapLayer1*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTcBlock(NativeInterop.MapHolder* self)
+    internal static unsafe void DestroyCategoryGroupFamilyMap(NativeInterop.MapHolder* self)
     {
         ClearMapNodes((NativeInterop.NativeRecord16Byte21*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTdBlock(NativeInterop.SetHolder* self)
+    internal static unsafe void DestroyFamilyGroupTypeMap(NativeInterop.SetHolder* self)
     {
         ClearSetNodes((NativeInterop.NativeRecord16Byte18*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTeBlock(Detail.OptionRecord* self)
+    internal static unsafe void DestroyCategoryGroupNameRecord(Detail.OptionRecord* self)
     {
-        DestroyTgBlock((Detail.GroupRecord*)(self));
+        DestroyCategoryGroupNameRecordBase((Detail.GroupRecord*)(self));
         return;
     }
 
-    internal static unsafe void DestroyStBlock(NativeInterop.NativeBlock57* self)
+    internal static unsafe void DestroyCategoryGroupNameSet(NativeInterop.NativeBlock57* self)
     {
         ClearSetTree((NativeInterop.NativeRecord16Byte23*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTfBlock(NativeInterop.MapLayer1* self)
+    internal static unsafe void DestroyCategoryGroupTreeMapLayer1(NativeInterop.MapLayer1* self)
     {
-        DestroyThBlock((NativeInterop.MapLayer2*)(self));
+        DestroyCategoryGroupTreeMapLayer2((NativeInterop.MapLayer2*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTgBlock(Detail.GroupRecord* self)
+    internal static unsafe void DestroyCategoryGroupNameRecordBase(Detail.GroupRecord* self)
     {
         DestroyNameRecord((Detail.NameRecord*)(self));
         return;
     }
 
-    internal static unsafe void DestroyThBlock(NativeInterop.MapLayer2* self)
+    internal static unsafe void DestroyCategoryGroupTreeMapLayer2(NativeInterop.MapLayer2* self)
     {
-        DestroyTjBlock((NativeInterop.MapLayer3*)(self));
+        DestroyCategoryGroupTreeMapLayer3((NativeInterop.MapLayer3*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTjBlock(NativeInterop.MapLayer3* self)
+    internal static unsafe void DestroyCategoryGroupTreeMapLayer3(NativeInterop.MapLayer3* self)
     {
-        DestroyTkBlock((NativeInterop.MapLayer4*)(self));
+        DestroyCategoryGroupTreeMapLayer4((NativeInterop.MapLayer4*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTkBlock(NativeInterop.MapLayer4* self)
+    internal static unsafe void DestroyCategoryGroupTreeMapLayer4(NativeInterop.MapLayer4* self)
     {
-        DestroyTlBlock((NativeInterop.MapLayer5*)(self));
+        DestroyCategoryGroupTreeMapLayer5((NativeInterop.MapLayer5*)(self));
         return;
     }
 
-    internal static unsafe void DestroyTlBlock(NativeInterop.MapLayer5* self)
+    internal static unsafe void DestroyCategoryGroupTreeMapLayer5(NativeInterop.MapLayer5* self)
     {
         ClearTreeNodes((NativeInterop.TreeNodeList*)(self));
         return;
@@ -1193,7 +1193,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyTqBlock(NativeInterop.NativeBlock01* self)
+    internal static unsafe void DestroyOptionalElementType(NativeInterop.NativeBlock01* self)
     {
         DestroyTypeOptionalLayer1((NativeInterop.TypeOptionalLayer1*)(self));
         return;
@@ -1297,7 +1297,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeGcHandleUc(msclr.IndexCell* self)
+    internal static unsafe void FreeFamilyGroupKeyHandle(msclr.IndexCell* self)
     {
         nint handlePointer = new System.IntPtr(*(long*)(self));
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;

@@ -17,23 +17,23 @@ internal unsafe partial class Module1
     internal static void DestroyCategoryGroupContents(ATFPCategoryGroup* self)
     {
         byte* group = (byte*)self + k_groupMembersOffset;
-        DestroyTeBlock((Detail.OptionRecord*)(group + 64));
-        DestroyTcBlock((MapHolder*)(group + 48));
-        DestroyTbBlock((MapHolderB*)(group + 32));
-        DestroySyBlock((ListHolder*)(group + 16));
-        DestroyStBlock((NativeBlock57*)group);
+        DestroyCategoryGroupNameRecord((Detail.OptionRecord*)(group + 64));
+        DestroyCategoryGroupFamilyMap((MapHolder*)(group + 48));
+        DestroyCategoryGroupTreeMap((MapHolderB*)(group + 32));
+        DestroyCategoryGroupList((ListHolder*)(group + 16));
+        DestroyCategoryGroupNameSet((NativeBlock57*)group);
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + k_groupCommonDataOffset));
     }
 
     internal static void DestroyFamilyGroupContents(ATFPFamilyGroup* self)
     {
-        DestroyTdBlock((SetHolder*)((byte*)self + k_groupMembersOffset));
+        DestroyFamilyGroupTypeMap((SetHolder*)((byte*)self + k_groupMembersOffset));
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + k_groupCommonDataOffset));
     }
 
     internal static void DestroyGroupBlockThree(Group.GroupBlockThree* self)
     {
-        DestroyTqBlock((NativeBlock01*)((byte*)self + k_groupMembersOffset));
+        DestroyOptionalElementType((NativeBlock01*)((byte*)self + k_groupMembersOffset));
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + k_groupCommonDataOffset));
     }
 

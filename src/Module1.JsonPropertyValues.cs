@@ -187,14 +187,14 @@ internal partial class Module1
 	{
 		wsd((NativeInterop.SlotRecordI*) PlacementNewSized(24ul, _Ptr));
 	}
-	internal static unsafe a.fn* PassFnPointer(a.fn* _Arg)
+	internal static unsafe a.fn* PassCharArrayPointer(a.fn* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
 	internal static unsafe void AssignStdStringFromChars(NativeInterop.JsonStringAllocator* allocator, NativeInterop.StdString* _Ptr, a.fn* value)
 	{
-		ConstructStdStringFromCString((NativeInterop.StdString*) PlacementNewSized(32ul, _Ptr), (sbyte*) PassFnPointer(value));
+		ConstructStdStringFromCString((NativeInterop.StdString*) PlacementNewSized(32ul, _Ptr), (sbyte*) PassCharArrayPointer(value));
 	}
 	internal static unsafe NativeInterop.CharAllocator* PassCharAllocatorPointer(NativeInterop.CharAllocator* _Arg)
 	{

@@ -129,7 +129,7 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyGsItem(allocator, (HashCell*)(node + k_mapNodeValueOffset));
+            DestroyFaceHandleElement(allocator, (HashCell*)(node + k_mapNodeValueOffset));
             DeallocateAesBlock(allocator, (NativeRecord40Byte84*)node, 1);
             node = next;
         }

@@ -702,7 +702,7 @@ internal partial class Module1
 
 	internal static unsafe NativeBlock96* AllocateAfnBlock(DelayedPropertyPtrAllocator* self, ulong _Count)
 	{
-		NativeBlock96* result = (NativeBlock96*)AllocateBytesChecked(ComputePlByteSize(_Count));
+		NativeBlock96* result = (NativeBlock96*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
 		return result;
 	}
 

@@ -447,7 +447,7 @@ internal partial class Module1
 
     internal static unsafe void FreeBlock20Handle(NativeInterop.NativeBlock20* self)
     {
-        FreeGcHandleUc((msclr.IndexCell*)self);
+        FreeFamilyGroupKeyHandle((msclr.IndexCell*)self);
     }
 
     internal static unsafe void FreeBlock17Handle(NativeInterop.NativeBlock17* self)
@@ -504,7 +504,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock17* _Ptr, msclr.ProbeCell* cell, NativeInterop.NativeBlock55* block)
     {
-        ConstructTypeGroupPair((NativeInterop.NativeBlock17*)PlacementNewSized(16uL, _Ptr), ForwardUb(cell), ForwardUh(block));
+        ConstructTypeGroupPair((NativeInterop.NativeBlock17*)PlacementNewSized(16uL, _Ptr), ForwardTypeGroupKey(cell), ForwardTypeGroupValue(block));
     }
 
     internal static unsafe void StoreRecord93Slot(NativeInterop.NativeRecord48Byte93** _Obj, NativeInterop.NativeRecord48Byte93** source)
@@ -526,7 +526,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock20* _Ptr, msclr.IndexCell* cell, NativeInterop.NativeBlock51* block)
     {
-        ConstructFamilyGroupPair((NativeInterop.NativeBlock20*)PlacementNewSized(16uL, _Ptr), ForwardUc(cell), ForwardUj(block));
+        ConstructFamilyGroupPair((NativeInterop.NativeBlock20*)PlacementNewSized(16uL, _Ptr), ForwardFamilyGroupKey(cell), ForwardFamilyGroupValue(block));
     }
 
     internal static unsafe void StoreRecord96Slot(NativeInterop.NativeRecord48Byte96** _Obj, NativeInterop.NativeRecord48Byte96** source)

@@ -14,8 +14,8 @@ internal partial class Module1
 {
 	internal unsafe static void ClearBuffer(NativeRecord16Byte16* self)
 	{
-		ListHeadPointer* head = AsZsPointer(self);
-		EraseTree(head, AsZtFromZk(self));
+		ListHeadPointer* head = GetCategoryTreeHead(self);
+		EraseTree(head, GetCategoryTreeAllocator(self));
 	}
 
 	internal unsafe static void ReleaseGroupNode(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* self)
@@ -24,12 +24,12 @@ internal partial class Module1
 
 	internal unsafe static void ForwardDetailUp(Detail.BufferRecord* self)
 	{
-		ForwardDetailUe((Detail.ReaderRecord*)self);
+		DestroyAssemblyInterfaceLayer2((Detail.ReaderRecord*)self);
 	}
 
-	internal unsafe static void ForwardDetailUe(Detail.ReaderRecord* self)
+	internal unsafe static void DestroyAssemblyInterfaceLayer2(Detail.ReaderRecord* self)
 	{
-		ForwardDetailUf((Detail.ValueRecord*)self);
+		DestroyAssemblyInterface((Detail.ValueRecord*)self);
 	}
 
 	internal unsafe static ATFPAssemblyWithIGroups* GetAssemblyFromChild(ElementHandle* self)
@@ -70,19 +70,19 @@ internal partial class Module1
 		TidyVector(self);
 	}
 
-	internal unsafe static ListHeadPointer* AsZsPointer(NativeRecord16Byte16* self)
+	internal unsafe static ListHeadPointer* GetCategoryTreeHead(NativeRecord16Byte16* self)
 	{
-		ListHeadPointer* result = IdentityZs((ListHeadPointer*)self);
+		ListHeadPointer* result = IdentityListHead((ListHeadPointer*)self);
 		return result;
 	}
 
-	internal unsafe static TreeSizeHolder* AsZtFromZk(NativeRecord16Byte16* self)
+	internal unsafe static TreeSizeHolder* GetCategoryTreeAllocator(NativeRecord16Byte16* self)
 	{
-		TreeSizeHolder* result = AsZtFromZw((TreeSizeSource*)self);
+		TreeSizeHolder* result = AsCategoryTreeAllocator((TreeSizeSource*)self);
 		return result;
 	}
 
-	internal unsafe static TreeSizeHolder* AsZtFromZw(TreeSizeSource* self)
+	internal unsafe static TreeSizeHolder* AsCategoryTreeAllocator(TreeSizeSource* self)
 	{
 		TreeSizeHolder* result = (TreeSizeHolder*)self;
 		return result;
@@ -94,9 +94,9 @@ internal partial class Module1
 		return assembly;
 	}
 
-	internal unsafe static ChildIdAllocator* GetVyFromVd(SlotRecordA* self)
+	internal unsafe static ChildIdAllocator* GetChildIdAllocator(SlotRecordA* self)
 	{
-		ChildIdAllocator* result = AsVyFromVz((ChildIdAllocatorPair*)self);
+		ChildIdAllocator* result = AsChildIdAllocator((ChildIdAllocatorPair*)self);
 		return result;
 	}
 
@@ -105,7 +105,7 @@ internal partial class Module1
 		DeallocateBytes(_Ptr, _Count * 16ul);
 	}
 
-	internal unsafe static ChildIdAllocator* AsVyFromVz(ChildIdAllocatorPair* self)
+	internal unsafe static ChildIdAllocator* AsChildIdAllocator(ChildIdAllocatorPair* self)
 	{
 		ChildIdAllocator* result = (ChildIdAllocator*)self;
 		return result;
@@ -125,7 +125,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ListHeadPointer* IdentityZs(ListHeadPointer* _Val)
+	internal unsafe static ListHeadPointer* IdentityListHead(ListHeadPointer* _Val)
 	{
 		ListHeadPointer* result = _Val;
 		return result;
@@ -133,12 +133,12 @@ internal partial class Module1
 
 	internal unsafe static TreeHeadSource* ConstructWithValue(TreeHeadSource* self, _One_then_variadic_args_t tag, CategoryIdSlot* _Val1, _Zero_then_variadic_args_t* args)
 	{
-		IdentityZz(_Val1);
-		InitZw((TreeSizeSource*)self, *ForwardZeroArgs(args));
+		IdentityCategoryComparator(_Val1);
+		InitCategoryTreeAllocatorPair((TreeSizeSource*)self, *ForwardZeroArgs(args));
 		return self;
 	}
 
-	internal unsafe static ChildAdderPtrStorage* AsZrFromZj(NativeBlock120* self)
+	internal unsafe static ChildAdderPtrStorage* GetAssemblyChildAdderDeleter(NativeBlock120* self)
 	{
 		ChildAdderPtrStorage* result = AsChildAdderPtrStorage((ChildAdderPtrHolder*)self);
 		return result;
@@ -150,14 +150,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static TreeSizeSource* InitZw(TreeSizeSource* self, _Zero_then_variadic_args_t tag)
+	internal unsafe static TreeSizeSource* InitCategoryTreeAllocatorPair(TreeSizeSource* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityZt((TreeSizeHolder*)self);
+		IdentityCategoryTreeAllocator((TreeSizeHolder*)self);
 		InitListHead((ListHeadPointer*)self);
 		return self;
 	}
 
-	internal unsafe static SlotRecordA** IdentityVdPointers(SlotRecordA** _Arg)
+	internal unsafe static SlotRecordA** IdentityChildIdVectorPointers(SlotRecordA** _Arg)
 	{
 		SlotRecordA** result = _Arg;
 		return result;
@@ -169,20 +169,20 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ChildAdderCompressedPair* ConstructZrWithAdder(ChildAdderCompressedPair* self, _One_then_variadic_args_t tag, ChildAdderPtrStorage* _Val1, Detail.ATFPAssemblyChildAdder** source)
+	internal unsafe static ChildAdderCompressedPair* ConstructChildAdderCompressedPair(ChildAdderCompressedPair* self, _One_then_variadic_args_t tag, ChildAdderPtrStorage* _Val1, Detail.ATFPAssemblyChildAdder** source)
 	{
 		IdentityChildAdderDeleterHolder((ChildAdderDeleterHolder*)self, IdentityChildAdderPtrStorage(_Val1));
 		*(Detail.ATFPAssemblyChildAdder**)self = *IdentityAdderPointer(source);
 		return self;
 	}
 
-	internal unsafe static AssemblyPtrHolder* AssignAssemblyPointerZo(AssemblyPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPAssembly** source)
+	internal unsafe static AssemblyPtrHolder* AssignAssemblyPtrHolder(AssemblyPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPAssembly** source)
 	{
 		*(ATFPAssembly**)self = *IdentityAssemblyPointer(source);
 		return self;
 	}
 
-	internal unsafe static GroupsAssemblyPtrHolder* AssignAssemblyWithIGroupsZm(GroupsAssemblyPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPAssemblyWithIGroups** source)
+	internal unsafe static GroupsAssemblyPtrHolder* AssignGroupsAssemblyPtrHolder(GroupsAssemblyPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPAssemblyWithIGroups** source)
 	{
 		*(ATFPAssemblyWithIGroups**)self = *IdentityAssemblyWithIGroupsPointer(source);
 		return self;
@@ -194,7 +194,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityZg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupCallable(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
 	{
 		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Arg;
 		return result;
@@ -205,7 +205,7 @@ internal partial class Module1
 		if (IsGroupValid(_Val))
 		{
 			GroupListEntry* entry = (GroupListEntry*)PlacementNewSized(16ul, self);
-			InsertGroupNode(self, (GroupListNode*)ConstructGroupEntry(entry, IdentityZg(_Val)));
+			InsertGroupNode(self, (GroupListNode*)ConstructGroupEntry(entry, IdentityGroupCallable(_Val)));
 		}
 	}
 
@@ -215,7 +215,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CategoryIdSlot* IdentityZz(CategoryIdSlot* _Arg)
+	internal unsafe static CategoryIdSlot* IdentityCategoryComparator(CategoryIdSlot* _Arg)
 	{
 		CategoryIdSlot* result = _Arg;
 		return result;
@@ -235,9 +235,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ChildIdAllocatorPair* InitVz(ChildIdAllocatorPair* self, _Zero_then_variadic_args_t tag)
+	internal unsafe static ChildIdAllocatorPair* InitChildIdAllocatorPair(ChildIdAllocatorPair* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityVy((ChildIdAllocator*)self);
+		IdentityChildIdAllocator((ChildIdAllocator*)self);
 		InitVectorValue((ChildIdVectorValue*)self);
 		return self;
 	}
@@ -279,7 +279,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ChildIdAllocator* IdentityVy(ChildIdAllocator* self)
+	internal unsafe static ChildIdAllocator* IdentityChildIdAllocator(ChildIdAllocator* self)
 	{
 		return self;
 	}
@@ -289,24 +289,24 @@ internal partial class Module1
 		DeallocateBytes(_Ptr, _Count * 48ul);
 	}
 
-	internal unsafe static TreeSizeHolder* IdentityZt(TreeSizeHolder* self)
+	internal unsafe static TreeSizeHolder* IdentityCategoryTreeAllocator(TreeSizeHolder* self)
 	{
 		return self;
 	}
 
-	internal unsafe static ChildIdAllocator* GetVyFromVdAlt(SlotRecordA* self)
+	internal unsafe static ChildIdAllocator* GetChildIdAllocatorAlt(SlotRecordA* self)
 	{
-		ChildIdAllocator* result = AsVyFromVzAlt((ChildIdAllocatorPair*)self);
+		ChildIdAllocator* result = AsChildIdAllocatorAlt((ChildIdAllocatorPair*)self);
 		return result;
 	}
 
-	internal unsafe static ulong MaxVySize(ChildIdAllocator* allocator)
+	internal unsafe static ulong MaxChildIdAllocatorSize(ChildIdAllocator* allocator)
 	{
 		ulong result = 1152921504606846975ul;
 		return result;
 	}
 
-	internal unsafe static ChildIdAllocator* AsVyFromVzAlt(ChildIdAllocatorPair* self)
+	internal unsafe static ChildIdAllocator* AsChildIdAllocatorAlt(ChildIdAllocatorPair* self)
 	{
 		ChildIdAllocator* result = (ChildIdAllocator*)self;
 		return result;
@@ -329,7 +329,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ChildAdderPtrHolder* AssignZqFromAdder(ChildAdderPtrHolder* self, _Zero_then_variadic_args_t tag, Detail.ATFPAssemblyChildAdder** source)
+	internal unsafe static ChildAdderPtrHolder* AssignChildAdderPtrHolder(ChildAdderPtrHolder* self, _Zero_then_variadic_args_t tag, Detail.ATFPAssemblyChildAdder** source)
 	{
 		*(Detail.ATFPAssemblyChildAdder**)self = *IdentityAdderPointerArg(source);
 		return self;
@@ -376,7 +376,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupZg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Val)
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupCallableValue(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Val)
 	{
 		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Val;
 		return result;
@@ -387,7 +387,7 @@ internal partial class Module1
 		ReleaseGroupNode(_Obj);
 	}
 
-	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupZgArg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupCallableArg(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
 	{
 		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Arg;
 		return result;
@@ -428,7 +428,7 @@ internal partial class Module1
 		FreeAagBlock(_Ptr, 0u);
 	}
 
-	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupZgArg2(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
+	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupCallableArg2(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
 	{
 		ATFRevitProducer.Group.Detail.GroupDetailOne.Node* result = _Arg;
 		return result;

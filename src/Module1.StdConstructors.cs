@@ -12,13 +12,13 @@ internal unsafe partial class Module1
 
     internal static void* ForwardIdSet(IdSet* _Obj) => _Obj;
 
-    internal static ProbeCell* ForwardUb(ProbeCell* _Arg) => _Arg;
+    internal static ProbeCell* ForwardTypeGroupKey(ProbeCell* _Arg) => _Arg;
 
-    internal static IndexCell* ForwardUc(IndexCell* _Arg) => _Arg;
+    internal static IndexCell* ForwardFamilyGroupKey(IndexCell* _Arg) => _Arg;
 
-    internal static NativeBlock55* ForwardUh(NativeBlock55* _Arg) => _Arg;
+    internal static NativeBlock55* ForwardTypeGroupValue(NativeBlock55* _Arg) => _Arg;
 
-    internal static NativeBlock51* ForwardUj(NativeBlock51* _Arg) => _Arg;
+    internal static NativeBlock51* ForwardFamilyGroupValue(NativeBlock51* _Arg) => _Arg;
 
     /// <summary>pair(const key&amp;, value&amp;&amp;): a new handle on the key's object, and the 8-byte value.</summary>
     internal static void ConstructTypeGroupPair(NativeBlock17* self, ProbeCell* key, NativeBlock55* value)

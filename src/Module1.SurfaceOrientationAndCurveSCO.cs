@@ -153,9 +153,9 @@ internal partial class Module1
         return (void*)b;
     }
 
-    internal unsafe static void DestroyDetailNp(Detail.SourceRecord* b) => Module1.DestroyDetailKu((Detail.WriterRecord*)b);
+    internal unsafe static void DestroyBRepBaseLayer1(Detail.SourceRecord* b) => Module1.DestroyBRepBaseLayer2((Detail.WriterRecord*)b);
 
-    internal unsafe static void DestroyDetailKu(Detail.WriterRecord* b) => Module1.DestroyDetailKm((Detail.ContextRecord*)b);
+    internal unsafe static void DestroyBRepBaseLayer2(Detail.WriterRecord* b) => Module1.DestroyBRepObjectBase((Detail.ContextRecord*)b);
 
     internal unsafe static void DestroyVectorBase(NativeInterop.NativeBlock126* b) => Module1.DestroyVectorStep((NativeInterop.KeyStorageStep*)b);
 
@@ -236,7 +236,7 @@ internal partial class Module1
         return (void*)b;
     }
 
-    internal unsafe static void ReleaseOg(NativeInterop.DeallocatableBuffer* b) => Module1.NoOpRelease((NativeInterop.ObjectRef*)b);
+    internal unsafe static void ReleaseChangeKeyStorage(NativeInterop.DeallocatableBuffer* b) => Module1.NoOpRelease((NativeInterop.ObjectRef*)b);
 
     internal unsafe static ATFPObjectManager* GetObjectManager(DocumentHandle* b) => Module1.GetObjectManagerOf(b);
 
@@ -281,7 +281,7 @@ internal partial class Module1
 
     internal unsafe static ATFPObjectManager* GetObjectManagerOf(DocumentHandle* b) => Module1.GetObjectManagerFromSlot((NativeInterop.NativeBlock52*)b);
 
-    internal unsafe static NativeInterop.ObjectRef* CastToOg(NativeInterop.DeallocatableBuffer* b) => (NativeInterop.ObjectRef*)b;
+    internal unsafe static NativeInterop.ObjectRef* CastToChangeKeyStorage(NativeInterop.DeallocatableBuffer* b) => (NativeInterop.ObjectRef*)b;
 
     internal unsafe static ATF.UTF8String* CastToUtf8(NativeInterop.ObjectRef* b) => (ATF.UTF8String*)b;
 
@@ -439,9 +439,9 @@ internal partial class Module1
         return partialChangeKeyPtr;
     }
 
-    internal unsafe static NativeInterop.ObjectRef* CastToOgFromOd(NativeInterop.DeallocatableBuffer* b)
+    internal unsafe static NativeInterop.ObjectRef* CastToChangeKeyStorageFromVariant(NativeInterop.DeallocatableBuffer* b)
     {
-        NativeInterop.DeallocatableBuffer* odPtr = Module1.PassThroughOd(b);
+        NativeInterop.DeallocatableBuffer* odPtr = Module1.PassThroughChangeKeyVariant(b);
         return (NativeInterop.ObjectRef*)odPtr;
     }
 
@@ -451,7 +451,7 @@ internal partial class Module1
         return Module1.PassThroughUtf8(_Arg);
     }
 
-    internal unsafe static NativeInterop.ObjectRef* PassThroughOg(NativeInterop.ObjectRef* b) => b;
+    internal unsafe static NativeInterop.ObjectRef* PassThroughChangeKeyStorage(NativeInterop.ObjectRef* b) => b;
 
     internal unsafe static PartialChangeKey* GetPartialKeyValue(NativeInterop.PartialKeySlot* b)
     {
@@ -459,7 +459,7 @@ internal partial class Module1
         return Module1.PassThroughPartialKey(_Arg);
     }
 
-    internal unsafe static NativeInterop.DeallocatableBuffer* PassThroughOd(NativeInterop.DeallocatableBuffer* _Arg) => _Arg;
+    internal unsafe static NativeInterop.DeallocatableBuffer* PassThroughChangeKeyVariant(NativeInterop.DeallocatableBuffer* _Arg) => _Arg;
 
     internal unsafe static void InvokeAtIndexAlt(ulong _Idx, NativeInterop.ObjectRef* _Obj, NativeInterop.CallbackTarget* _Func)
     {
@@ -490,16 +490,16 @@ internal partial class Module1
 
     internal unsafe static void AssignUtf8Value(ATF.UTF8String* _Obj, ATF.UTF8String* b) => Module1.JoinUtf8((ATF.UTF8String*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughUtf8Value(_Obj)), Module1.PassThroughUtf8Alt(b));
 
-    internal unsafe static void AssignUtf8IntoObj(NativeInterop.ObjectRef* _Obj, NativeInterop.Utf8Tag* b, ATF.UTF8String* c) => Module1.AssignUtf8Pair((NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughOgAlt(_Obj)), *Module1.PassThroughUtf8Tag(b), Module1.PassThroughUtf8Alt(c));
+    internal unsafe static void AssignUtf8IntoObj(NativeInterop.ObjectRef* _Obj, NativeInterop.Utf8Tag* b, ATF.UTF8String* c) => Module1.AssignUtf8Pair((NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughChangeKeyStorageAlt(_Obj)), *Module1.PassThroughUtf8Tag(b), Module1.PassThroughUtf8Alt(c));
 
     internal unsafe static void AssignPartialKeyIntoObj(
         NativeInterop.ObjectRef* _Obj,
         NativeInterop.PartialKeyTag* b,
         PartialChangeKey* c)
     {
-        NativeInterop.ObjectRef* pType = (NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughOgAlt(_Obj));
+        NativeInterop.ObjectRef* pType = (NativeInterop.ObjectRef*)Module1.PlacementNewSized(16UL, (void*)Module1.PassThroughChangeKeyStorageAlt(_Obj));
         PartialChangeKey* pKey = Module1.PassThroughPartialKeyAlt(c);
-        Module1.AssignPartialKeyPair(pType, *Module1.PassThroughNm(b), pKey);
+        Module1.AssignPartialKeyPair(pType, *Module1.PassThroughPartialKeyTag(b), pKey);
     }
 
     internal unsafe static ATF.UTF8String* PassThroughUtf8Value(
@@ -517,11 +517,11 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static NativeInterop.ObjectRef* PassThroughOgAlt(NativeInterop.ObjectRef* _Val) => _Val;
+    internal unsafe static NativeInterop.ObjectRef* PassThroughChangeKeyStorageAlt(NativeInterop.ObjectRef* _Val) => _Val;
 
     internal unsafe static NativeInterop.Utf8Tag* PassThroughUtf8Tag(NativeInterop.Utf8Tag* _Arg) => _Arg;
 
-    internal unsafe static NativeInterop.PartialKeyTag* PassThroughNm(NativeInterop.PartialKeyTag* _Arg) => _Arg;
+    internal unsafe static NativeInterop.PartialKeyTag* PassThroughPartialKeyTag(NativeInterop.PartialKeyTag* _Arg) => _Arg;
 
     internal unsafe static PartialChangeKey* PassThroughPartialKeyAlt(PartialChangeKey* _Arg) => _Arg;
 
@@ -548,9 +548,9 @@ internal partial class Module1
         return (void*)b;
     }
 
-    internal unsafe static void DestroyDetailPn(Detail.TargetRecord* b) => Module1.DestroyDetailPo((Detail.EntryRecord*)b);
+    internal unsafe static void DestroyCurveScoBaseLayer1(Detail.TargetRecord* b) => Module1.DestroyCurveScoBaseLayer2((Detail.EntryRecord*)b);
 
-    internal unsafe static void DestroyDetailPo(Detail.EntryRecord* b) => Module1.DestroyDetailPp((Detail.BindingRecord*)b);
+    internal unsafe static void DestroyCurveScoBaseLayer2(Detail.EntryRecord* b) => Module1.DestroyCurveScoObjectBase((Detail.BindingRecord*)b);
 
     internal unsafe static double GetUnsetDoubleD(ATFPCurveSCO* b) => -1.0;
 
@@ -562,7 +562,7 @@ internal partial class Module1
     {
         if (*(long*)b != 0L)
         {
-            NativeInterop.PolyLineDeleter* ps = Module1.CastToPs((NativeInterop.PolyLinePointerBase*)b);
+            NativeInterop.PolyLineDeleter* ps = Module1.CastToPolyLineDeleter((NativeInterop.PolyLinePointerBase*)b);
             long num = *(long*)b;
             Module1.ResetPolyLinePointer(ps, (ATFPPolyLine*)num);
         }
@@ -574,7 +574,7 @@ internal partial class Module1
     {
         if (*(long*)b != 0L)
         {
-            NativeInterop.CurveDeleter* pu = Module1.CastToPu((NativeInterop.CurvePointerPair*)b);
+            NativeInterop.CurveDeleter* pu = Module1.CastToCurveDeleter((NativeInterop.CurvePointerPair*)b);
             long num = *(long*)b;
             Module1.ResetCurvePointer(pu, (ATFPICurve*)num);
         }
@@ -584,7 +584,7 @@ internal partial class Module1
     {
         if (*(long*)b != 0L)
         {
-            NativeInterop.CurveScoDeleter* pw = Module1.CastToPw((NativeInterop.CurveScoPointerBase*)b);
+            NativeInterop.CurveScoDeleter* pw = Module1.CastToCurveScoDeleter((NativeInterop.CurveScoPointerBase*)b);
             long num = *(long*)b;
             Module1.ResetCurveScoPointer(pw, (ATFPCurveSCO*)num);
         }
@@ -607,7 +607,7 @@ internal partial class Module1
         return IsValueSpecifiedEnum.Specified;
     }
 
-    internal unsafe static NativeInterop.PolyLineDeleter* CastToPs(NativeInterop.PolyLinePointerBase* b) => (NativeInterop.PolyLineDeleter*)b;
+    internal unsafe static NativeInterop.PolyLineDeleter* CastToPolyLineDeleter(NativeInterop.PolyLinePointerBase* b) => (NativeInterop.PolyLineDeleter*)b;
 
     internal unsafe static void ResetPolyLinePointer(NativeInterop.PolyLineDeleter* b, ATFPPolyLine* _Ptr)
     {
@@ -618,9 +618,9 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static NativeInterop.CurveDeleter* CastToPu(NativeInterop.CurvePointerPair* b) => (NativeInterop.CurveDeleter*)b;
+    internal unsafe static NativeInterop.CurveDeleter* CastToCurveDeleter(NativeInterop.CurvePointerPair* b) => (NativeInterop.CurveDeleter*)b;
 
-    internal unsafe static NativeInterop.CurveScoDeleter* CastToPw(NativeInterop.CurveScoPointerBase* b) => (NativeInterop.CurveScoDeleter*)b;
+    internal unsafe static NativeInterop.CurveScoDeleter* CastToCurveScoDeleter(NativeInterop.CurveScoPointerBase* b) => (NativeInterop.CurveScoDeleter*)b;
 
     internal unsafe static void ResetCurveScoPointer(NativeInterop.CurveScoDeleter* b, ATFPCurveSCO* _Ptr)
     {
@@ -681,7 +681,7 @@ internal partial class Module1
 
     internal unsafe static NativeInterop.NativeBlock114* PassThroughOptionalCurve(NativeInterop.NativeBlock114* _Arg) => _Arg;
 
-    internal unsafe static NativeInterop.CurveAllocator* PassThroughPx(NativeInterop.CurveAllocator* _Arg) => _Arg;
+    internal unsafe static NativeInterop.CurveAllocator* PassThroughCurveAllocator(NativeInterop.CurveAllocator* _Arg) => _Arg;
 
     internal unsafe static NativeInterop.NativeBlock103* ExchangeCurvePointer(NativeInterop.NativeBlock103** _Val, void** _New_val)
     {
@@ -698,17 +698,17 @@ internal partial class Module1
         NativeInterop.NativeBlock103** _Val3,
         NativeInterop.NativeBlock103** _Val4)
     {
-        Module1.PassPxPointer((NativeInterop.PlAllocator*)_Val1);
-        long num3 = *(long*)Module1.PassPlPointerPointer(_Val4);
-        long num2 = *(long*)Module1.PassPlPointerPointer(_Val3);
-        long num1 = *(long*)Module1.PassPlPointerPointer(_Val2);
+        Module1.PassCurveAllocatorPointer((NativeInterop.PlAllocator*)_Val1);
+        long num3 = *(long*)Module1.PassCurveCreatorOwnerPointerPointer(_Val4);
+        long num2 = *(long*)Module1.PassCurveCreatorOwnerPointerPointer(_Val3);
+        long num1 = *(long*)Module1.PassCurveCreatorOwnerPointerPointer(_Val2);
         Module1.InitCurveRange((NativeInterop.CurveVectorValue*)b, num1, num2, num3);
         return b;
     }
 
     internal unsafe static NativeInterop.CurveVectorPair* InitEmptyCurveRange(NativeInterop.CurveVectorPair* b, NativeInterop._Zero_then_variadic_args_t A_0)
     {
-        Module1.PassThroughPxAlt((NativeInterop.CurveAllocator*)b);
+        Module1.PassThroughCurveAllocatorAlt((NativeInterop.CurveAllocator*)b);
         Module1.InitCurveRange((NativeInterop.CurveVectorValue*)b);
         return b;
     }
@@ -719,16 +719,16 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasOptionalCurve(NativeInterop.NativeBlock114* b) => *(long*)b != 0L;
 
-    internal unsafe static NativeInterop.PolyLineDeleter* GetPsFromOptionalCurve(NativeInterop.NativeBlock114* b)
+    internal unsafe static NativeInterop.PolyLineDeleter* GetPolyLineDeleter(NativeInterop.NativeBlock114* b)
     {
         NativeInterop.PolyLinePointerBase* pr = (NativeInterop.PolyLinePointerBase*)b;
-        return Module1.CastToPs(pr);
+        return Module1.CastToPolyLineDeleter(pr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasCurvePointer(NativeInterop.NativeBlock103* b) => *(long*)b != 0L;
 
-    internal unsafe static NativeInterop.CurveAllocator* PassThroughPxAlt(NativeInterop.CurveAllocator* b) => b;
+    internal unsafe static NativeInterop.CurveAllocator* PassThroughCurveAllocatorAlt(NativeInterop.CurveAllocator* b) => b;
 
     internal unsafe static NativeInterop.CurveScoPointerBase* InitZeroCurveSco(NativeInterop.CurveScoPointerBase* b, NativeInterop._Zero_then_variadic_args_t A_0)
     {
@@ -742,7 +742,7 @@ internal partial class Module1
         NativeInterop.NodeBuffer* _Val1,
         ATFPICurve** _Val2)
     {
-        Module1.PassPuPointer((NativeInterop.CurveCreatorDeleter*)b, Module1.ForwardCurveControl(_Val1));
+        Module1.PassCurveCreatorDeleterPointer((NativeInterop.CurveCreatorDeleter*)b, Module1.ForwardCurveControl(_Val1));
         *(long*)b = *(long*)Module1.ForwardCurvePointerRef(_Val2);
         return b;
     }
@@ -756,5 +756,5 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static NativeInterop.PolyLineDeleter* PassThroughPs(NativeInterop.PolyLineDeleter* _Arg) => _Arg;
+    internal unsafe static NativeInterop.PolyLineDeleter* PassThroughPolyLineDeleter(NativeInterop.PolyLineDeleter* _Arg) => _Arg;
 }

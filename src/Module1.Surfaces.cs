@@ -29,13 +29,13 @@ if (impl != null)
 DestroyNurbsCurveImpl(impl, 1u);
 }
 }
-internal static unsafe NativeInterop.NativeBlock107* InitZeroArgsMc(NativeInterop.NativeBlock107* self, void* unused)
+internal static unsafe NativeInterop.NativeBlock107* InitZeroArgsNurbsCurveHolder(NativeInterop.NativeBlock107* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
-ZeroInitMe((NativeInterop.CurvePtrPair*)self, zero_then_variadic_args_t);
+ZeroInitNurbsCurvePtrPair((NativeInterop.CurvePtrPair*)self, zero_then_variadic_args_t);
 return self;
 }
-internal static unsafe NativeInterop.CurvePtrPair* ZeroInitMe(NativeInterop.CurvePtrPair* self, NativeInterop._Zero_then_variadic_args_t tag)
+internal static unsafe NativeInterop.CurvePtrPair* ZeroInitNurbsCurvePtrPair(NativeInterop.CurvePtrPair* self, NativeInterop._Zero_then_variadic_args_t tag)
 {
 *(long*)self = 0L;
 return self;
