@@ -100,7 +100,7 @@ internal static unsafe class Program
                     line = "cone centre " + V(x, y, z) + " axis " + V(i, j, k) + " half angle " + r.ToString("0.###");
                     break;
                 case Module1.k_nurbsSurfaceKind:
-                    NurbsSurfaceData nurbs = Module1.GetNurbsSurfaceData((msclr.TimerCell*)((byte*)surface + Module1.k_surfaceExtraOffset));
+                    NurbsSurfaceData nurbs = Module1.GetNurbsSurfaceData((msclr.NurbsSurfaceDataCell*)((byte*)surface + Module1.k_surfaceExtraOffset));
                     bool closedU, closedV;
                     Module1.GetClosedFlags((ATFRevitProducer.ATFPNurbsSurfaceImpl*)surface, &closedU, &closedV);
                     XYZ first = nurbs.GetControlPoints()[0];
@@ -123,7 +123,7 @@ internal static unsafe class Program
         Console.WriteLine(line);
         if ("ATFPFile" == collected.TypeTag)
         {
-            var referencedFiles = (NativeInterop.SlotRecordD*)((byte*)collected.Object + Module1.k_fileReferencedFilesOffset);
+            var referencedFiles = (NativeInterop.ReferencedFileVector*)((byte*)collected.Object + Module1.k_fileReferencedFilesOffset);
             for (ulong index = 0; index < (ulong)(((long*)referencedFiles)[1] - ((long*)referencedFiles)[0]) / 32; ++index)
             {
                 var referencedFile = Module1.GetReferencedFileAt(referencedFiles, index);

@@ -23,7 +23,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::vector&lt;AssemblyChildId&gt;::_Tidy: frees the array (the ids are plain values).</summary>
-    internal static void TidyVector(SlotRecordA* self)
+    internal static void TidyVector(AssemblyChildIdVector* self)
     {
         AssemblyChildId** pointers = (AssemblyChildId**)self;
         if (null != pointers[0])
@@ -35,13 +35,13 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ulong GetVectorCapacity(SlotRecordA* self)
+    internal static ulong GetVectorCapacity(AssemblyChildIdVector* self)
     {
         AssemblyChildId** pointers = (AssemblyChildId**)self;
         return (ulong)((byte*)pointers[2] - (byte*)pointers[0]) / 16ul;
     }
 
-    internal static ulong GetVectorMaxSize(SlotRecordA* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxChildIdAllocatorSize(GetChildIdAllocatorAlt(self)));
+    internal static ulong GetVectorMaxSize(AssemblyChildIdVector* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxChildIdAllocatorSize(GetChildIdAllocatorAlt(self)));
 
     /// <summary>Constructs the vector's {first, last, end} empty.</summary>
     internal static void InitVectorValue(ChildIdVectorValue* self)

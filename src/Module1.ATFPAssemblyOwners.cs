@@ -17,13 +17,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;AssemblyChildId&gt;::emplace_back(IGeometry*).</summary>
-    internal static AssemblyChildId* AppendAssemblyGeometryId(SlotRecordA* self, IGeometry** geometry) => AppendAssemblyChildId(self, (long)*geometry, k_childIdKindGeometry);
+    internal static AssemblyChildId* AppendAssemblyGeometryId(AssemblyChildIdVector* self, IGeometry** geometry) => AppendAssemblyChildId(self, (long)*geometry, k_childIdKindGeometry);
 
     /// <summary>vector&lt;AssemblyChildId&gt;::emplace_back(IInstance*).</summary>
-    internal static AssemblyChildId* AppendAssemblyInstanceId(SlotRecordA* self, IInstance** instance) => AppendAssemblyChildId(self, (long)*instance, k_childIdKindInstance);
+    internal static AssemblyChildId* AppendAssemblyInstanceId(AssemblyChildIdVector* self, IInstance** instance) => AppendAssemblyChildId(self, (long)*instance, k_childIdKindInstance);
 
     /// <summary>Appends the id of a child, moving the others to a larger storage (half as large again) when full.</summary>
-    private static AssemblyChildId* AppendAssemblyChildId(SlotRecordA* self, long child, long kind)
+    private static AssemblyChildId* AppendAssemblyChildId(AssemblyChildIdVector* self, long child, long kind)
     {
         long* vector = (long*)self;
         if (vector[1] == vector[2])

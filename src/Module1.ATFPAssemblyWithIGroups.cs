@@ -1,5 +1,5 @@
 // ATFPAssemblyWithIGroups: its tree of category groups and the std::function that visits its groups.
-// The tree (NativeRecord16Byte16) is the list of Module1.ATFPGeometryConverterHolders.cs: [0] the first node, [8] the count; a node (48
+// The tree (CategoryGroupMapTree) is the list of Module1.ATFPGeometryConverterHolders.cs: [0] the first node, [8] the count; a node (48
 // bytes) is [0] the next node, [32] the category handle, [40] the group.
 // The std::function (GroupList, 64 bytes) keeps its callable in place: the callable object (GroupListEntry, 16 bytes: [0] the
 // vtable slot, [8] the callable Group.Detail.GroupDetailOne.Node) is built at the start of the storage, and the pointer to

@@ -2,11 +2,11 @@
 // and std::map<gcroot<Face>, unique_ptr<ATFPISurface>> (MSVC trees), and the deleters of the body data's ATF maps.
 // Layout of ATFPBRep (200 bytes): [0] vtable, [8] ATFPObjectCommonData (128), [136] the object manager, [144]
 // unique_ptr<ATFPBodyData> (BodyDataOwner), the rest unused.
-// Layout of ATFPBodyData (104 bytes): [0] gcroot<Solid> (TicketCell), [8] gcroot<List<ATFPRevitLumpInfo>> (GuardCell),
-// [16] gcroot<ATFPIdManager> (PoolCell), [24] unique_ptr<ATFPBodyCache> (NativeBlock89), [32] unique_ptr<EditableDataIdToPersistentIdMap>
-// (NativeBlock80), [40] unique_ptr<SubEntityToStylesMap> (NativeBlock82), the rest unused.
+// Layout of ATFPBodyData (104 bytes): [0] gcroot<Solid> (SolidCell), [8] gcroot<List<ATFPRevitLumpInfo>> (RevitLumpInfoListCell),
+// [16] gcroot<ATFPIdManager> (IdManagerCell), [24] unique_ptr<ATFPBodyCache> (BodyCachePtr), [32] unique_ptr<EditableDataIdToPersistentIdMap>
+// (IdMapPtr), [40] unique_ptr<SubEntityToStylesMap> (StylesMapPtr), the rest unused.
 // Layout of ATFPBodyCache (48 bytes): [0] the edge map (16), [16] the face map (16), [32] gcroot<Dictionary<EdgeEndPoint,
-// ATFPVertexInfo>> (PairCell), [40] unused.
+// ATFPVertexInfo>> (VertexInfoMapCell), [40] unused.
 // A map is {head node*, size}; a tree node (48 bytes) is [0] left, [8] parent, [16] right, [24] color (1 black), [25] is-head,
 // [32] the value: gcroot key, then the unique_ptr.
 using System;
@@ -36,15 +36,15 @@ internal unsafe partial class Module1
     internal static void ReleaseBodyData(ATFPBodyData* self)
     {
         byte* data = (byte*)self;
-        ReleaseStylesMapVector((NativeInterop.NativeBlock82*)(data + k_bodyDataStylesMapOffset));
-        ReleaseIdMapVector((NativeInterop.NativeBlock80*)(data + k_bodyDataIdMapOffset));
-        ReleaseBodyCache((NativeInterop.NativeBlock89*)(data + k_bodyDataCacheOffset));
+        ReleaseStylesMapVector((NativeInterop.StylesMapPtr*)(data + k_bodyDataStylesMapOffset));
+        ReleaseIdMapVector((NativeInterop.IdMapPtr*)(data + k_bodyDataIdMapOffset));
+        ReleaseBodyCache((NativeInterop.BodyCachePtr*)(data + k_bodyDataCacheOffset));
         if (0L != *(long*)(data + k_bodyDataIdManagerOffset))
-            FreeIdManagerHandle((msclr.PoolCell*)(data + k_bodyDataIdManagerOffset));
+            FreeIdManagerHandle((msclr.IdManagerCell*)(data + k_bodyDataIdManagerOffset));
         if (0L != *(long*)(data + k_bodyDataLumpsOffset))
-            FreeLumpListHandle((msclr.GuardCell*)(data + k_bodyDataLumpsOffset));
+            FreeLumpListHandle((msclr.RevitLumpInfoListCell*)(data + k_bodyDataLumpsOffset));
         if (0L != *(long*)(data + k_bodyDataSolidOffset))
-            FreeSolidHandle((msclr.TicketCell*)(data + k_bodyDataSolidOffset));
+            FreeSolidHandle((msclr.SolidCell*)(data + k_bodyDataSolidOffset));
     }
 
     /// <summary>~ATFPBodyCache: the vertex-info handle, the face map, then the edge map.</summary>
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
     {
         byte* cache = (byte*)self;
         if (0L != *(long*)(cache + k_bodyCacheVertexInfoOffset))
-            FreeVertexInfoHandle((msclr.PairCell*)(cache + k_bodyCacheVertexInfoOffset));
+            FreeVertexInfoHandle((msclr.VertexInfoMapCell*)(cache + k_bodyCacheVertexInfoOffset));
         ReleaseCurveBuffer((NativeInterop.CurveBuffer*)(cache + k_bodyCacheFaceMapOffset));
         ReleaseSurfaceBuffer((NativeInterop.SurfaceBuffer*)(cache + k_bodyCacheEdgeMapOffset));
     }
@@ -140,8 +140,8 @@ internal unsafe partial class Module1
         {
             EraseEdgeNodes(allocator, TreeLinks(node)[2]);
             long left = TreeLinks(node)[0];
-            DestroyEdgeMapPair((NativeInterop.NativeBlock16*)(node + 32));
-            DeallocateEdgeNodes(allocator, (NativeInterop.NativeRecord48Byte92*)node, 1ul);
+            DestroyEdgeMapPair((NativeInterop.EdgeMapEntry*)(node + 32));
+            DeallocateEdgeNodes(allocator, (NativeInterop.EdgeMapNode*)node, 1ul);
             node = left;
         }
     }
@@ -152,8 +152,8 @@ internal unsafe partial class Module1
         {
             EraseFaceNodes(allocator, TreeLinks(node)[2]);
             long left = TreeLinks(node)[0];
-            DestroyFaceMapPair((NativeInterop.NativeBlock18*)(node + 32));
-            DeallocateFaceNodes(allocator, (NativeInterop.NativeRecord48Byte94*)node, 1ul);
+            DestroyFaceMapPair((NativeInterop.FaceMapEntry*)(node + 32));
+            DeallocateFaceNodes(allocator, (NativeInterop.FaceMapNode*)node, 1ul);
             node = left;
         }
     }
@@ -166,7 +166,7 @@ internal unsafe partial class Module1
         if (0L == head)
             return;
         EraseEdgeNodes(allocator, TreeLinks(head)[1]);
-        DeallocateEdgeNodes(allocator, (NativeInterop.NativeRecord48Byte92*)head, 1ul);
+        DeallocateEdgeNodes(allocator, (NativeInterop.EdgeMapNode*)head, 1ul);
         map[0] = 0L;
         map[1] = 0L;
     }
@@ -178,13 +178,13 @@ internal unsafe partial class Module1
         if (0L == head)
             return;
         EraseFaceNodes(allocator, TreeLinks(head)[1]);
-        DeallocateFaceNodes(allocator, (NativeInterop.NativeRecord48Byte94*)head, 1ul);
+        DeallocateFaceNodes(allocator, (NativeInterop.FaceMapNode*)head, 1ul);
         map[0] = 0L;
         map[1] = 0L;
     }
 
     /// <summary>The node of the edge map with the key, inserted (with a copy of the key and an empty curve) when absent.</summary>
-    internal static NativeInterop.NativeRecord48Byte92* FindOrInsertEdgeNode(NativeInterop.NativeRecord16Byte17* self, msclr.SlotCell* _Keyval)
+    internal static NativeInterop.EdgeMapNode* FindOrInsertEdgeNode(NativeInterop.EdgeMapTree* self, msclr.EdgeCell* _Keyval)
     {
         long* map = (long*)self;
         if (0L == map[0])
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
         while (!IsTreeHead(node))
         {
             parent = node;
-            msclr.SlotCell* key = (msclr.SlotCell*)(node + 32);
+            msclr.EdgeCell* key = (msclr.EdgeCell*)(node + 32);
             if (IsEdgeLess(less, _Keyval, key))
             {
                 left = true;
@@ -208,17 +208,17 @@ internal unsafe partial class Module1
             }
             else
             {
-                return (NativeInterop.NativeRecord48Byte92*)node;
+                return (NativeInterop.EdgeMapNode*)node;
             }
         }
         long inserted = (long)AllocateEdgeNodes(GetEdgeMapAllocator(self), 1ul);
-        CopyGcHandle((msclr.SlotCell*)(inserted + 32), _Keyval);
+        CopyGcHandle((msclr.EdgeCell*)(inserted + 32), _Keyval);
         *(long*)(inserted + 40) = 0L;
         LinkTreeNode(map, inserted, parent, left);
-        return (NativeInterop.NativeRecord48Byte92*)inserted;
+        return (NativeInterop.EdgeMapNode*)inserted;
     }
 
-    internal static NativeInterop.NativeRecord48Byte94* FindOrInsertFaceNode(NativeInterop.NativeRecord16Byte19* self, msclr.HashCell* _Keyval)
+    internal static NativeInterop.FaceMapNode* FindOrInsertFaceNode(NativeInterop.FaceMapTree* self, msclr.FaceCell* _Keyval)
     {
         long* map = (long*)self;
         if (0L == map[0])
@@ -229,7 +229,7 @@ internal unsafe partial class Module1
         while (!IsTreeHead(node))
         {
             parent = node;
-            msclr.HashCell* key = (msclr.HashCell*)(node + 32);
+            msclr.FaceCell* key = (msclr.FaceCell*)(node + 32);
             if (IsFaceLess(less, _Keyval, key))
             {
                 left = true;
@@ -242,30 +242,30 @@ internal unsafe partial class Module1
             }
             else
             {
-                return (NativeInterop.NativeRecord48Byte94*)node;
+                return (NativeInterop.FaceMapNode*)node;
             }
         }
         long inserted = (long)AllocateFaceNodes(GetFaceMapAllocator(self), 1ul);
-        CopyFaceHandle((msclr.HashCell*)(inserted + 32), _Keyval);
+        CopyFaceHandle((msclr.FaceCell*)(inserted + 32), _Keyval);
         *(long*)(inserted + 40) = 0L;
         LinkTreeNode(map, inserted, parent, left);
-        return (NativeInterop.NativeRecord48Byte94*)inserted;
+        return (NativeInterop.FaceMapNode*)inserted;
     }
 
     /// <summary>~pair of the edge map: the int-curve, then the edge handle.</summary>
-    internal static void DestroyEdgeMapPair(NativeInterop.NativeBlock16* self)
+    internal static void DestroyEdgeMapPair(NativeInterop.EdgeMapEntry* self)
     {
-        ReleaseIntCurve((NativeInterop.NativeBlock105*)((byte*)self + 8));
+        ReleaseIntCurve((NativeInterop.IntCurveImplPtr*)((byte*)self + 8));
         if (0L != *(long*)self)
-            FreeEdgeHandle((msclr.SlotCell*)self);
+            FreeEdgeHandle((msclr.EdgeCell*)self);
     }
 
     /// <summary>~pair of the face map: the surface, then the face handle.</summary>
-    internal static void DestroyFaceMapPair(NativeInterop.NativeBlock18* self)
+    internal static void DestroyFaceMapPair(NativeInterop.FaceMapEntry* self)
     {
         ReleaseSurface((NativeInterop.SurfaceHandle*)((byte*)self + 8));
         if (0L != *(long*)self)
-            FreeFaceHandle((msclr.HashCell*)self);
+            FreeFaceHandle((msclr.FaceCell*)self);
     }
 
     /// <summary>~_Tree_temp_node of the edge map ({allocator&amp;, node*}): destroys the value and frees the node it still holds.</summary>
@@ -274,8 +274,8 @@ internal unsafe partial class Module1
         long* temp = (long*)self;
         if (0L == temp[1])
             return;
-        DestroyEdgeMapPair((NativeInterop.NativeBlock16*)(temp[1] + 32));
-        DeallocateEdgeNodes((NativeInterop.EdgeAllocator*)temp[0], (NativeInterop.NativeRecord48Byte92*)temp[1], 1ul);
+        DestroyEdgeMapPair((NativeInterop.EdgeMapEntry*)(temp[1] + 32));
+        DeallocateEdgeNodes((NativeInterop.EdgeAllocator*)temp[0], (NativeInterop.EdgeMapNode*)temp[1], 1ul);
         temp[1] = 0L;
     }
 
@@ -284,8 +284,8 @@ internal unsafe partial class Module1
         long* temp = (long*)self;
         if (0L == temp[1])
             return;
-        DestroyFaceMapPair((NativeInterop.NativeBlock18*)(temp[1] + 32));
-        DeallocateFaceNodes((NativeInterop.FaceAllocator*)temp[0], (NativeInterop.NativeRecord48Byte94*)temp[1], 1ul);
+        DestroyFaceMapPair((NativeInterop.FaceMapEntry*)(temp[1] + 32));
+        DeallocateFaceNodes((NativeInterop.FaceAllocator*)temp[0], (NativeInterop.FaceMapNode*)temp[1], 1ul);
         temp[1] = 0L;
     }
 }

@@ -37,8 +37,8 @@ internal unsafe partial class Module1
         ATFPBRep* brep = (ATFPBRep*)AllocateZeroed(200);
         byte* bodyData = AllocateZeroed(104);
         *(long*)((byte*)brep + k_brepBodyDataOffset) = (long)bodyData;
-        SetSolidHandle((msclr.TicketCell*)(bodyData + k_bodyDataSolidOffset), hSolid);
-        SetLumpListHandle((msclr.GuardCell*)(bodyData + k_bodyDataLumpsOffset), lumps);
+        SetSolidHandle((msclr.SolidCell*)(bodyData + k_bodyDataSolidOffset), hSolid);
+        SetLumpListHandle((msclr.RevitLumpInfoListCell*)(bodyData + k_bodyDataLumpsOffset), lumps);
         byte* cache = AllocateZeroed(48);
         *(long*)(bodyData + k_bodyDataCacheOffset) = (long)cache;
         InitEdgeMapHead((EdgeNodeList*)(cache + k_bodyCacheEdgeMapOffset));
@@ -67,13 +67,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The node of the BRep's face map for the face (inserted with no surface when absent).</summary>
-    private static NativeRecord48Byte94* FindFaceNode(ATFPBRep* brep, Face face)
+    private static FaceMapNode* FindFaceNode(ATFPBRep* brep, Face face)
     {
         byte* cache = *(byte**)(*(byte**)((byte*)brep + k_brepBodyDataOffset) + k_bodyDataCacheOffset);
         long key = 0L;
-        AllocFaceHandle((msclr.HashCell*)&key, face);
-        NativeRecord48Byte94* node = FindOrInsertFaceNode((NativeRecord16Byte19*)(cache + k_bodyCacheFaceMapOffset), (msclr.HashCell*)&key);
-        FreeFaceHandle((msclr.HashCell*)&key);
+        AllocFaceHandle((msclr.FaceCell*)&key, face);
+        FaceMapNode* node = FindOrInsertFaceNode((FaceMapTree*)(cache + k_bodyCacheFaceMapOffset), (msclr.FaceCell*)&key);
+        FreeFaceHandle((msclr.FaceCell*)&key);
         return node;
     }
 
@@ -81,14 +81,14 @@ internal unsafe partial class Module1
     private static void AddEdgeCurve(byte* cache, Edge edge)
     {
         long key = 0L;
-        AllocEdgeHandle((msclr.SlotCell*)&key, edge);
-        byte* node = (byte*)FindOrInsertEdgeNode((NativeRecord16Byte17*)(cache + k_bodyCacheEdgeMapOffset), (msclr.SlotCell*)&key);
-        FreeEdgeHandle((msclr.SlotCell*)&key);
+        AllocEdgeHandle((msclr.EdgeCell*)&key, edge);
+        byte* node = (byte*)FindOrInsertEdgeNode((EdgeMapTree*)(cache + k_bodyCacheEdgeMapOffset), (msclr.EdgeCell*)&key);
+        FreeEdgeHandle((msclr.EdgeCell*)&key);
         if (0L != *(long*)(node + 40))
             return;
         ATFPIntCurveImpl* curve = (ATFPIntCurveImpl*)CreateCurveBase(48, k_intCurveKind, edge.AsCurve());
-        AllocEdgeHandle((msclr.SlotCell*)((byte*)curve + k_curveExtraOffset), edge);
-        ResetIntCurvePointer((NativeBlock105*)(node + 40), curve);
+        AllocEdgeHandle((msclr.EdgeCell*)((byte*)curve + k_curveExtraOffset), edge);
+        ResetIntCurvePointer((IntCurveImplPtr*)(node + 40), curve);
     }
 
     /// <summary>A curve impl of the given size and kind on the Revit curve, its ATF domain that of the curve.</summary>
@@ -96,7 +96,7 @@ internal unsafe partial class Module1
     {
         ATFPCurve* curve = (ATFPCurve*)AllocateZeroed(size);
         *(long*)curve = kind;
-        CreateCurveHandle((msclr.TableCell*)((byte*)curve + k_curveHandleOffset), hCurve);
+        CreateCurveHandle((msclr.CurveCell*)((byte*)curve + k_curveHandleOffset), hCurve);
         TryApplyIdentityTransform(curve, true);
         return curve;
     }
@@ -125,9 +125,9 @@ internal unsafe partial class Module1
             return null;
         }
         byte* curve = (byte*)CreateCurveBase(64, k_ellipseCurveKind, hCurve);
-        AllocXyzHandle((msclr.FlagCell*)(curve + k_curveExtraOffset), center);
-        AllocXyzHandle((msclr.FlagCell*)(curve + k_curveExtraOffset + 8), major);
-        AllocXyzHandle((msclr.FlagCell*)(curve + k_curveExtraOffset + 16), minor);
+        AllocXyzHandle((msclr.XyzCell*)(curve + k_curveExtraOffset), center);
+        AllocXyzHandle((msclr.XyzCell*)(curve + k_curveExtraOffset + 8), major);
+        AllocXyzHandle((msclr.XyzCell*)(curve + k_curveExtraOffset + 16), minor);
         return (ATFPICurve*)curve;
     }
 
@@ -153,8 +153,8 @@ internal unsafe partial class Module1
         }
         byte* impl = AllocateZeroed(size);
         *(long*)impl = kind;
-        AllocSurfaceHandle((msclr.SpanCell*)(impl + k_surfaceHandleOffset), hSurface);
-        SetTransform2DInHandle(AllocTransform2DHandle((msclr.ValueCell*)(impl + k_uvTransformOffset)), Transform2D.Identity);
+        AllocSurfaceHandle((msclr.SurfaceCell*)(impl + k_surfaceHandleOffset), hSurface);
+        SetTransform2DInHandle(AllocTransform2DHandle((msclr.Transform2DCell*)(impl + k_uvTransformOffset)), Transform2D.Identity);
         *(long*)(impl + k_surfaceOwnerOffset) = (long)owner;
         long* extra = (long*)(impl + k_surfaceExtraOffset);
         if (hSurface is RevolvedSurface revolved)
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         }
         else if (hSurface is HermiteSurface)
         {
-            StoreNurbsSurfaceData((msclr.TimerCell*)extra, ExportUtils.GetNurbsSurfaceDataForSurface(hSurface));
+            StoreNurbsSurfaceData((msclr.NurbsSurfaceDataCell*)extra, ExportUtils.GetNurbsSurfaceDataForSurface(hSurface));
         }
         if (!ComputeSurfaceOrientation((ATFPSurface*)impl) || (hSurface is OffsetSurface && 0L == extra[0]))
         {
@@ -187,7 +187,7 @@ internal unsafe partial class Module1
     {
         var surfaces = new List<IntPtr>();
         byte* bodyData = *(byte**)((byte*)brep + k_brepBodyDataOffset);
-        foreach (ATFPRevitLumpInfo lump in GetLumpList((msclr.GuardCell*)(bodyData + k_bodyDataLumpsOffset)))
+        foreach (ATFPRevitLumpInfo lump in GetLumpList((msclr.RevitLumpInfoListCell*)(bodyData + k_bodyDataLumpsOffset)))
             foreach (ATFPRevitShellInfo shell in lump.getShells())
                 foreach (Face face in shell.getFaces())
                     surfaces.Add(new IntPtr(*(long*)((byte*)FindFaceNode(brep, face) + 40)));

@@ -1,10 +1,10 @@
 // ATFPCurve and its impls (line, ellipse, NURBS curve, cylindrical helix, int-curve): the Revit curve and parameter transform they
 // hold, their ATF wrappers, destructors, and the deleters of unique_ptr<ATFPICurve> and unique_ptr<ATFPIntCurveImpl>.
 // Layout of ATFPCurve (32 bytes, the base of every curve impl; line and helix add nothing): [0] the impl's kind (k_*CurveKind,
-// where C++ has the vtable), [8] gcroot<Curve> (TableCell), [16] gcroot<Transform1D> parameter transform (KeyCell),
-// [24] bool: the ATF domain was set from the Revit curve. NURBS (40): [32] gcroot<IList<XYZ>> control points (LockCell).
-// Ellipse (64): [32], [40], [48] gcroot<XYZ> (FlagCell) center, major and minor axes, [56] unused. Int-curve (48): [32]
-// gcroot<Edge> (SlotCell), [40] unused. ATF wrappers (ATFPLine, ...; 16 bytes): [0] the impl, [8] the owner (IBaseData*).
+// where C++ has the vtable), [8] gcroot<Curve> (CurveCell), [16] gcroot<Transform1D> parameter transform (Transform1DCell),
+// [24] bool: the ATF domain was set from the Revit curve. NURBS (40): [32] gcroot<IList<XYZ>> control points (XyzListCell).
+// Ellipse (64): [32], [40], [48] gcroot<XYZ> (XyzCell) center, major and minor axes, [56] unused. Int-curve (48): [32]
+// gcroot<Edge> (EdgeCell), [40] unused. ATF wrappers (ATFPLine, ...; 16 bytes): [0] the impl, [8] the owner (IBaseData*).
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -20,7 +20,7 @@ internal unsafe partial class Module1
 
     internal static Curve GetRevitCurve(ATFPCurve* self)
     {
-        msclr.TableCell* cell = (msclr.TableCell*)((byte*)self + k_curveHandleOffset);
+        msclr.CurveCell* cell = (msclr.CurveCell*)((byte*)self + k_curveHandleOffset);
         return 0L == *(long*)cell ? null : GetCurve(cell);
     }
 
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
         }
         if (MathComparisonUtils.IsAlmostZero(t.Scale))
             return false;
-        msclr.KeyCell* cell = (msclr.KeyCell*)((byte*)self + k_curveTransformOffset);
+        msclr.Transform1DCell* cell = (msclr.Transform1DCell*)((byte*)self + k_curveTransformOffset);
         if (0L == *(long*)cell)
         {
             CreateTransform1DHandle(cell, t);
@@ -58,10 +58,10 @@ internal unsafe partial class Module1
     /// <summary>~ATFPCurve: frees the handles of the parameter transform and of the Revit curve.</summary>
     internal static void ReleaseCurveBase(ATFPCurve* self)
     {
-        msclr.KeyCell* transformCell = (msclr.KeyCell*)((byte*)self + k_curveTransformOffset);
+        msclr.Transform1DCell* transformCell = (msclr.Transform1DCell*)((byte*)self + k_curveTransformOffset);
         if (0L != *(long*)transformCell)
             FreeTransform1DHandle(transformCell);
-        msclr.TableCell* curveCell = (msclr.TableCell*)((byte*)self + k_curveHandleOffset);
+        msclr.CurveCell* curveCell = (msclr.CurveCell*)((byte*)self + k_curveHandleOffset);
         if (0L != *(long*)curveCell)
             FreeCurveHandle(curveCell);
     }
@@ -70,7 +70,7 @@ internal unsafe partial class Module1
     {
         for (int offset = k_curveExtraOffset + 16; offset >= k_curveExtraOffset; offset -= 8)
         {
-            msclr.FlagCell* cell = (msclr.FlagCell*)((byte*)self + offset);
+            msclr.XyzCell* cell = (msclr.XyzCell*)((byte*)self + offset);
             if (0L != *(long*)cell)
                 FreeXyzHandle(cell);
         }
@@ -79,7 +79,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseNurbsCurveBase(ATFPNurbsCurveImpl* self)
     {
-        msclr.LockCell* cell = (msclr.LockCell*)((byte*)self + k_curveExtraOffset);
+        msclr.XyzListCell* cell = (msclr.XyzListCell*)((byte*)self + k_curveExtraOffset);
         if (0L != *(long*)cell)
             ReleaseGcHandle(cell);
         ReleaseCurveBase((ATFPCurve*)self);
@@ -88,7 +88,7 @@ internal unsafe partial class Module1
     /// <summary>The control points of the NURBS curve, read from the Revit NurbSpline once and kept in the impl.</summary>
     internal static IList<XYZ> GetNurbsControlPoints(ATFPNurbsCurveImpl* self)
     {
-        msclr.LockCell* cell = (msclr.LockCell*)((byte*)self + k_curveExtraOffset);
+        msclr.XyzListCell* cell = (msclr.XyzListCell*)((byte*)self + k_curveExtraOffset);
         if (0L == *(long*)cell)
             AllocEmptyGcHandle(cell);
         IList<XYZ> points = GetPointListFromHandle(cell);
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
     /// <summary>~ATFPIntCurveImpl: frees the edge handle, then the curve.</summary>
     internal static void ReleaseIntCurveBase(ATFPIntCurveImpl* self)
     {
-        msclr.SlotCell* edgeCell = (msclr.SlotCell*)((byte*)self + k_curveExtraOffset);
+        msclr.EdgeCell* edgeCell = (msclr.EdgeCell*)((byte*)self + k_curveExtraOffset);
         if (0L != *(long*)edgeCell)
             FreeEdgeHandle(edgeCell);
         ReleaseCurveBase((ATFPCurve*)self);
@@ -182,7 +182,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr&lt;ATFPIntCurveImpl&gt;::reset.</summary>
-    internal static void ResetIntCurvePointer(NativeInterop.NativeBlock105* self, ATFPIntCurveImpl* _Ptr)
+    internal static void ResetIntCurvePointer(NativeInterop.IntCurveImplPtr* self, ATFPIntCurveImpl* _Ptr)
     {
         long old = *(long*)self;
         *(long*)self = (long)_Ptr;
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr&lt;ATFPIntCurveImpl&gt;::release.</summary>
-    internal static ATFPIntCurveImpl* ReleaseIntCurvePointer(NativeInterop.NativeBlock105* self)
+    internal static ATFPIntCurveImpl* ReleaseIntCurvePointer(NativeInterop.IntCurveImplPtr* self)
     {
         ATFPIntCurveImpl* curve = (ATFPIntCurveImpl*)*(long*)self;
         *(long*)self = 0L;

@@ -1,8 +1,8 @@
 // ATFPCurveSCO and ATFPPolyLine: their destructors and the SCO's vector<unique_ptr<ATFPICurveCreator>> (std::vector is
 // {first, last, end}).
 // Layout of ATFPCurveSCO (240 bytes): [0] vtable, [8] ATFPObjectCommonData (128), [136] the object manager, [144] the vector of
-// curve creators (24), [168] unique_ptr<ATFPPolyLine> (NativeBlock114), the rest unused.
-// Layout of ATFPPolyLine (56 bytes): [0] vtable, [8] gcroot<PolyLine> (WrapperCell), [40] its ATFPICurveCreator base.
+// curve creators (24), [168] unique_ptr<ATFPPolyLine> (PolyLinePtr), the rest unused.
+// Layout of ATFPPolyLine (56 bytes): [0] vtable, [8] gcroot<PolyLine> (PolyLineCell), [40] its ATFPICurveCreator base.
 using System;
 using ATFRevitProducer;
 
@@ -13,12 +13,12 @@ internal unsafe partial class Module1
     /// <summary>~ATFPCurveSCO: the poly-line, the curve creators and their storage, then the object base.</summary>
     internal static void DestroyCurveSco(ATFPCurveSCO* self)
     {
-        ReleaseOptionalCurve((NativeInterop.NativeBlock114*)((byte*)self + k_curveScoPolyLineOffset));
-        NativeInterop.SlotRecordM* creators = (NativeInterop.SlotRecordM*)((byte*)self + k_curveScoCreatorsOffset);
+        ReleaseOptionalCurve((NativeInterop.PolyLinePtr*)((byte*)self + k_curveScoPolyLineOffset));
+        NativeInterop.CurveCreatorVector* creators = (NativeInterop.CurveCreatorVector*)((byte*)self + k_curveScoCreatorsOffset);
         ClearCurveStorage(creators);
         long* vector = (long*)creators;
         if (0L != vector[0])
-            DeallocateCurves(GetCurveStorage(creators), (NativeInterop.NativeBlock103*)vector[0], (ulong)(vector[2] - vector[0]) / 8ul);
+            DeallocateCurves(GetCurveStorage(creators), (NativeInterop.CurveCreatorPtr*)vector[0], (ulong)(vector[2] - vector[0]) / 8ul);
         InitCurveRange((NativeInterop.CurveVectorValue*)creators);
         DestroyCurveScoBaseLayer1((Detail.TargetRecord*)self);
     }
@@ -29,7 +29,7 @@ internal unsafe partial class Module1
     /// <summary>~ATFPPolyLine: frees the handle of the Revit poly-line.</summary>
     internal static void DestroyPolyLine(ATFPPolyLine* self)
     {
-        msclr.WrapperCell* cell = (msclr.WrapperCell*)((byte*)self + k_polyLineHandleOffset);
+        msclr.PolyLineCell* cell = (msclr.PolyLineCell*)((byte*)self + k_polyLineHandleOffset);
         if (0L != *(long*)cell)
             FreeCurveHandle(cell);
     }
@@ -45,16 +45,16 @@ internal unsafe partial class Module1
     internal static void InitCurveRange(NativeInterop.CurveVectorValue* self) => InitCurveRange(self, 0L, 0L, 0L);
 
     /// <summary>vector::clear: destroys each unique_ptr (deleting its creator) and empties the vector, keeping its storage.</summary>
-    internal static void ClearCurveStorage(NativeInterop.SlotRecordM* self)
+    internal static void ClearCurveStorage(NativeInterop.CurveCreatorVector* self)
     {
         long* vector = (long*)self;
         for (long element = vector[0]; element < vector[1]; element += 8)
-            ReleaseCurvePointer((NativeInterop.NativeBlock103*)element);
+            ReleaseCurvePointer((NativeInterop.CurveCreatorPtr*)element);
         vector[1] = vector[0];
     }
 
     /// <summary>vector::emplace_back(std::move(value)): the vector takes the pointer and value is left empty.</summary>
-    internal static void EmplaceCurvePointer(NativeInterop.SlotRecordM* self, NativeInterop.NativeBlock103* value)
+    internal static void EmplaceCurvePointer(NativeInterop.CurveCreatorVector* self, NativeInterop.CurveCreatorPtr* value)
     {
         long* vector = (long*)self;
         ulong count = (ulong)(vector[1] - vector[0]) / 8ul;
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
             for (ulong index = 0; index < count; ++index)
                 storage[index] = ((long*)vector[0])[index];
             if (0L != vector[0])
-                DeallocateCurves(GetCurveStorage(self), (NativeInterop.NativeBlock103*)vector[0], capacity);
+                DeallocateCurves(GetCurveStorage(self), (NativeInterop.CurveCreatorPtr*)vector[0], capacity);
             InitCurveRange((NativeInterop.CurveVectorValue*)self, (long)storage, (long)(storage + count), (long)(storage + newCapacity));
         }
         *(long*)vector[1] = *(long*)value;

@@ -29,7 +29,7 @@ internal unsafe partial class Module1
             return null;
         }
         ATFPGeometryConverter converter;
-        StoreGeometryNodeHandle((msclr.ChunkCell*)&converter, hGeometryNode);
+        StoreGeometryNodeHandle((msclr.GeometryNodeCell*)&converter, hGeometryNode);
         try
         {
             switch (GetExporterNodeType(&converter))
@@ -73,9 +73,9 @@ internal unsafe partial class Module1
             return null;
         }
         byte* mesh = AllocateZeroed(232);
-        AllocateMeshHandle((msclr.RelayCell*)(mesh + k_meshRevitMeshOffset), hMesh);
+        AllocateMeshHandle((msclr.MeshCell*)(mesh + k_meshRevitMeshOffset), hMesh);
         long* polygons = (long*)(mesh + k_meshPolygonsOffset);
-        polygons[0] = (long)AllocateAatRaw(GetAbnFromAbi((SlotRecordK*)polygons), (ulong)count);
+        polygons[0] = (long)AllocateAatRaw(GetAbnFromAbi((PolygonVector*)polygons), (ulong)count);
         polygons[1] = polygons[2] = polygons[0] + 40L * count;
         ATFPPolygon polygon;
         uint* indices = stackalloc uint[3];
@@ -86,7 +86,7 @@ internal unsafe partial class Module1
                 indices[vertex] = triangle.get_Index(vertex);
             *(long*)&polygon = 0L;
             SetAbgValue((VertexIndexTriple*)((byte*)&polygon + 8), indices);
-            AssignPolygonAat((NativeBlock02*)(polygons[0] + 40L * index), &polygon);
+            AssignPolygonAat((PolygonOptionalElement*)(polygons[0] + 40L * index), &polygon);
         }
         SetCreationResultEnum(pResult, ATFPGeometryCreationResult.Enum._OK);
         return (ATFPPolygonMesh*)mesh;
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
     private static ATFPPolyLine* CreatePolyLine(PolyLine hPolyLine)
     {
         byte* polyLine = AllocateZeroed(56);
-        StorePolyLineHandle((msclr.WrapperCell*)(polyLine + k_polyLineHandleOffset), hPolyLine);
+        StorePolyLineHandle((msclr.PolyLineCell*)(polyLine + k_polyLineHandleOffset), hPolyLine);
         *(long*)(polyLine + k_polyLineCreatorOffset) = k_polyLineCreatorKind;
         return (ATFPPolyLine*)polyLine;
     }
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
         }
         byte* sco = AllocateZeroed(240);
         if (null != curve)
-            PushCurvePointer((SlotRecordM*)(sco + k_curveScoCreatorsOffset), (NativeBlock103*)&curve);
+            PushCurvePointer((CurveCreatorVector*)(sco + k_curveScoCreatorsOffset), (CurveCreatorPtr*)&curve);
         *(long*)(sco + k_curveScoPolyLineOffset) = (long)polyLine;
         SetCreationResultEnum(pResult, ATFPGeometryCreationResult.Enum._OK);
         return (ATFPCurveSCO*)sco;

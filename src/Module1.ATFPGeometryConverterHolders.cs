@@ -9,11 +9,11 @@ internal unsafe partial class Module1
 {
     internal static ATFPGeometryCreationResult* ForwardCreationResult(ATFPGeometryCreationResult* _Arg) => _Arg;
 
-    internal static ATFPIExporterContextGeometryNode GetConverterGeometryNode(ATFPGeometryConverter* _This) => GetGeometryNodeFromHandle((msclr.ChunkCell*)_This);
+    internal static ATFPIExporterContextGeometryNode GetConverterGeometryNode(ATFPGeometryConverter* _This) => GetGeometryNodeFromHandle((msclr.GeometryNodeCell*)_This);
 
     internal static void ConstructConverterCore(ConverterCore* _This, in_place_t __param0, ATFPGeometryConverter* _Converter)
     {
-        CopyGcHandle((msclr.ChunkCell*)_This, (msclr.ChunkCell*)_Converter);
+        CopyGcHandle((msclr.GeometryNodeCell*)_This, (msclr.GeometryNodeCell*)_Converter);
         *((byte*)_This + 8) = 1;
     }
 
@@ -27,9 +27,9 @@ internal unsafe partial class Module1
 
     internal static void DestroyConverterCore(ConverterCore* _This) => ResetConverterCore(_This);
 
-    internal static void ResetNativeBlock03Core(NativeBlock03Core* _This) { *((byte*)_This + 8) = 0; }
+    internal static void ResetNativeBlock03Core(TrivialOptionalBase* _This) { *((byte*)_This + 8) = 0; }
 
-    internal static void DestroyNativeBlock03Core(NativeBlock03Core* _This) => ResetNativeBlock03Core(_This);
+    internal static void DestroyNativeBlock03Core(TrivialOptionalBase* _This) => ResetNativeBlock03Core(_This);
 
     internal static void InvokeReleaseFunctor(ulong _Idx, ReleaseCallback* _Func, ObjectRef* _Obj) => ReleaseFunctor(_Func, (CallbackSource*)_Obj);
 
@@ -52,14 +52,14 @@ internal unsafe partial class Module1
 
     internal static int* ForwardIntRvalue(int* _Arg) => _Arg;
 
-    internal static ATFPGeometryObjectTag* ConstructGeometryObjectTag(SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag)
+    internal static ATFPGeometryObjectTag* ConstructGeometryObjectTag(GeometryObjectTagStorage* _This, int* elementIdTagValue, int* geometryObjectTag)
     {
         *(int*)_This = *elementIdTagValue;
         *((int*)_This + 1) = *geometryObjectTag;
         return (ATFPGeometryObjectTag*)_This;
     }
 
-    internal static ATFPGeometryObjectTag* ConstructGeometryObjectTagSwapped(SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag) =>
+    internal static ATFPGeometryObjectTag* ConstructGeometryObjectTagSwapped(GeometryObjectTagStorage* _This, int* elementIdTagValue, int* geometryObjectTag) =>
         ConstructGeometryObjectTag(_This, elementIdTagValue, geometryObjectTag);
 
     internal static ATFPObjectCommonData* ForwardObjectCommonData(ATFPObjectCommonData* _This) => (ATFPObjectCommonData*)(*(long*)_This);
@@ -70,16 +70,16 @@ internal unsafe partial class Module1
 
     internal static void DestroyNativeRecord16Byte24(NativeRecord16Byte24* _This) => DeleteHeldPointer((DeallocatableBuffer*)_This);
 
-    internal static bool EqualsAgv(NativeRecord8Byte31* _This, NativeRecord8Byte31* _Right) => *(long*)_This == *(long*)_Right;
+    internal static bool EqualsAgv(CreationResultIterator* _This, CreationResultIterator* _Right) => *(long*)_This == *(long*)_Right;
 
     internal static ATF.UTF8String* GetChangeKeyName(ATFRevitProducerUtil.PartialChangeKey* partialChangeKey) => (ATF.UTF8String*)partialChangeKey;
 
     internal static void DeallocateRawBytes(void* _Ptr, ulong _Bytes) => delete(_Ptr, _Bytes);
 
     /// <summary>The list of creation results: [0] the first node, [8] the count; a node is [0] the next node, [32] the result.</summary>
-    internal static NativeInsertPosition* GetInsertPosition(NativeRecord16Byte12* _This) => (NativeInsertPosition*)_This;
+    internal static NativeInsertPosition* GetInsertPosition(CreationResultTree* _This) => (NativeInsertPosition*)_This;
 
-    internal static NativeRecord40Byte87* CreateTreeNode(NativeRecord16Byte12* _This, ATFPGeometryCreationResult* _Keyval)
+    internal static CreationResultNode* CreateTreeNode(CreationResultTree* _This, ATFPGeometryCreationResult* _Keyval)
     {
         byte* node = (byte*)AllocateMemory(40);
         for (int offset = 8; offset < 32; offset += 8)
@@ -88,24 +88,24 @@ internal unsafe partial class Module1
         *(long*)(node + 32) = *(long*)_Keyval;
         *(long*)_This = (long)node;
         ++*(long*)((byte*)_This + 8);
-        return (NativeRecord40Byte87*)node;
+        return (CreationResultNode*)node;
     }
 
     /// <summary>The tree of category groups: [0] the first node, [8] the count; a node is [0] the next node, [32] the category handle, [40] the group.</summary>
-    internal static NativeRecord48Byte91* CreateCategoryGroupNode(NativeRecord16Byte16* _This, msclr.SegmentCell* _Keyval)
+    internal static CategoryGroupMapNode* CreateCategoryGroupNode(CategoryGroupMapTree* _This, msclr.CategoryCell* _Keyval)
     {
         byte* node = (byte*)AllocateMemory(48);
         *(long*)node = *(long*)_This;
-        CopyCategoryHandle((msclr.SegmentCell*)(node + 32), _Keyval);
+        CopyCategoryHandle((msclr.CategoryCell*)(node + 32), _Keyval);
         *(long*)(node + 40) = 0;
         *(long*)_This = (long)node;
         ++*(long*)((byte*)_This + 8);
-        return (NativeRecord48Byte91*)node;
+        return (CategoryGroupMapNode*)node;
     }
 
-    internal static void ConstructCategoryGroupPair(NativeBlock15* _This, msclr.SegmentCell* _Key, NativeBlock49* _Group)
+    internal static void ConstructCategoryGroupPair(CategoryGroupMapEntry* _This, msclr.CategoryCell* _Key, CategoryGroupRef* _Group)
     {
-        CopyCategoryHandle((msclr.SegmentCell*)_This, _Key);
+        CopyCategoryHandle((msclr.CategoryCell*)_This, _Key);
         *(long*)((byte*)_This + 8) = *(long*)_Group;
     }
 

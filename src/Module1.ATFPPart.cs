@@ -23,7 +23,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;PartChildId&gt;::emplace_back(IGeometry*): appends the id of a geometry, growing the storage when full.</summary>
-    internal static PartChildId* AppendPartGeometryId(SlotRecordC* self, IGeometry** geometry)
+    internal static PartChildId* AppendPartGeometryId(PartChildIdVector* self, IGeometry** geometry)
     {
         long* vector = (long*)self;
         if (vector[1] == vector[2])
@@ -50,7 +50,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;PartChildId&gt;::_Tidy: frees the storage (the ids are plain values) and empties the vector.</summary>
-    internal static void TidyPartChildIds(SlotRecordC* self)
+    internal static void TidyPartChildIds(PartChildIdVector* self)
     {
         long* vector = (long*)self;
         if (0L != vector[0])
@@ -68,8 +68,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;PartChildId&gt;::max_size.</summary>
-    internal static ulong GetPartChildIdsMaxSize(SlotRecordC* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxPartChildIdCount(GetPartChildIdAllocatorAlt(self)));
+    internal static ulong GetPartChildIdsMaxSize(PartChildIdVector* self) => Math.Min((ulong)long.MaxValue / 16ul, MaxPartChildIdCount(GetPartChildIdAllocatorAlt(self)));
 
     /// <summary>vector&lt;PartChildId&gt;::capacity.</summary>
-    internal static ulong GetPartChildIdsCapacity(SlotRecordC* self) => (ulong)(((long*)self)[2] - ((long*)self)[0]) / 16ul;
+    internal static ulong GetPartChildIdsCapacity(PartChildIdVector* self) => (ulong)(((long*)self)[2] - ((long*)self)[0]) / 16ul;
 }

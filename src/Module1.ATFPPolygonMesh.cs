@@ -19,14 +19,14 @@ internal unsafe partial class Module1
     /// <summary>~ATFPPolygonMesh: destroys the polygons, frees the handles of the vertices and of the Revit mesh, then runs the base destructors.</summary>
     internal static void DestroyMesh(ATFPPolygonMesh* self)
     {
-        ReleaseAbi((SlotRecordK*)((byte*)self + k_meshPolygonsOffset));
+        ReleaseAbi((PolygonVector*)((byte*)self + k_meshPolygonsOffset));
         long* vertices = (long*)((byte*)self + k_meshVerticesOffset);
         if (0L != *vertices)
         {
             GCHandle.FromIntPtr(new IntPtr(*vertices)).Free();
             *vertices = 0L;
         }
-        msclr.RelayCell* mesh = (msclr.RelayCell*)((byte*)self + k_meshRevitMeshOffset);
+        msclr.MeshCell* mesh = (msclr.MeshCell*)((byte*)self + k_meshRevitMeshOffset);
         if (0L != *(long*)mesh)
         {
             FreeMeshHandle(mesh);
@@ -48,8 +48,8 @@ internal unsafe partial class Module1
             GCHandle.FromIntPtr(new IntPtr(*cell)).Free();
             *cell = 0L;
         }
-        IList<XYZ> vertices = GetMeshFromHandle((msclr.RelayCell*)((byte*)self + k_meshRevitMeshOffset)).Vertices;
-        AllocateMeshListHandle((msclr.LockCell*)cell, vertices);
+        IList<XYZ> vertices = GetMeshFromHandle((msclr.MeshCell*)((byte*)self + k_meshRevitMeshOffset)).Vertices;
+        AllocateMeshListHandle((msclr.XyzListCell*)cell, vertices);
         return vertices;
     }
 
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::vector&lt;std::optional&lt;ATFPPolygon&gt;&gt;::_Tidy: destroys the elements and frees the array.</summary>
-    internal static void TidyPolygonVector(SlotRecordK* self)
+    internal static void TidyPolygonVector(PolygonVector* self)
     {
         byte** pointers = (byte**)self;
         if (null != pointers[0])
@@ -67,22 +67,22 @@ internal unsafe partial class Module1
             PolygonAllocator* allocator = GetAbnFromAbi(self);
             for (byte* element = pointers[0]; element != pointers[1]; element += 40)
             {
-                ReleaseAbnPointer(allocator, (NativeBlock02*)element);
+                ReleaseAbnPointer(allocator, (PolygonOptionalElement*)element);
             }
-            FreeAbnArray(allocator, (NativeBlock02*)pointers[0], GetPolygonVectorCapacity(self));
+            FreeAbnArray(allocator, (PolygonOptionalElement*)pointers[0], GetPolygonVectorCapacity(self));
             pointers[0] = null;
             pointers[1] = null;
             pointers[2] = null;
         }
     }
 
-    internal static ulong GetPolygonVectorCapacity(SlotRecordK* self)
+    internal static ulong GetPolygonVectorCapacity(PolygonVector* self)
     {
         byte** pointers = (byte**)self;
         return (ulong)(pointers[2] - pointers[0]) / 40ul;
     }
 
-    internal static ulong GetPolygonVectorMaxSize(SlotRecordK* self) => Math.Min((ulong)long.MaxValue / 40ul, MaxAbnSize(GetAbnFromAbiAlt(self)));
+    internal static ulong GetPolygonVectorMaxSize(PolygonVector* self) => Math.Min((ulong)long.MaxValue / 40ul, MaxAbnSize(GetAbnFromAbiAlt(self)));
 
     /// <summary>Constructs the vector's {first, last, end} empty.</summary>
     internal static void InitPolygonVectorValue(PolygonVectorValue* self)

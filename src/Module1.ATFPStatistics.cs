@@ -1,5 +1,5 @@
-// ATFPStatistics' map from JournalingObjectType to its count (tree nodes of 40 bytes, NativeRecord40Byte90: the key at [28]),
-// and the set of face handles ordered by FaceComparator (tree nodes of 40 bytes, NativeRecord40Byte84: gcroot<Face> at [32]):
+// ATFPStatistics' map from JournalingObjectType to its count (tree nodes of 40 bytes, ObjectTypeCountMapNode: the key at [28]),
+// and the set of face handles ordered by FaceComparator (tree nodes of 40 bytes, FaceHandleSetNode: gcroot<Face> at [32]):
 // their iterators and the temporary nodes ({[0] the allocator, [8] the node}) used while inserting.
 using System;
 using System.Runtime.InteropServices;
@@ -16,7 +16,7 @@ internal unsafe partial class Module1
     /// <summary>~_Tree_temp_node of the statistics map: frees the node that was not inserted (its key and count are plain values).</summary>
     internal static void ClearTreeHeadBase(TypeTreeHead* self)
     {
-        NativeRecord40Byte90** node = (NativeRecord40Byte90**)((byte*)self + 8);
+        ObjectTypeCountMapNode** node = (ObjectTypeCountMapNode**)((byte*)self + 8);
         if (null != *node)
         {
             DeallocateNodes(*(TypeNodeAllocator**)self, *node, 1ul);
@@ -27,7 +27,7 @@ internal unsafe partial class Module1
     /// <summary>~_Tree_temp_node of the face set: frees the face handle and the node that was not inserted.</summary>
     internal static void ClearMapNodeBase(HandleListConstIterator* self)
     {
-        NativeRecord40Byte84** node = (NativeRecord40Byte84**)((byte*)self + 8);
+        FaceHandleSetNode** node = (FaceHandleSetNode**)((byte*)self + 8);
         if (null != *node)
         {
             long* handle = (long*)((byte*)*node + 32);
@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The address of a node-pointer slot, as the storage to construct into.</summary>
-    internal static void* AsAetSlotTarget(NativeRecord40Byte90** _Obj) => _Obj;
+    internal static void* AsAetSlotTarget(ObjectTypeCountMapNode** _Obj) => _Obj;
 
-    internal static void* AsAesSlotTarget(NativeRecord40Byte84** _Obj) => _Obj;
+    internal static void* AsAesSlotTarget(FaceHandleSetNode** _Obj) => _Obj;
 }

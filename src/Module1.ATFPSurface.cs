@@ -1,9 +1,9 @@
 // ATFPSurface and its impls (plane, cylinder, cone, revolved, ruled, NURBS, offset): the Revit surface and uv-transform they
 // hold, their destructors, and the deleters of unique_ptr<ATFPISurface>.
 // Layout of ATFPSurface (40 bytes, the base of every surface impl): [0] the impl's kind (k_*SurfaceKind, where C++ has the
-// vtable), [8] gcroot<Surface> (SpanCell), [16] gcroot<Transform2D> uv-transform (ValueCell), [24] bool: the ATF parametric
+// vtable), [8] gcroot<Surface> (SurfaceCell), [16] gcroot<Transform2D> uv-transform (Transform2DCell), [24] bool: the ATF parametric
 // orientation matches Revit's, [32] the ATF owner (IBaseData*). Revolved (48): [40] unique_ptr<ATFPICurve> profile.
-// Ruled (56): [40], [48] unique_ptr<ATFPICurve> profiles. NURBS (48): [40] gcroot<NurbsSurfaceData> (TimerCell).
+// Ruled (56): [40], [48] unique_ptr<ATFPICurve> profiles. NURBS (48): [40] gcroot<NurbsSurfaceData> (NurbsSurfaceDataCell).
 // Offset (48): [40] unique_ptr<ATFPISurface> basis (SurfaceHandle).
 using System;
 using System.Runtime.InteropServices;
@@ -20,13 +20,13 @@ internal unsafe partial class Module1
 
     internal static Surface GetRevitSurface(ATFPSurface* self)
     {
-        msclr.SpanCell* cell = (msclr.SpanCell*)((byte*)self + k_surfaceHandleOffset);
+        msclr.SurfaceCell* cell = (msclr.SurfaceCell*)((byte*)self + k_surfaceHandleOffset);
         return 0L == *(long*)cell ? null : GetSurfaceFromHandle(cell);
     }
 
     internal static Transform2D GetUvTransform(ATFPSurface* self)
     {
-        msclr.ValueCell* cell = (msclr.ValueCell*)((byte*)self + k_uvTransformOffset);
+        msclr.Transform2DCell* cell = (msclr.Transform2DCell*)((byte*)self + k_uvTransformOffset);
         return 0L == *(long*)cell ? null : GetTransform2DFromHandle(cell);
     }
 
@@ -38,10 +38,10 @@ internal unsafe partial class Module1
     /// <summary>~ATFPSurface: frees the handles of the Revit surface and of the uv-transform.</summary>
     internal static void DestructSurface(ATFPSurface* self)
     {
-        msclr.ValueCell* transformCell = (msclr.ValueCell*)((byte*)self + k_uvTransformOffset);
+        msclr.Transform2DCell* transformCell = (msclr.Transform2DCell*)((byte*)self + k_uvTransformOffset);
         if (0L != *(long*)transformCell)
             FreeTransform2DHandle(transformCell);
-        msclr.SpanCell* surfaceCell = (msclr.SpanCell*)((byte*)self + k_surfaceHandleOffset);
+        msclr.SurfaceCell* surfaceCell = (msclr.SurfaceCell*)((byte*)self + k_surfaceHandleOffset);
         if (0L != *(long*)surfaceCell)
             FreeSurfaceHandle(surfaceCell);
     }
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
     {
         if (null == _Ptr)
             return;
-        msclr.TimerCell* dataCell = (msclr.TimerCell*)((byte*)_Ptr + k_surfaceExtraOffset);
+        msclr.NurbsSurfaceDataCell* dataCell = (msclr.NurbsSurfaceDataCell*)((byte*)_Ptr + k_surfaceExtraOffset);
         if (0L != *(long*)dataCell)
             FreeNurbsSurfaceData(dataCell);
         DestructSurface((ATFPSurface*)_Ptr);
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
         long old = *(long*)self;
         *(long*)self = (long)_Ptr;
         if (0L != old && old != (long)_Ptr)
-            DeleteOwnedSurface(CastToSetCell((NativeInterop.SetCell*)self), old);
+            DeleteOwnedSurface(CastToSetCell((NativeInterop.ISurfacePtrPair*)self), old);
     }
 
     /// <summary>unique_ptr&lt;ATFPISurface&gt;::release.</summary>

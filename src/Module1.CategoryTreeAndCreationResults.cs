@@ -24,11 +24,11 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static NativeInterop.NativeRecord40Byte87* ExchangeHandlePointer(NativeInterop.NativeRecord40Byte87** _Val, NativeInterop.NativeRecord40Byte87** _New_val)
+    internal static NativeInterop.CreationResultNode* ExchangeHandlePointer(NativeInterop.CreationResultNode** _Val, NativeInterop.CreationResultNode** _New_val)
     {
-        NativeInterop.NativeRecord40Byte87* _Result;
-        NativeInterop.NativeRecord40Byte87* _Val3;
-        _Val3 = (NativeInterop.NativeRecord40Byte87*)*(long*)_Val;
+        NativeInterop.CreationResultNode* _Result;
+        NativeInterop.CreationResultNode* _Val3;
+        _Val3 = (NativeInterop.CreationResultNode*)*(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
         _Result = _Val3;
         return _Result;
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
         CopyConstructCommonData((ATFRevitProducer.ATFPObjectCommonData*)PlacementNewSized(128, GetCommonDataAddress(_This)), PassThroughCommonDataAlt(_Right));
     }
 
-    internal static NativeInterop.NativeBlock70* InitCreationResultHolder(NativeInterop.NativeBlock70* _Result, NativeInterop._Exact_args_t __unnamed000, ATFRevitProducer.ATFPGeometryCreationResult* _This_arg)
+    internal static NativeInterop.CreationResultRefTuple* InitCreationResultHolder(NativeInterop.CreationResultRefTuple* _Result, NativeInterop._Exact_args_t __unnamed000, ATFRevitProducer.ATFPGeometryCreationResult* _This_arg)
     {
         NativeInterop._Exact_args_t _Local0 = default;
         ForwardPairExact((NativeInterop.PairBase*)_Result, _Local0);
@@ -134,16 +134,16 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord40Byte87** GetHandlePointer(NativeInterop.NativeRecord40Byte87** _Val)
+    internal static NativeInterop.CreationResultNode** GetHandlePointer(NativeInterop.CreationResultNode** _Val)
     {
-        NativeInterop.NativeRecord40Byte87** _Result;
+        NativeInterop.CreationResultNode** _Result;
         _Result = _Val;
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord40Byte87** ForwardHandlePointer(NativeInterop.NativeRecord40Byte87** _Arg)
+    internal static NativeInterop.CreationResultNode** ForwardHandlePointer(NativeInterop.CreationResultNode** _Arg)
     {
-        NativeInterop.NativeRecord40Byte87** _Result;
+        NativeInterop.CreationResultNode** _Result;
         _Result = _Arg;
         return _Result;
     }
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static ATFRevitProducer.ATFPGeometryCreationResult* GetCreationResult(NativeInterop.NativeBlock70* _Tuple)
+    internal static ATFRevitProducer.ATFPGeometryCreationResult* GetCreationResult(NativeInterop.CreationResultRefTuple* _Tuple)
     {
         ATFRevitProducer.ATFPGeometryCreationResult* _Result;
         _Result = (ATFRevitProducer.ATFPGeometryCreationResult*)*(long*)_Tuple;
@@ -191,14 +191,14 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static NativeInterop.NativeBlock70* PassResultHolder(NativeInterop.NativeBlock70* _Arg)
+    internal static NativeInterop.CreationResultRefTuple* PassResultHolder(NativeInterop.CreationResultRefTuple* _Arg)
     {
-        NativeInterop.NativeBlock70* _Result;
+        NativeInterop.CreationResultRefTuple* _Result;
         _Result = _Arg;
         return _Result;
     }
 
-    internal static msclr.ChunkCell* CopyGcHandle(msclr.ChunkCell* _Result, msclr.ChunkCell* l)
+    internal static msclr.GeometryNodeCell* CopyGcHandle(msclr.GeometryNodeCell* _Result, msclr.GeometryNodeCell* l)
     {
         IntPtr intPtr0;
         GCHandle gCHandle1;
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static ATFPIExporterContextGeometryNode GetGeometryNodeFromHandle(msclr.ChunkCell* _This)
+    internal static ATFPIExporterContextGeometryNode GetGeometryNodeFromHandle(msclr.GeometryNodeCell* _This)
     {
         ATFPIExporterContextGeometryNode _Result;
         GCHandle gCHandle1;
@@ -300,7 +300,7 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static msclr.ChunkCell* StoreGeometryNodeHandle(msclr.ChunkCell* _Result, ATFPIExporterContextGeometryNode t)
+    internal static msclr.GeometryNodeCell* StoreGeometryNodeHandle(msclr.GeometryNodeCell* _Result, ATFPIExporterContextGeometryNode t)
     {
         IntPtr intPtr0;
         intPtr0 = (IntPtr)GCHandle.Alloc(t);
@@ -308,28 +308,28 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static ATFPPoint* GetPointPointer(NativeInterop.NativeBlock113* _This)
+    internal static ATFPPoint* GetPointPointer(NativeInterop.PointPtr* _This)
     {
         ATFPPoint* _Result;
         _Result = (ATFPPoint*)*(long*)_This;
         return _Result;
     }
 
-    internal static ATFPCurveSCO* GetCurveScoPointer(NativeInterop.NativeBlock93* _This)
+    internal static ATFPCurveSCO* GetCurveScoPointer(NativeInterop.CurveScoPtr* _This)
     {
         ATFPCurveSCO* _Result;
         _Result = (ATFPCurveSCO*)*(long*)_This;
         return _Result;
     }
 
-    internal static ATFPPolygonMesh* GetPolygonMeshPointer(NativeInterop.NativeBlock115* _This)
+    internal static ATFPPolygonMesh* GetPolygonMeshPointer(NativeInterop.PolygonMeshPtr* _This)
     {
         ATFPPolygonMesh* _Result;
         _Result = (ATFPPolygonMesh*)*(long*)_This;
         return _Result;
     }
 
-    internal static ATFPBRep* GetBRepPointer(NativeInterop.NativeBlock88* _This)
+    internal static ATFPBRep* GetBRepPointer(NativeInterop.BRepPtr* _This)
     {
         ATFPBRep* _Result;
         _Result = (ATFPBRep*)*(long*)_This;
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsBRepNull(void* __unnamed000, NativeInterop.NativeBlock88* _Right)
+    internal static bool IsBRepNull(void* __unnamed000, NativeInterop.BRepPtr* _Right)
     {
         return !HasBRepValue(_Right);
     }
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsPolygonMeshNull(void* __unnamed000, NativeInterop.NativeBlock115* _Right)
+    internal static bool IsPolygonMeshNull(void* __unnamed000, NativeInterop.PolygonMeshPtr* _Right)
     {
         return !HasPolygonMeshValue(_Right);
     }
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsCurveScoNull(void* __unnamed000, NativeInterop.NativeBlock93* _Right)
+    internal static bool IsCurveScoNull(void* __unnamed000, NativeInterop.CurveScoPtr* _Right)
     {
         return !HasCurveScoValue(_Right);
     }
@@ -390,7 +390,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsPointNull(void* __unnamed000, NativeInterop.NativeBlock113* _Right)
+    internal static bool IsPointNull(void* __unnamed000, NativeInterop.PointPtr* _Right)
     {
         return !HasPointValue(_Right);
     }
@@ -436,25 +436,25 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasPointValue(NativeInterop.NativeBlock113* _This)
+    internal static bool HasPointValue(NativeInterop.PointPtr* _This)
     {
         return 0L != *(long*)_This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasCurveScoValue(NativeInterop.NativeBlock93* _This)
+    internal static bool HasCurveScoValue(NativeInterop.CurveScoPtr* _This)
     {
         return 0L != *(long*)_This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasPolygonMeshValue(NativeInterop.NativeBlock115* _This)
+    internal static bool HasPolygonMeshValue(NativeInterop.PolygonMeshPtr* _This)
     {
         return 0L != *(long*)_This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasBRepValue(NativeInterop.NativeBlock88* _This)
+    internal static bool HasBRepValue(NativeInterop.BRepPtr* _This)
     {
         return 0L != *(long*)_This;
     }
@@ -506,7 +506,7 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static msclr.SegmentCell* StoreCategoryHandle(msclr.SegmentCell* _Result, Autodesk.Revit.DB.Category t)
+    internal static msclr.CategoryCell* StoreCategoryHandle(msclr.CategoryCell* _Result, Autodesk.Revit.DB.Category t)
     {
         IntPtr intPtr0;
         intPtr0 = (IntPtr)GCHandle.Alloc(t);
@@ -516,26 +516,26 @@ internal unsafe partial class Module1
 
     internal static ATFPAssemblyWithIGroups* GetAssemblyWithIGroups(ATFRevitProducer.GroupHandle* _Fake_this)
     {
-        ATFPAssemblyWithIGroups* _Result = GetAssemblyFromPointer((NativeInterop.NativeBlock47*)_Fake_this);
+        ATFPAssemblyWithIGroups* _Result = GetAssemblyFromPointer((NativeInterop.AssemblyWithIGroupsRef*)_Fake_this);
         return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsTreeIteratorNotEqual(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord8Byte33* _Right)
+    internal static bool IsTreeIteratorNotEqual(NativeInterop.CategoryGroupMapConstIterator* _This, NativeInterop.CategoryGroupMapConstIterator* _Right)
     {
         return !TreeIteratorsEqual(_This, _Right);
     }
 
-    internal static NativeInterop.NativeBlock15* GetTreeNodeValueAddress(NativeInterop.NativeRecord8Byte33* _This)
+    internal static NativeInterop.CategoryGroupMapEntry* GetTreeNodeValueAddress(NativeInterop.CategoryGroupMapConstIterator* _This)
     {
-        NativeInterop.NativeBlock15* _Result = (NativeInterop.NativeBlock15*)(*(long*)_This + 32);
+        NativeInterop.CategoryGroupMapEntry* _Result = (NativeInterop.CategoryGroupMapEntry*)(*(long*)_This + 32);
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte33* InsertTreeNode(NativeInterop.NativeRecord16Byte16* _This, NativeInterop.NativeRecord8Byte33* _Result, msclr.SegmentCell* _Keyval)
+    internal static NativeInterop.CategoryGroupMapConstIterator* InsertTreeNode(NativeInterop.CategoryGroupMapTree* _This, NativeInterop.CategoryGroupMapConstIterator* _Result, msclr.CategoryCell* _Keyval)
     {
-        NativeInterop.NativeRecord8Byte33* _Result0;
-        NativeInterop.NativeRecord48Byte91* _Pnode4;
+        NativeInterop.CategoryGroupMapConstIterator* _Result0;
+        NativeInterop.CategoryGroupMapNode* _Pnode4;
         NativeInterop.ListHeadPointer* _Plist1 = GetListHead(_This);
         _Pnode4 = CreateCategoryGroupNode(_This, _Keyval);
         LinkTreeNode(_Result, _Pnode4, _Plist1);
@@ -543,68 +543,68 @@ internal unsafe partial class Module1
         return _Result0;
     }
 
-    internal static NativeInterop.NativeRecord8Byte33* InitTreeHead(NativeInterop.NativeRecord16Byte16* _This, NativeInterop.NativeRecord8Byte33* _Result)
+    internal static NativeInterop.CategoryGroupMapConstIterator* InitTreeHead(NativeInterop.CategoryGroupMapTree* _This, NativeInterop.CategoryGroupMapConstIterator* _Result)
     {
         InitTreeFromList(_This, _Result);
-        NativeInterop.NativeRecord8Byte33* _Result0 = _Result;
+        NativeInterop.CategoryGroupMapConstIterator* _Result0 = _Result;
         return _Result0;
     }
 
-    internal static ATFPCategoryGroup* GetCategoryGroupFromValue(NativeInterop.NativeBlock49* _Val)
+    internal static ATFPCategoryGroup* GetCategoryGroupFromValue(NativeInterop.CategoryGroupRef* _Val)
     {
         ATFPCategoryGroup* _Result;
         _Result = GetCategoryGroupPointer(_Val);
         return _Result;
     }
 
-    internal static ATFPAssemblyWithIGroups* GetAssemblyFromPointer(NativeInterop.NativeBlock47* _This)
+    internal static ATFPAssemblyWithIGroups* GetAssemblyFromPointer(NativeInterop.AssemblyWithIGroupsRef* _This)
     {
         ATFPAssemblyWithIGroups* _Result;
         _Result = (ATFPAssemblyWithIGroups*)*(long*)_This;
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte33* LinkTreeNode(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord48Byte91* __0, NativeInterop.ListHeadPointer* __1)
+    internal static NativeInterop.CategoryGroupMapConstIterator* LinkTreeNode(NativeInterop.CategoryGroupMapConstIterator* _This, NativeInterop.CategoryGroupMapNode* __0, NativeInterop.ListHeadPointer* __1)
     {
         InitTreeIterator((NativeInterop.TreeIterator*)_This, __0, __1);
         return _This;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool TreeIteratorsEqual(NativeInterop.NativeRecord8Byte33* _This, NativeInterop.NativeRecord8Byte33* _Right)
+    internal static bool TreeIteratorsEqual(NativeInterop.CategoryGroupMapConstIterator* _This, NativeInterop.CategoryGroupMapConstIterator* _Right)
     {
         return *(long*)_This == *(long*)_Right;
     }
 
-    internal static NativeInterop.TreeIterator* InitTreeIterator(NativeInterop.TreeIterator* _This, NativeInterop.NativeRecord48Byte91* _Pnode, NativeInterop.ListHeadPointer* _Plist)
+    internal static NativeInterop.TreeIterator* InitTreeIterator(NativeInterop.TreeIterator* _This, NativeInterop.CategoryGroupMapNode* _Pnode, NativeInterop.ListHeadPointer* _Plist)
     {
         *(long*)_This = (long)_Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)_This, _Plist);
         return _This;
     }
 
-    internal static ATFPCategoryGroup* GetCategoryGroupPointer(NativeInterop.NativeBlock49* _This)
+    internal static ATFPCategoryGroup* GetCategoryGroupPointer(NativeInterop.CategoryGroupRef* _This)
     {
         ATFPCategoryGroup* _Result;
         _Result = (ATFPCategoryGroup*)*(long*)_This;
         return _Result;
     }
 
-    internal static NativeInterop.ListHeadPointer* GetListHead(NativeInterop.NativeRecord16Byte16* _This)
+    internal static NativeInterop.ListHeadPointer* GetListHead(NativeInterop.CategoryGroupMapTree* _This)
     {
         NativeInterop.ListHeadPointer* _Result = PassListPointer((NativeInterop.ListHeadPointer*)_This);
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte33* InitTreeFromList(NativeInterop.NativeRecord16Byte16* _This, NativeInterop.NativeRecord8Byte33* _Result)
+    internal static NativeInterop.CategoryGroupMapConstIterator* InitTreeFromList(NativeInterop.CategoryGroupMapTree* _This, NativeInterop.CategoryGroupMapConstIterator* _Result)
     {
         NativeInterop.ListHeadPointer* _Ptr2 = GetListHead(_This);
-        LinkTreeNode(_Result, (NativeInterop.NativeRecord48Byte91*)*(long*)_Ptr2, _Ptr2);
-        NativeInterop.NativeRecord8Byte33* _Result0 = _Result;
+        LinkTreeNode(_Result, (NativeInterop.CategoryGroupMapNode*)*(long*)_Ptr2, _Ptr2);
+        NativeInterop.CategoryGroupMapConstIterator* _Result0 = _Result;
         return _Result0;
     }
 
-    internal static NativeInterop.NativeBlock49* AssignCategoryGroup(NativeInterop.NativeBlock49* _This, ATFPCategoryGroup* _Val)
+    internal static NativeInterop.CategoryGroupRef* AssignCategoryGroup(NativeInterop.CategoryGroupRef* _This, ATFPCategoryGroup* _Val)
     {
         *(long*)_This = 0L;
         ATFPCategoryGroup* _Val4 = _Val;
@@ -619,13 +619,13 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte75* LinkTreeNodeFromList(NativeInterop.NativeRecord8Byte75* _Result, NativeInterop.NativeRecord48Byte91* __0, NativeInterop.ListHeadPointer* __1)
+    internal static NativeInterop.CategoryGroupMapIterator* LinkTreeNodeFromList(NativeInterop.CategoryGroupMapIterator* _Result, NativeInterop.CategoryGroupMapNode* __0, NativeInterop.ListHeadPointer* __1)
     {
-        LinkTreeNode((NativeInterop.NativeRecord8Byte33*)_Result, __0, __1);
+        LinkTreeNode((NativeInterop.CategoryGroupMapConstIterator*)_Result, __0, __1);
         return _Result;
     }
 
-    internal static ATFPCategoryGroup* GetCategoryGroupValue(NativeInterop.NativeBlock90* _This)
+    internal static ATFPCategoryGroup* GetCategoryGroupValue(NativeInterop.CategoryGroupPtr* _This)
     {
         ATFPCategoryGroup* _Result;
         _Result = (ATFPCategoryGroup*)*(long*)_This;
@@ -640,7 +640,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsCategoryGroupNull(void* __unnamed000, NativeInterop.NativeBlock90* _Right)
+    internal static bool IsCategoryGroupNull(void* __unnamed000, NativeInterop.CategoryGroupPtr* _Right)
     {
         return !HasCategoryGroupValue(_Right);
     }
@@ -652,16 +652,16 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static msclr.SegmentCell* PassCategoryHandle(msclr.SegmentCell* _Result)
+    internal static msclr.CategoryCell* PassCategoryHandle(msclr.CategoryCell* _Result)
     {
-        msclr.SegmentCell* _Result0;
+        msclr.CategoryCell* _Result0;
         _Result0 = _Result;
         return _Result0;
     }
 
-    internal static NativeInterop.NativeBlock49* PassCategoryGroupIterator(NativeInterop.NativeBlock49* _Arg)
+    internal static NativeInterop.CategoryGroupRef* PassCategoryGroupIterator(NativeInterop.CategoryGroupRef* _Arg)
     {
-        NativeInterop.NativeBlock49* _Result;
+        NativeInterop.CategoryGroupRef* _Result;
         _Result = _Arg;
         return _Result;
     }
@@ -676,26 +676,26 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static msclr.SegmentCell* PassCategoryHandleWithGroup(msclr.SegmentCell* _Val, NativeInterop.NativeBlock49* __unnamed001)
+    internal static msclr.CategoryCell* PassCategoryHandleWithGroup(msclr.CategoryCell* _Val, NativeInterop.CategoryGroupRef* __unnamed001)
     {
-        msclr.SegmentCell* _Result;
+        msclr.CategoryCell* _Result;
         _Result = _Val;
         return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasCategoryGroupValue(NativeInterop.NativeBlock90* _This)
+    internal static bool HasCategoryGroupValue(NativeInterop.CategoryGroupPtr* _This)
     {
         return 0L != *(long*)_This;
     }
 
-    internal static NativeInterop.CategoryIdSlot* GetTreeHeadFromList(NativeInterop.NativeRecord16Byte16* _This)
+    internal static NativeInterop.CategoryIdSlot* GetTreeHeadFromList(NativeInterop.CategoryGroupMapTree* _This)
     {
         NativeInterop.CategoryIdSlot* _Result = CastToTreeHead((NativeInterop.TreeHeadSource*)_This);
         return _Result;
     }
 
-    internal static void DestroyTreeNode(NativeInterop.NativeRecord16Byte123* _This)
+    internal static void DestroyTreeNode(NativeInterop.CategoryGroupMapTempNode* _This)
     {
         ClearCategoryGroupTree((NativeInterop.TreeNodeCore*)_This);
     }
@@ -706,7 +706,7 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static NativeInterop.TreeSizeHolder* GetTreeSizeHolder(NativeInterop.NativeRecord16Byte16* _This)
+    internal static NativeInterop.TreeSizeHolder* GetTreeSizeHolder(NativeInterop.CategoryGroupMapTree* _This)
     {
         NativeInterop.TreeSizeHolder* _Result = CastToSizeHolder((NativeInterop.TreeSizeSource*)_This);
         return _Result;
@@ -718,7 +718,7 @@ internal unsafe partial class Module1
         return _This_value_0;
     }
 
-    internal static void DeallocateNodes(NativeInterop.TreeSizeHolder* _This, NativeInterop.NativeRecord48Byte91* _Ptr, ulong _Count)
+    internal static void DeallocateNodes(NativeInterop.TreeSizeHolder* _This, NativeInterop.CategoryGroupMapNode* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 48);
     }
@@ -729,57 +729,57 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte75* PassTreeIteratorArg(NativeInterop.NativeRecord8Byte75* _Arg)
+    internal static NativeInterop.CategoryGroupMapIterator* PassTreeIteratorArg(NativeInterop.CategoryGroupMapIterator* _Arg)
     {
-        NativeInterop.NativeRecord8Byte75* _Result;
+        NativeInterop.CategoryGroupMapIterator* _Result;
         _Result = _Arg;
         return _Result;
     }
 
-    internal static msclr.SegmentCell* CastToHandle(NativeInterop.NativeBlock15* _Val)
+    internal static msclr.CategoryCell* CastToHandle(NativeInterop.CategoryGroupMapEntry* _Val)
     {
-        msclr.SegmentCell* _Result = (msclr.SegmentCell*)_Val;
+        msclr.CategoryCell* _Result = (msclr.CategoryCell*)_Val;
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord48Byte91* ExchangeNodePointer(NativeInterop.NativeRecord48Byte91** _Val, void** _New_val)
+    internal static NativeInterop.CategoryGroupMapNode* ExchangeNodePointer(NativeInterop.CategoryGroupMapNode** _Val, void** _New_val)
     {
-        NativeInterop.NativeRecord48Byte91* _Result;
-        NativeInterop.NativeRecord48Byte91* _Val5;
-        _Val5 = (NativeInterop.NativeRecord48Byte91*)*(long*)_Val;
+        NativeInterop.CategoryGroupMapNode* _Result;
+        NativeInterop.CategoryGroupMapNode* _Val5;
+        _Val5 = (NativeInterop.CategoryGroupMapNode*)*(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
         _Result = _Val5;
         return _Result;
     }
 
-    internal static NativeInterop.NativeRecord48Byte91** PassNodePointerArg(NativeInterop.NativeRecord48Byte91** _Arg)
+    internal static NativeInterop.CategoryGroupMapNode** PassNodePointerArg(NativeInterop.CategoryGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte91** _Result;
+        NativeInterop.CategoryGroupMapNode** _Result;
         _Result = _Arg;
         return _Result;
     }
 
-    internal static void EmplaceTreeNode(NativeInterop.TreeSizeHolder* __0, NativeInterop.NativeBlock15* _Ptr, msclr.SegmentCell* __1, NativeInterop.NativeBlock49* __2)
+    internal static void EmplaceTreeNode(NativeInterop.TreeSizeHolder* __0, NativeInterop.CategoryGroupMapEntry* _Ptr, msclr.CategoryCell* __1, NativeInterop.CategoryGroupRef* __2)
     {
         void* _Local1 = PlacementNewSized(16, _Ptr);
-        msclr.SegmentCell* __1_ = PassCategoryHandle(__1);
-        NativeInterop.NativeBlock49* __2_ = PassCategoryGroupIterator(__2);
-        ConstructCategoryGroupPair((NativeInterop.NativeBlock15*)_Local1, __1_, __2_);
+        msclr.CategoryCell* __1_ = PassCategoryHandle(__1);
+        NativeInterop.CategoryGroupRef* __2_ = PassCategoryGroupIterator(__2);
+        ConstructCategoryGroupPair((NativeInterop.CategoryGroupMapEntry*)_Local1, __1_, __2_);
     }
 
-    internal static void CopyNodePointerValue(NativeInterop.NativeRecord48Byte91** _Obj, NativeInterop.NativeRecord48Byte91** r)
+    internal static void CopyNodePointerValue(NativeInterop.CategoryGroupMapNode** _Obj, NativeInterop.CategoryGroupMapNode** r)
     {
         *(long*)PlacementNewSized(8, IdentityAabPointer(_Obj)) = *(long*)PassNodePointerArg(r);
     }
 
-    internal static NativeInterop.NativeRecord48Byte91** ForwardNodePointer(NativeInterop.NativeRecord48Byte91** _Arg)
+    internal static NativeInterop.CategoryGroupMapNode** ForwardNodePointer(NativeInterop.CategoryGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte91** _Result;
+        NativeInterop.CategoryGroupMapNode** _Result;
         _Result = _Arg;
         return _Result;
     }
 
-    internal static msclr.SegmentCell* CopyCategoryHandle(msclr.SegmentCell* __0, msclr.SegmentCell* r)
+    internal static msclr.CategoryCell* CopyCategoryHandle(msclr.CategoryCell* __0, msclr.CategoryCell* r)
     {
         IntPtr intPtr1;
         GCHandle gCHandle2;
@@ -835,7 +835,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsElementIdLessThan(NativeInterop.ElementIdComparer* __unnamed001, msclr.MarkCell* lhs, msclr.MarkCell* rhs)
+    internal static bool IsElementIdLessThan(NativeInterop.ElementIdComparer* __unnamed001, msclr.ElementCell* lhs, msclr.ElementCell* rhs)
     {
         bool result;
 
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsCategoryIdLessThan(NativeInterop.CategoryIdSlot* __unnamed001, msclr.SegmentCell* lhs, msclr.SegmentCell* rhs)
+    internal static bool IsCategoryIdLessThan(NativeInterop.CategoryIdSlot* __unnamed001, msclr.CategoryCell* lhs, msclr.CategoryCell* rhs)
     {
         bool result = GetCategoryFromHandle(lhs).Id < GetCategoryFromHandle(rhs).Id;
 
@@ -877,14 +877,14 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsStringLessThan(NativeInterop.StringLessComparer* __unnamed001, msclr.IndexCell* lhs, msclr.IndexCell* rhs)
+    internal static bool IsStringLessThan(NativeInterop.StringLessComparer* __unnamed001, msclr.FamilyNameCell* lhs, msclr.FamilyNameCell* rhs)
     {
         bool result = string.Compare(GetStringFromHandle(lhs), GetStringFromHandle(rhs)) < 0;
         return result;
     }
 
     [SecuritySafeCritical]
-    internal static string GetStringFromHandle(msclr.IndexCell* hRevitCategory)
+    internal static string GetStringFromHandle(msclr.FamilyNameCell* hRevitCategory)
     {
         string result;
         IntPtr intPtr0 = new IntPtr(*(long*)hRevitCategory);
@@ -897,7 +897,7 @@ internal unsafe partial class Module1
     /// <param name="h">   [in,out] msclr gc handle </param>
     /// <returns>   the managed revit category. </returns>
     [SecuritySafeCritical]
-    internal static Autodesk.Revit.DB.Category GetCategoryFromHandle(msclr.SegmentCell* h)
+    internal static Autodesk.Revit.DB.Category GetCategoryFromHandle(msclr.CategoryCell* h)
     {
         Autodesk.Revit.DB.Category result;
         IntPtr intPtr0 = new IntPtr(*(long*)h);
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
     /// <param name="hRevitElement">    [in,out] msclr gc handle </param>
     /// <returns>   the managed revit element. </returns>
     [SecuritySafeCritical]
-    internal static Autodesk.Revit.DB.Element GetElementFromHandle(msclr.MarkCell* hRevitElement)
+    internal static Autodesk.Revit.DB.Element GetElementFromHandle(msclr.ElementCell* hRevitElement)
     {
         Autodesk.Revit.DB.Element result;
         IntPtr intPtr0 = new IntPtr(*(long*)hRevitElement);
@@ -941,7 +941,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.Detail.FoldLabelIntoChangeKey* ApplyLabelToChangeKey(ATFRevitProducer.Detail.FoldLabelIntoChangeKey* _Result, ATF.UTF16String* label)
     {
-        AssignUtf16Value((NativeInterop.NativeBlock46*)_Result, label);
+        AssignUtf16Value((NativeInterop.Utf16StringRef*)_Result, label);
         return _Result;
     }
 
@@ -959,7 +959,7 @@ internal unsafe partial class Module1
         return _Result;
     }
 
-    internal static ATF.UTF16String* GetUtf16Pointer(NativeInterop.NativeBlock46* _This)
+    internal static ATF.UTF16String* GetUtf16Pointer(NativeInterop.Utf16StringRef* _This)
     {
         ATF.UTF16String* _Result;
         _Result = (ATF.UTF16String*)*(long*)_This;

@@ -23,7 +23,7 @@ internal unsafe partial class Module1
     internal static ulong GetChangeKeyVariantIndex(DeallocatableBuffer* self) => (ulong)(long)GetChangeKeyIndex(self);
 
     /// <summary>Whether the change key is valueless.</summary>
-    internal static bool IsChangeKeyValueless(NativeBlock126* key) => GetChangeKeyIndex(key) < 0;
+    internal static bool IsChangeKeyValueless(ChangeKeyVariant* key) => GetChangeKeyIndex(key) < 0;
 
     internal static void ThrowBadVariantAccessError() => throw new InvalidOperationException("bad variant access");
 

@@ -4,14 +4,14 @@ using System.Security;
 
 internal unsafe partial class Module1
 {
-    internal static NativeInterop.NativeBlock126* InsertChangeKey(NativeInterop.NativeBlock126* self, ATFRevitProducerUtil.PartialChangeKey* _Obj)
+    internal static NativeInterop.ChangeKeyVariant* InsertChangeKey(NativeInterop.ChangeKeyVariant* self, ATFRevitProducerUtil.PartialChangeKey* _Obj)
     {
         InsertPartialKey((NativeInterop.ChangeKeyVariantLayer1*)self, jrv, _Obj);
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasNonEmptyKey(ATF.UTF8String* name, NativeInterop.NativeBlock126* key)
+    internal static bool HasNonEmptyKey(ATF.UTF8String* name, NativeInterop.ChangeKeyVariant* key)
     {
         int flag;
         if (!IsEmptyString(name) && !IsChangeKeyValueless(key))
@@ -26,9 +26,9 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock126* ForwardChangeKey(NativeInterop.NativeBlock126* _Arg)
+    internal static NativeInterop.ChangeKeyVariant* ForwardChangeKey(NativeInterop.ChangeKeyVariant* _Arg)
     {
-        NativeInterop.NativeBlock126* result = _Arg;
+        NativeInterop.ChangeKeyVariant* result = _Arg;
         return result;
     }
 
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasNonEmptyKeyOrName(ATF.UTF8String* name, NativeInterop.NativeBlock126* key, ATF.UTF8String* label)
+    internal static bool HasNonEmptyKeyOrName(ATF.UTF8String* name, NativeInterop.ChangeKeyVariant* key, ATF.UTF8String* label)
     {
         int flag;
         if (!IsEmptyString(name) && !IsChangeKeyValueless(key) && !IsEmptyString(label))
@@ -56,7 +56,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasAnyNonEmptyField(ATF.UTF8String* name, NativeInterop.NativeBlock126* key, ATF.UTF8String* first, ATF.UTF8String* second, ATF.UTF8String* third)
+    internal static bool HasAnyNonEmptyField(ATF.UTF8String* name, NativeInterop.ChangeKeyVariant* key, ATF.UTF8String* first, ATF.UTF8String* second, ATF.UTF8String* third)
     {
         int flag;
         if (!IsEmptyString(name) && !IsChangeKeyValueless(key) && !IsEmptyString(first) && !IsEmptyString(second) && !IsEmptyString(third))
@@ -71,27 +71,27 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock126* ClearChangeKeys(NativeInterop.NativeBlock126* self)
+    internal static NativeInterop.ChangeKeyVariant* ClearChangeKeys(NativeInterop.ChangeKeyVariant* self)
     {
         ClearKeyContainer((NativeInterop.ChangeKeyVariantLayer1*)self, evm);
         return self;
     }
 
-    internal static ATF.UTF8String* VisitChangeKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    internal static ATF.UTF8String* VisitChangeKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ATF.UTF8String* result;
         result = VisitKeyByIndex(_Obj, key);
         return result;
     }
 
-    internal static ATFRevitProducerUtil.PartialChangeKey* GetChangeKeyPart(NativeInterop.NativeBlock126* _Ptr)
+    internal static ATFRevitProducerUtil.PartialChangeKey* GetChangeKeyPart(NativeInterop.ChangeKeyVariant* _Ptr)
     {
         ATFRevitProducerUtil.PartialChangeKey* result;
         result = FindPartialChangeKey(_Ptr);
         return result;
     }
 
-    internal static ATFRevitProducerUtil.PartialChangeKey* FindPartialChangeKey(NativeInterop.NativeBlock126* _Ptr)
+    internal static ATFRevitProducerUtil.PartialChangeKey* FindPartialChangeKey(NativeInterop.ChangeKeyVariant* _Ptr)
     {
         ATFRevitProducerUtil.PartialChangeKey* found;
         if (_Ptr != null && GetChangeKeyVariantIndex((NativeInterop.DeallocatableBuffer*)_Ptr) == 1ul)
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static ATF.UTF8String* VisitKeyByIndex(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    internal static ATF.UTF8String* VisitKeyByIndex(Detail.ChangeKeyVisitor* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ATF.UTF8String* result;
         result = DispatchKeyVisit(AccumulateKeyOffset(0ul, key), _Obj, key);
@@ -180,14 +180,14 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static ulong AccumulateKeyOffset(ulong _Acc, NativeInterop.NativeBlock126* _First)
+    internal static ulong AccumulateKeyOffset(ulong _Acc, NativeInterop.ChangeKeyVariant* _First)
     {
         _Acc = _Acc + (GetChangeKeyVariantIndex((NativeInterop.DeallocatableBuffer*)_First) + 1ul);
         ulong result = PassUlong(_Acc);
         return result;
     }
 
-    internal static ATF.UTF8String* DispatchKeyVisit(ulong _Idx, Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    internal static ATF.UTF8String* DispatchKeyVisit(ulong _Idx, Detail.ChangeKeyVisitor* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ATF.UTF8String* result = default;
         switch (_Idx)
@@ -223,25 +223,25 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static ATF.UTF8String* VisitEmptyKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    internal static ATF.UTF8String* VisitEmptyKey(Detail.ChangeKeyVisitor* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ThrowBadVariantAccessError();
         return null;
     }
 
-    internal static ATF.UTF8String* VisitFirstKeyChild(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    internal static ATF.UTF8String* VisitFirstKeyChild(Detail.ChangeKeyVisitor* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ATF.UTF8String* result = VisitUtf8Arg(_Obj, GetUtf8FromObject(AsObjectBase((NativeInterop.DeallocatableBuffer*)key)));
         return result;
     }
 
-    internal static ATF.UTF8String* VisitSecondKeyChild(Detail.ChangeKeyVisitor* _Obj, NativeInterop.NativeBlock126* key)
+    internal static ATF.UTF8String* VisitSecondKeyChild(Detail.ChangeKeyVisitor* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ATF.UTF8String* result = VisitPartialKeyArg(_Obj, GetPartialKeyOfObject(AsObjectBase((NativeInterop.DeallocatableBuffer*)key)));
         return result;
     }
 
-    internal static NativeInterop.NativeBlock126* FoldLabelIntoKey(NativeInterop.NativeBlock126* self, Detail.FoldLabelIntoChangeKey* _Obj, NativeInterop.NativeBlock126* key)
+    internal static NativeInterop.ChangeKeyVariant* FoldLabelIntoKey(NativeInterop.ChangeKeyVariant* self, Detail.FoldLabelIntoChangeKey* _Obj, NativeInterop.ChangeKeyVariant* key)
     {
         ThrowBadVariantAccessError();
         return null;
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void DestroyElementIteratorRoot(NativeInterop.NativeBlock04* self)
+    internal static void DestroyElementIteratorRoot(NativeInterop.ElementProviderOptional* self)
     {
         DestroyElementIteratorNode1((NativeInterop.ElementProviderOptionalLayer1*)self);
     }
@@ -370,13 +370,13 @@ internal unsafe partial class Module1
         DestroyOptionalElementProvider((NativeInterop.ElementProviderOptionalBase*)self);
     }
 
-    internal static Detail.RevitElementProvider* ResolveElementProvider(NativeInterop.NativeBlock04* self)
+    internal static Detail.RevitElementProvider* ResolveElementProvider(NativeInterop.ElementProviderOptional* self)
     {
         Detail.RevitElementProvider* result = IdentityElementProvider((Detail.RevitElementProvider*)self);
         return result;
     }
 
-    internal static NativeInterop.NativeBlock04* ResetElementIterator(NativeInterop.NativeBlock04* self)
+    internal static NativeInterop.ElementProviderOptional* ResetElementIterator(NativeInterop.ElementProviderOptional* self)
     {
         ResetElementIteratorNode1((NativeInterop.ElementProviderOptionalLayer1*)self);
         return self;
@@ -421,7 +421,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Autodesk.Revit.DB.Category GetCategoryFromHandle2(msclr.SegmentCell* self)
+    internal static Autodesk.Revit.DB.Category GetCategoryFromHandle2(msclr.CategoryCell* self)
     {
         Autodesk.Revit.DB.Category category;
         System.IntPtr pointer = new System.IntPtr(*(long*)self);
@@ -431,10 +431,10 @@ internal unsafe partial class Module1
         return category;
     }
 
-    internal static NativeInterop.NativeBlock04* AssignElementProvider(NativeInterop.NativeBlock04* self, Detail.RevitElementProvider* _Right)
+    internal static NativeInterop.ElementProviderOptional* AssignElementProvider(NativeInterop.ElementProviderOptional* self, Detail.RevitElementProvider* _Right)
     {
         AssignOptionalElementProvider((NativeInterop.ElementProviderOptionalLayer5*)self, ForwardElementProvider(_Right));
-        NativeInterop.NativeBlock04* result = self;
+        NativeInterop.ElementProviderOptional* result = self;
         return result;
     }
 
@@ -450,11 +450,11 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static msclr.MarkCell* AssignElementHandle(msclr.MarkCell* self, msclr.MarkCell* r)
+    internal static msclr.ElementCell* AssignElementHandle(msclr.ElementCell* self, msclr.ElementCell* r)
     {
         Autodesk.Revit.DB.Element element = null;
         element = GetElement(r);
-        msclr.MarkCell* result;
+        msclr.ElementCell* result;
         System.IntPtr pointer = new System.IntPtr(*(long*)self);
         System.Runtime.InteropServices.GCHandle handle;
         handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -469,7 +469,7 @@ internal unsafe partial class Module1
     }
 
     [SpecialName]
-    internal static msclr.MarkCell* CopyElementHandle(msclr.MarkCell* self, msclr.MarkCell* r)
+    internal static msclr.ElementCell* CopyElementHandle(msclr.ElementCell* self, msclr.ElementCell* r)
     {
         System.IntPtr source = new System.IntPtr(*(long*)r);
         System.IntPtr pointer;
@@ -488,7 +488,7 @@ internal unsafe partial class Module1
 
     internal static void ClearComponentCollector(ATFRevitProducer.ATFPObjectManager.ATFPComponentCollector* self, ATFRevitProducer.DocumentHandle document)
     {
-        ClearComponentMap((NativeInterop.NativeRecord16Byte10*)self);
+        ClearComponentMap((NativeInterop.ComponentMapTree*)self);
     }
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* ResetProcessingStack(ATFRevitProducer.ATFPObjectManager.ATFPProcessingStack* self)
@@ -548,17 +548,17 @@ internal unsafe partial class Module1
 
     internal static Autodesk.Revit.DB.Document GetDocument(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
     {
-        Autodesk.Revit.DB.Document result = GetDocumentFromHandle(GetDocumentHandleSlot((NativeInterop.NativeBlock68*)self));
+        Autodesk.Revit.DB.Document result = GetDocumentFromHandle(GetDocumentHandleSlot((NativeInterop.DocumentHandleStack*)self));
         return result;
     }
 
     internal static ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* ResetDocumentManager(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
     {
-        ClearDocumentState((NativeInterop.NativeBlock68*)self);
+        ClearDocumentState((NativeInterop.DocumentHandleStack*)self);
         return self;
     }
 
-    internal static NativeInterop.NativeBlock68* ClearDocumentState(NativeInterop.NativeBlock68* self)
+    internal static NativeInterop.DocumentHandleStack* ClearDocumentState(NativeInterop.DocumentHandleStack* self)
     {
         ConstructEmptyDocumentManager((NativeInterop.DocumentHandleDeque*)self);
         return self;
@@ -594,14 +594,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock19* GetIteratorTarget(NativeInterop.NativeRecord8Byte79* self)
+    internal static NativeInterop.MaterialMapEntry* GetIteratorTarget(NativeInterop.MaterialMapIterator* self)
     {
-        NativeInterop.NativeBlock19* result = GetIteratorHead(GetIteratorHeadFromAls(self));
+        NativeInterop.MaterialMapEntry* result = GetIteratorHead(GetIteratorHeadFromAls(self));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsIteratorNotEqual(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord8Byte37* _Right)
+    internal static bool IsIteratorNotEqual(NativeInterop.MaterialMapConstIterator* self, NativeInterop.MaterialMapConstIterator* _Right)
     {
         int flag;
         if (!IsSameIterator(self, _Right))
@@ -617,7 +617,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsMapIteratorNotEqual(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord8Byte29* _Right)
+    internal static bool IsMapIteratorNotEqual(NativeInterop.ComponentMapConstIterator* self, NativeInterop.ComponentMapConstIterator* _Right)
     {
         int flag;
         if (!IsSameMapIterator(self, _Right))
@@ -632,22 +632,22 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock08* GetMapIteratorSecondary(NativeInterop.NativeRecord8Byte29* self)
+    internal static NativeInterop.ComponentMapEntry* GetMapIteratorSecondary(NativeInterop.ComponentMapConstIterator* self)
     {
-        NativeInterop.NativeBlock08* result = GetFileSlot(GetMapIteratorHead(self));
+        NativeInterop.ComponentMapEntry* result = GetFileSlot(GetMapIteratorHead(self));
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPFile* GetFileFromPtr(NativeInterop.NativeBlock102* self)
+    internal static ATFRevitProducer.ATFPFile* GetFileFromPtr(NativeInterop.FilePtr* self)
     {
         ATFRevitProducer.ATFPFile* result = (ATFRevitProducer.ATFPFile*)(*(long*)self);
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte79* InsertMapEntry(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte79* where, msclr.LinkCell* _Keyval)
+    internal static NativeInterop.MaterialMapIterator* InsertMapEntry(NativeInterop.MaterialMapTree* self, NativeInterop.MaterialMapIterator* where, msclr.LinkCell* _Keyval)
     {
-        NativeInterop.NativeRecord8Byte79* result;
-        NativeInterop.NativeRecord48Byte95* node;
+        NativeInterop.MaterialMapIterator* result;
+        NativeInterop.MaterialMapNode* node;
         NativeInterop.MaterialMapTreeValue* list = (NativeInterop.MaterialMapTreeValue*)GetLinkMapListBase(self);
         node = FindOrInsertLinkNode(self, _Keyval);
         InsertIteratorNode(where, node, list);
@@ -655,17 +655,17 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte37* PutMapIterator(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte37* where)
+    internal static NativeInterop.MaterialMapConstIterator* PutMapIterator(NativeInterop.MaterialMapTree* self, NativeInterop.MaterialMapConstIterator* where)
     {
         AssignIteratorFromMap(self, where);
-        NativeInterop.NativeRecord8Byte37* result = where;
+        NativeInterop.MaterialMapConstIterator* result = where;
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte29* InsertUtf8Entry(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where, ATF.UTF8String* _Keyval)
+    internal static NativeInterop.ComponentMapConstIterator* InsertUtf8Entry(NativeInterop.ComponentMapTree* self, NativeInterop.ComponentMapConstIterator* where, ATF.UTF8String* _Keyval)
     {
-        NativeInterop.NativeRecord8Byte29* result;
-        NativeInterop.NativeRecord56Byte85* node;
+        NativeInterop.ComponentMapConstIterator* result;
+        NativeInterop.ComponentMapNode* node;
         NativeInterop.ComponentMapTreeValue* list = GetMapListHead(self);
         node = FindOrInsertComponentNode(self, _Keyval);
         InsertMapNode(where, node, list);
@@ -673,10 +673,10 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte73* InsertUtf8Entry(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte73* where, ATF.UTF8String* _Keyval)
+    internal static NativeInterop.ComponentMapIterator* InsertUtf8Entry(NativeInterop.ComponentMapTree* self, NativeInterop.ComponentMapIterator* where, ATF.UTF8String* _Keyval)
     {
-        NativeInterop.NativeRecord8Byte73* result;
-        NativeInterop.NativeRecord56Byte85* node;
+        NativeInterop.ComponentMapIterator* result;
+        NativeInterop.ComponentMapNode* node;
         NativeInterop.ComponentMapTreeValue* list = (NativeInterop.ComponentMapTreeValue*)GetComponentMapListBase(self);
         node = FindOrInsertComponentNode(self, _Keyval);
         InsertMapNodeAlt(where, node, list);
@@ -684,10 +684,10 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte29* PutMapNode(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where)
+    internal static NativeInterop.ComponentMapConstIterator* PutMapNode(NativeInterop.ComponentMapTree* self, NativeInterop.ComponentMapConstIterator* where)
     {
         AssignMapFromList(self, where);
-        NativeInterop.NativeRecord8Byte29* result = where;
+        NativeInterop.ComponentMapConstIterator* result = where;
         return result;
     }
 
@@ -756,12 +756,12 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void SetDocumentHandle(NativeInterop.NativeBlock68* self, msclr.DocumentHandleCell* _Val)
+    internal static void SetDocumentHandle(NativeInterop.DocumentHandleStack* self, msclr.DocumentHandleCell* _Val)
     {
         SetDocumentNode((NativeInterop.DocumentHandleDeque*)self, IdentityDocumentHandle(_Val));
     }
 
-    internal static msclr.DocumentHandleCell* GetDocumentHandleSlot(NativeInterop.NativeBlock68* self)
+    internal static msclr.DocumentHandleCell* GetDocumentHandleSlot(NativeInterop.DocumentHandleStack* self)
     {
         msclr.DocumentHandleCell* result = GetLastDocumentHandle((NativeInterop.DocumentHandleDeque*)self);
         return result;
@@ -769,60 +769,60 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPObjectManager* GetObjectManagerFromHolder(ATFRevitProducer.WorksetHandle* self)
     {
-        ATFRevitProducer.ATFPObjectManager* result = ReadHeldObjectManager((NativeInterop.NativeBlock52*)self);
+        ATFRevitProducer.ATFPObjectManager* result = ReadHeldObjectManager((NativeInterop.ObjectManagerRef*)self);
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte79* InsertIteratorNode(NativeInterop.NativeRecord8Byte79* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.MaterialMapTreeValue* list)
+    internal static NativeInterop.MaterialMapIterator* InsertIteratorNode(NativeInterop.MaterialMapIterator* self, NativeInterop.MaterialMapNode* node, NativeInterop.MaterialMapTreeValue* list)
     {
-        InsertIteratorNodeAlt((NativeInterop.NativeRecord8Byte37*)self, node, list);
+        InsertIteratorNodeAlt((NativeInterop.MaterialMapConstIterator*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeRecord8Byte29* InsertMapNode(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.ComponentMapTreeValue* list)
+    internal static NativeInterop.ComponentMapConstIterator* InsertMapNode(NativeInterop.ComponentMapConstIterator* self, NativeInterop.ComponentMapNode* node, NativeInterop.ComponentMapTreeValue* list)
     {
-        ConstructMapNode((NativeInterop.NativeRecord8Byte133*)self, node, list);
+        ConstructMapNode((NativeInterop.ComponentMapUncheckedConstIterator*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeRecord8Byte73* InsertMapNodeAlt(NativeInterop.NativeRecord8Byte73* self, NativeInterop.NativeRecord56Byte85* node, NativeInterop.ComponentMapTreeValue* list)
+    internal static NativeInterop.ComponentMapIterator* InsertMapNodeAlt(NativeInterop.ComponentMapIterator* self, NativeInterop.ComponentMapNode* node, NativeInterop.ComponentMapTreeValue* list)
     {
-        InsertMapNode((NativeInterop.NativeRecord8Byte29*)self, node, list);
+        InsertMapNode((NativeInterop.ComponentMapConstIterator*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeRecord8Byte37* InsertIteratorNodeAlt(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord48Byte95* node, NativeInterop.MaterialMapTreeValue* list)
+    internal static NativeInterop.MaterialMapConstIterator* InsertIteratorNodeAlt(NativeInterop.MaterialMapConstIterator* self, NativeInterop.MaterialMapNode* node, NativeInterop.MaterialMapTreeValue* list)
     {
         ConstructIteratorNode((NativeInterop.MaterialMapUncheckedConstIterator*)self, node, list);
         return self;
     }
 
-    internal static NativeInterop.NativeBlock08* GetFileSlot(NativeInterop.NativeBlock08* _Val)
+    internal static NativeInterop.ComponentMapEntry* GetFileSlot(NativeInterop.ComponentMapEntry* _Val)
     {
-        NativeInterop.NativeBlock08* result = IdentityFileSlot(_Val);
+        NativeInterop.ComponentMapEntry* result = IdentityFileSlot(_Val);
         return result;
     }
 
-    internal static NativeInterop.NativeBlock19* GetIteratorHead(NativeInterop.NativeBlock19* _Val)
+    internal static NativeInterop.MaterialMapEntry* GetIteratorHead(NativeInterop.MaterialMapEntry* _Val)
     {
-        NativeInterop.NativeBlock19* result = PassThroughAff(_Val);
+        NativeInterop.MaterialMapEntry* result = PassThroughAff(_Val);
         return result;
     }
 
     internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerFromAlo(ATFRevitProducer.FamilyHandle* self)
     {
-        ATFRevitProducer.ATFPRevitProducerImpl* result = GetRevitProducerImplSlot((NativeInterop.NativeBlock54*)self);
+        ATFRevitProducer.ATFPRevitProducerImpl* result = GetRevitProducerImplSlot((NativeInterop.RevitProducerImplRef*)self);
         return result;
     }
 
-    internal static NativeInterop.NativeBlock19* GetIteratorHeadFromAls(NativeInterop.NativeRecord8Byte79* self)
+    internal static NativeInterop.MaterialMapEntry* GetIteratorHeadFromAls(NativeInterop.MaterialMapIterator* self)
     {
-        NativeInterop.NativeBlock19* result = GetIteratorHeadOf((NativeInterop.NativeRecord8Byte37*)self);
+        NativeInterop.MaterialMapEntry* result = GetIteratorHeadOf((NativeInterop.MaterialMapConstIterator*)self);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSameIterator(NativeInterop.NativeRecord8Byte37* self, NativeInterop.NativeRecord8Byte37* _Right)
+    internal static bool IsSameIterator(NativeInterop.MaterialMapConstIterator* self, NativeInterop.MaterialMapConstIterator* _Right)
     {
         int flag;
         if (*(long*)self == *(long*)_Right)
@@ -837,7 +837,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.MaterialMapUncheckedConstIterator* ConstructIteratorNode(NativeInterop.MaterialMapUncheckedConstIterator* self, NativeInterop.NativeRecord48Byte95* _Pnode, NativeInterop.MaterialMapTreeValue* _Plist)
+    internal static NativeInterop.MaterialMapUncheckedConstIterator* ConstructIteratorNode(NativeInterop.MaterialMapUncheckedConstIterator* self, NativeInterop.MaterialMapNode* _Pnode, NativeInterop.MaterialMapTreeValue* _Plist)
     {
         *(long*)self = (long)_Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
@@ -845,7 +845,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSameMapIterator(NativeInterop.NativeRecord8Byte29* self, NativeInterop.NativeRecord8Byte29* _Right)
+    internal static bool IsSameMapIterator(NativeInterop.ComponentMapConstIterator* self, NativeInterop.ComponentMapConstIterator* _Right)
     {
         int flag;
         if (*(long*)self == *(long*)_Right)
@@ -860,46 +860,46 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock08* GetMapIteratorHead(NativeInterop.NativeRecord8Byte29* self)
+    internal static NativeInterop.ComponentMapEntry* GetMapIteratorHead(NativeInterop.ComponentMapConstIterator* self)
     {
-        NativeInterop.NativeBlock08* result = (NativeInterop.NativeBlock08*)(*(long*)self + 32L);
+        NativeInterop.ComponentMapEntry* result = (NativeInterop.ComponentMapEntry*)(*(long*)self + 32L);
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte133* ConstructMapNode(NativeInterop.NativeRecord8Byte133* self, NativeInterop.NativeRecord56Byte85* _Pnode, NativeInterop.ComponentMapTreeValue* _Plist)
+    internal static NativeInterop.ComponentMapUncheckedConstIterator* ConstructMapNode(NativeInterop.ComponentMapUncheckedConstIterator* self, NativeInterop.ComponentMapNode* _Pnode, NativeInterop.ComponentMapTreeValue* _Plist)
     {
         *(long*)self = (long)_Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
         return self;
     }
 
-    internal static void NoOpIteratorRelease(NativeInterop.MaterialMapTreeValue* self, NativeInterop.NativeRecord48Byte95* _Ptr)
+    internal static void NoOpIteratorRelease(NativeInterop.MaterialMapTreeValue* self, NativeInterop.MaterialMapNode* _Ptr)
     {
     }
 
-    internal static NativeInterop.NativeRecord8Byte37* AssignIteratorFromMap(NativeInterop.NativeRecord16Byte20* self, NativeInterop.NativeRecord8Byte37* where)
+    internal static NativeInterop.MaterialMapConstIterator* AssignIteratorFromMap(NativeInterop.MaterialMapTree* self, NativeInterop.MaterialMapConstIterator* where)
     {
         NativeInterop.MaterialMapTreeValue* list = GetIteratorList(self);
-        InsertIteratorNodeAlt(where, (NativeInterop.NativeRecord48Byte95*)(*(long*)list), list);
-        NativeInterop.NativeRecord8Byte37* result = where;
+        InsertIteratorNodeAlt(where, (NativeInterop.MaterialMapNode*)(*(long*)list), list);
+        NativeInterop.MaterialMapConstIterator* result = where;
         return result;
     }
 
-    internal static void NoOpMapRelease(NativeInterop.ComponentMapTreeValue* self, NativeInterop.NativeRecord56Byte85* _Ptr)
+    internal static void NoOpMapRelease(NativeInterop.ComponentMapTreeValue* self, NativeInterop.ComponentMapNode* _Ptr)
     {
     }
 
-    internal static NativeInterop.ComponentMapTreeValue* GetMapListHead(NativeInterop.NativeRecord16Byte10* self)
+    internal static NativeInterop.ComponentMapTreeValue* GetMapListHead(NativeInterop.ComponentMapTree* self)
     {
         NativeInterop.ComponentMapTreeValue* result = AsComponentMapListPointer((NativeInterop.ComponentMapTreeValue*)self);
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte29* AssignMapFromList(NativeInterop.NativeRecord16Byte10* self, NativeInterop.NativeRecord8Byte29* where)
+    internal static NativeInterop.ComponentMapConstIterator* AssignMapFromList(NativeInterop.ComponentMapTree* self, NativeInterop.ComponentMapConstIterator* where)
     {
         NativeInterop.ComponentMapTreeValue* list = GetMapListHead(self);
-        InsertMapNode(where, (NativeInterop.NativeRecord56Byte85*)(*(long*)list), list);
-        NativeInterop.NativeRecord8Byte29* result = where;
+        InsertMapNode(where, (NativeInterop.ComponentMapNode*)(*(long*)list), list);
+        NativeInterop.ComponentMapConstIterator* result = where;
         return result;
     }
 
@@ -924,13 +924,13 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock19* GetIteratorHeadOf(NativeInterop.NativeRecord8Byte37* self)
+    internal static NativeInterop.MaterialMapEntry* GetIteratorHeadOf(NativeInterop.MaterialMapConstIterator* self)
     {
-        NativeInterop.NativeBlock19* result = (NativeInterop.NativeBlock19*)(*(long*)self + 32L);
+        NativeInterop.MaterialMapEntry* result = (NativeInterop.MaterialMapEntry*)(*(long*)self + 32L);
         return result;
     }
 
-    internal static NativeInterop.MaterialMapTreeValue* GetIteratorList(NativeInterop.NativeRecord16Byte20* self)
+    internal static NativeInterop.MaterialMapTreeValue* GetIteratorList(NativeInterop.MaterialMapTree* self)
     {
         NativeInterop.MaterialMapTreeValue* result = AsLinkMapListPointer((NativeInterop.MaterialMapTreeValue*)self);
         return result;
@@ -945,14 +945,14 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImplSlot(NativeInterop.NativeBlock54* self)
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImplSlot(NativeInterop.RevitProducerImplRef* self)
     {
         ATFRevitProducer.ATFPRevitProducerImpl* result = (ATFRevitProducer.ATFPRevitProducerImpl*)(*(long*)self);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsFileNotEqual(void* unused, NativeInterop.NativeBlock102* _Right)
+    internal static bool IsFileNotEqual(void* unused, NativeInterop.FilePtr* _Right)
     {
         int flag;
         if (!IsNullFilePointer(null, _Right))
@@ -1014,7 +1014,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeInterop.NativeBlock54* AssignRevitProducerImpl(NativeInterop.NativeBlock54* self, ATFRevitProducer.ATFPRevitProducerImpl* _Val)
+    internal static NativeInterop.RevitProducerImplRef* AssignRevitProducerImpl(NativeInterop.RevitProducerImplRef* self, ATFRevitProducer.ATFPRevitProducerImpl* _Val)
     {
         *(long*)self = 0L;
         ATFRevitProducer.ATFPRevitProducerImpl* value = _Val;
@@ -1022,9 +1022,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeInterop.NativeBlock08* IdentityFileSlot(NativeInterop.NativeBlock08* _Val)
+    internal static NativeInterop.ComponentMapEntry* IdentityFileSlot(NativeInterop.ComponentMapEntry* _Val)
     {
-        NativeInterop.NativeBlock08* result = _Val;
+        NativeInterop.ComponentMapEntry* result = _Val;
         return result;
     }
 

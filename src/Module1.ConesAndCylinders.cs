@@ -1,7 +1,7 @@
 internal partial class Module1
 {
   [System.Runtime.CompilerServices.SpecialName]
-  internal static unsafe msclr.SlotCell* CopyGcHandle(msclr.SlotCell* self, msclr.SlotCell* other)
+  internal static unsafe msclr.EdgeCell* CopyGcHandle(msclr.EdgeCell* self, msclr.EdgeCell* other)
   {
     nint sourcePtr = new System.IntPtr(*(long*)other);
     nint copyPtr;
@@ -13,29 +13,29 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe NativeInterop.NativeBlock76* ReturnSameEdgePair(NativeInterop.NativeBlock76* _Arg)
+  internal static unsafe NativeInterop.EdgeHandleRefTuple* ReturnSameEdgePair(NativeInterop.EdgeHandleRefTuple* _Arg)
   {
-    NativeInterop.NativeBlock76* result = _Arg;
+    NativeInterop.EdgeHandleRefTuple* result = _Arg;
     return result;
   }
 
-  internal static unsafe NativeInterop.NativeBlock105* ZeroInitIntCurvePointer(NativeInterop.NativeBlock105* self)
+  internal static unsafe NativeInterop.IntCurveImplPtr* ZeroInitIntCurvePointer(NativeInterop.IntCurveImplPtr* self)
   {
     NativeInterop._Zero_then_variadic_args_t tag = default;
     ZeroInitIntCurveCell((NativeInterop.IntCurveCell*)self, tag);
     return self;
   }
 
-  internal static unsafe NativeInterop.NativeBlock77* ReturnSameFacePair(NativeInterop.NativeBlock77* _Arg)
+  internal static unsafe NativeInterop.FaceHandleRefTuple* ReturnSameFacePair(NativeInterop.FaceHandleRefTuple* _Arg)
   {
-    NativeInterop.NativeBlock77* result = _Arg;
+    NativeInterop.FaceHandleRefTuple* result = _Arg;
     return result;
   }
 
   internal static unsafe NativeInterop.SurfaceHandle* ZeroInitSurfaceHandle(NativeInterop.SurfaceHandle* self)
   {
     NativeInterop._Zero_then_variadic_args_t tag = default;
-    ZeroInitSurfacePointerPair((NativeInterop.SetCell*)self, tag);
+    ZeroInitSurfacePointerPair((NativeInterop.ISurfacePtrPair*)self, tag);
     return self;
   }
 
@@ -47,8 +47,8 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe NativeInterop.SetCell* ZeroInitSurfacePointerPair(
-    NativeInterop.SetCell* self,
+  internal static unsafe NativeInterop.ISurfacePtrPair* ZeroInitSurfacePointerPair(
+    NativeInterop.ISurfacePtrPair* self,
     NativeInterop._Zero_then_variadic_args_t tag)
   {
     *(long*)self = 0L;
@@ -197,19 +197,19 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe ATF.SubEntityToStylesMap* ReadStylesMapPointer(NativeInterop.NativeBlock82* self)
+  internal static unsafe ATF.SubEntityToStylesMap* ReadStylesMapPointer(NativeInterop.StylesMapPtr* self)
   {
     ATF.SubEntityToStylesMap* result = *(ATF.SubEntityToStylesMap**)self;
     return result;
   }
 
-  internal static unsafe ATF.SubEntityToStylesMap* ReadStylesMapPointerCopy(NativeInterop.NativeBlock82* self)
+  internal static unsafe ATF.SubEntityToStylesMap* ReadStylesMapPointerCopy(NativeInterop.StylesMapPtr* self)
   {
     ATF.SubEntityToStylesMap* result = *(ATF.SubEntityToStylesMap**)self;
     return result;
   }
 
-  internal static unsafe void ReleaseStylesMapVector(NativeInterop.NativeBlock82* self)
+  internal static unsafe void ReleaseStylesMapVector(NativeInterop.StylesMapPtr* self)
   {
     if (*(long*)self != 0L)
     {
@@ -219,13 +219,13 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe ATF.EditableDataIdToPersistentIdMap* ReadIdMapPointer(NativeInterop.NativeBlock80* self)
+  internal static unsafe ATF.EditableDataIdToPersistentIdMap* ReadIdMapPointer(NativeInterop.IdMapPtr* self)
   {
     ATF.EditableDataIdToPersistentIdMap* result = *(ATF.EditableDataIdToPersistentIdMap**)self;
     return result;
   }
 
-  internal static unsafe void ReleaseIdMapVector(NativeInterop.NativeBlock80* self)
+  internal static unsafe void ReleaseIdMapVector(NativeInterop.IdMapPtr* self)
   {
     if (*(long*)self != 0L)
     {
@@ -235,14 +235,14 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe ATFRevitProducer.ATFPBodyCache* ReadBodyCachePointer(NativeInterop.NativeBlock89* self)
+  internal static unsafe ATFRevitProducer.ATFPBodyCache* ReadBodyCachePointer(NativeInterop.BodyCachePtr* self)
   {
     ATFRevitProducer.ATFPBodyCache* result = *(ATFRevitProducer.ATFPBodyCache**)self;
     return result;
   }
 
   [System.Security.SecuritySafeCritical]
-  internal static unsafe ATFRevitProducer.ATFPIdManager GetIdManager(msclr.PoolCell* self)
+  internal static unsafe ATFRevitProducer.ATFPIdManager GetIdManager(msclr.IdManagerCell* self)
   {
     ATFRevitProducer.ATFPIdManager manager;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -254,7 +254,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough]
   [System.Security.SecurityCritical]
-  internal static unsafe void FreeIdManagerHandle(msclr.PoolCell* self)
+  internal static unsafe void FreeIdManagerHandle(msclr.IdManagerCell* self)
   {
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
@@ -263,8 +263,8 @@ internal partial class Module1
     *(long*)self = 0L;
   }
 
-  internal static unsafe msclr.PoolCell* SetIdManagerHandle(
-    msclr.PoolCell* self,
+  internal static unsafe msclr.IdManagerCell* SetIdManagerHandle(
+    msclr.IdManagerCell* self,
     ATFRevitProducer.ATFPIdManager value)
   {
     nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
@@ -274,7 +274,7 @@ internal partial class Module1
 
   [System.Security.SecuritySafeCritical]
   internal static unsafe System.Collections.Generic.List<ATFRevitProducer.ATFPRevitLumpInfo> GetLumpList(
-    msclr.GuardCell* self)
+    msclr.RevitLumpInfoListCell* self)
   {
     System.Collections.Generic.List<ATFRevitProducer.ATFPRevitLumpInfo> lumps;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -286,12 +286,12 @@ internal partial class Module1
     return lumps;
   }
 
-  internal static unsafe msclr.GuardCell* AssignLumpList(msclr.GuardCell* self, msclr.GuardCell* other)
+  internal static unsafe msclr.RevitLumpInfoListCell* AssignLumpList(msclr.RevitLumpInfoListCell* self, msclr.RevitLumpInfoListCell* other)
   {
     System.Collections.Generic.List<ATFRevitProducer.ATFPRevitLumpInfo> lumps =
       null;
     lumps = GetLumpList(other);
-    msclr.GuardCell* result;
+    msclr.RevitLumpInfoListCell* result;
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
       (System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -302,7 +302,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough]
   [System.Security.SecurityCritical]
-  internal static unsafe void FreeLumpListHandle(msclr.GuardCell* self)
+  internal static unsafe void FreeLumpListHandle(msclr.RevitLumpInfoListCell* self)
   {
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
@@ -311,8 +311,8 @@ internal partial class Module1
     *(long*)self = 0L;
   }
 
-  internal static unsafe msclr.GuardCell* SetLumpListHandle(
-    msclr.GuardCell* self,
+  internal static unsafe msclr.RevitLumpInfoListCell* SetLumpListHandle(
+    msclr.RevitLumpInfoListCell* self,
     System.Collections.Generic.List<ATFRevitProducer.ATFPRevitLumpInfo> value)
   {
     nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
@@ -322,7 +322,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough]
   [System.Security.SecuritySafeCritical]
-  internal static unsafe msclr.GuardCell* CreateEmptyLumpListHandle(msclr.GuardCell* self)
+  internal static unsafe msclr.RevitLumpInfoListCell* CreateEmptyLumpListHandle(msclr.RevitLumpInfoListCell* self)
   {
     nint handlePtr =
       (nint)
@@ -334,7 +334,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical]
-  internal static unsafe Autodesk.Revit.DB.Solid GetSolid(msclr.TicketCell* self)
+  internal static unsafe Autodesk.Revit.DB.Solid GetSolid(msclr.SolidCell* self)
   {
     Autodesk.Revit.DB.Solid solid;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -346,7 +346,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough]
   [System.Security.SecurityCritical]
-  internal static unsafe void FreeSolidHandle(msclr.TicketCell* self)
+  internal static unsafe void FreeSolidHandle(msclr.SolidCell* self)
   {
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
@@ -355,8 +355,8 @@ internal partial class Module1
     *(long*)self = 0L;
   }
 
-  internal static unsafe msclr.TicketCell* SetSolidHandle(
-    msclr.TicketCell* self,
+  internal static unsafe msclr.SolidCell* SetSolidHandle(
+    msclr.SolidCell* self,
     Autodesk.Revit.DB.Solid value)
   {
     nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
@@ -366,7 +366,7 @@ internal partial class Module1
 
   internal static unsafe ATFRevitProducer.ATFPBRep* ReadBRepPointer(ATFRevitProducer.ParameterHandle* self)
   {
-    ATFRevitProducer.ATFPBRep* result = ReadBRepFromHandle((NativeInterop.NativeBlock48*)self);
+    ATFRevitProducer.ATFPBRep* result = ReadBRepFromHandle((NativeInterop.BRepRef*)self);
     return result;
   }
 
@@ -402,7 +402,7 @@ internal partial class Module1
     return result;
   }
 
-  internal static unsafe ATFRevitProducer.ATFPBRep* ReadBRepFromHandle(NativeInterop.NativeBlock48* self)
+  internal static unsafe ATFRevitProducer.ATFPBRep* ReadBRepFromHandle(NativeInterop.BRepRef* self)
   {
     ATFRevitProducer.ATFPBRep* result = *(ATFRevitProducer.ATFPBRep**)self;
     return result;
@@ -472,7 +472,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical]
-  internal static unsafe Autodesk.Revit.DB.Edge GetEdge(msclr.SlotCell* self)
+  internal static unsafe Autodesk.Revit.DB.Edge GetEdge(msclr.EdgeCell* self)
   {
     Autodesk.Revit.DB.Edge edge;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -652,13 +652,13 @@ internal partial class Module1
     return cone;
   }
 
-  internal static unsafe ATFRevitProducer.ATFPConeImpl* ReadConeImplPointer(NativeInterop.NativeBlock92* self)
+  internal static unsafe ATFRevitProducer.ATFPConeImpl* ReadConeImplPointer(NativeInterop.ConeImplPtr* self)
   {
     ATFRevitProducer.ATFPConeImpl* result = *(ATFRevitProducer.ATFPConeImpl**)self;
     return result;
   }
 
-  internal static unsafe void ReleaseConeImplVector(NativeInterop.NativeBlock92* self)
+  internal static unsafe void ReleaseConeImplVector(NativeInterop.ConeImplPtr* self)
   {
     if (*(long*)self != 0L)
     {
@@ -690,14 +690,14 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe NativeInterop.NativeBlock92* ZeroInitConeVector(NativeInterop.NativeBlock92* self, void* nullValue)
+  internal static unsafe NativeInterop.ConeImplPtr* ZeroInitConeVector(NativeInterop.ConeImplPtr* self, void* nullValue)
   {
     NativeInterop._Zero_then_variadic_args_t tag = default;
     ZeroInitConeVectorInner((NativeInterop.ConeImplPair*)self, tag);
     return self;
   }
 
-  internal static unsafe NativeInterop.ConeImplDeleter* GetConeVectorPointer(NativeInterop.NativeBlock92* self)
+  internal static unsafe NativeInterop.ConeImplDeleter* GetConeVectorPointer(NativeInterop.ConeImplPtr* self)
   {
     NativeInterop.ConeImplDeleter* result = CastConeVectorPointer((NativeInterop.ConeImplPair*)self);
     return result;
@@ -778,7 +778,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical]
-  internal static unsafe Autodesk.Revit.DB.Transform1D GetTransform1D(msclr.KeyCell* self)
+  internal static unsafe Autodesk.Revit.DB.Transform1D GetTransform1D(msclr.Transform1DCell* self)
   {
     Autodesk.Revit.DB.Transform1D transform;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -789,7 +789,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical]
-  internal static unsafe Autodesk.Revit.DB.Transform1D GetTransform1DCopy(msclr.KeyCell* self)
+  internal static unsafe Autodesk.Revit.DB.Transform1D GetTransform1DCopy(msclr.Transform1DCell* self)
   {
     Autodesk.Revit.DB.Transform1D transform;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -801,11 +801,11 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough]
   [System.Security.SecurityCritical]
-  internal static unsafe msclr.KeyCell* SetTransform1DTarget(
-    msclr.KeyCell* self,
+  internal static unsafe msclr.Transform1DCell* SetTransform1DTarget(
+    msclr.Transform1DCell* self,
     Autodesk.Revit.DB.Transform1D value)
   {
-    msclr.KeyCell* result;
+    msclr.Transform1DCell* result;
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
       (System.Runtime.InteropServices.GCHandle)handlePtr;
@@ -816,7 +816,7 @@ internal partial class Module1
 
   [System.Diagnostics.DebuggerStepThrough]
   [System.Security.SecurityCritical]
-  internal static unsafe void FreeTransform1DHandle(msclr.KeyCell* self)
+  internal static unsafe void FreeTransform1DHandle(msclr.Transform1DCell* self)
   {
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
@@ -825,8 +825,8 @@ internal partial class Module1
     *(long*)self = 0L;
   }
 
-  internal static unsafe msclr.KeyCell* CreateTransform1DHandle(
-    msclr.KeyCell* self,
+  internal static unsafe msclr.Transform1DCell* CreateTransform1DHandle(
+    msclr.Transform1DCell* self,
     Autodesk.Revit.DB.Transform1D value)
   {
     nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);
@@ -835,7 +835,7 @@ internal partial class Module1
   }
 
   [System.Security.SecuritySafeCritical]
-  internal static unsafe Autodesk.Revit.DB.Curve GetCurve(msclr.TableCell* self)
+  internal static unsafe Autodesk.Revit.DB.Curve GetCurve(msclr.CurveCell* self)
   {
     Autodesk.Revit.DB.Curve curve;
     nint handlePtr = new System.IntPtr(*(long*)self);
@@ -847,7 +847,7 @@ internal partial class Module1
 
   [System.Security.SecurityCritical]
   [System.Diagnostics.DebuggerStepThrough]
-  internal static unsafe void FreeCurveHandle(msclr.TableCell* self)
+  internal static unsafe void FreeCurveHandle(msclr.CurveCell* self)
   {
     nint handlePtr = new System.IntPtr(*(long*)self);
     System.Runtime.InteropServices.GCHandle handle =
@@ -856,8 +856,8 @@ internal partial class Module1
     *(long*)self = 0L;
   }
 
-  internal static unsafe msclr.TableCell* CreateCurveHandle(
-    msclr.TableCell* self,
+  internal static unsafe msclr.CurveCell* CreateCurveHandle(
+    msclr.CurveCell* self,
     Autodesk.Revit.DB.Curve value)
   {
     nint handlePtr = (nint)System.Runtime.InteropServices.GCHandle.Alloc(value);

@@ -11,19 +11,19 @@ using ATF;
 
 internal partial class Module1
 {
-    internal static unsafe NativeBlock02* PassThroughAat(NativeBlock02* _Arg)
+    internal static unsafe PolygonOptionalElement* PassThroughAat(PolygonOptionalElement* _Arg)
     {
-        NativeBlock02* r0 = _Arg;
+        PolygonOptionalElement* r0 = _Arg;
         return r0;
     }
-    internal static unsafe void CopyConstructAt(BlockAllocator02* __unnamed000, NativeBlock02* _Ptr, NativeBlock02* t0)
+    internal static unsafe void CopyConstructAt(BlockAllocator02* __unnamed000, PolygonOptionalElement* _Ptr, PolygonOptionalElement* t0)
     {
         {
-            NativeBlock02* r0 = (NativeBlock02*)PlacementNewSized(40, (void*)_Ptr);
+            PolygonOptionalElement* r0 = (PolygonOptionalElement*)PlacementNewSized(40, (void*)_Ptr);
             AssignAatBlock(r0, PassThroughAat(t0));
         }
     }
-    internal static unsafe NativeBlock02* AssignAatBlock(NativeBlock02* t0, NativeBlock02* __arg0)
+    internal static unsafe PolygonOptionalElement* AssignAatBlock(PolygonOptionalElement* t0, PolygonOptionalElement* __arg0)
     {
         {
             AssignAavBlock((BlockBase02*)t0, (BlockBase02*)__arg0);
@@ -67,24 +67,24 @@ internal partial class Module1
     }
     internal static unsafe ATF.DataReturnCodeEnum GetPointCoordinates(ATFPPolyLine* obj, int index, double* i, double* j, double* k)
     {
-        Autodesk.Revit.DB.PolyLine polyLine = ResolvePolyLine((WrapperCell*)((byte*)obj + k_polyLineHandleOffset));
+        Autodesk.Revit.DB.PolyLine polyLine = ResolvePolyLine((PolyLineCell*)((byte*)obj + k_polyLineHandleOffset));
         if (index < 0 || index >= polyLine.NumberOfCoordinates)
             return ATF.DataReturnCodeEnum.IndexOutOfRange;
         return GetXyzComponents(polyLine.GetCoordinate(index), i, j, k);
     }
     [SecuritySafeCritical]
-    internal static unsafe Autodesk.Revit.DB.PolyLine ResolvePolyLine(WrapperCell* _Arg)
+    internal static unsafe Autodesk.Revit.DB.PolyLine ResolvePolyLine(PolyLineCell* _Arg)
     {
         Autodesk.Revit.DB.PolyLine r0 = (Autodesk.Revit.DB.PolyLine) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
         return r0;
     }
-    internal static unsafe WrapperCell* StorePolyLineHandle(WrapperCell* _Arg, Autodesk.Revit.DB.PolyLine t1)
+    internal static unsafe PolyLineCell* StorePolyLineHandle(PolyLineCell* _Arg, Autodesk.Revit.DB.PolyLine t1)
     {
         IntPtr r0 = GCHandle.ToIntPtr(GCHandle.Alloc(t1));
         *(long*) _Arg = (long) r0;
         return _Arg;
     }
-    internal static unsafe NativeBlock114* InitEmptyPolyLinePointer(NativeBlock114* t0, void* __param0)
+    internal static unsafe PolyLinePtr* InitEmptyPolyLinePointer(PolyLinePtr* t0, void* __param0)
     {
         {
             ZeroInitPolyLinePointerPair((PolyLinePointerPair*)t0, default(_Zero_then_variadic_args_t));
@@ -127,7 +127,7 @@ internal partial class Module1
     {
         DestroySetRecord((SetRecord*)_this);
     }
-    internal static unsafe void ReleaseAbwChildren(NativeBlock116* _this)
+    internal static unsafe void ReleaseAbwChildren(RenderStylePtr* _this)
     {
         if (*(long*) _this != 0L)
         {
@@ -175,7 +175,7 @@ internal partial class Module1
             DestroyRenderStyle(r0, 1);
         }
     }
-    internal static unsafe NativeBlock116* InitAbwEmpty(NativeBlock116* t0, void* __param0)
+    internal static unsafe RenderStylePtr* InitAbwEmpty(RenderStylePtr* t0, void* __param0)
     {
         {
             ZeroInitAcb((RenderStylePointerPair*)t0, default(_Zero_then_variadic_args_t));
@@ -219,7 +219,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void ReleaseAciChildren(NativeBlock100* _this)
+    internal static unsafe void ReleaseAciChildren(NodeProcessorPtr* _this)
     {
         if (*(long*) _this != 0L)
         {
@@ -228,7 +228,7 @@ internal partial class Module1
             ReleaseExporterNodes(_Deleter, r1);
         }
     }
-    internal static unsafe void ReleaseAcjChildren(NativeBlock109* _this)
+    internal static unsafe void ReleaseAcjChildren(ObjectManagerPtr* _this)
     {
         if (*(long*) _this != 0L)
         {
@@ -239,13 +239,13 @@ internal partial class Module1
     }
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseApplicationHandle(ObjectCell* _Val)
+    internal static unsafe void ReleaseApplicationHandle(ProducerApplicationCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
         *(long*) _Val = 0L;
     }
-    internal static unsafe ObjectCell* AssignApplicationHandle(ObjectCell* _this, ObjectCell* _Right)
+    internal static unsafe ProducerApplicationCell* AssignApplicationHandle(ProducerApplicationCell* _this, ProducerApplicationCell* _Right)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Right));
         IntPtr r1 = GCHandle.ToIntPtr(GCHandle.Alloc(r0.Target));
@@ -254,7 +254,7 @@ internal partial class Module1
     }
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseAckHandle(BitCell* _Val)
+    internal static unsafe void ReleaseAckHandle(GeometryObjectListCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -262,7 +262,7 @@ internal partial class Module1
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ReleaseAclHandle(BatchCell* _Val)
+    internal static unsafe void ReleaseAclHandle(MulticategoryFilterCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -270,7 +270,7 @@ internal partial class Module1
     }
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseAcmHandle(QueueCell* _Val)
+    internal static unsafe void ReleaseAcmHandle(ElementIdCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -333,46 +333,46 @@ internal partial class Module1
     }
     internal static unsafe void DisposeDocumentManager(ATFPObjectManager.ATFPDocumentManager* _this)
     {
-        DisposeActContainer((NativeBlock68*)_this);
+        DisposeActContainer((DocumentHandleStack*)_this);
     }
     internal static unsafe void DisposeComponentMap(ComponentCollectorStore* _this)
     {
-        DisposeAdaContainer((NativeRecord16Byte10*)_this);
+        DisposeAdaContainer((ComponentMapTree*)_this);
     }
     internal static unsafe void DisposeAcsContainer(RecordStore20* _this)
     {
-        DisposeAczContainer((NativeRecord16Byte20*)_this);
+        DisposeAczContainer((MaterialMapTree*)_this);
     }
-    internal static unsafe void DisposeActContainer(NativeBlock68* _this)
+    internal static unsafe void DisposeActContainer(DocumentHandleStack* _this)
     {
         DisposeDocumentQueue((DocumentQueue*)_this);
     }
     internal static unsafe void DisposeAcuContainer(RecordStore11* _this)
     {
-        DisposeAdjContainer((NativeRecord16Byte11*)_this);
+        DisposeAdjContainer((Tree64*)_this);
     }
     internal static unsafe void DisposeAcvContainer(RecordStore13* _this)
     {
-        DisposeAdiContainer((NativeRecord16Byte13*)_this);
+        DisposeAdiContainer((Tree56*)_this);
     }
     internal static unsafe void DisposeAcwContainer(RecordStore15* _this)
     {
-        DisposeAdgContainer((NativeRecord16Byte15*)_this);
+        DisposeAdgContainer((ObjectTypeCountMapTree*)_this);
     }
-    internal static unsafe void DisposeAcxContainer(NativeBlock59* _this)
+    internal static unsafe void DisposeAcxContainer(FaceHandleSetHolder* _this)
     {
-        DisposeAdfContainer((NativeRecord16Byte25*)_this);
+        DisposeAdfContainer((FaceHandleSetTree*)_this);
     }
     internal static unsafe void DisposeParametersIdMap72(RecordStore14* _this)
     {
-        DisposeAdhContainer((NativeRecord16Byte14*)_this);
+        DisposeAdhContainer((Tree72*)_this);
     }
-    internal static unsafe void DisposeAczContainer(NativeRecord16Byte20* _this)
+    internal static unsafe void DisposeAczContainer(MaterialMapTree* _this)
     {
         RecordScaffold20* r0 = GetLinkMapListBase(_this);
         ReleaseLinkMapListNodes(r0, GetAdlBase(_this));
     }
-    internal static unsafe void DisposeAdaContainer(NativeRecord16Byte10* _this)
+    internal static unsafe void DisposeAdaContainer(ComponentMapTree* _this)
     {
         RecordScaffold10* r0 = GetComponentMapListBase(_this);
         ReleaseComponentMapListNodes(r0, GetAdnBase(_this));
@@ -385,47 +385,47 @@ internal partial class Module1
         r0.Free();
         *(long*) _Val = 0L;
     }
-    internal static unsafe void DisposeAdfContainer(NativeRecord16Byte25* _this)
+    internal static unsafe void DisposeAdfContainer(FaceHandleSetTree* _this)
     {
         RecordScaffold25* r0 = GetAdsBase(_this);
         ReleaseAdsNodes(r0, GetAdtBase(_this));
     }
-    internal static unsafe void DisposeAdgContainer(NativeRecord16Byte15* _this)
+    internal static unsafe void DisposeAdgContainer(ObjectTypeCountMapTree* _this)
     {
         RecordScaffold15* r0 = GetAduBase(_this);
         ReleaseAduNodes(r0, GetAdvBase(_this));
     }
-    internal static unsafe void DisposeAdhContainer(NativeRecord16Byte14* _this)
+    internal static unsafe void DisposeAdhContainer(Tree72* _this)
     {
         RecordScaffold14* r0 = GetTreeVal72Base(_this);
         ReleaseTreeVal72Nodes(r0, GetTreeNodeAllocator72Base(_this));
     }
-    internal static unsafe void DisposeAdiContainer(NativeRecord16Byte13* _this)
+    internal static unsafe void DisposeAdiContainer(Tree56* _this)
     {
         RecordScaffold13* r0 = GetTreeVal56Base(_this);
         ReleaseTreeVal56Nodes(r0, GetTreeNodeAllocator56Base(_this));
     }
-    internal static unsafe void DisposeAdjContainer(NativeRecord16Byte11* _this)
+    internal static unsafe void DisposeAdjContainer(Tree64* _this)
     {
         RecordScaffold11* r0 = GetTreeVal64Base(_this);
         ReleaseTreeVal64Nodes(r0, GetTreeNodeAllocator64Base(_this));
     }
-    internal static unsafe RecordScaffold20* GetLinkMapListBase(NativeRecord16Byte20* _this)
+    internal static unsafe RecordScaffold20* GetLinkMapListBase(MaterialMapTree* _this)
     {
         RecordScaffold20* r0 = PassThroughLinkMapList((RecordScaffold20*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator20* GetAdlBase(NativeRecord16Byte20* _this)
+    internal static unsafe RecordAllocator20* GetAdlBase(MaterialMapTree* _this)
     {
         RecordAllocator20* r0 = CastToAdl2((RecordAllocatorSource20*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold10* GetComponentMapListBase(NativeRecord16Byte10* _this)
+    internal static unsafe RecordScaffold10* GetComponentMapListBase(ComponentMapTree* _this)
     {
         RecordScaffold10* r0 = PassThroughComponentMapList((RecordScaffold10*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator10* GetAdnBase(NativeRecord16Byte10* _this)
+    internal static unsafe RecordAllocator10* GetAdnBase(ComponentMapTree* _this)
     {
         RecordAllocator10* r0 = CastToAdn2((RecordAllocatorSource10*)_this);
         return r0;
@@ -464,52 +464,52 @@ internal partial class Module1
             FreeDocumentQueueMap(_this);
         }
     }
-    internal static unsafe RecordScaffold25* GetAdsBase(NativeRecord16Byte25* _this)
+    internal static unsafe RecordScaffold25* GetAdsBase(FaceHandleSetTree* _this)
     {
         RecordScaffold25* r0 = PassThroughAds((RecordScaffold25*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator25* GetAdtBase(NativeRecord16Byte25* _this)
+    internal static unsafe RecordAllocator25* GetAdtBase(FaceHandleSetTree* _this)
     {
         RecordAllocator25* r0 = CastToAdt((RecordAllocatorSource25*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold15* GetAduBase(NativeRecord16Byte15* _this)
+    internal static unsafe RecordScaffold15* GetAduBase(ObjectTypeCountMapTree* _this)
     {
         RecordScaffold15* r0 = PassThroughAdu((RecordScaffold15*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator15* GetAdvBase(NativeRecord16Byte15* _this)
+    internal static unsafe RecordAllocator15* GetAdvBase(ObjectTypeCountMapTree* _this)
     {
         RecordAllocator15* r0 = CastToAdv((RecordAllocatorSource15*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold14* GetTreeVal72Base(NativeRecord16Byte14* _this)
+    internal static unsafe RecordScaffold14* GetTreeVal72Base(Tree72* _this)
     {
         RecordScaffold14* r0 = PassThroughTreeVal72((RecordScaffold14*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator14* GetTreeNodeAllocator72Base(NativeRecord16Byte14* _this)
+    internal static unsafe RecordAllocator14* GetTreeNodeAllocator72Base(Tree72* _this)
     {
         RecordAllocator14* r0 = CastToAdx2((RecordAllocatorSource14*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold13* GetTreeVal56Base(NativeRecord16Byte13* _this)
+    internal static unsafe RecordScaffold13* GetTreeVal56Base(Tree56* _this)
     {
         RecordScaffold13* r0 = PassThroughTreeVal56((RecordScaffold13*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator13* GetTreeNodeAllocator56Base(NativeRecord16Byte13* _this)
+    internal static unsafe RecordAllocator13* GetTreeNodeAllocator56Base(Tree56* _this)
     {
         RecordAllocator13* r0 = CastToAdz2((RecordAllocatorSource13*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold11* GetTreeVal64Base(NativeRecord16Byte11* _this)
+    internal static unsafe RecordScaffold11* GetTreeVal64Base(Tree64* _this)
     {
         RecordScaffold11* r0 = PassThroughTreeVal64((RecordScaffold11*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator11* GetTreeNodeAllocator64Base(NativeRecord16Byte11* _this)
+    internal static unsafe RecordAllocator11* GetTreeNodeAllocator64Base(Tree64* _this)
     {
         RecordAllocator11* r0 = CastToAeb2((RecordAllocatorSource11*)_this);
         return r0;
@@ -700,160 +700,160 @@ internal partial class Module1
     {
         DeallocateBytes((void*)_Ptr, _Count * 16);
     }
-    internal static unsafe void DeallocateAeqBlock(RecordAllocator20* _Al, NativeRecord48Byte95* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAeqBlock(RecordAllocator20* _Al, MaterialMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 48);
     }
-    internal static unsafe void DeallocateAerBlock(RecordAllocator10* _Al, NativeRecord56Byte85* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAerBlock(RecordAllocator10* _Al, ComponentMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 56);
     }
-    internal static unsafe void DeallocateAesBlock(RecordAllocator25* _Al, NativeRecord40Byte84* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAesBlock(RecordAllocator25* _Al, FaceHandleSetNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 40);
     }
-    internal static unsafe void DeallocateAetBlock(RecordAllocator15* _Al, NativeRecord40Byte90* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAetBlock(RecordAllocator15* _Al, ObjectTypeCountMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 40);
     }
-    internal static unsafe void DeallocateAeuBlock(RecordAllocator14* _Al, NativeRecord72Byte89* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAeuBlock(RecordAllocator14* _Al, Tree72Node* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 72);
     }
-    internal static unsafe void DeallocateAevBlock(RecordAllocator13* _Al, NativeRecord56Byte88* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAevBlock(RecordAllocator13* _Al, Tree56Node* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 56);
     }
-    internal static unsafe void DeallocateAewBlock(RecordAllocator11* _Al, NativeRecord64Byte86* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAewBlock(RecordAllocator11* _Al, Tree64Node* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 64);
     }
-    internal static unsafe NativeRecord48Byte95* SwapAeqPointer(NativeRecord48Byte95** _Val, NativeRecord48Byte95** _New_val)
+    internal static unsafe MaterialMapNode* SwapAeqPointer(MaterialMapNode** _Val, MaterialMapNode** _New_val)
     {
-        NativeRecord48Byte95* _Old = *_Val;
+        MaterialMapNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAeqPointer(NativeRecord48Byte95** _Obj)
+    internal static unsafe void ReleaseAeqPointer(MaterialMapNode** _Obj)
     {
     }
-    internal static unsafe NativeRecord56Byte85* SwapAerPointer(NativeRecord56Byte85** _Val, NativeRecord56Byte85** _New_val)
+    internal static unsafe ComponentMapNode* SwapAerPointer(ComponentMapNode** _Val, ComponentMapNode** _New_val)
     {
-        NativeRecord56Byte85* _Old = *_Val;
+        ComponentMapNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAerPointer(NativeRecord56Byte85** _Obj)
+    internal static unsafe void ReleaseAerPointer(ComponentMapNode** _Obj)
     {
     }
-    internal static unsafe NativeRecord40Byte84* SwapAesPointer(NativeRecord40Byte84** _Val, NativeRecord40Byte84** _New_val)
+    internal static unsafe FaceHandleSetNode* SwapAesPointer(FaceHandleSetNode** _Val, FaceHandleSetNode** _New_val)
     {
-        NativeRecord40Byte84* _Old = *_Val;
+        FaceHandleSetNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAesPointer(NativeRecord40Byte84** _Obj)
+    internal static unsafe void ReleaseAesPointer(FaceHandleSetNode** _Obj)
     {
     }
-    internal static unsafe NativeRecord40Byte90* SwapAetPointer(NativeRecord40Byte90** _Val, NativeRecord40Byte90** _New_val)
+    internal static unsafe ObjectTypeCountMapNode* SwapAetPointer(ObjectTypeCountMapNode** _Val, ObjectTypeCountMapNode** _New_val)
     {
-        NativeRecord40Byte90* _Old = *_Val;
+        ObjectTypeCountMapNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAetPointer(NativeRecord40Byte90** _Obj)
+    internal static unsafe void ReleaseAetPointer(ObjectTypeCountMapNode** _Obj)
     {
     }
-    internal static unsafe NativeRecord72Byte89* SwapAeuPointer(NativeRecord72Byte89** _Val, NativeRecord72Byte89** _New_val)
+    internal static unsafe Tree72Node* SwapAeuPointer(Tree72Node** _Val, Tree72Node** _New_val)
     {
-        NativeRecord72Byte89* _Old = *_Val;
+        Tree72Node* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAeuPointer(NativeRecord72Byte89** _Obj)
+    internal static unsafe void ReleaseAeuPointer(Tree72Node** _Obj)
     {
     }
-    internal static unsafe NativeRecord56Byte88* SwapAevPointer(NativeRecord56Byte88** _Val, NativeRecord56Byte88** _New_val)
+    internal static unsafe Tree56Node* SwapAevPointer(Tree56Node** _Val, Tree56Node** _New_val)
     {
-        NativeRecord56Byte88* _Old = *_Val;
+        Tree56Node* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAevPointer(NativeRecord56Byte88** _Obj)
+    internal static unsafe void ReleaseAevPointer(Tree56Node** _Obj)
     {
     }
-    internal static unsafe NativeRecord64Byte86* SwapAewPointer(NativeRecord64Byte86** _Val, NativeRecord64Byte86** _New_val)
+    internal static unsafe Tree64Node* SwapAewPointer(Tree64Node** _Val, Tree64Node** _New_val)
     {
-        NativeRecord64Byte86* _Old = *_Val;
+        Tree64Node* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAewPointer(NativeRecord64Byte86** _Obj)
+    internal static unsafe void ReleaseAewPointer(Tree64Node** _Obj)
     {
     }
-    internal static unsafe NativeBlock19* PassThroughAff(NativeBlock19* _Val)
+    internal static unsafe MaterialMapEntry* PassThroughAff(MaterialMapEntry* _Val)
     {
-        NativeBlock19* r0 = _Val;
+        MaterialMapEntry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAffItem(RecordAllocator20* __unnamed000, NativeBlock19* _Ptr)
+    internal static unsafe void DestroyAffItem(RecordAllocator20* __unnamed000, MaterialMapEntry* _Ptr)
     {
         DestroyAffHandle(_Ptr, 0);
     }
-    internal static unsafe NativeBlock08* PassThroughAfg(NativeBlock08* _Val)
+    internal static unsafe ComponentMapEntry* PassThroughAfg(ComponentMapEntry* _Val)
     {
-        NativeBlock08* r0 = _Val;
+        ComponentMapEntry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfgItem(RecordAllocator10* __unnamed000, NativeBlock08* _Ptr)
+    internal static unsafe void DestroyAfgItem(RecordAllocator10* __unnamed000, ComponentMapEntry* _Ptr)
     {
         DestroyAfgHandle(_Ptr, 0);
     }
-    internal static unsafe HashCell* PassThroughFaceHandle(HashCell* _Val)
+    internal static unsafe FaceCell* PassThroughFaceHandle(FaceCell* _Val)
     {
-        HashCell* r0 = _Val;
+        FaceCell* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyFaceHandleElement(RecordAllocator25* __unnamed000, HashCell* _Ptr)
+    internal static unsafe void DestroyFaceHandleElement(RecordAllocator25* __unnamed000, FaceCell* _Ptr)
     {
         DestroyFaceHandle(_Ptr, 0);
     }
-    internal static unsafe NativeBlock14* PassThroughAfh(NativeBlock14* _Val)
+    internal static unsafe ObjectTypeCountMapEntry* PassThroughAfh(ObjectTypeCountMapEntry* _Val)
     {
-        NativeBlock14* r0 = _Val;
+        ObjectTypeCountMapEntry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void ReleaseAfhItem(RecordAllocator15* __unnamed000, NativeBlock14* _Ptr)
+    internal static unsafe void ReleaseAfhItem(RecordAllocator15* __unnamed000, ObjectTypeCountMapEntry* _Ptr)
     {
     }
-    internal static unsafe NativeBlock12* PassThroughAfi(NativeBlock12* _Val)
+    internal static unsafe Tree72Entry* PassThroughAfi(Tree72Entry* _Val)
     {
-        NativeBlock12* r0 = _Val;
+        Tree72Entry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfiItem(RecordAllocator14* __unnamed000, NativeBlock12* _Ptr)
+    internal static unsafe void DestroyAfiItem(RecordAllocator14* __unnamed000, Tree72Entry* _Ptr)
     {
         DestroyAfiHandle(_Ptr, 0);
     }
-    internal static unsafe NativeBlock11* PassThroughAfj(NativeBlock11* _Val)
+    internal static unsafe Tree56Entry* PassThroughAfj(Tree56Entry* _Val)
     {
-        NativeBlock11* r0 = _Val;
+        Tree56Entry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfjItem(RecordAllocator13* __unnamed000, NativeBlock11* _Ptr)
+    internal static unsafe void DestroyAfjItem(RecordAllocator13* __unnamed000, Tree56Entry* _Ptr)
     {
         DestroyAfjHandle(_Ptr, 0);
     }
-    internal static unsafe NativeBlock09* PassThroughAfk(NativeBlock09* _Val)
+    internal static unsafe Tree64Entry* PassThroughAfk(Tree64Entry* _Val)
     {
-        NativeBlock09* r0 = _Val;
+        Tree64Entry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfkItem(RecordAllocator11* __unnamed000, NativeBlock09* _Ptr)
+    internal static unsafe void DestroyAfkItem(RecordAllocator11* __unnamed000, Tree64Entry* _Ptr)
     {
         DestroyAfkHandle(_Ptr, 0);
     }
-    internal static unsafe void* DestroyAffHandle(NativeBlock19* _this, uint flags)
+    internal static unsafe void* DestroyAffHandle(MaterialMapEntry* _this, uint flags)
     {
         ReleaseAffHandle(_this);
         if ((flags & 1) != 0)
@@ -862,7 +862,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfgHandle(NativeBlock08* _this, uint flags)
+    internal static unsafe void* DestroyAfgHandle(ComponentMapEntry* _this, uint flags)
     {
         ReleaseAfgString(_this);
         if ((flags & 1) != 0)
@@ -871,7 +871,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyFaceHandle(HashCell* _this, uint flags)
+    internal static unsafe void* DestroyFaceHandle(FaceCell* _this, uint flags)
     {
         FreeFaceHandle(_this);
         if ((flags & 1) != 0)
@@ -880,7 +880,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfiHandle(NativeBlock12* _this, uint flags)
+    internal static unsafe void* DestroyAfiHandle(Tree72Entry* _this, uint flags)
     {
         ReleaseAfiContents(_this);
         if ((flags & 1) != 0)
@@ -889,7 +889,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfjHandle(NativeBlock11* _this, uint flags)
+    internal static unsafe void* DestroyAfjHandle(Tree56Entry* _this, uint flags)
     {
         ReleaseAfjContents(_this);
         if ((flags & 1) != 0)
@@ -898,7 +898,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfkHandle(NativeBlock09* _this, uint flags)
+    internal static unsafe void* DestroyAfkHandle(Tree64Entry* _this, uint flags)
     {
         ReleaseAfkContents(_this);
         if ((flags & 1) != 0)
@@ -907,24 +907,24 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void ReleaseAffHandle(NativeBlock19* _this)
+    internal static unsafe void ReleaseAffHandle(MaterialMapEntry* _this)
     {
         ReleaseMaterialHandle((LinkCell*)_this);
     }
-    internal static unsafe void ReleaseAfgString(NativeBlock08* _this)
+    internal static unsafe void ReleaseAfgString(ComponentMapEntry* _this)
     {
         ReleaseUtf8((ATF.UTF8String*)_this);
     }
-    internal static unsafe void ResetAflContainer(SlotRecordL* _this)
+    internal static unsafe void ResetAflContainer(DelayedPropertyVector* _this)
     {
         TidySlotRecord(_this);
     }
-    internal static unsafe SlotAllocator* GetDelayedPropertyVectorAllocatorBase(SlotRecordL* _this)
+    internal static unsafe SlotAllocator* GetDelayedPropertyVectorAllocatorBase(DelayedPropertyVector* _this)
     {
         SlotAllocator* r0 = CastToAfm2((SlotAllocatorSource*)_this);
         return r0;
     }
-    internal static unsafe void DeallocateAfnBlock(SlotAllocator* _Al, NativeBlock96* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateAfnBlock(SlotAllocator* _Al, DelayedPropertyPtr* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
@@ -933,16 +933,16 @@ internal partial class Module1
         SlotAllocator* r0 = (SlotAllocator*)_this;
         return r0;
     }
-    internal static unsafe NativeBlock96* PassThroughAfn(NativeBlock96* _Ptr)
+    internal static unsafe DelayedPropertyPtr* PassThroughAfn(DelayedPropertyPtr* _Ptr)
     {
-        NativeBlock96* r0 = _Ptr;
+        DelayedPropertyPtr* r0 = _Ptr;
         return r0;
     }
-    internal static unsafe void DestroyAfnItem(SlotAllocator* __unnamed000, NativeBlock96* _Ptr)
+    internal static unsafe void DestroyAfnItem(SlotAllocator* __unnamed000, DelayedPropertyPtr* _Ptr)
     {
         DestroyAfnHandle(_Ptr, 0);
     }
-    internal static unsafe void* DestroyAfnHandle(NativeBlock96* _this, uint flags)
+    internal static unsafe void* DestroyAfnHandle(DelayedPropertyPtr* _this, uint flags)
     {
         ReleaseIfSet(_this);
         if ((flags & 1) != 0)

@@ -10,12 +10,12 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe ATFPCylinderImpl* LoadCylinderPointer(NativeInterop.NativeBlock94* holder)
+    internal static unsafe ATFPCylinderImpl* LoadCylinderPointer(NativeInterop.CylinderImplPtr* holder)
     {
         ATFPCylinderImpl* cylinder = *(ATFPCylinderImpl**)holder;
         return cylinder;
     }
-    internal static unsafe void ReleaseCylinderHolder(NativeInterop.NativeBlock94* holder)
+    internal static unsafe void ReleaseCylinderHolder(NativeInterop.CylinderImplPtr* holder)
     {
         if (*(long*)holder != 0L)
         {
@@ -37,13 +37,13 @@ internal partial class Module1
             DestroyCylinderImpl(cylinder, 1u);
         }
     }
-    internal static unsafe NativeInterop.NativeBlock94* ResetCylinderHolder(NativeInterop.NativeBlock94* holder, void* unused)
+    internal static unsafe NativeInterop.CylinderImplPtr* ResetCylinderHolder(NativeInterop.CylinderImplPtr* holder, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
         ZeroCylinderHolder((NativeInterop.CylinderHolderPair*)holder, tag);
         return holder;
     }
-    internal static unsafe NativeInterop.CylinderDeleter* GetCylinderHolderBase(NativeInterop.NativeBlock94* holder)
+    internal static unsafe NativeInterop.CylinderDeleter* GetCylinderHolderBase(NativeInterop.CylinderImplPtr* holder)
     {
         NativeInterop.CylinderDeleter* deleter = CastToHolderBase((NativeInterop.CylinderHolderPair*)holder);
         return deleter;
@@ -157,7 +157,7 @@ internal partial class Module1
         CylindricalHelix curve = GetRevitCurve((ATFPCurve*)helix) as CylindricalHelix;
         return curve;
     }
-    internal static unsafe void ReleaseHelixHolder(NativeInterop.NativeBlock95* holder)
+    internal static unsafe void ReleaseHelixHolder(NativeInterop.CylindricalHelixImplPtr* holder)
     {
         if (*(long*)holder != 0L)
         {
@@ -179,7 +179,7 @@ internal partial class Module1
             DestroyHelixImpl(helix, 1u);
         }
     }
-    internal static unsafe NativeInterop.NativeBlock95* ResetHelixHolder(NativeInterop.NativeBlock95* holder, void* unused)
+    internal static unsafe NativeInterop.CylindricalHelixImplPtr* ResetHelixHolder(NativeInterop.CylindricalHelixImplPtr* holder, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
         ZeroHelixHolder((NativeInterop.HelixHolderPair*)holder, tag);
@@ -211,7 +211,7 @@ internal partial class Module1
         int* value = *(int**)holder;
         return value;
     }
-    internal static unsafe NativeInterop.NativeBlock105* ResetSurfaceHolder(NativeInterop.NativeBlock105* holder, void* unused)
+    internal static unsafe NativeInterop.IntCurveImplPtr* ResetSurfaceHolder(NativeInterop.IntCurveImplPtr* holder, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
         ZeroInitIntCurveCell((NativeInterop.IntCurveCell*)holder, tag);
@@ -265,7 +265,7 @@ internal partial class Module1
         DataReturnCodeEnum result = DataReturnCodeEnum.Success;
         return result;
     }
-    internal static unsafe void ReleaseEllipseHolder(NativeInterop.NativeBlock99* holder)
+    internal static unsafe void ReleaseEllipseHolder(NativeInterop.EllipseImplPtr* holder)
     {
         if (*(long*)holder != 0L)
         {
@@ -275,7 +275,7 @@ internal partial class Module1
         }
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe global::Autodesk.Revit.DB.XYZ GetXyzFromHandle(msclr.FlagCell* cell)
+    internal static unsafe global::Autodesk.Revit.DB.XYZ GetXyzFromHandle(msclr.XyzCell* cell)
     {
         Autodesk.Revit.DB.XYZ point;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -284,14 +284,14 @@ internal partial class Module1
         return point;
     }
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal static unsafe void FreeXyzHandle(msclr.FlagCell* cell)
+    internal static unsafe void FreeXyzHandle(msclr.XyzCell* cell)
     {
         nint pointer = new System.IntPtr(*(long*)cell);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Free();
         *(long*)cell = 0L;
     }
-    internal static unsafe msclr.FlagCell* AllocXyzHandle(msclr.FlagCell* cell, global::Autodesk.Revit.DB.XYZ t)
+    internal static unsafe msclr.XyzCell* AllocXyzHandle(msclr.XyzCell* cell, global::Autodesk.Revit.DB.XYZ t)
     {
         System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
@@ -310,7 +310,7 @@ internal partial class Module1
             DestroyEllipseImpl(ellipse, 1u);
         }
     }
-    internal static unsafe NativeInterop.NativeBlock99* ResetEllipseHolder(NativeInterop.NativeBlock99* holder, void* unused)
+    internal static unsafe NativeInterop.EllipseImplPtr* ResetEllipseHolder(NativeInterop.EllipseImplPtr* holder, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
         ZeroEllipseHolder((NativeInterop.EllipseHolderPair*)holder, tag);
@@ -332,7 +332,7 @@ internal partial class Module1
         return result;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe global::Autodesk.Revit.DB.EdgeArrayArray GetEdgeArrayArrayFromHandle(msclr.StackCell* cell)
+    internal static unsafe global::Autodesk.Revit.DB.EdgeArrayArray GetEdgeArrayArrayFromHandle(msclr.EdgeArrayArrayCell* cell)
     {
         Autodesk.Revit.DB.EdgeArrayArray edges;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -341,21 +341,21 @@ internal partial class Module1
         return edges;
     }
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal static unsafe void FreeEdgeArrayArrayHandle(msclr.StackCell* cell)
+    internal static unsafe void FreeEdgeArrayArrayHandle(msclr.EdgeArrayArrayCell* cell)
     {
         nint pointer = new System.IntPtr(*(long*)cell);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Free();
         *(long*)cell = 0L;
     }
-    internal static unsafe msclr.StackCell* AllocEdgeArrayArrayHandle(msclr.StackCell* cell, global::Autodesk.Revit.DB.EdgeArrayArray t)
+    internal static unsafe msclr.EdgeArrayArrayCell* AllocEdgeArrayArrayHandle(msclr.EdgeArrayArrayCell* cell, global::Autodesk.Revit.DB.EdgeArrayArray t)
     {
         System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe global::Autodesk.Revit.DB.Face GetFaceFromHandle2(msclr.HashCell* cell)
+    internal static unsafe global::Autodesk.Revit.DB.Face GetFaceFromHandle2(msclr.FaceCell* cell)
     {
         Autodesk.Revit.DB.Face face;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -533,7 +533,7 @@ internal partial class Module1
         global::Autodesk.Revit.DB.Line line = GetRevitCurve((ATFPCurve*)impl) as Autodesk.Revit.DB.Line;
         return line;
     }
-    internal static unsafe void ReleaseLineHolder(NativeInterop.NativeBlock106* holder)
+    internal static unsafe void ReleaseLineHolder(NativeInterop.LineImplPtr* holder)
     {
         if (*(long*)holder != 0L)
         {
@@ -555,7 +555,7 @@ internal partial class Module1
             DestroyLineImpl(line, 1u);
         }
     }
-    internal static unsafe NativeInterop.NativeBlock106* ResetLineHolder(NativeInterop.NativeBlock106* holder, void* unused)
+    internal static unsafe NativeInterop.LineImplPtr* ResetLineHolder(NativeInterop.LineImplPtr* holder, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
         ZeroLineHolder((NativeInterop.LineHolderPair*)holder, tag);
@@ -577,7 +577,7 @@ internal partial class Module1
         return result;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe global::Autodesk.Revit.DB.EdgeArray GetEdgeArrayFromHandle(msclr.RouteCell* cell)
+    internal static unsafe global::Autodesk.Revit.DB.EdgeArray GetEdgeArrayFromHandle(msclr.EdgeArrayCell* cell)
     {
         Autodesk.Revit.DB.EdgeArray edges;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -586,21 +586,21 @@ internal partial class Module1
         return edges;
     }
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeEdgeArrayHandle(msclr.RouteCell* cell)
+    internal static unsafe void FreeEdgeArrayHandle(msclr.EdgeArrayCell* cell)
     {
         nint pointer = new System.IntPtr(*(long*)cell);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Free();
         *(long*)cell = 0L;
     }
-    internal static unsafe msclr.RouteCell* AllocEdgeArrayHandle(msclr.RouteCell* cell, global::Autodesk.Revit.DB.EdgeArray t)
+    internal static unsafe msclr.EdgeArrayCell* AllocEdgeArrayHandle(msclr.EdgeArrayCell* cell, global::Autodesk.Revit.DB.EdgeArray t)
     {
         System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
         return cell;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ATFPRevitLumpInfo GetLumpInfoFromHandle(msclr.LatchCell* cell)
+    internal static unsafe ATFPRevitLumpInfo GetLumpInfoFromHandle(msclr.RevitLumpInfoCell* cell)
     {
         ATFPRevitLumpInfo info;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -609,7 +609,7 @@ internal partial class Module1
         return info;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe ATFPRevitLumpInfo GetLumpInfoHandleTarget(msclr.LatchCell* cell)
+    internal static unsafe ATFPRevitLumpInfo GetLumpInfoHandleTarget(msclr.RevitLumpInfoCell* cell)
     {
         ATFPRevitLumpInfo info;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -618,14 +618,14 @@ internal partial class Module1
         return info;
     }
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeLumpInfoHandle(msclr.LatchCell* cell)
+    internal static unsafe void FreeLumpInfoHandle(msclr.RevitLumpInfoCell* cell)
     {
         nint pointer = new System.IntPtr(*(long*)cell);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Free();
         *(long*)cell = 0L;
     }
-    internal static unsafe msclr.LatchCell* AllocLumpInfoHandle(msclr.LatchCell* cell, ATFPRevitLumpInfo t)
+    internal static unsafe msclr.RevitLumpInfoCell* AllocLumpInfoHandle(msclr.RevitLumpInfoCell* cell, ATFPRevitLumpInfo t)
     {
         System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
         *(long*)cell = pointer.ToInt64();
@@ -768,7 +768,7 @@ internal partial class Module1
         DoubleArray weights = GetNurbSpline(curve).Weights;
         return weights;
     }
-    internal static unsafe void ReleasePointListHolder(NativeInterop.NativeBlock107* holder)
+    internal static unsafe void ReleasePointListHolder(NativeInterop.NurbsCurveImplPtr* holder)
     {
         if (*(long*)holder != 0L)
         {
@@ -778,7 +778,7 @@ internal partial class Module1
         }
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> GetPointListFromHandle(msclr.LockCell* cell)
+    internal static unsafe System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> GetPointListFromHandle(msclr.XyzListCell* cell)
     {
         System.Collections.Generic.IList<Autodesk.Revit.DB.XYZ> points;
         nint pointer = new System.IntPtr(*(long*)cell);
@@ -787,9 +787,9 @@ internal partial class Module1
         return points;
     }
     [System.Diagnostics.DebuggerStepThrough, System.Security.SecurityCritical]
-    internal static unsafe msclr.LockCell* SetPointListHandleTarget(msclr.LockCell* cell, System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> t)
+    internal static unsafe msclr.XyzListCell* SetPointListHandleTarget(msclr.XyzListCell* cell, System.Collections.Generic.IList<global::Autodesk.Revit.DB.XYZ> t)
     {
-        msclr.LockCell* result;
+        msclr.XyzListCell* result;
         nint pointer = new System.IntPtr(*(long*)cell);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Target = t;

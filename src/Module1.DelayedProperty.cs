@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     internal static void DestroyDelayedProperty(ATFRevitProducer.ATFPDelayedProperty* self)
     {
         byte* p = (byte*)self;
-        ReleaseAfv((NativeInterop.NativeBlock98*)(p + k_delayedPropertySchemaStrategyOffset));
-        ReleaseAfu((NativeInterop.NativeBlock97*)(p + k_delayedPropertyNameStrategyOffset));
+        ReleaseAfv((NativeInterop.SchemaStrategyPtr*)(p + k_delayedPropertySchemaStrategyOffset));
+        ReleaseAfu((NativeInterop.NameStrategyPtr*)(p + k_delayedPropertyNameStrategyOffset));
     }
 }

@@ -1,4 +1,4 @@
-// std::vector<double> ({first, last, end}, through SlotRecordG / DoubleVectorValue) and the STL's vectorized
+// std::vector<double> ({first, last, end}, through DoubleVector / DoubleVectorValue) and the STL's vectorized
 // min_element/max_element for doubles, as the utilities use them.
 using System;
 using NativeInterop;
@@ -6,7 +6,7 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>emplace_back: appends the value, growing the array geometrically when it is full.</summary>
-    internal static void EmplaceVectorValue(SlotRecordG* self, double* _Val)
+    internal static void EmplaceVectorValue(DoubleVector* self, double* _Val)
     {
         double** pointers = (double**)self;
         double value = *_Val;
@@ -39,7 +39,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Tidy: frees the array and empties the vector.</summary>
-    internal static void TidyVector(SlotRecordG* self)
+    internal static void TidyVector(DoubleVector* self)
     {
         double** pointers = (double**)self;
         if (null != pointers[0])
@@ -51,13 +51,13 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ulong GetVectorCapacity(SlotRecordG* self)
+    internal static ulong GetVectorCapacity(DoubleVector* self)
     {
         double** pointers = (double**)self;
         return (ulong)(pointers[2] - pointers[0]);
     }
 
-    internal static ulong GetVectorMaxSize(SlotRecordG* self) => Math.Min((ulong)long.MaxValue / 8ul, GetMaxSize(GetAllocatorBase(self)));
+    internal static ulong GetVectorMaxSize(DoubleVector* self) => Math.Min((ulong)long.MaxValue / 8ul, GetMaxSize(GetAllocatorBase(self)));
 
     internal static void ConstructVectorPointers(DoubleVectorValue* self, double* first, double* last, double* end)
     {
@@ -70,7 +70,7 @@ internal unsafe partial class Module1
     internal static void ConstructVectorPointers(DoubleVectorValue* self) => ConstructVectorPointers(self, null, null, null);
 
     /// <summary>An iterator on the first element.</summary>
-    internal static void InitFirstIterator(SlotRecordG* self, DoubleVectorIterator* iterator) =>
+    internal static void InitFirstIterator(DoubleVector* self, DoubleVectorIterator* iterator) =>
         InitIterator(iterator, *(double**)self, (_Container_base0*)self);
 
     /// <summary>The first smallest element of [first, last); last when the range is empty.</summary>

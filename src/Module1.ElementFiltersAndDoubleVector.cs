@@ -103,15 +103,15 @@ internal partial class Module1
         pointer = *(double**)self;
         return pointer;
     }
-    internal static unsafe void AssignVectorValue(NativeInterop.SlotRecordG* self, double* _Val)
+    internal static unsafe void AssignVectorValue(NativeInterop.DoubleVector* self, double* _Val)
     {
         EmplaceVectorValue(self, PassThroughPointer(_Val));
     }
-    internal static unsafe void DestroyVectorStorage(NativeInterop.SlotRecordG* self)
+    internal static unsafe void DestroyVectorStorage(NativeInterop.DoubleVector* self)
     {
         TidyVector(self);
     }
-    internal static unsafe NativeInterop.DoubleAllocator* GetVectorAllocator(NativeInterop.SlotRecordG* self)
+    internal static unsafe NativeInterop.DoubleAllocator* GetVectorAllocator(NativeInterop.DoubleVector* self)
     {
         NativeInterop.DoubleAllocator* allocator;
         allocator = CastToAllocator((NativeInterop.DoubleVectorPair*)self);
@@ -172,13 +172,13 @@ internal partial class Module1
     {
         return self;
     }
-    internal static unsafe NativeInterop.DoubleVectorIterator* BeginIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
+    internal static unsafe NativeInterop.DoubleVectorIterator* BeginIterator(NativeInterop.DoubleVector* self, NativeInterop.DoubleVectorIterator* iterator)
     {
         InitFirstIterator(self, iterator);
         NativeInterop.DoubleVectorIterator* result = iterator;
         return result;
     }
-    internal static unsafe NativeInterop.DoubleVectorIterator* EndIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
+    internal static unsafe NativeInterop.DoubleVectorIterator* EndIterator(NativeInterop.DoubleVector* self, NativeInterop.DoubleVectorIterator* iterator)
     {
         InitIterator(iterator, ((double**)self)[1], (NativeInterop._Container_base0*)self);
         NativeInterop.DoubleVectorIterator* result = iterator;
@@ -188,7 +188,7 @@ internal partial class Module1
     {
         return self;
     }
-    internal static unsafe NativeInterop.DoubleVectorIterator* InitBeginIterator(NativeInterop.SlotRecordG* self, NativeInterop.DoubleVectorIterator* iterator)
+    internal static unsafe NativeInterop.DoubleVectorIterator* InitBeginIterator(NativeInterop.DoubleVector* self, NativeInterop.DoubleVectorIterator* iterator)
     {
         NativeInterop.DoubleVectorValue* value = (NativeInterop.DoubleVectorValue*)self;
         NativeInterop.DoubleVectorIterator* result;
@@ -236,10 +236,10 @@ internal partial class Module1
         pointer = PassThroughPointerValue(*(double**)self);
         return pointer;
     }
-    internal static unsafe void ValidateFillRange(NativeInterop.SlotRecordG* self, double* first, double* last)
+    internal static unsafe void ValidateFillRange(NativeInterop.DoubleVector* self, double* first, double* last)
     {
     }
-    internal static unsafe ulong CalculateGrowth(NativeInterop.SlotRecordG* self, ulong _Newsize)
+    internal static unsafe ulong CalculateGrowth(NativeInterop.DoubleVector* self, ulong _Newsize)
     {
         ulong result;
         ulong capacity;
@@ -265,7 +265,7 @@ internal partial class Module1
 
         return result;
     }
-    internal static unsafe NativeInterop.DoubleAllocator* GetAllocatorBase(NativeInterop.SlotRecordG* self)
+    internal static unsafe NativeInterop.DoubleAllocator* GetAllocatorBase(NativeInterop.DoubleVector* self)
     {
         NativeInterop.DoubleAllocator* allocator;
         allocator = CastToAllocatorBase((NativeInterop.DoubleVectorPair*)self);
@@ -469,57 +469,57 @@ internal partial class Module1
         result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock14* GetListHead(NativeInterop.TypeSetIterator* self)
+    internal static unsafe NativeInterop.ObjectTypeCountMapEntry* GetListHead(NativeInterop.TypeSetIterator* self)
     {
-        NativeInterop.NativeBlock14* value;
+        NativeInterop.ObjectTypeCountMapEntry* value;
         value = GetHeadNodePointer((NativeInterop.TypeSetConstIterator*)self);
         return value;
     }
-    internal static unsafe NativeInterop.TypeSetIterator* InitListNode(NativeInterop.TypeSetIterator* self, NativeInterop.NativeRecord40Byte90* node, NativeInterop.TypeTreeValue* container)
+    internal static unsafe NativeInterop.TypeSetIterator* InitListNode(NativeInterop.TypeSetIterator* self, NativeInterop.ObjectTypeCountMapNode* node, NativeInterop.TypeTreeValue* container)
     {
         SetListNodeIterator((NativeInterop.TypeSetConstIterator*)self, node, container);
         return self;
     }
-    internal static unsafe NativeInterop.NativeBlock14* GetHeadNodePointer(NativeInterop.TypeSetConstIterator* self)
+    internal static unsafe NativeInterop.ObjectTypeCountMapEntry* GetHeadNodePointer(NativeInterop.TypeSetConstIterator* self)
     {
-        NativeInterop.NativeBlock14* value;
-        value = (NativeInterop.NativeBlock14*)(*(byte**)self + 28);
+        NativeInterop.ObjectTypeCountMapEntry* value;
+        value = (NativeInterop.ObjectTypeCountMapEntry*)(*(byte**)self + 28);
         return value;
     }
-    internal static unsafe NativeInterop.TypeSetConstIterator* SetListNodeIterator(NativeInterop.TypeSetConstIterator* self, NativeInterop.NativeRecord40Byte90* _Pnode, NativeInterop.TypeTreeValue* _Plist)
+    internal static unsafe NativeInterop.TypeSetConstIterator* SetListNodeIterator(NativeInterop.TypeSetConstIterator* self, NativeInterop.ObjectTypeCountMapNode* _Pnode, NativeInterop.TypeTreeValue* _Plist)
     {
-        *(NativeInterop.NativeRecord40Byte90**)self = _Pnode;
+        *(NativeInterop.ObjectTypeCountMapNode**)self = _Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte28* CastToNodeBase(NativeInterop.NativeBlock23* _Pr)
+    internal static unsafe NativeInterop.FaceHandleSetIterator* CastToNodeBase(NativeInterop.FaceHandleSetInsertResult* _Pr)
     {
-        NativeInterop.NativeRecord8Byte28* result;
-        result = (NativeInterop.NativeRecord8Byte28*)_Pr;
+        NativeInterop.FaceHandleSetIterator* result;
+        result = (NativeInterop.FaceHandleSetIterator*)_Pr;
         return result;
     }
-    internal static unsafe ATFRevitProducer.JournalingObjectType* CastToJournalingType(NativeInterop.NativeBlock14* _Pr)
+    internal static unsafe ATFRevitProducer.JournalingObjectType* CastToJournalingType(NativeInterop.ObjectTypeCountMapEntry* _Pr)
     {
         ATFRevitProducer.JournalingObjectType* result;
         result = (ATFRevitProducer.JournalingObjectType*)_Pr;
         return result;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte28* InitMapNode(NativeInterop.NativeRecord8Byte28* self, NativeInterop.NativeRecord40Byte84* node, NativeInterop.HandleListValue* container)
+    internal static unsafe NativeInterop.FaceHandleSetIterator* InitMapNode(NativeInterop.FaceHandleSetIterator* self, NativeInterop.FaceHandleSetNode* node, NativeInterop.HandleListValue* container)
     {
-        InitMapIterator((NativeInterop.NativeRecord8Byte132*)self, node, container);
+        InitMapIterator((NativeInterop.FaceHandleSetConstIterator*)self, node, container);
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte132* InitMapIterator(NativeInterop.NativeRecord8Byte132* self, NativeInterop.NativeRecord40Byte84* _Pnode, NativeInterop.HandleListValue* _Plist)
+    internal static unsafe NativeInterop.FaceHandleSetConstIterator* InitMapIterator(NativeInterop.FaceHandleSetConstIterator* self, NativeInterop.FaceHandleSetNode* _Pnode, NativeInterop.HandleListValue* _Plist)
     {
-        *(NativeInterop.NativeRecord40Byte84**)self = _Pnode;
+        *(NativeInterop.FaceHandleSetNode**)self = _Pnode;
         ReleaseIterator((NativeInterop._Iterator_base0*)self, (void*)_Plist);
         return self;
     }
-    internal static unsafe void ClearMapNode(NativeInterop.NativeRecord16Byte122* self)
+    internal static unsafe void ClearMapNode(NativeInterop.FaceHandleSetTempNode* self)
     {
         ClearMapNodeBase((NativeInterop.HandleListConstIterator*)self);
     }
-    internal static unsafe NativeInterop.TypeNodeAllocator* GetNodeAllocator(NativeInterop.NativeRecord16Byte15* self)
+    internal static unsafe NativeInterop.TypeNodeAllocator* GetNodeAllocator(NativeInterop.ObjectTypeCountMapTree* self)
     {
         NativeInterop.TypeNodeAllocator* allocator;
         allocator = CastToNodeAllocator((NativeInterop.TypeNodeAllocatorPair*)self);
@@ -531,7 +531,7 @@ internal partial class Module1
         maxCount = 461168601842738790ul;
         return maxCount;
     }
-    internal static unsafe void DeallocateNodes(NativeInterop.TypeNodeAllocator* self, NativeInterop.NativeRecord40Byte90* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateNodes(NativeInterop.TypeNodeAllocator* self, NativeInterop.ObjectTypeCountMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 40ul);
     }
@@ -547,25 +547,25 @@ internal partial class Module1
         result = _Arg;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock74* InitTypeIterator(NativeInterop.NativeBlock74* self, ATFRevitProducer.JournalingObjectType* value)
+    internal static unsafe NativeInterop.ObjectTypeRefTuple* InitTypeIterator(NativeInterop.ObjectTypeRefTuple* self, ATFRevitProducer.JournalingObjectType* value)
     {
-        NativeInterop.NativeBlock74* result;
+        NativeInterop.ObjectTypeRefTuple* result;
         InitTypeIteratorExact(self, PassThroughJournalingType(value));
         result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeRecord40Byte90* SwapNodePointer(NativeInterop.NativeRecord40Byte90** _Val, void** _New_val)
+    internal static unsafe NativeInterop.ObjectTypeCountMapNode* SwapNodePointer(NativeInterop.ObjectTypeCountMapNode** _Val, void** _New_val)
     {
-        NativeInterop.NativeRecord40Byte90* result;
-        NativeInterop.NativeRecord40Byte90* previous;
+        NativeInterop.ObjectTypeCountMapNode* result;
+        NativeInterop.ObjectTypeCountMapNode* previous;
         previous = *_Val;
-        *_Val = *(NativeInterop.NativeRecord40Byte90**)_New_val;
+        *_Val = *(NativeInterop.ObjectTypeCountMapNode**)_New_val;
         result = previous;
         return result;
     }
-    internal static unsafe msclr.HashCell* PassThroughGcHandle(msclr.HashCell* _Val)
+    internal static unsafe msclr.FaceCell* PassThroughGcHandle(msclr.FaceCell* _Val)
     {
-        msclr.HashCell* result;
+        msclr.FaceCell* result;
         result = _Val;
         return result;
     }
@@ -586,19 +586,19 @@ internal partial class Module1
         isLess = lessFlag != 0;
         return isLess;
     }
-    internal static unsafe NativeInterop.TypeTreeValue* GetNodeListAllocator(NativeInterop.NativeRecord16Byte15* self)
+    internal static unsafe NativeInterop.TypeTreeValue* GetNodeListAllocator(NativeInterop.ObjectTypeCountMapTree* self)
     {
         NativeInterop.TypeTreeValue* value;
         value = PassThroughListHead((NativeInterop.TypeTreeValue*)self);
         return value;
     }
-    internal static unsafe NativeInterop.TypeLess* GetMapAllocator(NativeInterop.NativeRecord16Byte15* self)
+    internal static unsafe NativeInterop.TypeLess* GetMapAllocator(NativeInterop.ObjectTypeCountMapTree* self)
     {
         NativeInterop.TypeLess* comparer;
         comparer = CastToMapAllocator((NativeInterop.TypeLessPair*)self);
         return comparer;
     }
-    internal static unsafe void ClearTreeHead(NativeInterop.NativeRecord16Byte116* self)
+    internal static unsafe void ClearTreeHead(NativeInterop.ObjectTypeCountMapTempNode* self)
     {
         ClearTreeHeadBase((NativeInterop.TypeTreeHead*)self);
     }
@@ -608,7 +608,7 @@ internal partial class Module1
         comparer = (NativeInterop.TypeLess*)self;
         return comparer;
     }
-    internal static unsafe NativeInterop.HandleAllocator* GetListAllocator(NativeInterop.NativeRecord16Byte25* self)
+    internal static unsafe NativeInterop.HandleAllocator* GetListAllocator(NativeInterop.FaceHandleSetTree* self)
     {
         NativeInterop.HandleAllocator* allocator;
         allocator = CastToListAllocator((NativeInterop.HandleAllocatorPair*)self);
@@ -620,7 +620,7 @@ internal partial class Module1
         maxCount = 461168601842738790ul;
         return maxCount;
     }
-    internal static unsafe void DeallocateListNodes(NativeInterop.HandleAllocator* self, NativeInterop.NativeRecord40Byte84* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateListNodes(NativeInterop.HandleAllocator* self, NativeInterop.FaceHandleSetNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 40ul);
     }
@@ -630,46 +630,46 @@ internal partial class Module1
         allocator = (NativeInterop.HandleAllocator*)self;
         return allocator;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte28* PassThroughNodeIterator(NativeInterop.NativeRecord8Byte28* _Arg)
+    internal static unsafe NativeInterop.FaceHandleSetIterator* PassThroughNodeIterator(NativeInterop.FaceHandleSetIterator* _Arg)
     {
-        NativeInterop.NativeRecord8Byte28* result;
+        NativeInterop.FaceHandleSetIterator* result;
         result = _Arg;
         return result;
     }
-    internal static unsafe ATFRevitProducer.JournalingObjectType* CastToTypeNode(NativeInterop.NativeBlock14* _Val)
+    internal static unsafe ATFRevitProducer.JournalingObjectType* CastToTypeNode(NativeInterop.ObjectTypeCountMapEntry* _Val)
     {
         ATFRevitProducer.JournalingObjectType* result;
         result = (ATFRevitProducer.JournalingObjectType*)_Val;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock74* InitTypeIteratorExact(NativeInterop.NativeBlock74* self, ATFRevitProducer.JournalingObjectType* _This_arg)
+    internal static unsafe NativeInterop.ObjectTypeRefTuple* InitTypeIteratorExact(NativeInterop.ObjectTypeRefTuple* self, ATFRevitProducer.JournalingObjectType* _This_arg)
     {
         NativeInterop._Exact_args_t tag = default;
         InitExactTypeIterator(self, tag, _This_arg);
         return self;
     }
-    internal static unsafe NativeInterop.NativeBlock74* PassThroughTypeIterator(NativeInterop.NativeBlock74* _Arg)
+    internal static unsafe NativeInterop.ObjectTypeRefTuple* PassThroughTypeIterator(NativeInterop.ObjectTypeRefTuple* _Arg)
     {
-        NativeInterop.NativeBlock74* result;
+        NativeInterop.ObjectTypeRefTuple* result;
         result = _Arg;
         return result;
     }
-    internal static unsafe void CopyNodePointer(NativeInterop.NativeRecord40Byte90** _Obj, NativeInterop.NativeRecord40Byte90** source)
+    internal static unsafe void CopyNodePointer(NativeInterop.ObjectTypeCountMapNode** _Obj, NativeInterop.ObjectTypeCountMapNode** source)
     {
-        *(NativeInterop.NativeRecord40Byte90**)PlacementNewSized(8ul, (void*)AsAetSlotTarget(_Obj)) = *PassNodeRef(source);
+        *(NativeInterop.ObjectTypeCountMapNode**)PlacementNewSized(8ul, (void*)AsAetSlotTarget(_Obj)) = *PassNodeRef(source);
     }
-    internal static unsafe NativeInterop.NativeRecord40Byte90** PassNodePointerRef(NativeInterop.NativeRecord40Byte90** _Arg)
+    internal static unsafe NativeInterop.ObjectTypeCountMapNode** PassNodePointerRef(NativeInterop.ObjectTypeCountMapNode** _Arg)
     {
-        NativeInterop.NativeRecord40Byte90** result;
+        NativeInterop.ObjectTypeCountMapNode** result;
         result = _Arg;
         return result;
     }
-    internal static unsafe NativeInterop.NativeRecord40Byte84* SwapListNodePointer(NativeInterop.NativeRecord40Byte84** _Val, void** _New_val)
+    internal static unsafe NativeInterop.FaceHandleSetNode* SwapListNodePointer(NativeInterop.FaceHandleSetNode** _Val, void** _New_val)
     {
-        NativeInterop.NativeRecord40Byte84* result;
-        NativeInterop.NativeRecord40Byte84* previous;
+        NativeInterop.FaceHandleSetNode* result;
+        NativeInterop.FaceHandleSetNode* previous;
         previous = *_Val;
-        *_Val = *(NativeInterop.NativeRecord40Byte84**)_New_val;
+        *_Val = *(NativeInterop.FaceHandleSetNode**)_New_val;
         result = previous;
         return result;
     }
@@ -679,21 +679,21 @@ internal partial class Module1
         result = _Val;
         return result;
     }
-    internal static unsafe NativeInterop.HandleListValue* GetListNodeAllocator(NativeInterop.NativeRecord16Byte25* self)
+    internal static unsafe NativeInterop.HandleListValue* GetListNodeAllocator(NativeInterop.FaceHandleSetTree* self)
     {
         NativeInterop.HandleListValue* value;
         value = PassThroughNodeList((NativeInterop.HandleListValue*)self);
         return value;
     }
-    internal static unsafe ATFRevitProducer.FaceComparator* GetHandleAllocator(NativeInterop.NativeRecord16Byte25* self)
+    internal static unsafe ATFRevitProducer.FaceComparator* GetHandleAllocator(NativeInterop.FaceHandleSetTree* self)
     {
         ATFRevitProducer.FaceComparator* comparator;
         comparator = CastToHandleType((NativeInterop.FaceComparatorPair*)self);
         return comparator;
     }
-    internal static unsafe msclr.HashCell* PassThroughHandle(msclr.HashCell* _Val)
+    internal static unsafe msclr.FaceCell* PassThroughHandle(msclr.FaceCell* _Val)
     {
-        msclr.HashCell* result;
+        msclr.FaceCell* result;
         result = _Val;
         return result;
     }
@@ -703,36 +703,36 @@ internal partial class Module1
         comparator = (ATFRevitProducer.FaceComparator*)self;
         return comparator;
     }
-    internal static unsafe NativeInterop.NativeRecord40Byte84** PassListNodeRef(NativeInterop.NativeRecord40Byte84** _Arg)
+    internal static unsafe NativeInterop.FaceHandleSetNode** PassListNodeRef(NativeInterop.FaceHandleSetNode** _Arg)
     {
-        NativeInterop.NativeRecord40Byte84** result;
+        NativeInterop.FaceHandleSetNode** result;
         result = _Arg;
         return result;
     }
-    internal static unsafe void ConstructHandleElement(NativeInterop.HandleAllocator* allocator, msclr.HashCell* _Ptr, msclr.HashCell* source)
+    internal static unsafe void ConstructHandleElement(NativeInterop.HandleAllocator* allocator, msclr.FaceCell* _Ptr, msclr.FaceCell* source)
     {
-        CopyFaceHandle((msclr.HashCell*)PlacementNewSized(8ul, (void*)_Ptr), ForwardFaceHandleRef(source));
+        CopyFaceHandle((msclr.FaceCell*)PlacementNewSized(8ul, (void*)_Ptr), ForwardFaceHandleRef(source));
     }
-    internal static unsafe void CopyListNodePointer(NativeInterop.NativeRecord40Byte84** _Obj, NativeInterop.NativeRecord40Byte84** source)
+    internal static unsafe void CopyListNodePointer(NativeInterop.FaceHandleSetNode** _Obj, NativeInterop.FaceHandleSetNode** source)
     {
-        *(NativeInterop.NativeRecord40Byte84**)PlacementNewSized(8ul, (void*)AsAesSlotTarget(_Obj)) = *PassListNodeRef(source);
+        *(NativeInterop.FaceHandleSetNode**)PlacementNewSized(8ul, (void*)AsAesSlotTarget(_Obj)) = *PassListNodeRef(source);
     }
-    internal static unsafe NativeInterop.NativeRecord40Byte84** PassListNodePointer(NativeInterop.NativeRecord40Byte84** _Arg)
+    internal static unsafe NativeInterop.FaceHandleSetNode** PassListNodePointer(NativeInterop.FaceHandleSetNode** _Arg)
     {
-        NativeInterop.NativeRecord40Byte84** result;
+        NativeInterop.FaceHandleSetNode** result;
         result = _Arg;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock74* InitExactTypeIterator(NativeInterop.NativeBlock74* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.JournalingObjectType* _This_arg)
+    internal static unsafe NativeInterop.ObjectTypeRefTuple* InitExactTypeIterator(NativeInterop.ObjectTypeRefTuple* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.JournalingObjectType* _This_arg)
     {
         NativeInterop._Exact_args_t pairTag = default;
         ForwardPairExact((NativeInterop.PairBase*)self, pairTag);
         SetTypeValue((NativeInterop.TypePointerTuple*)self, PassThroughJournalingType(_This_arg));
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord40Byte90** PassNodeRef(NativeInterop.NativeRecord40Byte90** _Arg)
+    internal static unsafe NativeInterop.ObjectTypeCountMapNode** PassNodeRef(NativeInterop.ObjectTypeCountMapNode** _Arg)
     {
-        NativeInterop.NativeRecord40Byte90** result;
+        NativeInterop.ObjectTypeCountMapNode** result;
         result = _Arg;
         return result;
     }
@@ -747,15 +747,15 @@ internal partial class Module1
         *(ATFRevitProducer.JournalingObjectType**)self = PassThroughJournalingType(_Arg);
         return self;
     }
-    internal static unsafe ATFRevitProducer.JournalingObjectType* GetTypeIteratorValue(NativeInterop.NativeBlock74* _Tuple)
+    internal static unsafe ATFRevitProducer.JournalingObjectType* GetTypeIteratorValue(NativeInterop.ObjectTypeRefTuple* _Tuple)
     {
         ATFRevitProducer.JournalingObjectType* value;
         value = *(ATFRevitProducer.JournalingObjectType**)_Tuple;
         return value;
     }
-    internal static unsafe NativeInterop.NativeBlock74* PassThroughTypeTuple(NativeInterop.NativeBlock74* _Arg)
+    internal static unsafe NativeInterop.ObjectTypeRefTuple* PassThroughTypeTuple(NativeInterop.ObjectTypeRefTuple* _Arg)
     {
-        NativeInterop.NativeBlock74* result;
+        NativeInterop.ObjectTypeRefTuple* result;
         result = _Arg;
         return result;
     }
@@ -768,16 +768,16 @@ internal partial class Module1
     internal static unsafe NativeInterop.SurfaceHandle* InitDefaultValue(NativeInterop.SurfaceHandle* self, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag = default;
-        ZeroInitSurfacePointerPair((NativeInterop.SetCell*)self, tag);
+        ZeroInitSurfacePointerPair((NativeInterop.ISurfacePtrPair*)self, tag);
         return self;
     }
-    internal static unsafe NativeInterop.RuledSurfaceDeleter* GetNodeBase(NativeInterop.NativeBlock118* self)
+    internal static unsafe NativeInterop.RuledSurfaceDeleter* GetNodeBase(NativeInterop.RuledSurfaceImplPtr* self)
     {
         NativeInterop.RuledSurfaceDeleter* deleter;
         deleter = (NativeInterop.RuledSurfaceDeleter*)ReinterpretRuledIter((NativeInterop.RuledPtrPair*)self);
         return deleter;
     }
-    internal static unsafe NativeInterop.PlaneDeleter* GetPlaneDeleter(NativeInterop.NativeBlock112* self)
+    internal static unsafe NativeInterop.PlaneDeleter* GetPlaneDeleter(NativeInterop.PlaneImplPtr* self)
     {
         NativeInterop.PlaneDeleter* deleter;
         deleter = ReinterpretPlaneIter((NativeInterop.PlanePtrPair*)self);
@@ -789,7 +789,7 @@ internal partial class Module1
         result = _Arg;
         return result;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructPlaneWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PlaneDeleter* _Val1, ATFRevitProducer.ATFPPlaneImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructPlaneWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.PlaneDeleter* _Val1, ATFRevitProducer.ATFPPlaneImpl** pointer)
     {
         SetPlaneArgument((NativeInterop.SetSlot*)self, PassThroughPlaneDeleter(_Val1));
         *(ATFRevitProducer.ATFPPlaneImpl**)self = *PassPlanePointerRef(pointer);
@@ -801,37 +801,37 @@ internal partial class Module1
         result = _Arg;
         return result;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructRuledSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RuledSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRuledSurfaceImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructRuledSurfaceWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RuledSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRuledSurfaceImpl** pointer)
     {
         SetRuledSurfaceArgument((NativeInterop.SetSlot*)self, PassThroughRuledSurfaceDeleter(_Val1));
         *(ATFRevitProducer.ATFPRuledSurfaceImpl**)self = *PassRuledSurfacePointerRef(pointer);
         return self;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructCylinderWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.CylinderDeleter* _Val1, ATFRevitProducer.ATFPCylinderImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructCylinderWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.CylinderDeleter* _Val1, ATFRevitProducer.ATFPCylinderImpl** pointer)
     {
         SetCylinderArgument((NativeInterop.SetSlot*)self, ForwardHolderPointer(_Val1));
         *(ATFRevitProducer.ATFPCylinderImpl**)self = *ForwardCylinderSlot(pointer);
         return self;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructConeWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.ConeDeleter* _Val1, ATFRevitProducer.ATFPConeImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructConeWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.ConeDeleter* _Val1, ATFRevitProducer.ATFPConeImpl** pointer)
     {
         SetConeArgument((NativeInterop.SetSlot*)self, (NativeInterop.ConeDeleter*)ForwardConeImplPointer((NativeInterop.ConeImplDeleter*)_Val1));
         *(ATFRevitProducer.ATFPConeImpl**)self = *ForwardConeImplPointerPointer(pointer);
         return self;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructRevolvedSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RevolvedSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRevolvedSurfaceImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructRevolvedSurfaceWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.RevolvedSurfaceDeleter* _Val1, ATFRevitProducer.ATFPRevolvedSurfaceImpl** pointer)
     {
         SetRevolvedArgument((NativeInterop.SetSlot*)self, (NativeInterop.RevolvedSurfaceDeleter*)ForwardRevolvedIter((NativeInterop.RevolvedDeleter*)_Val1));
         *(ATFRevitProducer.ATFPRevolvedSurfaceImpl**)self = *RevolvedSurfacePtrRef(pointer);
         return self;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructNurbsSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.NurbsSurfaceDeleter* _Val1, ATFRevitProducer.ATFPNurbsSurfaceImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructNurbsSurfaceWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.NurbsSurfaceDeleter* _Val1, ATFRevitProducer.ATFPNurbsSurfaceImpl** pointer)
     {
         SetNurbsArgument((NativeInterop.SetSlot*)self, (NativeInterop.NurbsSurfaceDeleter*)ForwardSurfaceIter((NativeInterop.SurfaceDeleter*)_Val1));
         *(ATFRevitProducer.ATFPNurbsSurfaceImpl**)self = *SurfacePtrRef(pointer);
         return self;
     }
-    internal static unsafe NativeInterop.SetCell* ConstructOffsetSurfaceWrapper(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.OffsetSurfaceDeleter* _Val1, ATFRevitProducer.ATFPOffsetSurfaceImpl** pointer)
+    internal static unsafe NativeInterop.ISurfacePtrPair* ConstructOffsetSurfaceWrapper(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.OffsetSurfaceDeleter* _Val1, ATFRevitProducer.ATFPOffsetSurfaceImpl** pointer)
     {
         SetOffsetArgument((NativeInterop.SetSlot*)self, (NativeInterop.OffsetSurfaceDeleter*)ForwardOffsetIter((NativeInterop.OffsetDeleter*)_Val1));
         *(ATFRevitProducer.ATFPOffsetSurfaceImpl**)self = *OffsetSurfacePtrRef(pointer);
@@ -898,11 +898,11 @@ internal partial class Module1
     internal static unsafe ATFRevitProducer.LevelHandle* InitUniverseHandle(ATFRevitProducer.LevelHandle* self, ATFRevitProducer.ATFPUniverse* pCaller)
     {
         ATFRevitProducer.LevelHandle* result;
-        SetUniversePointer((NativeInterop.NativeBlock56*)self, pCaller);
+        SetUniversePointer((NativeInterop.UniverseRef*)self, pCaller);
         result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock56* SetUniversePointer(NativeInterop.NativeBlock56* self, ATFRevitProducer.ATFPUniverse* _Val)
+    internal static unsafe NativeInterop.UniverseRef* SetUniversePointer(NativeInterop.UniverseRef* self, ATFRevitProducer.ATFPUniverse* _Val)
     {
         *(ATFRevitProducer.ATFPUniverse**)self = null;
         ATFRevitProducer.ATFPUniverse* universe;
@@ -1088,7 +1088,7 @@ internal partial class Module1
         tolerance = vertexTolerance;
         return tolerance;
     }
-    internal static unsafe sbyte* ReleaseBdfPointer(msclr.interop.details.InteropCell* self)
+    internal static unsafe sbyte* ReleaseBdfPointer(msclr.interop.details.CharBuffer* self)
     {
         sbyte* result;
         sbyte* buffer;
@@ -1097,19 +1097,19 @@ internal partial class Module1
         result = buffer;
         return result;
     }
-    internal static unsafe sbyte* GetBdfPointer(msclr.interop.details.InteropCell* self)
+    internal static unsafe sbyte* GetBdfPointer(msclr.interop.details.CharBuffer* self)
     {
         sbyte* buffer;
         buffer = *(sbyte**)self;
         return buffer;
     }
-    internal static unsafe void FreeBdfPointer(msclr.interop.details.InteropCell* self)
+    internal static unsafe void FreeBdfPointer(msclr.interop.details.CharBuffer* self)
     {
         ReleaseBlockHandle(*(void**)self);
     }
-    internal static unsafe msclr.interop.details.InteropCell* AllocateBdf(msclr.interop.details.InteropCell* self, ulong _size)
+    internal static unsafe msclr.interop.details.CharBuffer* AllocateBdf(msclr.interop.details.CharBuffer* self, ulong _size)
     {
-        msclr.interop.details.InteropCell* result;
+        msclr.interop.details.CharBuffer* result;
         sbyte* buffer = (sbyte*)AllocateBuffer(_size);
         *(sbyte**)self = buffer;
         result = self;

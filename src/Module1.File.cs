@@ -20,16 +20,16 @@ internal unsafe partial class Module1
     internal static void DestroyFileContents(ATFPFile* self)
     {
         byte* file = (byte*)self;
-        ClearFileChildBlock((NativeBlock121*)(file + k_fileChildAdderOffset));
+        ClearFileChildBlock((FileChildAdderPtr*)(file + k_fileChildAdderOffset));
         DestroyOptionalTime((TimeOptionalLayer1*)(file + k_fileModificationTimeOffset));
         DestroyOptionalTime((TimeOptionalLayer1*)(file + k_fileCreationTimeOffset));
-        ClearFileChildIds((SlotRecordB*)(file + k_fileChildIdsOffset));
-        ClearReferencedFiles((SlotRecordD*)(file + k_fileReferencedFilesOffset));
+        ClearFileChildIds((FileChildIdVector*)(file + k_fileChildIdsOffset));
+        ClearReferencedFiles((ReferencedFileVector*)(file + k_fileReferencedFilesOffset));
         DestroyOptionalCommonData((FileOptionalLayer1*)(file + k_fileCommonDataOffset));
     }
 
     /// <summary>Whether a file owner holds no file.</summary>
-    internal static bool IsNullFilePointer(void* unused, NativeBlock102* _Right) => 0 == *(long*)_Right;
+    internal static bool IsNullFilePointer(void* unused, FilePtr* _Right) => 0 == *(long*)_Right;
 
     internal static void FreeBytes(void* _Ptr, ulong _Bytes) => delete(_Ptr, _Bytes);
 
@@ -52,9 +52,9 @@ internal unsafe partial class Module1
         *((long*)self + 2) = 0;
     }
 
-    internal static ulong GetReferencedFileCapacity(SlotRecordD* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 32);
+    internal static ulong GetReferencedFileCapacity(ReferencedFileVector* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 32);
 
-    internal static ulong GetReferencedFileMaxSize(SlotRecordD* self) => GetMaxReferencedFileCount(GetReferencedFileStorage(self));
+    internal static ulong GetReferencedFileMaxSize(ReferencedFileVector* self) => GetMaxReferencedFileCount(GetReferencedFileStorage(self));
 
     internal static void ConstructReferencedFileData(ATFPFile.ReferencedFileData* self, UTF8String* name, UTF16String* path)
     {
@@ -72,7 +72,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Appends a referenced file made of a name and a path, moving the others to a larger storage when full.</summary>
-    internal static ATFPFile.ReferencedFileData* EmplaceReferencedFileBack(SlotRecordD* self, UTF8String* name, UTF16String* path)
+    internal static ATFPFile.ReferencedFileData* EmplaceReferencedFileBack(ReferencedFileVector* self, UTF8String* name, UTF16String* path)
     {
         long* vector = (long*)self;
         ReferencedFileAllocator* allocator = GetReferencedFileVector(self);
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Destroys the referenced files and frees their storage.</summary>
-    internal static void ClearReferencedFileStorage(SlotRecordD* self)
+    internal static void ClearReferencedFileStorage(ReferencedFileVector* self)
     {
         long* vector = (long*)self;
         if (0 == vector[0])
@@ -121,12 +121,12 @@ internal unsafe partial class Module1
         *((long*)self + 2) = 0;
     }
 
-    internal static ulong GetFileChildCapacity(SlotRecordB* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 16);
+    internal static ulong GetFileChildCapacity(FileChildIdVector* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 16);
 
-    internal static ulong GetFileChildMaxSize(SlotRecordB* self) => GetMaxFileChildCount(GetFileChildAllocator(self));
+    internal static ulong GetFileChildMaxSize(FileChildIdVector* self) => GetMaxFileChildCount(GetFileChildAllocator(self));
 
     /// <summary>Appends a copy of a child id, moving the others to a larger storage when full.</summary>
-    internal static FileChildId* EmplaceFileChildId(SlotRecordB* self, FileChildId* childId)
+    internal static FileChildId* EmplaceFileChildId(FileChildIdVector* self, FileChildId* childId)
     {
         long* vector = (long*)self;
         FileChildId value = *childId;
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Frees the child ids' storage.</summary>
-    internal static void ClearFileChildStorage(SlotRecordB* self)
+    internal static void ClearFileChildStorage(FileChildIdVector* self)
     {
         long* vector = (long*)self;
         if (0 != vector[0])
@@ -203,12 +203,12 @@ internal unsafe partial class Module1
 
     // The curve creators (a vector of owners of ATFPICurveCreator).
 
-    internal static ulong GetCurveCreatorVectorCapacity(SlotRecordM* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 8);
+    internal static ulong GetCurveCreatorVectorCapacity(CurveCreatorVector* self) => (ulong)((*((long*)self + 2) - *(long*)self) / 8);
 
-    internal static ulong GetCurveCreatorVectorMaxSize(SlotRecordM* self) => GetMaxElementCount(ToCurveAllocatorPointer(self));
+    internal static ulong GetCurveCreatorVectorMaxSize(CurveCreatorVector* self) => GetMaxElementCount(ToCurveAllocatorPointer(self));
 
     /// <summary>Move-constructs a curve creator owner: takes the source's creator.</summary>
-    internal static void MoveConstructCurveCreatorOwner(NativeBlock103* self, NativeBlock103* source)
+    internal static void MoveConstructCurveCreatorOwner(CurveCreatorPtr* self, CurveCreatorPtr* source)
     {
         *(long*)self = *(long*)source;
         *(long*)source = 0;

@@ -30,9 +30,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* PassCurveCreatorOwnerPointer(NativeInterop.NativeBlock103* _Arg)
+    internal static unsafe NativeInterop.CurveCreatorPtr* PassCurveCreatorOwnerPointer(NativeInterop.CurveCreatorPtr* _Arg)
     {
-        NativeInterop.NativeBlock103* result = _Arg;
+        NativeInterop.CurveCreatorPtr* result = _Arg;
         return result;
     }
 
@@ -42,19 +42,19 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103** PassCurveCreatorOwnerPointerPointer(NativeInterop.NativeBlock103** _Arg)
+    internal static unsafe NativeInterop.CurveCreatorPtr** PassCurveCreatorOwnerPointerPointer(NativeInterop.CurveCreatorPtr** _Arg)
     {
-        NativeInterop.NativeBlock103** result = _Arg;
+        NativeInterop.CurveCreatorPtr** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* PassCurveCreatorOwnerPointerCopy(NativeInterop.NativeBlock103* _Ptr)
+    internal static unsafe NativeInterop.CurveCreatorPtr* PassCurveCreatorOwnerPointerCopy(NativeInterop.CurveCreatorPtr* _Ptr)
     {
-        NativeInterop.NativeBlock103* result = _Ptr;
+        NativeInterop.CurveCreatorPtr* result = _Ptr;
         return result;
     }
 
-    internal static unsafe void DestroyCurveCreatorOwnerAt(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr)
+    internal static unsafe void DestroyCurveCreatorOwnerAt(NativeInterop.PlAllocator* allocator, NativeInterop.CurveCreatorPtr* _Ptr)
     {
         DeallocateBlock(_Ptr, 0);
         return;
@@ -69,7 +69,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void* DeallocateBlock(NativeInterop.NativeBlock103* self, uint flags)
+    internal static unsafe void* DeallocateBlock(NativeInterop.CurveCreatorPtr* self, uint flags)
     {
         ReleaseCurvePointer(self);
         if ((flags & (uint)1) != 0)
@@ -81,12 +81,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void NoOpCurveCreatorOwnerRange(NativeInterop.SlotRecordM* self, NativeInterop.NativeBlock103* first, NativeInterop.NativeBlock103* last)
+    internal static unsafe void NoOpCurveCreatorOwnerRange(NativeInterop.CurveCreatorVector* self, NativeInterop.CurveCreatorPtr* first, NativeInterop.CurveCreatorPtr* last)
     {
         return;
     }
 
-    internal static unsafe ulong ComputeGrowCapacity(NativeInterop.SlotRecordM* self, ulong _Newsize)
+    internal static unsafe ulong ComputeGrowCapacity(NativeInterop.CurveCreatorVector* self, ulong _Newsize)
     {
         ulong result;
         ulong oldCapacity = GetCurveCreatorVectorCapacity(self);
@@ -112,7 +112,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.PlAllocator* ToCurveAllocatorPointer(NativeInterop.SlotRecordM* self)
+    internal static unsafe NativeInterop.PlAllocator* ToCurveAllocatorPointer(NativeInterop.CurveCreatorVector* self)
     {
         NativeInterop.PlAllocator* result = CastToCurveAllocator((NativeInterop.PlAllocatorPair*)(self));
         return result;
@@ -152,43 +152,43 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ConstructCurveCreatorOwnerInPlace(NativeInterop.NativeBlock103* _Obj, NativeInterop.NativeBlock103* source)
+    internal static unsafe void ConstructCurveCreatorOwnerInPlace(NativeInterop.CurveCreatorPtr* _Obj, NativeInterop.CurveCreatorPtr* source)
     {
-        MoveConstructCurveCreatorOwner((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(PassCurveCreatorOwnerValue((NativeInterop.NativeBlock103*)(_Obj))))), PassCurveCreatorOwnerPointer(source));
+        MoveConstructCurveCreatorOwner((NativeInterop.CurveCreatorPtr*)(PlacementNewSized(unchecked((ulong)8), (void*)(PassCurveCreatorOwnerValue((NativeInterop.CurveCreatorPtr*)(_Obj))))), PassCurveCreatorOwnerPointer(source));
         return;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* AllocateCurveCreatorOwnerArray(NativeInterop.PlAllocator* _Al, ulong* _Count)
+    internal static unsafe NativeInterop.CurveCreatorPtr* AllocateCurveCreatorOwnerArray(NativeInterop.PlAllocator* _Al, ulong* _Count)
     {
-        NativeInterop.NativeBlock103* result = AllocateCurveCreatorOwnerStorage(_Al, unchecked((ulong)*(long*)(_Count)));
+        NativeInterop.CurveCreatorPtr* result = AllocateCurveCreatorOwnerStorage(_Al, unchecked((ulong)*(long*)(_Count)));
         return result;
     }
 
-    internal static unsafe void ConstructCurveCreatorOwnerAt(NativeInterop.PlAllocator* allocator, NativeInterop.NativeBlock103* _Ptr, NativeInterop.NativeBlock103* source)
+    internal static unsafe void ConstructCurveCreatorOwnerAt(NativeInterop.PlAllocator* allocator, NativeInterop.CurveCreatorPtr* _Ptr, NativeInterop.CurveCreatorPtr* source)
     {
-        MoveConstructCurveCreatorOwner((NativeInterop.NativeBlock103*)(PlacementNewSized(unchecked((ulong)8), (void*)(_Ptr))), PassCurveCreatorOwnerPointer(source));
+        MoveConstructCurveCreatorOwner((NativeInterop.CurveCreatorPtr*)(PlacementNewSized(unchecked((ulong)8), (void*)(_Ptr))), PassCurveCreatorOwnerPointer(source));
         return;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* DereferenceCurveCreatorOwnerIterator(NativeInterop.NativeBlock103** _It)
+    internal static unsafe NativeInterop.CurveCreatorPtr* DereferenceCurveCreatorOwnerIterator(NativeInterop.CurveCreatorPtr** _It)
     {
-        NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)*(long*)(_It);
+        NativeInterop.CurveCreatorPtr* result = (NativeInterop.CurveCreatorPtr*)*(long*)(_It);
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* AllocateCurveCreatorOwnerStorage(NativeInterop.PlAllocator* self, ulong _Count)
+    internal static unsafe NativeInterop.CurveCreatorPtr* AllocateCurveCreatorOwnerStorage(NativeInterop.PlAllocator* self, ulong _Count)
     {
-        NativeInterop.NativeBlock103* result = (NativeInterop.NativeBlock103*)(AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count)));
+        NativeInterop.CurveCreatorPtr* result = (NativeInterop.CurveCreatorPtr*)(AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count)));
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock103* PassCurveCreatorOwnerValue(NativeInterop.NativeBlock103* _Val)
+    internal static unsafe NativeInterop.CurveCreatorPtr* PassCurveCreatorOwnerValue(NativeInterop.CurveCreatorPtr* _Val)
     {
-        NativeInterop.NativeBlock103* result = _Val;
+        NativeInterop.CurveCreatorPtr* result = _Val;
         return result;
     }
 
-    internal static unsafe NativeInterop.CurveCreatorDeleter* ToCurveCreatorDeleterPointer(NativeInterop.NativeBlock103* self)
+    internal static unsafe NativeInterop.CurveCreatorDeleter* ToCurveCreatorDeleterPointer(NativeInterop.CurveCreatorPtr* self)
     {
         NativeInterop.CurveCreatorDeleter* result = (NativeInterop.CurveCreatorDeleter*)CastToCurveDeleter((NativeInterop.CurvePointerPair*)(self));
         return result;
@@ -250,7 +250,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe ATF.FileChildId* AppendFileChildId(NativeInterop.SlotRecordB* self, ATF.FileChildId* childId)
+    internal static unsafe ATF.FileChildId* AppendFileChildId(NativeInterop.FileChildIdVector* self, ATF.FileChildId* childId)
     {
         ATF.FileChildId* result;
         ATF.FileChildId* appended = EmplaceFileChildId(self, PassFileChildIdPointer(childId));
@@ -354,7 +354,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* AddReferencedFile(NativeInterop.SlotRecordD* self, ATF.UTF8String* utf8Text, ATF.UTF16String* utf16Text)
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* AddReferencedFile(NativeInterop.ReferencedFileVector* self, ATF.UTF8String* utf8Text, ATF.UTF16String* utf16Text)
     {
         ATFRevitProducer.ATFPFile.ReferencedFileData* result;
         ATFRevitProducer.ATFPFile.ReferencedFileData* added;
@@ -366,7 +366,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ClearFileBlock(NativeInterop.NativeBlock102* self)
+    internal static unsafe void ClearFileBlock(NativeInterop.FilePtr* self)
     {
         if (*(long*)(self) != 0)
         {
@@ -378,7 +378,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void ClearFileChildBlock(NativeInterop.NativeBlock121* self)
+    internal static unsafe void ClearFileChildBlock(NativeInterop.FileChildAdderPtr* self)
     {
         if (*(long*)(self) != 0)
         {
@@ -390,7 +390,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe NativeInterop.NativeBlock05* ResetOptionalToNull(NativeInterop.NativeBlock05* self, NativeInterop.nullopt_t tag)
+    internal static unsafe NativeInterop.UnitOptional* ResetOptionalToNull(NativeInterop.UnitOptional* self, NativeInterop.nullopt_t tag)
     {
         ResetOptionalBlock((NativeInterop.UnitOptionalLayer*)(self));
         return self;
@@ -402,7 +402,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock05* ResetOptional(NativeInterop.NativeBlock05* self)
+    internal static unsafe NativeInterop.UnitOptional* ResetOptional(NativeInterop.UnitOptional* self)
     {
         ResetOptionalBlock((NativeInterop.UnitOptionalLayer*)(self));
         return self;
@@ -444,7 +444,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* GetReferencedFileAt(NativeInterop.SlotRecordD* self, ulong _Pos)
+    internal static unsafe ATFRevitProducer.ATFPFile.ReferencedFileData* GetReferencedFileAt(NativeInterop.ReferencedFileVector* self, ulong _Pos)
     {
         ATFRevitProducer.ATFPFile.ReferencedFileData* result;
         NativeInterop.ReferencedFileVectorValue* vectorValue = (NativeInterop.ReferencedFileVectorValue*)(self);
@@ -452,13 +452,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ClearReferencedFiles(NativeInterop.SlotRecordD* self)
+    internal static unsafe void ClearReferencedFiles(NativeInterop.ReferencedFileVector* self)
     {
         ClearReferencedFileStorage(self);
         return;
     }
 
-    internal static unsafe void ClearChildAdderBlock(NativeInterop.NativeBlock91* self)
+    internal static unsafe void ClearChildAdderBlock(NativeInterop.ChildAdderPtr* self)
     {
         if (*(long*)(self) != 0)
         {
@@ -550,13 +550,13 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileVector(NativeInterop.SlotRecordD* self)
+    internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileVector(NativeInterop.ReferencedFileVector* self)
     {
         NativeInterop.ReferencedFileAllocator* result = ToReferencedFileAllocatorPointer((NativeInterop.ReferencedFileAllocatorPair*)(self));
         return result;
     }
 
-    internal static unsafe void ClearFileChildIds(NativeInterop.SlotRecordB* self)
+    internal static unsafe void ClearFileChildIds(NativeInterop.FileChildIdVector* self)
     {
         ClearFileChildStorage(self);
         return;
@@ -568,7 +568,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPChildAdder* GetChildAdderPointer(NativeInterop.NativeBlock91* self)
+    internal static unsafe ATFRevitProducer.ATFPChildAdder* GetChildAdderPointer(NativeInterop.ChildAdderPtr* self)
     {
         ATFRevitProducer.ATFPChildAdder* result = (ATFRevitProducer.ATFPChildAdder*)*(long*)(self);
         return result;
@@ -580,7 +580,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileStorage(NativeInterop.SlotRecordD* self)
+    internal static unsafe NativeInterop.ReferencedFileAllocator* GetReferencedFileStorage(NativeInterop.ReferencedFileVector* self)
     {
         NativeInterop.ReferencedFileAllocator* result = CastToReferencedFileAllocator((NativeInterop.ReferencedFileAllocatorPair*)(self));
         return result;
@@ -604,7 +604,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.FileChildAllocator* GetFileChildStorage(NativeInterop.SlotRecordB* self)
+    internal static unsafe NativeInterop.FileChildAllocator* GetFileChildStorage(NativeInterop.FileChildIdVector* self)
     {
         NativeInterop.FileChildAllocator* result = ToFileChildAllocatorPointer((NativeInterop.FileChildAllocatorPair*)(self));
         return result;
@@ -628,21 +628,21 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock05* AssignUnitType(NativeInterop.NativeBlock05* self, ATF.UnitTypeEnum* _Right)
+    internal static unsafe NativeInterop.UnitOptional* AssignUnitType(NativeInterop.UnitOptional* self, ATF.UnitTypeEnum* _Right)
     {
         ATF.UnitTypeEnum* unitType = PassUnitTypePointer(_Right);
         EmplaceUnitType((NativeInterop.UnitOptionalLayer*)(self), (NativeInterop.in_place_t)(UnitInPlaceTag), (ATF.UnitTypeEnum*)(unitType));
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock91* ResetChildAdder(NativeInterop.NativeBlock91* self, void* unused)
+    internal static unsafe NativeInterop.ChildAdderPtr* ResetChildAdder(NativeInterop.ChildAdderPtr* self, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag;
         ZeroChildAdderBlock((NativeInterop.ChildAdderPointerPair*)(self), tag);
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock102* ResetFileBlock(NativeInterop.NativeBlock102* self, void* unused)
+    internal static unsafe NativeInterop.FilePtr* ResetFileBlock(NativeInterop.FilePtr* self, void* unused)
     {
         NativeInterop._Zero_then_variadic_args_t tag;
         ZeroFileBlock((NativeInterop.FilePointerPair*)(self), tag);
@@ -655,7 +655,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock126* AssignUtf8String(NativeInterop.NativeBlock126* self, ATF.UTF8String* _Obj)
+    internal static unsafe NativeInterop.ChangeKeyVariant* AssignUtf8String(NativeInterop.ChangeKeyVariant* self, ATF.UTF8String* _Obj)
     {
         EmplaceUtf8Name((NativeInterop.NameOptionalLayer1*)(self), (NativeInterop.InPlaceNameTag)(NameInPlaceTag), (ATF.UTF8String*)(_Obj));
         return self;
@@ -693,7 +693,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.FileChildDeleter* GetFileChildHandle(NativeInterop.NativeBlock121* self)
+    internal static unsafe NativeInterop.FileChildDeleter* GetFileChildHandle(NativeInterop.FileChildAdderPtr* self)
     {
         NativeInterop.FileChildDeleter* result = ToFileChildDeleterPointer((NativeInterop.FileChildPointerPair*)(self));
         return result;
@@ -722,9 +722,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.SlotRecordB** PassFileChildIdVectorPointerPointer(NativeInterop.SlotRecordB** _Arg)
+    internal static unsafe NativeInterop.FileChildIdVector** PassFileChildIdVectorPointerPointer(NativeInterop.FileChildIdVector** _Arg)
     {
-        NativeInterop.SlotRecordB** result = _Arg;
+        NativeInterop.FileChildIdVector** result = _Arg;
         return result;
     }
 
@@ -823,12 +823,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void NoOpReferencedFileRange(NativeInterop.SlotRecordD* self, ATFRevitProducer.ATFPFile.ReferencedFileData* first, ATFRevitProducer.ATFPFile.ReferencedFileData* last)
+    internal static unsafe void NoOpReferencedFileRange(NativeInterop.ReferencedFileVector* self, ATFRevitProducer.ATFPFile.ReferencedFileData* first, ATFRevitProducer.ATFPFile.ReferencedFileData* last)
     {
         return;
     }
 
-    internal static unsafe ulong ComputeReferencedFileGrowth(NativeInterop.SlotRecordD* self, ulong _Newsize)
+    internal static unsafe ulong ComputeReferencedFileGrowth(NativeInterop.ReferencedFileVector* self, ulong _Newsize)
     {
         ulong result;
         ulong oldCapacity = GetReferencedFileCapacity(self);
@@ -860,12 +860,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void NoOpFileChildRange(NativeInterop.SlotRecordB* self, ATF.FileChildId* first, ATF.FileChildId* last)
+    internal static unsafe void NoOpFileChildRange(NativeInterop.FileChildIdVector* self, ATF.FileChildId* first, ATF.FileChildId* last)
     {
         return;
     }
 
-    internal static unsafe ulong ComputeFileChildGrowth(NativeInterop.SlotRecordB* self, ulong _Newsize)
+    internal static unsafe ulong ComputeFileChildGrowth(NativeInterop.FileChildIdVector* self, ulong _Newsize)
     {
         ulong result;
         ulong oldCapacity = GetFileChildCapacity(self);
@@ -896,7 +896,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.FileChildAllocator* GetFileChildAllocator(NativeInterop.SlotRecordB* self)
+    internal static unsafe NativeInterop.FileChildAllocator* GetFileChildAllocator(NativeInterop.FileChildIdVector* self)
     {
         NativeInterop.FileChildAllocator* result = CastToFileChildAllocator((NativeInterop.FileChildAllocatorPair*)(self));
         return result;
@@ -1111,13 +1111,13 @@ internal partial class Module1
 
     internal static unsafe void DestroyCategoryGroupFamilyMap(NativeInterop.MapHolder* self)
     {
-        ClearMapNodes((NativeInterop.NativeRecord16Byte21*)(self));
+        ClearMapNodes((NativeInterop.FamilyGroupMapTree*)(self));
         return;
     }
 
     internal static unsafe void DestroyFamilyGroupTypeMap(NativeInterop.SetHolder* self)
     {
-        ClearSetNodes((NativeInterop.NativeRecord16Byte18*)(self));
+        ClearSetNodes((NativeInterop.TypeGroupMapTree*)(self));
         return;
     }
 
@@ -1127,9 +1127,9 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void DestroyCategoryGroupNameSet(NativeInterop.NativeBlock57* self)
+    internal static unsafe void DestroyCategoryGroupNameSet(NativeInterop.NameSetHolder* self)
     {
-        ClearSetTree((NativeInterop.NativeRecord16Byte23*)(self));
+        ClearSetTree((NativeInterop.NameSetTree*)(self));
         return;
     }
 
@@ -1193,7 +1193,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyOptionalElementType(NativeInterop.NativeBlock01* self)
+    internal static unsafe void DestroyOptionalElementType(NativeInterop.ParametersIdOrTypeOptional* self)
     {
         DestroyTypeOptionalLayer1((NativeInterop.TypeOptionalLayer1*)(self));
         return;
@@ -1247,13 +1247,13 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe ATFRevitProducer.ATFPTypeGroup* DereferenceTypeGroupPointer(NativeInterop.NativeBlock119* self)
+    internal static unsafe ATFRevitProducer.ATFPTypeGroup* DereferenceTypeGroupPointer(NativeInterop.TypeGroupPtr* self)
     {
         ATFRevitProducer.ATFPTypeGroup* result = (ATFRevitProducer.ATFPTypeGroup*)*(long*)(self);
         return result;
     }
 
-    internal static unsafe void ClearTypeGroupBlock(NativeInterop.NativeBlock119* self)
+    internal static unsafe void ClearTypeGroupBlock(NativeInterop.TypeGroupPtr* self)
     {
         if (*(long*)(self) != 0)
         {
@@ -1265,7 +1265,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void ClearToBlock(NativeInterop.NativeBlock101* self)
+    internal static unsafe void ClearToBlock(NativeInterop.FamilyGroupPtr* self)
     {
         if (*(long*)(self) != 0)
         {
@@ -1279,7 +1279,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeGcHandle(msclr.ProbeCell* self)
+    internal static unsafe void FreeGcHandle(msclr.ElementTypeCell* self)
     {
         nint handlePointer = new System.IntPtr(*(long*)(self));
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
@@ -1288,7 +1288,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe msclr.ProbeCell* AllocateGcHandle(msclr.ProbeCell* self, Autodesk.Revit.DB.ElementType elementType)
+    internal static unsafe msclr.ElementTypeCell* AllocateGcHandle(msclr.ElementTypeCell* self, Autodesk.Revit.DB.ElementType elementType)
     {
         System.IntPtr handlePointer = (System.IntPtr)(System.Runtime.InteropServices.GCHandle.Alloc(elementType));
         *(long*)(self) = (long)handlePointer.ToPointer();
@@ -1297,7 +1297,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeFamilyGroupKeyHandle(msclr.IndexCell* self)
+    internal static unsafe void FreeFamilyGroupKeyHandle(msclr.FamilyNameCell* self)
     {
         nint handlePointer = new System.IntPtr(*(long*)(self));
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;

@@ -21,7 +21,7 @@ internal unsafe partial class Module1
         DestroyCategoryGroupFamilyMap((MapHolder*)(group + 48));
         DestroyCategoryGroupTreeMap((MapHolderB*)(group + 32));
         DestroyCategoryGroupList((ListHolder*)(group + 16));
-        DestroyCategoryGroupNameSet((NativeBlock57*)group);
+        DestroyCategoryGroupNameSet((NameSetHolder*)group);
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + k_groupCommonDataOffset));
     }
 
@@ -33,7 +33,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyGroupBlockThree(Group.GroupBlockThree* self)
     {
-        DestroyOptionalElementType((NativeBlock01*)((byte*)self + k_groupMembersOffset));
+        DestroyOptionalElementType((ParametersIdOrTypeOptional*)((byte*)self + k_groupMembersOffset));
         DestroyObjectCommonData((ATFPObjectCommonData*)((byte*)self + k_groupCommonDataOffset));
     }
 
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
         if (0 != *((byte*)self + 8))
         {
             if (0 != *(long*)self)
-                FreeGcHandle((msclr.ProbeCell*)self);
+                FreeGcHandle((msclr.ElementTypeCell*)self);
             *((byte*)self + 8) = 0;
         }
     }
@@ -115,31 +115,31 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The map of families: each value is a family handle and its group.</summary>
-    internal static void ClearMapNodes(NativeRecord16Byte21* self)
+    internal static void ClearMapNodes(FamilyGroupMapTree* self)
     {
         for (byte* node = TakeGroupNodes(self); null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            ReleaseBlock20((NativeBlock20*)(node + k_groupNodeValueOffset), 0);
+            ReleaseBlock20((FamilyGroupMapEntry*)(node + k_groupNodeValueOffset), 0);
             delete(node, k_groupNodeBytes);
             node = next;
         }
     }
 
     /// <summary>The map of element types: each value is an element type handle and its group.</summary>
-    internal static void ClearSetNodes(NativeRecord16Byte18* self)
+    internal static void ClearSetNodes(TypeGroupMapTree* self)
     {
         for (byte* node = TakeGroupNodes(self); null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            ReleaseBlock17((NativeBlock17*)(node + k_groupNodeValueOffset), 0);
+            ReleaseBlock17((TypeGroupMapEntry*)(node + k_groupNodeValueOffset), 0);
             delete(node, k_groupNodeBytes);
             node = next;
         }
     }
 
     /// <summary>The set of names.</summary>
-    internal static void ClearSetTree(NativeRecord16Byte23* self)
+    internal static void ClearSetTree(NameSetTree* self)
     {
         for (byte* node = TakeGroupNodes(self); null != node;)
         {

@@ -22,13 +22,13 @@ internal unsafe partial class Module1
     internal static NativeInterop.JsonArrayVectorValue* GetConstJsonArrayContainerBase(NativeInterop.JsonArrayVectorValue* self) => self;
 
     /// <summary>vector::end().</summary>
-    internal static void InitJsonArrayEndIterator(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
+    internal static void InitJsonArrayEndIterator(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayConstIterator* output)
     {
         ConstructJsonArrayConstIterator(output, *(nlohmann.BasicJson**)((byte*)self + 8), (NativeInterop._Container_base0*)self);
     }
 
     /// <summary>vector::emplace_back(basic_json&amp;&amp;): moves the value in (the source becomes null), growing the storage when full.</summary>
-    internal static void EmplaceBackJson(NativeInterop.SlotRecordI* self, nlohmann.BasicJson* _Val)
+    internal static void EmplaceBackJson(NativeInterop.JsonArrayVector* self, nlohmann.BasicJson* _Val)
     {
         byte** v = (byte**)self;
         if (v[1] != v[2])
@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~vector&lt;basic_json&gt;: destroys the elements and frees the storage.</summary>
-    internal static void TidyJsonArray(NativeInterop.SlotRecordI* self)
+    internal static void TidyJsonArray(NativeInterop.JsonArrayVector* self)
     {
         nlohmann.BasicJson** v = (nlohmann.BasicJson**)self;
         if (null != v[0])
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
     // ---- std::vector<basic_json*>
 
     /// <summary>~vector&lt;basic_json*&gt;: frees the storage.</summary>
-    internal static void TidyJsonPointerVector(NativeInterop.SlotRecordH* self)
+    internal static void TidyJsonPointerVector(NativeInterop.JsonPointerVector* self)
     {
         nlohmann.BasicJson*** v = (nlohmann.BasicJson***)self;
         if (null != v[0]) DeallocateJsonPointers(GetJsonPointerVectorAllocator(self), v[0], (ulong)(v[2] - v[0]));
@@ -91,17 +91,17 @@ internal unsafe partial class Module1
     internal static NativeInterop.JsonObjectTreeValue* GetJsonObjectTreeVal(NativeInterop.JsonObjectTreeValue* self) => self;
 
     /// <summary>std::addressof of a node's value.</summary>
-    internal static NativeInterop.NativeBlock45* AddressOfJsonObjectEntry(NativeInterop.NativeBlock45* _Val) => _Val;
+    internal static NativeInterop.JsonObjectEntry* AddressOfJsonObjectEntry(NativeInterop.JsonObjectEntry* _Val) => _Val;
 
     /// <summary>std::addressof of a node's value.</summary>
-    internal static NativeInterop.NativeBlock45* AddressOfConstJsonObjectEntry(NativeInterop.NativeBlock45* _Val) => _Val;
+    internal static NativeInterop.JsonObjectEntry* AddressOfConstJsonObjectEntry(NativeInterop.JsonObjectEntry* _Val) => _Val;
 
     /// <summary>map::begin(): the leftmost node, which the head's left link holds.</summary>
-    internal static void InitJsonObjectBeginIterator(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
+    internal static void InitJsonObjectBeginIterator(NativeInterop.JsonObjectMapTree* self, NativeInterop.JsonObjectConstIterator* output)
     {
         NativeInterop.JsonObjectTreeValue* tree = GetJsonObjectTreeVal((NativeInterop.JsonObjectTreeValue*)self);
         byte* head = *(byte**)tree;
-        ConstructJsonObjectConstIterator(output, *(NativeInterop.NativeRecord80Byte97**)(head + k_treeNodeLeftOffset), tree);
+        ConstructJsonObjectConstIterator(output, *(NativeInterop.JsonObjectNode**)(head + k_treeNodeLeftOffset), tree);
     }
 
     /// <summary>Tree iterator ++: the leftmost node of the right subtree, or the first ancestor reached from the left.</summary>
@@ -172,13 +172,13 @@ internal unsafe partial class Module1
     // ---- std::vector<unsigned int>
 
     /// <summary>vector&lt;unsigned int&gt;::max_size().</summary>
-    internal static ulong GetUintVectorMaxSize(NativeInterop.SlotRecordN* self) => 4611686018427387903UL;
+    internal static ulong GetUintVectorMaxSize(NativeInterop.UintVector* self) => 4611686018427387903UL;
 
     /// <summary>The raw pointer of an element pointer.</summary>
     internal static uint* GetRawUintPointer(long _Ptr) => (uint*)_Ptr;
 
     /// <summary>vector&lt;unsigned int&gt;::resize(newSize, value).</summary>
-    internal static void ResizeUintVector(NativeInterop.SlotRecordN* self, ulong _Newsize, uint* _Val)
+    internal static void ResizeUintVector(NativeInterop.UintVector* self, ulong _Newsize, uint* _Val)
     {
         uint** v = (uint**)self;
         uint value = *_Val;
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~vector&lt;unsigned int&gt;: frees the storage.</summary>
-    internal static void TidyUintVector(NativeInterop.SlotRecordN* self)
+    internal static void TidyUintVector(NativeInterop.UintVector* self)
     {
         uint** v = (uint**)self;
         if (null != v[0]) DeallocateUints(GetUintVectorAllocator(self), v[0], (ulong)(v[2] - v[0]));
@@ -238,10 +238,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>vector&lt;bool&gt;::_Insert_n: inserts count copies of the value before where; output = the first inserted.</summary>
-    internal static void InsertVectorBoolBits(NativeInterop.SlotRecordWide* self, NativeInterop.VectorBoolIterator* output, NativeInterop.VectorBoolConstIterator _Where, ulong _Count, bool* _Val)
+    internal static void InsertVectorBoolBits(NativeInterop.BoolVector* self, NativeInterop.VectorBoolIterator* output, NativeInterop.VectorBoolConstIterator _Where, ulong _Count, bool* _Val)
     {
         bool value = *_Val;
-        NativeInterop.SlotRecordN* words = (NativeInterop.SlotRecordN*)self;
+        NativeInterop.UintVector* words = (NativeInterop.UintVector*)self;
         ulong* size = (ulong*)((byte*)self + k_vectorBoolSizeOffset);
         uint* first = GetUintVectorData(words);
         uint* whereWord = *(uint**)&_Where;

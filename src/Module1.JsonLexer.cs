@@ -35,7 +35,7 @@ internal unsafe partial class Module1
         if (-1 != current)
         {
             sbyte c = (sbyte)current;
-            EmplaceBackChar((NativeInterop.SlotRecordF*)(p + k_lexerTokenStringOffset), ForwardCharArg(&c));
+            EmplaceBackChar((NativeInterop.CharVector*)(p + k_lexerTokenStringOffset), ForwardCharArg(&c));
         }
         if ('\n' == current)
         {
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
     internal static sbyte* GetRawCharPointer(long _Ptr) => (sbyte*)_Ptr;
 
     /// <summary>vector&lt;char&gt;::emplace_back: appends the char, growing the storage when full.</summary>
-    internal static void EmplaceBackChar(NativeInterop.SlotRecordF* self, sbyte* _Val)
+    internal static void EmplaceBackChar(NativeInterop.CharVector* self, sbyte* _Val)
     {
         sbyte** v = (sbyte**)self;
         if (v[1] != v[2])
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>~vector&lt;char&gt;: frees the storage.</summary>
-    internal static void TidyCharVector(NativeInterop.SlotRecordF* self)
+    internal static void TidyCharVector(NativeInterop.CharVector* self)
     {
         sbyte** v = (sbyte**)self;
         if (null != v[0])
@@ -206,7 +206,7 @@ internal unsafe partial class Module1
     internal static void DestroyInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self) => ResetInputAdapterPtr(self);
 
     /// <summary>_Copy_construct_from: shares the object of other.</summary>
-    internal static void CopyConstructInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self, NativeInterop.NativeBlock61* _Other)
+    internal static void CopyConstructInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self, NativeInterop.InputAdapterPtr* _Other)
     {
         void** s = (void**)self;
         void** o = (void**)_Other;
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::move.</summary>
-    internal static NativeInterop.NativeBlock61* ForwardInputAdapterRvalue(NativeInterop.NativeBlock61* _Arg) => _Arg;
+    internal static NativeInterop.InputAdapterPtr* ForwardInputAdapterRvalue(NativeInterop.InputAdapterPtr* _Arg) => _Arg;
 
     /// <summary>_Move_construct_from: takes the object of right.</summary>
     internal static void MoveConstructInputAdapterPtr(NativeInterop.InputAdapterPtrBase* self, NativeInterop.InputAdapterPtrBase* _Right)

@@ -36,7 +36,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe nlohmann.BasicJson* CreateValueFromInt(NativeInterop.SlotRecordI* self, int* value)
+	internal static unsafe nlohmann.BasicJson* CreateValueFromInt(NativeInterop.JsonArrayVector* self, int* value)
 	{
 		nlohmann.BasicJson* result;
 		var created = EmplaceBackJsonInt(self, PassIntPointer(value));
@@ -49,7 +49,7 @@ internal partial class Module1
 
 		return self;
 	}
-	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantValueJson(NativeInterop.PropertyVariantLayer1* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantValueJson(NativeInterop.PropertyVariantLayer1* self, NativeInterop.akl tag, NativeInterop.ValueJsonPtr* value)
 	{
 		EmplacePropertyVariantBaseValueJson((NativeInterop.PropertyVariantLayer2*) self, tag, value);
 
@@ -90,7 +90,7 @@ internal partial class Module1
 
 		return self;
 	}
-	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantDelayedProperty(NativeInterop.PropertyVariantLayer1* self, NativeInterop.InPlaceIndex2 tag, NativeInterop.NativeBlock96* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer1* EmplacePropertyVariantDelayedProperty(NativeInterop.PropertyVariantLayer1* self, NativeInterop.InPlaceIndex2 tag, NativeInterop.DelayedPropertyPtr* value)
 	{
 		EmplacePropertyVariantBaseDelayedProperty((NativeInterop.PropertyVariantLayer2*) self, tag, value);
 
@@ -141,7 +141,7 @@ internal partial class Module1
 		var @return = _Val;
 		return @return;
 	}
-	internal static unsafe NativeInterop.NativeBlock64* PassAuzPointer(NativeInterop.NativeBlock64* _Arg)
+	internal static unsafe NativeInterop.JsonObjectMap2* PassAuzPointer(NativeInterop.JsonObjectMap2* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -173,7 +173,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.NativeRecord80Byte97* SwapAvfPointers(NativeInterop.NativeRecord80Byte97** _Val, NativeInterop.NativeRecord80Byte97** _New_val)
+	internal static unsafe NativeInterop.JsonObjectNode* SwapAvfPointers(NativeInterop.JsonObjectNode** _Val, NativeInterop.JsonObjectNode** _New_val)
 	{
 		var old = *_Val;
 		*_Val = *_New_val;
@@ -183,9 +183,9 @@ internal partial class Module1
 	{
 		xqr((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr));
 	}
-	internal static unsafe void DeallocateAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.SlotRecordI* _Ptr)
+	internal static unsafe void DeallocateAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr)
 	{
-		wsd((NativeInterop.SlotRecordI*) PlacementNewSized(24ul, _Ptr));
+		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr));
 	}
 	internal static unsafe a.fn* PassCharArrayPointer(a.fn* _Arg)
 	{
@@ -209,10 +209,10 @@ internal partial class Module1
 	internal static unsafe void ReleaseVectorBoolIteratorRange(NativeInterop.VectorBoolIterator* _First, NativeInterop.VectorBoolIterator* _Last)
 	{
 	}
-	internal static unsafe NativeInterop.SlotRecordI* SwapAulPointers(NativeInterop.SlotRecordI** _Val, void** _New_val)
+	internal static unsafe NativeInterop.JsonArrayVector* SwapAulPointers(NativeInterop.JsonArrayVector** _Val, void** _New_val)
 	{
 		var old = *_Val;
-		*_Val = (NativeInterop.SlotRecordI*) *_New_val;
+		*_Val = (NativeInterop.JsonArrayVector*) *_New_val;
 		return old;
 	}
 	internal static unsafe NativeInterop.JsonObjectMap* SwapJsonObjectMapPointers(NativeInterop.JsonObjectMap** _Val, void** _New_val)
@@ -221,35 +221,35 @@ internal partial class Module1
 		*_Val = (NativeInterop.JsonObjectMap*) *_New_val;
 		return old;
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromValueType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromValueType(NativeInterop.JsonArrayVector* self, nlohmann.detail.value_t* value)
 	{
 		return EmplaceBackJsonOfType(self, PassValueTypePointer(value));
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromString(NativeInterop.SlotRecordI* self, NativeInterop.StdString* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromString(NativeInterop.JsonArrayVector* self, NativeInterop.StdString* value)
 	{
 		return EmplaceBackJsonString(self, PassStdStringPointer(value));
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromDouble(NativeInterop.SlotRecordI* self, double* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromDouble(NativeInterop.JsonArrayVector* self, double* value)
 	{
 		return EmplaceBackJsonDouble(self, PassDoubleArg(value));
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromUnsigned(NativeInterop.JsonArrayVector* self, ulong* value)
 	{
 		return EmplaceBackJsonUnsigned(self, PassULongArg(value));
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromSigned(NativeInterop.SlotRecordI* self, long* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromSigned(NativeInterop.JsonArrayVector* self, long* value)
 	{
 		return EmplaceBackJsonSigned(self, PassLongArg(value));
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromBool(NativeInterop.SlotRecordI* self, bool* value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromBool(NativeInterop.JsonArrayVector* self, bool* value)
 	{
 		return EmplaceBackJsonBool(self, PassBoolPointer(value));
 	}
-	internal static unsafe nlohmann.BasicJson* CreateJsonFromNull(NativeInterop.SlotRecordI* self, void** value)
+	internal static unsafe nlohmann.BasicJson* CreateJsonFromNull(NativeInterop.JsonArrayVector* self, void** value)
 	{
 		return EmplaceBackJsonNull(self, PassVoidHandle(value));
 	}
-	internal static unsafe NativeInterop.SlotRecordI* PassAulPointer(NativeInterop.SlotRecordI* _Val)
+	internal static unsafe NativeInterop.JsonArrayVector* PassAulPointer(NativeInterop.JsonArrayVector* _Val)
 	{
 		var @return = _Val;
 		return @return;
@@ -278,7 +278,7 @@ internal partial class Module1
 		var @return = _Ptr;
 		return @return;
 	}
-	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* AdvanceJsonObjectIterator(NativeInterop.JsonObjectUncheckedIterator* self, NativeInterop.NativeRecord8Byte81* _It, int _Off)
+	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* AdvanceJsonObjectIterator(NativeInterop.JsonObjectUncheckedIterator* self, NativeInterop.JsonObjectIterator* _It, int _Off)
 	{
 		CopyIteratorToJsonObjectIterator(_It, self);
 		for (int i = 0; i < _Off; ++i)
@@ -339,7 +339,7 @@ internal partial class Module1
 		var @return = *_It;
 		return @return;
 	}
-	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.JsonArrayCreateDeleter* self, NativeInterop.SlotRecordI* @object)
+	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.JsonArrayCreateDeleter* self, NativeInterop.JsonArrayVector* @object)
 	{
 		DeallocateJsonArrays((NativeInterop.JsonArrayAllocator*) *(long*) self, @object, 1ul);
 	}
@@ -348,7 +348,7 @@ internal partial class Module1
 		*(long*) self = (long) allocator;
 		return self;
 	}
-	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2* self, NativeInterop.SlotRecordI* @object)
+	internal static unsafe void ReleaseJsonArrayStorage(nlohmann.CreateJsonArray.__l2.JsonArrayCreateDeleter2* self, NativeInterop.JsonArrayVector* @object)
 	{
 		DeallocateJsonArrays((NativeInterop.JsonArrayAllocator*) *(long*) self, @object, 1ul);
 	}
@@ -384,7 +384,7 @@ internal partial class Module1
 	{
 		return MemmoveUintRange(_First, _Last, _Dest);
 	}
-	internal static unsafe void ResetAyy(NativeInterop.NativeBlock62* self)
+	internal static unsafe void ResetAyy(NativeInterop.NewJsonArrayHolder* self)
 	{
 		DestroyNewJsonArrayHolder((NativeInterop.JsonArrayCreatePtrPair*) self);
 	}
@@ -426,7 +426,7 @@ internal partial class Module1
 	{
 		long target = *(long*) self;
 		var converted = ForwardJsonRvalue(_Val);
-		PushBackJsonArrayValue((NativeInterop.SlotRecordI*) target, converted);
+		PushBackJsonArrayValue((NativeInterop.JsonArrayVector*) target, converted);
 		return self;
 	}
 	internal static unsafe NativeInterop.JsonArrayIterator* OffsetJsonArrayIteratorByLong(NativeInterop.JsonArrayIterator* self, long _Off)
@@ -434,7 +434,7 @@ internal partial class Module1
 		AdvanceJsonArrayConstIterator((NativeInterop.JsonArrayConstIterator*) self, _Off);
 		return self;
 	}
-	internal static unsafe ulong ComputeAulGrowth(NativeInterop.SlotRecordI* self, ulong _Newsize)
+	internal static unsafe ulong ComputeAulGrowth(NativeInterop.JsonArrayVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetJsonArrayCapacity(self);
 		ulong maxSize = GetJsonArrayMaxSize(self);
@@ -444,18 +444,18 @@ internal partial class Module1
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* CopyIteratorToJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.JsonObjectUncheckedIterator* result)
+	internal static unsafe NativeInterop.JsonObjectUncheckedIterator* CopyIteratorToJsonObjectIterator(NativeInterop.JsonObjectIterator* self, NativeInterop.JsonObjectUncheckedIterator* result)
 	{
 		var container = NullContainerBase((NativeInterop._Iterator_base0*) self);
 		long pointer = *(long*) self;
-		ConstructJsonObjectUncheckedIterator(result, (NativeInterop.NativeRecord80Byte97*) pointer, (NativeInterop.JsonObjectTreeValue*) container);
+		ConstructJsonObjectUncheckedIterator(result, (NativeInterop.JsonObjectNode*) pointer, (NativeInterop.JsonObjectTreeValue*) container);
 		return result;
 	}
 	internal static unsafe nlohmann.BasicJson* AllocateJsonNodes(NativeInterop.JsonValueAllocator* self, ulong _Count)
 	{
 		return (nlohmann.BasicJson*) AllocateBytesChecked(ComputeFileChildByteSize(_Count));
 	}
-	internal static unsafe ulong ComputeAucGrowth(NativeInterop.SlotRecordF* self, ulong _Newsize)
+	internal static unsafe ulong ComputeAucGrowth(NativeInterop.CharVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetCharVectorCapacity(self);
 		ulong maxSize = GetCharVectorMaxSize(self);
@@ -465,7 +465,7 @@ internal partial class Module1
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe ulong ComputeAvyGrowth(NativeInterop.SlotRecordN* self, ulong _Newsize)
+	internal static unsafe ulong ComputeAvyGrowth(NativeInterop.UintVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetUintVectorCapacity(self);
 		ulong maxSize = GetUintVectorMaxSize(self);
@@ -482,7 +482,7 @@ internal partial class Module1
 		InitStringIterator(result, data, (NativeInterop._Container_base0*) buffer);
 		return result;
 	}
-	internal static unsafe void ResetAyz(NativeInterop.NativeRecord16Byte129* self)
+	internal static unsafe void ResetAyz(NativeInterop.NewJsonObjectHolder* self)
 	{
 		DestroyNewJsonObjectHolder((NativeInterop.JsonObjectCreatePtrPair*) self);
 	}
@@ -525,11 +525,11 @@ internal partial class Module1
 		DecrementVectorBoolIterator(self);
 		return self;
 	}
-	internal static unsafe NativeInterop.CharAllocator* CastToCharAllocatorFromCharVector(NativeInterop.SlotRecordF* self)
+	internal static unsafe NativeInterop.CharAllocator* CastToCharAllocatorFromCharVector(NativeInterop.CharVector* self)
 	{
 		return CastToCharAllocator((NativeInterop.CharAllocatorPair*) self);
 	}
-	internal static unsafe void DeallocateAvfRange(NativeInterop.JsonObjectNodeAllocator* self, NativeInterop.NativeRecord80Byte97* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAvfRange(NativeInterop.JsonObjectNodeAllocator* self, NativeInterop.JsonObjectNode* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 80ul);
 	}
@@ -605,13 +605,13 @@ internal partial class Module1
 
 		return self;
 	}
-	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseValueJson(NativeInterop.PropertyVariantLayer2* self, NativeInterop.akl tag, NativeInterop.NativeBlock84* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseValueJson(NativeInterop.PropertyVariantLayer2* self, NativeInterop.akl tag, NativeInterop.ValueJsonPtr* value)
 	{
 		EmplaceValueJsonAlternative((NativeInterop.PropertyVariantLayer3*) self, tag, value);
 
 		return self;
 	}
-	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseDelayedProperty(NativeInterop.PropertyVariantLayer2* self, NativeInterop.InPlaceIndex2 tag, NativeInterop.NativeBlock96* value)
+	internal static unsafe NativeInterop.PropertyVariantLayer2* EmplacePropertyVariantBaseDelayedProperty(NativeInterop.PropertyVariantLayer2* self, NativeInterop.InPlaceIndex2 tag, NativeInterop.DelayedPropertyPtr* value)
 	{
 		EmplaceDelayedPropertyAlternative((NativeInterop.PropertyVariantLayer3*) self, tag, value);
 
@@ -706,7 +706,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.NativeBlock73* InitializeAryParametersId(NativeInterop.NativeBlock73* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe NativeInterop.ParametersIdTuple* InitializeAryParametersId(NativeInterop.ParametersIdTuple* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		NativeInterop._Exact_args_t exactTag = default;
 		ForwardPairExact((NativeInterop.PairBase*) self, exactTag);
@@ -752,7 +752,7 @@ internal partial class Module1
 	{
 		CopyConstructJson((nlohmann.BasicJson*) PlacementNewSized(16ul, _Ptr), PassJsonPointer(value));
 	}
-	internal static unsafe void ReleaseAtzStorage(NativeInterop.JsonObjectNodeAllocator* allocator, NativeInterop.NativeBlock45* _Ptr)
+	internal static unsafe void ReleaseAtzStorage(NativeInterop.JsonObjectNodeAllocator* allocator, NativeInterop.JsonObjectEntry* _Ptr)
 	{
 		FreeAtzStorage(_Ptr, 0u);
 	}
@@ -807,7 +807,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.NativeRecord8Byte81* PassAquPointer(NativeInterop.NativeRecord8Byte81* _Arg)
+	internal static unsafe NativeInterop.JsonObjectIterator* PassAquPointer(NativeInterop.JsonObjectIterator* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -850,14 +850,14 @@ internal partial class Module1
 		CopyVectorBoolRange(self, _First, _Last, _Dest);
 		return self;
 	}
-	internal static unsafe NativeInterop.SlotRecordI* PassAulArg(NativeInterop.SlotRecordI* _Arg)
+	internal static unsafe NativeInterop.JsonArrayVector* PassAulArg(NativeInterop.JsonArrayVector* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.SlotRecordI* _Ptr, NativeInterop.SlotRecordI* value)
+	internal static unsafe void AssignAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr, NativeInterop.JsonArrayVector* value)
 	{
-		wsd((NativeInterop.SlotRecordI*) PlacementNewSized(24ul, _Ptr), PassAulArg(value));
+		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr), PassAulArg(value));
 	}
 	internal static unsafe NativeInterop.JsonObjectMap* PassJsonObjectMapArg(NativeInterop.JsonObjectMap* _Arg)
 	{
@@ -873,13 +873,13 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void ReleaseAvfHandle(NativeInterop.NativeRecord80Byte97** _Obj)
+	internal static unsafe void ReleaseAvfHandle(NativeInterop.JsonObjectNode** _Obj)
 	{
 	}
-	internal static unsafe NativeInterop.NativeRecord80Byte97* SwapAvfWithVoid(NativeInterop.NativeRecord80Byte97** _Val, void** _New_val)
+	internal static unsafe NativeInterop.JsonObjectNode* SwapAvfWithVoid(NativeInterop.JsonObjectNode** _Val, void** _New_val)
 	{
 		var old = *_Val;
-		*_Val = (NativeInterop.NativeRecord80Byte97*) *_New_val;
+		*_Val = (NativeInterop.JsonObjectNode*) *_New_val;
 		return old;
 	}
 	internal static unsafe sbyte* PassSByteArg(sbyte* _Ptr)
@@ -898,12 +898,12 @@ internal partial class Module1
 		ConstructEmptyJsonObjectTree((NativeInterop.JsonObjectNodeAllocatorPair*) self, *ForwardZeroArgs(rest));
 		return self;
 	}
-	internal static unsafe NativeInterop.NativeBlock62* PassAyyPointer(NativeInterop.NativeBlock62* self)
+	internal static unsafe NativeInterop.NewJsonArrayHolder* PassAyyPointer(NativeInterop.NewJsonArrayHolder* self)
 	{
 		ConstructNewJsonArrayHolder((NativeInterop.JsonArrayCreatePtrPair*) self);
 		return self;
 	}
-	internal static unsafe void* FreeAtzStorage(NativeInterop.NativeBlock45* self, uint flags)
+	internal static unsafe void* FreeAtzStorage(NativeInterop.JsonObjectEntry* self, uint flags)
 	{
 		DestroyJsonObjectEntry(self);
 		if ((flags & 1u) != 0u) {

@@ -50,9 +50,9 @@ internal partial class Module1
     Module1.ConstructJsonWrapper((nlohmann.BasicJson*) Module1.PlacementNewSized(num, where), Module1.ForwardJsonPointer(b));
   }
 
-  internal static unsafe NativeInterop.NativeRecord80Byte97* CreateFromPointer(NativeInterop.NativeRecord16Byte22* b, NativeInterop.NativeBlock45* c)
+  internal static unsafe NativeInterop.JsonObjectNode* CreateFromPointer(NativeInterop.JsonObjectMapTree* b, NativeInterop.JsonObjectEntry* c)
   {
-    NativeInterop.NativeBlock45* _Last = Module1.ForwardAtzPointer(c);
+    NativeInterop.JsonObjectEntry* _Last = Module1.ForwardAtzPointer(c);
     long num = *(long*) Module1.GetMutableJsonObjectScaryValue(b);
     return Module1.BuyJsonObjectNode(Module1.GetJsonObjectNodeAllocator(b), num, _Last);
   }
@@ -73,15 +73,15 @@ internal partial class Module1
   internal static unsafe NativeInterop.PropertyVariantValueStorage* InitFromIterator(
     NativeInterop.PropertyVariantValueStorage* b,
     NativeInterop.IntegralConstant0 __unnamed000,
-    NativeInterop.NativeBlock84* c)
+    NativeInterop.ValueJsonPtr* c)
   {
     Module1.ConstructIValuePtrFromValueJson((NativeInterop.IValuePtr*) b, c);
     return b;
   }
 
-  internal static unsafe NativeInterop.NativeBlock45* ForwardAtzPointer(NativeInterop.NativeBlock45* _Arg)
+  internal static unsafe NativeInterop.JsonObjectEntry* ForwardAtzPointer(NativeInterop.JsonObjectEntry* _Arg)
   {
-    NativeInterop.NativeBlock45* atz = _Arg;
+    NativeInterop.JsonObjectEntry* atz = _Arg;
     return atz;
   }
 
@@ -95,12 +95,12 @@ internal partial class Module1
 
   internal static unsafe void ConstructNodeInPlace(
     NativeInterop.JsonObjectNodeAllocator* __unnamed000,
-    NativeInterop.NativeBlock45* _Ptr,
-    NativeInterop.NativeBlock45* b)
+    NativeInterop.JsonObjectEntry* _Ptr,
+    NativeInterop.JsonObjectEntry* b)
   {
     ulong num = 48;
     void* where = (void*) _Ptr;
-    Module1.CopyConstructJsonObjectEntry((NativeInterop.NativeBlock45*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
+    Module1.CopyConstructJsonObjectEntry((NativeInterop.JsonObjectEntry*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
   }
 
   internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* ForwardJsonStringCreateDeleter2(nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* _Arg)
@@ -108,7 +108,7 @@ internal partial class Module1
     return _Arg;
   }
 
-  internal static unsafe NativeInterop.ValueJsonDeleter* GetWrappedIterator(NativeInterop.NativeBlock84* b)
+  internal static unsafe NativeInterop.ValueJsonDeleter* GetWrappedIterator(NativeInterop.ValueJsonPtr* b)
   {
     return Module1.GetValueJsonDeleter((NativeInterop.ValueJsonPtrPair*) b);
   }
@@ -465,27 +465,27 @@ internal partial class Module1
 
   internal static unsafe FamilyHandle* InitContextWithProducer(FamilyHandle* b, ATFPRevitProducerImpl* pCaller)
   {
-    Module1.AssignRevitProducerImpl((NativeInterop.NativeBlock54*) b, pCaller);
+    Module1.AssignRevitProducerImpl((NativeInterop.RevitProducerImplRef*) b, pCaller);
     return b;
   }
 
   internal static unsafe LinkHandle* InitBblWithContext(LinkHandle* b, ATFPExportWithoutGeometryContext* pCaller)
   {
-    Module1.InitExportContextHolder((NativeInterop.NativeBlock50*) b, pCaller);
+    Module1.InitExportContextHolder((NativeInterop.ExportContextRef*) b, pCaller);
     return b;
   }
 
-  internal static unsafe ATFPExporterContextNodeProcessor* GetNodeProcessor(NativeInterop.NativeBlock100* b) => (ATFPExporterContextNodeProcessor*) *(long*) b;
+  internal static unsafe ATFPExporterContextNodeProcessor* GetNodeProcessor(NativeInterop.NodeProcessorPtr* b) => (ATFPExporterContextNodeProcessor*) *(long*) b;
 
-  internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessor(NativeInterop.NativeBlock100* b, void* A_0)
+  internal static unsafe NativeInterop.NodeProcessorPtr* ResetNodeProcessor(NativeInterop.NodeProcessorPtr* b, void* A_0)
   {
     Module1.ResetNodeProcessorPointer(b, (ATFPExporterContextNodeProcessor*) null);
     return b;
   }
 
-  internal static unsafe ATFPObjectManager* GetObjectManager(NativeInterop.NativeBlock109* b) => (ATFPObjectManager*) *(long*) b;
+  internal static unsafe ATFPObjectManager* GetObjectManager(NativeInterop.ObjectManagerPtr* b) => (ATFPObjectManager*) *(long*) b;
 
-  internal static unsafe ATFPObjectManager* GetObjectManagerAlt(NativeInterop.NativeBlock109* b) => (ATFPObjectManager*) *(long*) b;
+  internal static unsafe ATFPObjectManager* GetObjectManagerAlt(NativeInterop.ObjectManagerPtr* b) => (ATFPObjectManager*) *(long*) b;
 
   internal static unsafe NativeInterop.BoolOptional* ResetOptionalEmpty(NativeInterop.BoolOptional* b, NativeInterop.nullopt_t A_0)
   {
@@ -505,14 +505,14 @@ internal partial class Module1
     return (Autodesk.Revit.ApplicationServices.Application) GCHandle.FromIntPtr(new IntPtr(*(long*) b)).Target;
   }
 
-  internal static unsafe NativeInterop.NativeBlock100* ResetNodeProcessorDefault(NativeInterop.NativeBlock100* b)
+  internal static unsafe NativeInterop.NodeProcessorPtr* ResetNodeProcessorDefault(NativeInterop.NodeProcessorPtr* b)
   {
     NativeInterop._Zero_then_variadic_args_t t1 = default(NativeInterop._Zero_then_variadic_args_t);
     Module1.ConstructEmptyNodeProcessorOwner((NativeInterop.NodeProcessorPtrPair*) b, t1);
     return b;
   }
 
-  internal static unsafe NativeInterop.NativeBlock100* AssignNodeProcessor(NativeInterop.NativeBlock100* b, NativeInterop.NativeBlock100* _Right)
+  internal static unsafe NativeInterop.NodeProcessorPtr* AssignNodeProcessor(NativeInterop.NodeProcessorPtr* b, NativeInterop.NodeProcessorPtr* _Right)
   {
     Module1.ResetNodeProcessorPointer(b, Module1.ReleaseNodeProcessorPointer(_Right));
     Module1.ForwardNodeProcessorDeleter((NativeInterop.NodeProcessorDefaultDelete*) Module1.CastToNodeProcessorDeleter((NativeInterop.NodeProcessorPointerPair*) _Right));
@@ -520,17 +520,17 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe bool IsNodeEmpty(void* __unnamed000, NativeInterop.NativeBlock100* _Right)
+  internal static unsafe bool IsNodeEmpty(void* __unnamed000, NativeInterop.NodeProcessorPtr* _Right)
   {
     return !Module1.HasNodeValue(_Right);
   }
 
-  internal static unsafe bool IsNodeNonEmpty(void* __unnamed000, NativeInterop.NativeBlock100* _Right)
+  internal static unsafe bool IsNodeNonEmpty(void* __unnamed000, NativeInterop.NodeProcessorPtr* _Right)
   {
     return !Module1.IsNodeEmpty((void*) null, _Right);
   }
 
-  internal static unsafe NativeInterop.NativeBlock50* InitExportContextHolder(NativeInterop.NativeBlock50* b, ATFPExportWithoutGeometryContext* _Val)
+  internal static unsafe NativeInterop.ExportContextRef* InitExportContextHolder(NativeInterop.ExportContextRef* b, ATFPExportWithoutGeometryContext* _Val)
   {
     *(long*) b = 0L;
     ATFPExportWithoutGeometryContext* geometryContextImpl = _Val;
@@ -547,7 +547,7 @@ internal partial class Module1
     return voidP;
   }
 
-  internal static unsafe bool HasNodeValue(NativeInterop.NativeBlock100* b) => *(long*) b != 0L;
+  internal static unsafe bool HasNodeValue(NativeInterop.NodeProcessorPtr* b) => *(long*) b != 0L;
 
   internal static unsafe FamilyHandle* ForwardAloPointer(FamilyHandle* _Arg)
   {
@@ -586,13 +586,13 @@ internal partial class Module1
     return atfpObjectManagerPp;
   }
 
-  internal static unsafe NativeInterop.CylindricalHelixImplDeleter* CastHelixHolderToDeleter(NativeInterop.NativeBlock95* b) => (NativeInterop.CylindricalHelixImplDeleter*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
+  internal static unsafe NativeInterop.CylindricalHelixImplDeleter* CastHelixHolderToDeleter(NativeInterop.CylindricalHelixImplPtr* b) => (NativeInterop.CylindricalHelixImplDeleter*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
 
-  internal static unsafe NativeInterop.EllipseImplDeleter* CastEllipseHolderToDeleter(NativeInterop.NativeBlock99* b) => (NativeInterop.EllipseImplDeleter*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
+  internal static unsafe NativeInterop.EllipseImplDeleter* CastEllipseHolderToDeleter(NativeInterop.EllipseImplPtr* b) => (NativeInterop.EllipseImplDeleter*) Module1.CastToEllipseHolderBase((NativeInterop.EllipseHolderPair*) b);
 
-  internal static unsafe NativeInterop.LineImplDeleter* CastLineHolderToDeleter(NativeInterop.NativeBlock106* b) => (NativeInterop.LineImplDeleter*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
+  internal static unsafe NativeInterop.LineImplDeleter* CastLineHolderToDeleter(NativeInterop.LineImplPtr* b) => (NativeInterop.LineImplDeleter*) Module1.CastToLineHolderBase((NativeInterop.LineHolderPair*) b);
 
-  internal static unsafe NativeInterop.NurbsCurveImplDeleter* CastNurbsCurveHolderToDeleter(NativeInterop.NativeBlock107* b) => (NativeInterop.NurbsCurveImplDeleter*) Module1.ReinterpretAsNurbsCurveDeleter((NativeInterop.CurvePtrPair*) b);
+  internal static unsafe NativeInterop.NurbsCurveImplDeleter* CastNurbsCurveHolderToDeleter(NativeInterop.NurbsCurveImplPtr* b) => (NativeInterop.NurbsCurveImplDeleter*) Module1.ReinterpretAsNurbsCurveDeleter((NativeInterop.CurvePtrPair*) b);
 
   internal static unsafe NativeInterop.NurbsCurveImplDeleter* ForwardNurbsCurveDeleter(NativeInterop.NurbsCurveImplDeleter* _Arg)
   {
@@ -750,17 +750,17 @@ internal partial class Module1
 
   internal static unsafe ElementId GetViewIdOption(ATFPRevitProducerOptionsImpl* b)
   {
-    return (ElementId) Module1.GetElementId((msclr.QueueCell*) b);
+    return (ElementId) Module1.GetElementId((msclr.ElementIdCell*) b);
   }
 
   internal static unsafe void SetViewIdOption(ATFPRevitProducerOptionsImpl* b, ElementId hViewId)
   {
-    Module1.SetElementIdTarget((msclr.QueueCell*) b, hViewId);
+    Module1.SetElementIdTarget((msclr.ElementIdCell*) b, hViewId);
   }
 
   [SecurityCritical]
   [DebuggerStepThrough]
-  internal static unsafe msclr.BitCell* SetGeometryObjects(msclr.BitCell* b, IList<GeometryObject> t)
+  internal static unsafe msclr.GeometryObjectListCell* SetGeometryObjects(msclr.GeometryObjectListCell* b, IList<GeometryObject> t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
     handle.Target = t;
@@ -769,7 +769,7 @@ internal partial class Module1
 
   [SecurityCritical]
   [DebuggerStepThrough]
-  internal static unsafe msclr.BatchCell* SetMulticategoryFilter(msclr.BatchCell* b, ElementMulticategoryFilter t)
+  internal static unsafe msclr.MulticategoryFilterCell* SetMulticategoryFilter(msclr.MulticategoryFilterCell* b, ElementMulticategoryFilter t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
     handle.Target = t;
@@ -778,7 +778,7 @@ internal partial class Module1
 
   [DebuggerStepThrough]
   [SecurityCritical]
-  internal static unsafe msclr.QueueCell* SetElementIdTarget(msclr.QueueCell* b, ElementId t)
+  internal static unsafe msclr.ElementIdCell* SetElementIdTarget(msclr.ElementIdCell* b, ElementId t)
   {
     GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*) b));
     handle.Target = t;

@@ -128,7 +128,7 @@ internal unsafe partial class Module1
 			case JsonArray:
 				if (null != value)
 				{
-					wsd((NativeInterop.SlotRecordI*)value);
+					wsd((NativeInterop.JsonArrayVector*)value);
 					DeallocateRawBytes(value, 24ul);
 				}
 				break;
@@ -210,8 +210,8 @@ internal unsafe partial class Module1
 				}
 			case JsonArray:
 				{
-					var copy = (NativeInterop.SlotRecordI*)AllocateBytesChecked(24ul);
-					wsd(copy, (NativeInterop.SlotRecordI*)value);
+					var copy = (NativeInterop.JsonArrayVector*)AllocateBytesChecked(24ul);
+					wsd(copy, (NativeInterop.JsonArrayVector*)value);
 					*(long*)((byte*)self + 8) = (long)copy;
 					break;
 				}
@@ -275,19 +275,19 @@ internal unsafe partial class Module1
 	// ---- array_t: std::vector<basic_json> ----
 
 	// capacity()
-	internal static ulong GetJsonArrayCapacity(NativeInterop.SlotRecordI* self)
+	internal static ulong GetJsonArrayCapacity(NativeInterop.JsonArrayVector* self)
 	{
 		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 16L);
 	}
 
 	// max_size()
-	internal static ulong GetJsonArrayMaxSize(NativeInterop.SlotRecordI* self)
+	internal static ulong GetJsonArrayMaxSize(NativeInterop.JsonArrayVector* self)
 	{
 		return 1152921504606846975ul;
 	}
 
 	// ~vector(): each json is destroyed and the buffer given back.
-	internal static void wsd(NativeInterop.SlotRecordI* self)
+	internal static void wsd(NativeInterop.JsonArrayVector* self)
 	{
 		byte* first = (byte*)*(long*)self;
 		if (null != first)
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
 	}
 
 	// vector(const vector&)
-	internal static void wsd(NativeInterop.SlotRecordI* self, NativeInterop.SlotRecordI* source)
+	internal static void wsd(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayVector* source)
 	{
 		byte* first = (byte*)*(long*)source;
 		ulong count = (ulong)((*(long*)((byte*)source + 8) - (long)first) / 16L);
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
 	}
 
 	// The slot for a new last element, the buffer grown when full (json values move bitwise).
-	private static nlohmann.BasicJson* JsonArrayEmplaceSlot(NativeInterop.SlotRecordI* self)
+	private static nlohmann.BasicJson* JsonArrayEmplaceSlot(NativeInterop.JsonArrayVector* self)
 	{
 		byte* first = (byte*)*(long*)self;
 		byte* last = (byte*)*(long*)((byte*)self + 8);
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 	}
 
 	// emplace_back(value_t): a json of that type with its default value.
-	internal static nlohmann.BasicJson* EmplaceBackJsonOfType(NativeInterop.SlotRecordI* self, nlohmann.detail.value_t* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonOfType(NativeInterop.JsonArrayVector* self, nlohmann.detail.value_t* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		byte type = *(byte*)value;
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.BasicJson* EmplaceBackJsonInt(NativeInterop.SlotRecordI* self, int* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonInt(NativeInterop.JsonArrayVector* self, int* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonInteger;
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.BasicJson* EmplaceBackJsonString(NativeInterop.SlotRecordI* self, NativeInterop.StdString* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonString(NativeInterop.JsonArrayVector* self, NativeInterop.StdString* value)
 	{
 		var copy = JsonStringCopy(value);
 		var j = JsonArrayEmplaceSlot(self);
@@ -412,7 +412,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.BasicJson* EmplaceBackJsonDouble(NativeInterop.SlotRecordI* self, double* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonDouble(NativeInterop.JsonArrayVector* self, double* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonFloat;
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.BasicJson* EmplaceBackJsonUnsigned(NativeInterop.SlotRecordI* self, ulong* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonUnsigned(NativeInterop.JsonArrayVector* self, ulong* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonUnsigned;
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.BasicJson* EmplaceBackJsonSigned(NativeInterop.SlotRecordI* self, long* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonSigned(NativeInterop.JsonArrayVector* self, long* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonInteger;
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
 		return j;
 	}
 
-	internal static nlohmann.BasicJson* EmplaceBackJsonBool(NativeInterop.SlotRecordI* self, bool* value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonBool(NativeInterop.JsonArrayVector* self, bool* value)
 	{
 		var j = JsonArrayEmplaceSlot(self);
 		*(byte*)j = JsonBoolean;
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
 	}
 
 	// emplace_back(nullptr)
-	internal static nlohmann.BasicJson* EmplaceBackJsonNull(NativeInterop.SlotRecordI* self, void** value)
+	internal static nlohmann.BasicJson* EmplaceBackJsonNull(NativeInterop.JsonArrayVector* self, void** value)
 	{
 		return JsonArrayEmplaceSlot(self);
 	}
@@ -456,7 +456,7 @@ internal unsafe partial class Module1
 		long array = *(long*)((byte*)self + 8);
 		if (0L != array)
 		{
-			ReleaseJsonArrayStorage((nlohmann.JsonArrayCreateDeleter*)self, (NativeInterop.SlotRecordI*)array);
+			ReleaseJsonArrayStorage((nlohmann.JsonArrayCreateDeleter*)self, (NativeInterop.JsonArrayVector*)array);
 			*(long*)((byte*)self + 8) = 0L;
 		}
 	}
@@ -487,7 +487,7 @@ internal unsafe partial class Module1
 		{
 			JsonTreeErase((byte*)*(long*)(node + 16));
 			byte* left = (byte*)*(long*)node;
-			DestroyJsonObjectEntry((NativeInterop.NativeBlock45*)(node + 32));
+			DestroyJsonObjectEntry((NativeInterop.JsonObjectEntry*)(node + 32));
 			DeallocateRawBytes(node, 80ul);
 			node = left;
 		}
@@ -554,7 +554,7 @@ internal unsafe partial class Module1
 	}
 
 	// ~pair<const std::string, basic_json>()
-	internal static void DestroyJsonObjectEntry(NativeInterop.NativeBlock45* self)
+	internal static void DestroyJsonObjectEntry(NativeInterop.JsonObjectEntry* self)
 	{
 		JsonDestroyValue((nlohmann.BasicJson*)((byte*)self + 32));
 		StdStringDestroy((NativeInterop.StdString*)self);
@@ -599,19 +599,19 @@ internal unsafe partial class Module1
 	// ---- std::vector<char> and std::vector<uint> ----
 
 	// vector<char>::capacity()
-	internal static ulong GetCharVectorCapacity(NativeInterop.SlotRecordF* self)
+	internal static ulong GetCharVectorCapacity(NativeInterop.CharVector* self)
 	{
 		return (ulong)(*(long*)((byte*)self + 16) - *(long*)self);
 	}
 
 	// vector<char>::max_size()
-	internal static ulong GetCharVectorMaxSize(NativeInterop.SlotRecordF* self)
+	internal static ulong GetCharVectorMaxSize(NativeInterop.CharVector* self)
 	{
 		return (ulong)long.MaxValue;
 	}
 
 	// vector<uint>::capacity()
-	internal static ulong GetUintVectorCapacity(NativeInterop.SlotRecordN* self)
+	internal static ulong GetUintVectorCapacity(NativeInterop.UintVector* self)
 	{
 		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 4L);
 	}

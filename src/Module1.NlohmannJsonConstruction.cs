@@ -32,7 +32,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Tree_node::_Buynode: a red node with head as its links, holding a copy of the pair.</summary>
-    internal static NativeRecord80Byte97* BuyJsonObjectNode(JsonObjectNodeAllocator* _Al, long _Myhead, NativeBlock45* _Val)
+    internal static JsonObjectNode* BuyJsonObjectNode(JsonObjectNodeAllocator* _Al, long _Myhead, JsonObjectEntry* _Val)
     {
         byte* node = (byte*)AllocateBytesChecked(80ul);
         *(long*)node = _Myhead;
@@ -40,12 +40,12 @@ internal unsafe partial class Module1
         *(long*)(node + 16) = _Myhead;
         node[24] = 0;
         node[25] = 0;
-        ConstructNodeInPlace(_Al, (NativeBlock45*)(node + 32), _Val);
-        return (NativeRecord80Byte97*)node;
+        ConstructNodeInPlace(_Al, (JsonObjectEntry*)(node + 32), _Val);
+        return (JsonObjectNode*)node;
     }
 
     /// <summary>pair&lt;const std::string, basic_json&gt;(const pair&amp;): copies of the key and of the value.</summary>
-    internal static void CopyConstructJsonObjectEntry(NativeBlock45* self, NativeBlock45* _Right)
+    internal static void CopyConstructJsonObjectEntry(JsonObjectEntry* self, JsonObjectEntry* _Right)
     {
         InitEmptyStdString((StdStringVal*)self);
         yjw((StdString*)self, (StdString*)_Right);
@@ -53,7 +53,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr&lt;ValueJSON&gt;(unique_ptr&amp;&amp;) in a variant's storage: takes the pointer over.</summary>
-    internal static void ConstructIValuePtrFromValueJson(IValuePtr* self, NativeBlock84* _Right)
+    internal static void ConstructIValuePtrFromValueJson(IValuePtr* self, ValueJsonPtr* _Right)
     {
         *(long*)self = *(long*)_Right;
         *(long*)_Right = 0L;

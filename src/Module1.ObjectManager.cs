@@ -18,9 +18,9 @@ internal unsafe partial class Module1
 
     internal static bool IsExportableFilterEnabled(ATFPRevitProducerOptionsImpl* options) => *((byte*)options + ATFPRevitProducerOptionsImpl.k_exportableFilterOffset) != 0;
 
-    internal static void InitObjectManagerRef(NativeBlock52* self, ATFPObjectManager* objectManager) { *(long*)self = (long)objectManager; }
+    internal static void InitObjectManagerRef(ObjectManagerRef* self, ATFPObjectManager* objectManager) { *(long*)self = (long)objectManager; }
 
-    internal static ATFPObjectManager* ReadObjectManagerRef(NativeBlock52* self) => (ATFPObjectManager*)(*(long*)self);
+    internal static ATFPObjectManager* ReadObjectManagerRef(ObjectManagerRef* self) => (ATFPObjectManager*)(*(long*)self);
 
     internal static void PushLinkContext(ATFPObjectManager* self, RevitLinkInstance linkInstance)
     {
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     {
         CollectedObject instance = CollectObject(self, GetInstanceTypeTag(), name, 208, parent);
         IInstance* atfInstance = (IInstance*)instance.Object;
-        AddAssemblyInstance((NativeInterop.SlotRecordA*)((byte*)parent.Object + childIdsOffset), &atfInstance);
+        AddAssemblyInstance((NativeInterop.AssemblyChildIdVector*)((byte*)parent.Object + childIdsOffset), &atfInstance);
         return instance;
     }
 
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
         UTF16String path;
         UTF8String.Construct(&name, hLinkInstance.GetLinkDocument().Title);
         UTF16String.Construct(&path, hLinkInstance.GetLinkDocument().PathName);
-        AddReferencedFile((SlotRecordD*)((byte*)hostFile.Object + k_fileReferencedFilesOffset), &name, &path);
+        AddReferencedFile((ReferencedFileVector*)((byte*)hostFile.Object + k_fileReferencedFilesOffset), &name, &path);
         ReleaseUtf16(&path);
         ReleaseUtf8(&name);
     }
@@ -231,7 +231,7 @@ internal unsafe partial class Module1
         if (ATFPGeometryCreationResult.Enum._OK != GetCreationResultEnum(&result))
             return;
 
-        AddPartGeometry((NativeInterop.SlotRecordC*)((byte*)part.Object + k_partChildIdsOffset), &geometry);
+        AddPartGeometry((NativeInterop.PartChildIdVector*)((byte*)part.Object + k_partChildIdsOffset), &geometry);
         ObjectCollector.Add((ObjectCollector*)((byte*)self + k_objectCollectorOffset), typeTag, hGeometryNode.getRevitGeometryId().ToString(), geometry, part);
     }
 

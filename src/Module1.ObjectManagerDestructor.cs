@@ -105,8 +105,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAffItem(allocator, (NativeBlock19*)(node + k_mapNodeValueOffset));
-            DeallocateAeqBlock(allocator, (NativeRecord48Byte95*)node, 1);
+            DestroyAffItem(allocator, (MaterialMapEntry*)(node + k_mapNodeValueOffset));
+            DeallocateAeqBlock(allocator, (MaterialMapNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -117,8 +117,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfgItem(allocator, (NativeBlock08*)(node + k_mapNodeValueOffset));
-            DeallocateAerBlock(allocator, (NativeRecord56Byte85*)node, 1);
+            DestroyAfgItem(allocator, (ComponentMapEntry*)(node + k_mapNodeValueOffset));
+            DeallocateAerBlock(allocator, (ComponentMapNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -129,8 +129,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyFaceHandleElement(allocator, (HashCell*)(node + k_mapNodeValueOffset));
-            DeallocateAesBlock(allocator, (NativeRecord40Byte84*)node, 1);
+            DestroyFaceHandleElement(allocator, (FaceCell*)(node + k_mapNodeValueOffset));
+            DeallocateAesBlock(allocator, (FaceHandleSetNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -141,8 +141,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            ReleaseAfhItem(allocator, (NativeBlock14*)(node + k_mapNodeValueOffset));
-            DeallocateAetBlock(allocator, (NativeRecord40Byte90*)node, 1);
+            ReleaseAfhItem(allocator, (ObjectTypeCountMapEntry*)(node + k_mapNodeValueOffset));
+            DeallocateAetBlock(allocator, (ObjectTypeCountMapNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -153,8 +153,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfiItem(allocator, (NativeBlock12*)(node + k_mapNodeValueOffset));
-            DeallocateAeuBlock(allocator, (NativeRecord72Byte89*)node, 1);
+            DestroyAfiItem(allocator, (Tree72Entry*)(node + k_mapNodeValueOffset));
+            DeallocateAeuBlock(allocator, (Tree72Node*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -165,8 +165,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfjItem(allocator, (NativeBlock11*)(node + k_mapNodeValueOffset));
-            DeallocateAevBlock(allocator, (NativeRecord56Byte88*)node, 1);
+            DestroyAfjItem(allocator, (Tree56Entry*)(node + k_mapNodeValueOffset));
+            DeallocateAevBlock(allocator, (Tree56Node*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -177,8 +177,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfkItem(allocator, (NativeBlock09*)(node + k_mapNodeValueOffset));
-            DeallocateAewBlock(allocator, (NativeRecord64Byte86*)node, 1);
+            DestroyAfkItem(allocator, (Tree64Entry*)(node + k_mapNodeValueOffset));
+            DeallocateAewBlock(allocator, (Tree64Node*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -188,11 +188,11 @@ internal unsafe partial class Module1
     // mapped values are ids and pointers that the map does not own.
 
     /// <summary>~pair&lt;const ATFPParametersId, ...&gt; of the 40-byte map values.</summary>
-    internal static void ReleaseAfiContents(NativeBlock12* self) => ReleaseUtf8((UTF8String*)self);
+    internal static void ReleaseAfiContents(Tree72Entry* self) => ReleaseUtf8((UTF8String*)self);
 
     /// <summary>~pair&lt;const ATFPParametersId, ...&gt; of the 24-byte map values.</summary>
-    internal static void ReleaseAfjContents(NativeBlock11* self) => ReleaseUtf8((UTF8String*)self);
+    internal static void ReleaseAfjContents(Tree56Entry* self) => ReleaseUtf8((UTF8String*)self);
 
     /// <summary>~pair&lt;const UTF8String, ...&gt; of the 32-byte map values.</summary>
-    internal static void ReleaseAfkContents(NativeBlock09* self) => ReleaseUtf8((UTF8String*)self);
+    internal static void ReleaseAfkContents(Tree64Entry* self) => ReleaseUtf8((UTF8String*)self);
 }

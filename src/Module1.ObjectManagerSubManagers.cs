@@ -104,7 +104,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Clears the component collector's map: releases each node's key and the node.</summary>
-    internal static void ClearComponentMap(NativeRecord16Byte10* self)
+    internal static void ClearComponentMap(ComponentMapTree* self)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
@@ -118,11 +118,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The component collector's node of a key: the existing one, or a new one ([32] key copy, [48] no component).</summary>
-    internal static NativeRecord56Byte85* FindOrInsertComponentNode(NativeRecord16Byte10* self, UTF8String* _Keyval)
+    internal static ComponentMapNode* FindOrInsertComponentNode(ComponentMapTree* self, UTF8String* _Keyval)
     {
         for (byte* node = (byte*)*(long*)self; null != node; node = (byte*)*(long*)node)
             if (AreUtf8Equal((UTF8String*)(node + 32), _Keyval))
-                return (NativeRecord56Byte85*)node;
+                return (ComponentMapNode*)node;
         byte* created = (byte*)AllocateMemory(56);
         *(long*)created = *(long*)self;
         for (int offset = 8; offset < 32; offset += 8)
@@ -131,16 +131,16 @@ internal unsafe partial class Module1
         *(long*)(created + 48) = 0;
         *(long*)self = (long)created;
         ++*(long*)((byte*)self + 8);
-        return (NativeRecord56Byte85*)created;
+        return (ComponentMapNode*)created;
     }
 
     /// <summary>The link map's node of a link: the existing one, or a new one ([32] a new handle on the link, [40] no value).</summary>
-    internal static NativeRecord48Byte95* FindOrInsertLinkNode(NativeRecord16Byte20* self, msclr.LinkCell* _Keyval)
+    internal static MaterialMapNode* FindOrInsertLinkNode(MaterialMapTree* self, msclr.LinkCell* _Keyval)
     {
         object link = 0 == *(long*)_Keyval ? null : GCHandle.FromIntPtr(new IntPtr(*(long*)_Keyval)).Target;
         for (byte* node = (byte*)*(long*)self; null != node; node = (byte*)*(long*)node)
             if (ReferenceEquals(GCHandle.FromIntPtr(new IntPtr(*(long*)(node + 32))).Target, link))
-                return (NativeRecord48Byte95*)node;
+                return (MaterialMapNode*)node;
         byte* created = (byte*)AllocateMemory(48);
         *(long*)created = *(long*)self;
         for (int offset = 8; offset < 32; offset += 8)
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
         *(long*)(created + 40) = 0;
         *(long*)self = (long)created;
         ++*(long*)((byte*)self + 8);
-        return (NativeRecord48Byte95*)created;
+        return (MaterialMapNode*)created;
     }
 
     /// <summary>Constructs the link map of a compressed pair empty.</summary>
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
 
     internal static ATFPRevitProducerImpl* ReadRevitProducerImpl(OptionHandle* self) => *(ATFPRevitProducerImpl**)self;
 
-    internal static ATFPObjectManager* ReadHeldObjectManager(NativeBlock52* self) => ReadObjectManagerRef(self);
+    internal static ATFPObjectManager* ReadHeldObjectManager(ObjectManagerRef* self) => ReadObjectManagerRef(self);
 
     /// <summary>The assembly (with its groups) of the object manager's current document, null without a document.</summary>
     internal static ATFPAssemblyWithIGroups* GetCurrentDocumentAssembly(ATFPObjectManager* self)

@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 	}
 
 	// _Tree::_Swap_val: exchanges the head sentinels and the sizes of two trees (move assignment).
-	internal static void SwapTreeVal(NativeRecord16Byte14* self, NativeRecord16Byte14* _Right)
+	internal static void SwapTreeVal(Tree72* self, Tree72* _Right)
 	{
 		long head = *(long*)self;
 		ulong size = *(ulong*)((byte*)self + 8);
@@ -93,26 +93,26 @@ internal unsafe partial class Module1
 	}
 
 	// _Tree::_Get_scary(): the tree's value (head sentinel and size), which is the tree record itself.
-	internal static NameSetTreeValue* GetTreeValueHead(NativeRecord16Byte23* self)
+	internal static NameSetTreeValue* GetTreeValueHead(NameSetTree* self)
 	{
 		return (NameSetTreeValue*)self;
 	}
 
 	// Tree iterator constructed on a node of the given tree value.
-	internal static void EmplaceSetLink(NativeRecord8Byte26* self, NameSetNode* _Pnode, NameSetTreeValue* _Plist)
+	internal static void EmplaceSetLink(NameSetIterator* self, NameSetNode* _Pnode, NameSetTreeValue* _Plist)
 	{
 		*(long*)self = (long)_Pnode;
 		ReleaseIterator((_Iterator_base0*)self, (void*)_Plist);
 	}
 
 	// Tree iterator (64-byte nodes) constructed on a node.
-	internal static void InitAnlFromNode(NativeRecord8Byte30* self, NativeRecord64Byte86* _Pnode, Tree64Value* _Plist)
+	internal static void InitAnlFromNode(Tree64ConstIterator* self, Tree64Node* _Pnode, Tree64Value* _Plist)
 	{
 		InitPairIterator((Tree64UncheckedConstIterator*)self, _Pnode, _Plist);
 	}
 
 	// Tree iterator (56-byte nodes) constructed on a node.
-	internal static void InitAnmFromNode(NativeRecord8Byte32* self, NativeRecord56Byte88* _Pnode, Tree56Value* _Plist)
+	internal static void InitAnmFromNode(Tree56ConstIterator* self, Tree56Node* _Pnode, Tree56Value* _Plist)
 	{
 		InitNodeIterator((Tree56UncheckedConstIterator*)self, _Pnode, _Plist);
 	}
@@ -147,13 +147,13 @@ internal unsafe partial class Module1
 	}
 
 	// capacity()
-	internal static ulong GetDelayedPropertyVectorCapacity(SlotRecordL* self)
+	internal static ulong GetDelayedPropertyVectorCapacity(DelayedPropertyVector* self)
 	{
 		return (ulong)((*(long*)((byte*)self + 16) - *(long*)self) / 8L);
 	}
 
 	// max_size()
-	internal static ulong GetDelayedPropertyVectorMaxSize(SlotRecordL* self)
+	internal static ulong GetDelayedPropertyVectorMaxSize(DelayedPropertyVector* self)
 	{
 		ulong byAllocator = MaxCountDelayedPropertyVectorAllocator(GetDelayedPropertyVectorAllocator(self));
 		ulong byDifference = (ulong)long.MaxValue;
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 	}
 
 	// Constructs a unique_ptr<ATFPDelayedProperty> from another one, which gives its property up.
-	internal static void MoveConstructDelayedPropertyPtr(NativeBlock96* self, NativeBlock96* _Right)
+	internal static void MoveConstructDelayedPropertyPtr(DelayedPropertyPtr* self, DelayedPropertyPtr* _Right)
 	{
 		*(long*)self = *(long*)_Right;
 		*(long*)_Right = 0L;
@@ -176,7 +176,7 @@ internal unsafe partial class Module1
 	}
 
 	// Emplaces alternative 3, the unique_ptr<ValueJSON>, taking the value over.
-	internal static void EmplaceValueJsonAlternative(PropertyVariantLayer3* self, akl tag, NativeBlock84* value)
+	internal static void EmplaceValueJsonAlternative(PropertyVariantLayer3* self, akl tag, ValueJsonPtr* value)
 	{
 		*(long*)self = *(long*)value;
 		*(long*)value = 0L;
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
 	}
 
 	// Emplaces alternative 2, the unique_ptr<ATFPDelayedProperty>, taking the property over.
-	internal static void EmplaceDelayedPropertyAlternative(PropertyVariantLayer3* self, InPlaceIndex2 tag, NativeBlock96* value)
+	internal static void EmplaceDelayedPropertyAlternative(PropertyVariantLayer3* self, InPlaceIndex2 tag, DelayedPropertyPtr* value)
 	{
 		*(long*)self = *(long*)value;
 		*(long*)value = 0L;
@@ -201,11 +201,11 @@ internal unsafe partial class Module1
 		}
 		else if (2 == which)
 		{
-			ReleaseIfSet((NativeBlock96*)self);
+			ReleaseIfSet((DelayedPropertyPtr*)self);
 		}
 		else if (3 == which)
 		{
-			DestroyValueJsonPtr((NativeBlock84*)self);
+			DestroyValueJsonPtr((ValueJsonPtr*)self);
 		}
 		*(long*)self = 0L;
 	}
@@ -236,7 +236,7 @@ internal unsafe partial class Module1
 
 	internal static bool ValidateDelayedPropertyAlternative(Detail.PropertyVariantValidation.__l2.ValueValidator* _Obj, PropertyVariant* value)
 	{
-		return ValidateDelayed(_Obj, (NativeBlock96*)value);
+		return ValidateDelayed(_Obj, (DelayedPropertyPtr*)value);
 	}
 
 	// A ValueJSON is valid when one was made.
@@ -252,7 +252,7 @@ internal unsafe partial class Module1
 	}
 
 	// A delayed property is valid when one was made.
-	internal static bool IsValidDelayedProperty(void* unused, NativeBlock96* oDelayedProperty)
+	internal static bool IsValidDelayedProperty(void* unused, DelayedPropertyPtr* oDelayedProperty)
 	{
 		return 0L != *(long*)oDelayedProperty;
 	}

@@ -6,14 +6,14 @@ using NativeInterop;
 
 internal partial class Module1
 {
-	internal static unsafe Tree56UncheckedConstIterator* InitNodeIterator(Tree56UncheckedConstIterator* self, NativeRecord56Byte88* _Pnode, Tree56Value* _Plist)
+	internal static unsafe Tree56UncheckedConstIterator* InitNodeIterator(Tree56UncheckedConstIterator* self, Tree56Node* _Pnode, Tree56Value* _Plist)
 	{
 		*(long*)self = (long)_Pnode;
 		ReleaseIterator((_Iterator_base0*)self, (void*)_Plist);
 		return self;
 	}
 
-	internal static unsafe Tree64UncheckedConstIterator* InitPairIterator(Tree64UncheckedConstIterator* self, NativeRecord64Byte86* _Pnode, Tree64Value* _Plist)
+	internal static unsafe Tree64UncheckedConstIterator* InitPairIterator(Tree64UncheckedConstIterator* self, Tree64Node* _Pnode, Tree64Value* _Plist)
 	{
 		*(long*)self = (long)_Pnode;
 		ReleaseIterator((_Iterator_base0*)self, (void*)_Plist);
@@ -22,56 +22,56 @@ internal partial class Module1
 
 	internal static unsafe ATFRevitProducer.ATFPPropertyManager* GetPropertyManagerPtr(ATFRevitProducer.ViewHandle* self)
 	{
-		ATFRevitProducer.ATFPPropertyManager* result = LoadPropertyManager((NativeBlock53*)self);
+		ATFRevitProducer.ATFPPropertyManager* result = LoadPropertyManager((PropertyManagerRef*)self);
 		return result;
 	}
 
-	internal static unsafe Tree72Value* AsTreeVal72Pointer(NativeRecord16Byte14* self)
+	internal static unsafe Tree72Value* AsTreeVal72Pointer(Tree72* self)
 	{
 		Tree72Value* result = IdentityTreeVal72((Tree72Value*)self);
 		return result;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPPropertyManager* ReadPropertyManager(NativeBlock53* self)
+	internal static unsafe ATFRevitProducer.ATFPPropertyManager* ReadPropertyManager(PropertyManagerRef* self)
 	{
 		ATFRevitProducer.ATFPPropertyManager* result = (ATFRevitProducer.ATFPPropertyManager*)(*(long*)self);
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte26* GetNameSetHeadIterator(NativeRecord16Byte23* self, NativeRecord8Byte26* target)
+	internal static unsafe NameSetIterator* GetNameSetHeadIterator(NameSetTree* self, NameSetIterator* target)
 	{
 		NameSetTreeValue* head = GetTreeValueHead(self);
 		EmplaceSetLink(target, (NameSetNode*)(*(long*)head), head);
 		return target;
 	}
 
-	internal static unsafe Tree56Value* GetTreeVal56Pointer(NativeRecord16Byte13* self)
+	internal static unsafe Tree56Value* GetTreeVal56Pointer(Tree56* self)
 	{
 		Tree56Value* result = IdentityTreeVal56((Tree56Value*)self);
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte32* GetTree56HeadIterator(NativeRecord16Byte13* self, NativeRecord8Byte32* target)
+	internal static unsafe Tree56ConstIterator* GetTree56HeadIterator(Tree56* self, Tree56ConstIterator* target)
 	{
 		Tree56Value* list = GetTreeVal56Pointer(self);
-		InitAnmFromNode(target, (NativeRecord56Byte88*)(*(long*)list), list);
+		InitAnmFromNode(target, (Tree56Node*)(*(long*)list), list);
 		return target;
 	}
 
-	internal static unsafe Tree64Value* GetTreeVal64Pointer(NativeRecord16Byte11* self)
+	internal static unsafe Tree64Value* GetTreeVal64Pointer(Tree64* self)
 	{
 		Tree64Value* result = IdentityTreeVal64((Tree64Value*)self);
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte30* GetTree64HeadIterator(NativeRecord16Byte11* self, NativeRecord8Byte30* target)
+	internal static unsafe Tree64ConstIterator* GetTree64HeadIterator(Tree64* self, Tree64ConstIterator* target)
 	{
 		Tree64Value* list = GetTreeVal64Pointer(self);
-		InitAnlFromNode(target, (NativeRecord64Byte86*)(*(long*)list), list);
+		InitAnlFromNode(target, (Tree64Node*)(*(long*)list), list);
 		return target;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPPropertyManager* LoadPropertyManager(NativeBlock53* self)
+	internal static unsafe ATFRevitProducer.ATFPPropertyManager* LoadPropertyManager(PropertyManagerRef* self)
 	{
 		ATFRevitProducer.ATFPPropertyManager* result = (ATFRevitProducer.ATFPPropertyManager*)(*(long*)self);
 		return result;
@@ -95,9 +95,9 @@ internal partial class Module1
 		return !IsNotNullAno(_Right);
 	}
 
-	internal static unsafe NativeBlock96* PassThroughAfn2(NativeBlock96* _Arg)
+	internal static unsafe DelayedPropertyPtr* PassThroughAfn2(DelayedPropertyPtr* _Arg)
 	{
-		NativeBlock96* result = _Arg;
+		DelayedPropertyPtr* result = _Arg;
 		return result;
 	}
 
@@ -106,15 +106,15 @@ internal partial class Module1
 		CopyAssignAdh(_Left, _Right);
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* AsParametersId(NativeBlock12* _Pr)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* AsParametersId(Tree72Entry* _Pr)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)_Pr;
 		return result;
 	}
 
-	internal static unsafe NativeBlock96* IdentityAfnPtr(NativeBlock96* _Ptr)
+	internal static unsafe DelayedPropertyPtr* IdentityAfnPtr(DelayedPropertyPtr* _Ptr)
 	{
-		NativeBlock96* result = _Ptr;
+		DelayedPropertyPtr* result = _Ptr;
 		return result;
 	}
 
@@ -136,7 +136,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeBlock53* AssignPropertyManager(NativeBlock53* self, ATFRevitProducer.ATFPPropertyManager* _Val)
+	internal static unsafe PropertyManagerRef* AssignPropertyManager(PropertyManagerRef* self, ATFRevitProducer.ATFPPropertyManager* _Val)
 	{
 		*(long*)self = 0L;
 		ATFRevitProducer.ATFPPropertyManager* atfpPropertyManager = _Val;
@@ -183,9 +183,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeRecord8Byte74* ConstructAogFromRange(NativeRecord8Byte74* self, NativeRecord64Byte86* first, Tree64Value* list)
+	internal static unsafe Tree64Iterator* ConstructAogFromRange(Tree64Iterator* self, Tree64Node* first, Tree64Value* list)
 	{
-		InitAnlFromNode((NativeRecord8Byte30*)self, first, list);
+		InitAnlFromNode((Tree64ConstIterator*)self, first, list);
 		return self;
 	}
 
@@ -203,38 +203,38 @@ internal partial class Module1
 
 	internal static unsafe void CopyAssignAdh(ParametersIdMap72* self, ParametersIdMap72* _Right)
 	{
-		MoveAssignAdh((NativeRecord16Byte14*)self, (NativeRecord16Byte14*)_Right);
+		MoveAssignAdh((Tree72*)self, (Tree72*)_Right);
 	}
 
-	internal static unsafe NativeRecord72Byte89* AllocateAeu(Tree72NodeAllocator* self, ulong _Count)
+	internal static unsafe Tree72Node* AllocateAeu(Tree72NodeAllocator* self, ulong _Count)
 	{
-		NativeRecord72Byte89* result = (NativeRecord72Byte89*)AllocateBytesChecked(ComputeAeuByteSize(_Count));
+		Tree72Node* result = (Tree72Node*)AllocateBytesChecked(ComputeAeuByteSize(_Count));
 		return result;
 	}
 
-	internal static unsafe NativeRecord56Byte88* AllocateAev(Tree56NodeAllocator* self, ulong _Count)
+	internal static unsafe Tree56Node* AllocateAev(Tree56NodeAllocator* self, ulong _Count)
 	{
-		NativeRecord56Byte88* result = (NativeRecord56Byte88*)AllocateBytesChecked(GetAllocationBytes56(_Count));
+		Tree56Node* result = (Tree56Node*)AllocateBytesChecked(GetAllocationBytes56(_Count));
 		return result;
 	}
 
-	internal static unsafe NativeRecord64Byte86* AllocateAew(Tree64NodeAllocator* self, ulong _Count)
+	internal static unsafe Tree64Node* AllocateAew(Tree64NodeAllocator* self, ulong _Count)
 	{
-		NativeRecord64Byte86* result = (NativeRecord64Byte86*)AllocateBytesChecked(ComputeAewByteSize(_Count));
+		Tree64Node* result = (Tree64Node*)AllocateBytesChecked(ComputeAewByteSize(_Count));
 		return result;
 	}
 
-	internal static unsafe void DestroyAol(NativeRecord16Byte120* self)
+	internal static unsafe void DestroyAol(Tree72TempNode* self)
 	{
 		DestroyTreeTempNode72((Tree72TempNodeBase*)self);
 	}
 
-	internal static unsafe void DestroyAom(NativeRecord16Byte121* self)
+	internal static unsafe void DestroyAom(Tree56TempNode* self)
 	{
 		DestroyTreeTempNode56((Tree56TempNodeBase*)self);
 	}
 
-	internal static unsafe void MoveAssignAdh(NativeRecord16Byte14* self, NativeRecord16Byte14* _Right)
+	internal static unsafe void MoveAssignAdh(Tree72* self, Tree72* _Right)
 	{
 		if ((nint)self != (nint)IdentityAdh(_Right))
 		{
@@ -246,13 +246,13 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe Tree72NodeAllocator* GetTreeNodeAllocator72FromTree72(NativeRecord16Byte14* self)
+	internal static unsafe Tree72NodeAllocator* GetTreeNodeAllocator72FromTree72(Tree72* self)
 	{
 		Tree72NodeAllocator* result = CastToTreeNodeAllocator72((Tree72NodeAllocatorPair*)self);
 		return result;
 	}
 
-	internal static unsafe ParametersIdLess* GetAnyFromAdh(NativeRecord16Byte14* self)
+	internal static unsafe ParametersIdLess* GetAnyFromAdh(Tree72* self)
 	{
 		ParametersIdLess* result = CastToAny((Tree72LessPair*)self);
 		return result;
@@ -264,12 +264,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void DeallocateAeu(Tree72NodeAllocator* self, NativeRecord72Byte89* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAeu(Tree72NodeAllocator* self, Tree72Node* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 72);
 	}
 
-	internal static unsafe Tree56NodeAllocator* GetTreeNodeAllocator56FromTree56(NativeRecord16Byte13* self)
+	internal static unsafe Tree56NodeAllocator* GetTreeNodeAllocator56FromTree56(Tree56* self)
 	{
 		Tree56NodeAllocator* result = CastToTreeNodeAllocator56((Tree56NodeAllocatorPair*)self);
 		return result;
@@ -281,7 +281,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void DeallocateAev(Tree56NodeAllocator* self, NativeRecord56Byte88* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAev(Tree56NodeAllocator* self, Tree56Node* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 56);
 	}
@@ -331,9 +331,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeBlock96* IdentityAfnArg(NativeBlock96* _Arg)
+	internal static unsafe DelayedPropertyPtr* IdentityAfnArg(DelayedPropertyPtr* _Arg)
 	{
-		NativeBlock96* result = _Arg;
+		DelayedPropertyPtr* result = _Arg;
 		return result;
 	}
 
@@ -349,10 +349,10 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeBlock72* AssignAopParametersId(NativeBlock72* self, ATFRevitProducer.ATFPParametersId* parametersId)
+	internal static unsafe ParametersIdRefTuple* AssignAopParametersId(ParametersIdRefTuple* self, ATFRevitProducer.ATFPParametersId* parametersId)
 	{
 		AssignAopFromParametersId(self, ExtractParametersId(parametersId));
-		NativeBlock72* result = self;
+		ParametersIdRefTuple* result = self;
 		return result;
 	}
 
@@ -362,34 +362,34 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAeu(NativeRecord72Byte89** _Obj, NativeRecord72Byte89** source)
+	internal static unsafe void CopyConstructAeu(Tree72Node** _Obj, Tree72Node** source)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)IdentityAeuPtrVal(_Obj)) = *(long*)IdentityAeuPtr(source);
 	}
 
-	internal static unsafe void CopyConstructAev(NativeRecord56Byte88** _Obj, NativeRecord56Byte88** source)
+	internal static unsafe void CopyConstructAev(Tree56Node** _Obj, Tree56Node** source)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)IdentityAevPtrVal(_Obj)) = *(long*)IdentityAevPtr(source);
 	}
 
-	internal static unsafe void CopyConstructAew(NativeRecord64Byte86** _Obj, NativeRecord64Byte86** source)
+	internal static unsafe void CopyConstructAew(Tree64Node** _Obj, Tree64Node** source)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)IdentityAewPtrVal(_Obj)) = *(long*)IdentityAewPtrArg(source);
 	}
 
-	internal static unsafe NativeRecord56Byte88* ExchangeAev(NativeRecord56Byte88** _Val, void** _New_val)
+	internal static unsafe Tree56Node* ExchangeAev(Tree56Node** _Val, void** _New_val)
 	{
-		NativeRecord56Byte88* result;
-		NativeRecord56Byte88* left = (NativeRecord56Byte88*)(*(long*)_Val);
+		Tree56Node* result;
+		Tree56Node* left = (Tree56Node*)(*(long*)_Val);
 		*(long*)_Val = *(long*)_New_val;
 		result = left;
 		return result;
 	}
 
-	internal static unsafe NativeRecord72Byte89* ExchangeAeu(NativeRecord72Byte89** _Val, void** _New_val)
+	internal static unsafe Tree72Node* ExchangeAeu(Tree72Node** _Val, void** _New_val)
 	{
-		NativeRecord72Byte89* result;
-		NativeRecord72Byte89* left = (NativeRecord72Byte89*)(*(long*)_Val);
+		Tree72Node* result;
+		Tree72Node* left = (Tree72Node*)(*(long*)_Val);
 		*(long*)_Val = *(long*)_New_val;
 		result = left;
 		return result;
@@ -417,9 +417,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeRecord16Byte14* IdentityAdh(NativeRecord16Byte14* _Val)
+	internal static unsafe Tree72* IdentityAdh(Tree72* _Val)
 	{
-		NativeRecord16Byte14* result = _Val;
+		Tree72* result = _Val;
 		return result;
 	}
 
@@ -427,11 +427,11 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void NoOpAfl(SlotRecordL* self, NativeBlock96* first, NativeBlock96* last)
+	internal static unsafe void NoOpAfl(DelayedPropertyVector* self, DelayedPropertyPtr* first, DelayedPropertyPtr* last)
 	{
 	}
 
-	internal static unsafe ulong GrowCapacity(SlotRecordL* self, ulong _Newsize)
+	internal static unsafe ulong GrowCapacity(DelayedPropertyVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetDelayedPropertyVectorCapacity(self);
 		ulong maxSize = GetDelayedPropertyVectorMaxSize(self);
@@ -451,7 +451,7 @@ internal partial class Module1
 		return newCapacity;
 	}
 
-	internal static unsafe ParametersIdLess* GetAnyFromAdhPtr(NativeRecord16Byte14* self)
+	internal static unsafe ParametersIdLess* GetAnyFromAdhPtr(Tree72* self)
 	{
 		ParametersIdLess* result = CastToAnyPtr((Tree72LessPair*)self);
 		return result;
@@ -469,7 +469,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ParametersIdLess* GetAnyFromAdi(NativeRecord16Byte13* self)
+	internal static unsafe ParametersIdLess* GetAnyFromAdi(Tree56* self)
 	{
 		ParametersIdLess* result = GetParametersIdCompareFromTree56Pair((Tree56LessPair*)self);
 		return result;
@@ -480,7 +480,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe Utf8StringLess* GetUtf8KeyCompareFromTree64(NativeRecord16Byte11* self)
+	internal static unsafe Utf8StringLess* GetUtf8KeyCompareFromTree64(Tree64* self)
 	{
 		Utf8StringLess* result = CastToUtf8KeyCompare((Tree64LessPair*)self);
 		return result;
@@ -491,12 +491,12 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe void DestroyAou(NativeRecord16Byte118* self)
+	internal static unsafe void DestroyAou(Tree64TempNode* self)
 	{
 		DestroyTreeTempNode64((Tree64TempNodeBase*)self);
 	}
 
-	internal static unsafe DelayedPropertyPtrAllocator* GetDelayedPropertyVectorAllocator(SlotRecordL* self)
+	internal static unsafe DelayedPropertyPtrAllocator* GetDelayedPropertyVectorAllocator(DelayedPropertyVector* self)
 	{
 		DelayedPropertyPtrAllocator* result = CastToDelayedPropertyVectorAllocator((DelayedPropertyPtrAllocatorPair*)self);
 		return result;
@@ -532,7 +532,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe Tree64NodeAllocator* GetTreeNodeAllocator64FromTree64(NativeRecord16Byte11* self)
+	internal static unsafe Tree64NodeAllocator* GetTreeNodeAllocator64FromTree64(Tree64* self)
 	{
 		Tree64NodeAllocator* result = CastToTreeNodeAllocator64((Tree64NodeAllocatorPair*)self);
 		return result;
@@ -544,7 +544,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void DeallocateAew(Tree64NodeAllocator* self, NativeRecord64Byte86* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateAew(Tree64NodeAllocator* self, Tree64Node* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 64);
 	}
@@ -561,152 +561,152 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeBlock71* AssignAovParametersId(NativeBlock71* self, ATFRevitProducer.ATFPParametersId* parametersId)
+	internal static unsafe ParametersIdRefTupleB* AssignAovParametersId(ParametersIdRefTupleB* self, ATFRevitProducer.ATFPParametersId* parametersId)
 	{
 		AssignAovFromParametersId(self, IdentityParametersId(parametersId));
-		NativeBlock71* result = self;
+		ParametersIdRefTupleB* result = self;
 		return result;
 	}
 
-	internal static unsafe NativeRecord8Byte74* IdentityAog(NativeRecord8Byte74* _Arg)
+	internal static unsafe Tree64Iterator* IdentityAog(Tree64Iterator* _Arg)
 	{
-		NativeRecord8Byte74* result = _Arg;
+		Tree64Iterator* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAfn(NativeBlock96* _Obj, NativeBlock96* source)
+	internal static unsafe void CopyConstructAfn(DelayedPropertyPtr* _Obj, DelayedPropertyPtr* source)
 	{
-		MoveConstructDelayedPropertyPtr((NativeBlock96*)PlacementNewSized(8uL, (void*)IdentityAfnVal(_Obj)), IdentityAfnArg(source));
+		MoveConstructDelayedPropertyPtr((DelayedPropertyPtr*)PlacementNewSized(8uL, (void*)IdentityAfnVal(_Obj)), IdentityAfnArg(source));
 	}
 
-	internal static unsafe NativeBlock96* AllocateAfn(DelayedPropertyPtrAllocator* _Al, ulong* _Count)
+	internal static unsafe DelayedPropertyPtr* AllocateAfn(DelayedPropertyPtrAllocator* _Al, ulong* _Count)
 	{
-		NativeBlock96* result = AllocateAfnBlock(_Al, *_Count);
+		DelayedPropertyPtr* result = AllocateAfnBlock(_Al, *_Count);
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAfnAt(DelayedPropertyPtrAllocator* unused, NativeBlock96* _Ptr, NativeBlock96* source)
+	internal static unsafe void CopyConstructAfnAt(DelayedPropertyPtrAllocator* unused, DelayedPropertyPtr* _Ptr, DelayedPropertyPtr* source)
 	{
-		MoveConstructDelayedPropertyPtr((NativeBlock96*)PlacementNewSized(8uL, (void*)_Ptr), IdentityAfnArg(source));
+		MoveConstructDelayedPropertyPtr((DelayedPropertyPtr*)PlacementNewSized(8uL, (void*)_Ptr), IdentityAfnArg(source));
 	}
 
-	internal static unsafe NativeBlock96* DerefAfn(NativeBlock96** _It)
+	internal static unsafe DelayedPropertyPtr* DerefAfn(DelayedPropertyPtr** _It)
 	{
-		NativeBlock96* result = *_It;
+		DelayedPropertyPtr* result = *_It;
 		return result;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* CastToParametersId(NativeBlock12* _Val)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* CastToParametersId(Tree72Entry* _Val)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)_Val;
 		return result;
 	}
 
-	internal static unsafe NativeRecord72Byte89** IdentityAeuPtr(NativeRecord72Byte89** _Arg)
+	internal static unsafe Tree72Node** IdentityAeuPtr(Tree72Node** _Arg)
 	{
-		NativeRecord72Byte89** result = _Arg;
+		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe NativeBlock72* AssignAopFromParametersId(NativeBlock72* self, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTuple* AssignAopFromParametersId(ParametersIdRefTuple* self, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		AssignAopExact(self, exactArgs, _This_arg);
 		return self;
 	}
 
-	internal static unsafe NativeBlock72* PassThroughAop(NativeBlock72* _Arg)
+	internal static unsafe ParametersIdRefTuple* PassThroughAop(ParametersIdRefTuple* _Arg)
 	{
-		NativeBlock72* result = _Arg;
+		ParametersIdRefTuple* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAeu(NativeRecord72Byte89** _Obj, NativeRecord72Byte89** source)
+	internal static unsafe void CopyAssignAeu(Tree72Node** _Obj, Tree72Node** source)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)IdentityAeuPtrVal(_Obj)) = *(long*)IdentityAeuPtrArgAlt(source);
 	}
 
-	internal static unsafe NativeRecord72Byte89** IdentityAeuPtrAlt(NativeRecord72Byte89** _Arg)
+	internal static unsafe Tree72Node** IdentityAeuPtrAlt(Tree72Node** _Arg)
 	{
-		NativeRecord72Byte89** result = _Arg;
+		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* CastAfjToParametersId(NativeBlock11* _Val)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* CastAfjToParametersId(Tree56Entry* _Val)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)_Val;
 		return result;
 	}
 
-	internal static unsafe NativeRecord56Byte88** IdentityAevPtr(NativeRecord56Byte88** _Arg)
+	internal static unsafe Tree56Node** IdentityAevPtr(Tree56Node** _Arg)
 	{
-		NativeRecord56Byte88** result = _Arg;
+		Tree56Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAev(NativeRecord56Byte88** _Obj, NativeRecord56Byte88** source)
+	internal static unsafe void CopyAssignAev(Tree56Node** _Obj, Tree56Node** source)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)IdentityAevPtrVal(_Obj)) = *(long*)IdentityAevPtrArgAlt(source);
 	}
 
-	internal static unsafe NativeRecord56Byte88** IdentityAevPtrAlt(NativeRecord56Byte88** _Arg)
+	internal static unsafe Tree56Node** IdentityAevPtrAlt(Tree56Node** _Arg)
 	{
-		NativeRecord56Byte88** result = _Arg;
+		Tree56Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe ATF.UTF8String* CastAfkToUtf8String(NativeBlock09* _Val)
+	internal static unsafe ATF.UTF8String* CastAfkToUtf8String(Tree64Entry* _Val)
 	{
 		ATF.UTF8String* result = (ATF.UTF8String*)_Val;
 		return result;
 	}
 
-	internal static unsafe NativeRecord72Byte89** IdentityAeuPtrVal(NativeRecord72Byte89** _Val)
+	internal static unsafe Tree72Node** IdentityAeuPtrVal(Tree72Node** _Val)
 	{
-		NativeRecord72Byte89** result = _Val;
+		Tree72Node** result = _Val;
 		return result;
 	}
 
-	internal static unsafe NativeRecord56Byte88** IdentityAevPtrVal(NativeRecord56Byte88** _Val)
+	internal static unsafe Tree56Node** IdentityAevPtrVal(Tree56Node** _Val)
 	{
-		NativeRecord56Byte88** result = _Val;
+		Tree56Node** result = _Val;
 		return result;
 	}
 
-	internal static unsafe NativeRecord64Byte86** IdentityAewPtrVal(NativeRecord64Byte86** _Val)
+	internal static unsafe Tree64Node** IdentityAewPtrVal(Tree64Node** _Val)
 	{
-		NativeRecord64Byte86** result = _Val;
+		Tree64Node** result = _Val;
 		return result;
 	}
 
-	internal static unsafe NativeRecord64Byte86** IdentityAewPtrArg(NativeRecord64Byte86** _Arg)
+	internal static unsafe Tree64Node** IdentityAewPtrArg(Tree64Node** _Arg)
 	{
-		NativeRecord64Byte86** result = _Arg;
+		Tree64Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe NativeRecord72Byte89** IdentityAeuPtrArg(NativeRecord72Byte89** _Arg)
+	internal static unsafe Tree72Node** IdentityAeuPtrArg(Tree72Node** _Arg)
 	{
-		NativeRecord72Byte89** result = _Arg;
+		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe NativeRecord64Byte86* ExchangeAew(NativeRecord64Byte86** _Val, void** _New_val)
+	internal static unsafe Tree64Node* ExchangeAew(Tree64Node** _Val, void** _New_val)
 	{
-		NativeRecord64Byte86* result;
-		NativeRecord64Byte86* left = (NativeRecord64Byte86*)(*(long*)_Val);
+		Tree64Node* result;
+		Tree64Node* left = (Tree64Node*)(*(long*)_Val);
 		*(long*)_Val = *(long*)_New_val;
 		result = left;
 		return result;
 	}
 
-	internal static unsafe NativeBlock96* AllocateAfnBlock(DelayedPropertyPtrAllocator* self, ulong _Count)
+	internal static unsafe DelayedPropertyPtr* AllocateAfnBlock(DelayedPropertyPtrAllocator* self, ulong _Count)
 	{
-		NativeBlock96* result = (NativeBlock96*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
+		DelayedPropertyPtr* result = (DelayedPropertyPtr*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
 		return result;
 	}
 
-	internal static unsafe NativeBlock71* AssignAovFromParametersId(NativeBlock71* self, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTupleB* AssignAovFromParametersId(ParametersIdRefTupleB* self, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		ATFRevitProducer.ATFPParametersId* value = IdentityParametersId(_This_arg);
 		_Exact_args_t exactArgs = default(_Exact_args_t);
@@ -714,30 +714,30 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeBlock71* PassThroughAov(NativeBlock71* _Arg)
+	internal static unsafe ParametersIdRefTupleB* PassThroughAov(ParametersIdRefTupleB* _Arg)
 	{
-		NativeBlock71* result = _Arg;
+		ParametersIdRefTupleB* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAew(NativeRecord64Byte86** _Obj, NativeRecord64Byte86** source)
+	internal static unsafe void CopyAssignAew(Tree64Node** _Obj, Tree64Node** source)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)IdentityAewPtrVal(_Obj)) = *(long*)IdentityAewPtrArgTwo(source);
 	}
 
-	internal static unsafe NativeRecord64Byte86** IdentityAewPtrArgAlt(NativeRecord64Byte86** _Arg)
+	internal static unsafe Tree64Node** IdentityAewPtrArgAlt(Tree64Node** _Arg)
 	{
-		NativeRecord64Byte86** result = _Arg;
+		Tree64Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe NativeBlock96* IdentityAfnVal(NativeBlock96* _Val)
+	internal static unsafe DelayedPropertyPtr* IdentityAfnVal(DelayedPropertyPtr* _Val)
 	{
-		NativeBlock96* result = _Val;
+		DelayedPropertyPtr* result = _Val;
 		return result;
 	}
 
-	internal static unsafe NativeBlock72* AssignAopExact(NativeBlock72* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTuple* AssignAopExact(ParametersIdRefTuple* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
@@ -745,21 +745,21 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeRecord72Byte89** IdentityAeuPtrArgAlt(NativeRecord72Byte89** _Arg)
+	internal static unsafe Tree72Node** IdentityAeuPtrArgAlt(Tree72Node** _Arg)
 	{
-		NativeRecord72Byte89** result = _Arg;
+		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe NativeRecord56Byte88** IdentityAevPtrArgAlt(NativeRecord56Byte88** _Arg)
+	internal static unsafe Tree56Node** IdentityAevPtrArgAlt(Tree56Node** _Arg)
 	{
-		NativeRecord56Byte88** result = _Arg;
+		Tree56Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe DelayedPropertyDeleter* GetDelayedPropertyDeleter(NativeBlock96* self)
+	internal static unsafe DelayedPropertyDeleter* GetDelayedPropertyDeleter(DelayedPropertyPtr* self)
 	{
-		DelayedPropertyDeleter* result = (DelayedPropertyDeleter*)CastToDelayedPropertyDeleter((NativeBlock96Pair*)(DelayedPropertyPtrPair*)self);
+		DelayedPropertyDeleter* result = (DelayedPropertyDeleter*)CastToDelayedPropertyDeleter((DelayedPropertyCompressedPair*)(DelayedPropertyPtrPair*)self);
 		return result;
 	}
 
@@ -776,7 +776,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeBlock71* AssignAovExact(NativeBlock71* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTupleB* AssignAovExact(ParametersIdRefTupleB* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
@@ -784,9 +784,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeRecord64Byte86** IdentityAewPtrArgTwo(NativeRecord64Byte86** _Arg)
+	internal static unsafe Tree64Node** IdentityAewPtrArgTwo(Tree64Node** _Arg)
 	{
-		NativeRecord64Byte86** result = _Arg;
+		Tree64Node** result = _Arg;
 		return result;
 	}
 
@@ -796,7 +796,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadAopParametersId(NativeBlock72* _Tuple)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadAopParametersId(ParametersIdRefTuple* _Tuple)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)(*(long*)_Tuple);
 		return result;
@@ -830,7 +830,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadAovParametersId(NativeBlock71* _Tuple)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadAovParametersId(ParametersIdRefTupleB* _Tuple)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)(*(long*)_Tuple);
 		return result;
@@ -842,9 +842,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe NativeBlock72* IdentityAop(NativeBlock72* _Arg)
+	internal static unsafe ParametersIdRefTuple* IdentityAop(ParametersIdRefTuple* _Arg)
 	{
-		NativeBlock72* result = _Arg;
+		ParametersIdRefTuple* result = _Arg;
 		return result;
 	}
 
@@ -860,9 +860,9 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe NativeBlock71* IdentityAov(NativeBlock71* _Arg)
+	internal static unsafe ParametersIdRefTupleB* IdentityAov(ParametersIdRefTupleB* _Arg)
 	{
-		NativeBlock71* result = _Arg;
+		ParametersIdRefTupleB* result = _Arg;
 		return result;
 	}
 
@@ -1071,7 +1071,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseInputAdapter(nlohmann.detail.input_adapter* self)
 	{
-		DestroyInputAdapterPtr((NativeBlock61*)self);
+		DestroyInputAdapterPtr((InputAdapterPtr*)self);
 	}
 
 	[SpecialName]
@@ -1120,7 +1120,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ValidateDelayed(Detail.PropertyVariantValidation.__l2.ValueValidator* self, NativeBlock96* oDelayedProperty)
+	internal unsafe static bool ValidateDelayed(Detail.PropertyVariantValidation.__l2.ValueValidator* self, DelayedPropertyPtr* oDelayedProperty)
 	{
 		bool result = IsValidDelayedProperty(null, oDelayedProperty);
 		return result;

@@ -7,7 +7,7 @@ using ATFRevitProducer;
 internal partial class Module1
 {
     [DebuggerStepThrough, System.Security.SecurityCritical]
-    internal static unsafe void FreeMarkHandle(msclr.MarkCell* self)
+    internal static unsafe void FreeMarkHandle(msclr.ElementCell* self)
     {
         IntPtr handlePointer = new IntPtr(*(long*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)handlePointer;
@@ -15,7 +15,7 @@ internal partial class Module1
         *(long*)self = 0L;
     }
 
-    internal static unsafe msclr.MarkCell* StoreElementHandle(msclr.MarkCell* self, Autodesk.Revit.DB.Element element)
+    internal static unsafe msclr.ElementCell* StoreElementHandle(msclr.ElementCell* self, Autodesk.Revit.DB.Element element)
     {
         IntPtr handlePointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(element);
         *(void**)self = handlePointer.ToPointer();
@@ -34,7 +34,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.TypeGroupMapNodeAllocator* GetRecord93Allocator(NativeInterop.NativeRecord16Byte18* self)
+    internal static unsafe NativeInterop.TypeGroupMapNodeAllocator* GetRecord93Allocator(NativeInterop.TypeGroupMapTree* self)
     {
         NativeInterop.TypeGroupMapNodeAllocator* result = AsRecord93Allocator((NativeInterop.TypeGroupMapAllocatorPair*)self);
         return result;
@@ -46,12 +46,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DeallocateRecord93Array(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeRecord48Byte93* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateRecord93Array(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.TypeGroupMapNode* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
-    internal static unsafe NativeInterop.FamilyGroupMapNodeAllocator* GetRecord96Allocator(NativeInterop.NativeRecord16Byte21* self)
+    internal static unsafe NativeInterop.FamilyGroupMapNodeAllocator* GetRecord96Allocator(NativeInterop.FamilyGroupMapTree* self)
     {
         NativeInterop.FamilyGroupMapNodeAllocator* result = AsRecord96Allocator((NativeInterop.FamilyGroupMapAllocatorPair*)self);
         return result;
@@ -63,12 +63,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DeallocateRecord96Array(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeRecord48Byte96* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateRecord96Array(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.FamilyGroupMapNode* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
 
-    internal static unsafe NativeInterop.NameSetNodeAllocator* GetRecord82Allocator(NativeInterop.NativeRecord16Byte23* self)
+    internal static unsafe NativeInterop.NameSetNodeAllocator* GetRecord82Allocator(NativeInterop.NameSetTree* self)
     {
         NativeInterop.NameSetNodeAllocator* result = AsRecord82Allocator((NativeInterop.NameSetAllocatorPair*)self);
         return result;
@@ -80,7 +80,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DeallocateRecord82Array(NativeInterop.NameSetNodeAllocator* allocator, NativeInterop.NativeRecord48Byte82* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateRecord82Array(NativeInterop.NameSetNodeAllocator* allocator, NativeInterop.NameSetTreeNode* _Ptr, ulong _Count)
     {
         DeallocateRawBytes(_Ptr, _Count * (ulong)48u);
     }
@@ -115,19 +115,19 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeRecord16Byte23* PassRecord23(NativeInterop.NativeRecord16Byte23* _Val)
+    internal static unsafe NativeInterop.NameSetTree* PassRecord23(NativeInterop.NameSetTree* _Val)
     {
-        NativeInterop.NativeRecord16Byte23* result = _Val;
+        NativeInterop.NameSetTree* result = _Val;
         return result;
     }
 
-    internal static unsafe void IgnoreParentChange(NativeInterop.NativeRecord16Byte23* self, NativeInterop.NativeRecord48Byte82* _Ptr, NativeInterop.NativeRecord16Byte23* _Old_parent)
+    internal static unsafe void IgnoreParentChange(NativeInterop.NameSetTree* self, NativeInterop.NameSetTreeNode* _Ptr, NativeInterop.NameSetTree* _Old_parent)
     {
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte26* PassRecord26(NativeInterop.NativeRecord8Byte26* _Arg)
+    internal static unsafe NativeInterop.NameSetIterator* PassRecord26(NativeInterop.NameSetIterator* _Arg)
     {
-        NativeInterop.NativeRecord8Byte26* result = _Arg;
+        NativeInterop.NameSetIterator* result = _Arg;
         return result;
     }
 
@@ -182,16 +182,16 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte93* ExchangeRecord93(NativeInterop.NativeRecord48Byte93** _Val, NativeInterop.NativeRecord48Byte93** _New_val)
+    internal static unsafe NativeInterop.TypeGroupMapNode* ExchangeRecord93(NativeInterop.TypeGroupMapNode** _Val, NativeInterop.TypeGroupMapNode** _New_val)
     {
-        NativeInterop.NativeRecord48Byte93* result;
-        NativeInterop.NativeRecord48Byte93* rawPointer = *_Val;
+        NativeInterop.TypeGroupMapNode* result;
+        NativeInterop.TypeGroupMapNode* rawPointer = *_Val;
         *_Val = *_New_val;
         result = rawPointer;
         return result;
     }
 
-    internal static unsafe void DestroyRecord93Slot(NativeInterop.NativeRecord48Byte93** _Obj)
+    internal static unsafe void DestroyRecord93Slot(NativeInterop.TypeGroupMapNode** _Obj)
     {
     }
 
@@ -201,16 +201,16 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte96* ExchangeRecord96(NativeInterop.NativeRecord48Byte96** _Val, NativeInterop.NativeRecord48Byte96** _New_val)
+    internal static unsafe NativeInterop.FamilyGroupMapNode* ExchangeRecord96(NativeInterop.FamilyGroupMapNode** _Val, NativeInterop.FamilyGroupMapNode** _New_val)
     {
-        NativeInterop.NativeRecord48Byte96* result;
-        NativeInterop.NativeRecord48Byte96* rawPointer = *_Val;
+        NativeInterop.FamilyGroupMapNode* result;
+        NativeInterop.FamilyGroupMapNode* rawPointer = *_Val;
         *_Val = *_New_val;
         result = rawPointer;
         return result;
     }
 
-    internal static unsafe void DestroyRecord96Slot(NativeInterop.NativeRecord48Byte96** _Obj)
+    internal static unsafe void DestroyRecord96Slot(NativeInterop.FamilyGroupMapNode** _Obj)
     {
     }
 
@@ -220,16 +220,16 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte82* ExchangeRecord82(NativeInterop.NativeRecord48Byte82** _Val, NativeInterop.NativeRecord48Byte82** _New_val)
+    internal static unsafe NativeInterop.NameSetTreeNode* ExchangeRecord82(NativeInterop.NameSetTreeNode** _Val, NativeInterop.NameSetTreeNode** _New_val)
     {
-        NativeInterop.NativeRecord48Byte82* result;
-        NativeInterop.NativeRecord48Byte82* rawPointer = *_Val;
+        NativeInterop.NameSetTreeNode* result;
+        NativeInterop.NameSetTreeNode* rawPointer = *_Val;
         *_Val = *_New_val;
         result = rawPointer;
         return result;
     }
 
-    internal static unsafe void DestroyRecord82Slot(NativeInterop.NativeRecord48Byte82** _Obj)
+    internal static unsafe void DestroyRecord82Slot(NativeInterop.NameSetTreeNode** _Obj)
     {
     }
 
@@ -238,51 +238,51 @@ internal partial class Module1
         CloneIdSet((ATF.IdSet*)PlacementNewSized(8uL, ForwardIdSet(_Obj)));
     }
 
-    internal static unsafe msclr.ProbeCell* AsProbeCell(NativeInterop.NativeBlock17* _Val)
+    internal static unsafe msclr.ElementTypeCell* AsProbeCell(NativeInterop.TypeGroupMapEntry* _Val)
     {
-        msclr.ProbeCell* result = (msclr.ProbeCell*)_Val;
+        msclr.ElementTypeCell* result = (msclr.ElementTypeCell*)_Val;
         return result;
     }
 
-    internal static unsafe msclr.IndexCell* AsIndexCell(NativeInterop.NativeBlock20* _Val)
+    internal static unsafe msclr.FamilyNameCell* AsIndexCell(NativeInterop.FamilyGroupMapEntry* _Val)
     {
-        msclr.IndexCell* result = (msclr.IndexCell*)_Val;
+        msclr.FamilyNameCell* result = (msclr.FamilyNameCell*)_Val;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte82** AddressRecord82Slot(NativeInterop.NativeRecord48Byte82** _Val)
+    internal static unsafe NativeInterop.NameSetTreeNode** AddressRecord82Slot(NativeInterop.NameSetTreeNode** _Val)
     {
-        NativeInterop.NativeRecord48Byte82** result = _Val;
+        NativeInterop.NameSetTreeNode** result = _Val;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte82** PassRecord82Slot(NativeInterop.NativeRecord48Byte82** _Arg)
+    internal static unsafe NativeInterop.NameSetTreeNode** PassRecord82Slot(NativeInterop.NameSetTreeNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte82** result = _Arg;
+        NativeInterop.NameSetTreeNode** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte93** AddressRecord93Slot(NativeInterop.NativeRecord48Byte93** _Val)
+    internal static unsafe NativeInterop.TypeGroupMapNode** AddressRecord93Slot(NativeInterop.TypeGroupMapNode** _Val)
     {
-        NativeInterop.NativeRecord48Byte93** result = _Val;
+        NativeInterop.TypeGroupMapNode** result = _Val;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte93** PassRecord93Slot(NativeInterop.NativeRecord48Byte93** _Arg)
+    internal static unsafe NativeInterop.TypeGroupMapNode** PassRecord93Slot(NativeInterop.TypeGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte93** result = _Arg;
+        NativeInterop.TypeGroupMapNode** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte96** AddressRecord96Slot(NativeInterop.NativeRecord48Byte96** _Val)
+    internal static unsafe NativeInterop.FamilyGroupMapNode** AddressRecord96Slot(NativeInterop.FamilyGroupMapNode** _Val)
     {
-        NativeInterop.NativeRecord48Byte96** result = _Val;
+        NativeInterop.FamilyGroupMapNode** result = _Val;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte96** PassRecord96Slot(NativeInterop.NativeRecord48Byte96** _Arg)
+    internal static unsafe NativeInterop.FamilyGroupMapNode** PassRecord96Slot(NativeInterop.FamilyGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte96** result = _Arg;
+        NativeInterop.FamilyGroupMapNode** result = _Arg;
         return result;
     }
 
@@ -292,42 +292,42 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock20* PassBlock20(NativeInterop.NativeBlock20* _Val)
+    internal static unsafe NativeInterop.FamilyGroupMapEntry* PassBlock20(NativeInterop.FamilyGroupMapEntry* _Val)
     {
-        NativeInterop.NativeBlock20* result = _Val;
+        NativeInterop.FamilyGroupMapEntry* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroyBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock20* _Ptr)
+    internal static unsafe void DestroyBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.FamilyGroupMapEntry* _Ptr)
     {
         ReleaseBlock20(_Ptr, 0U);
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte96* ReplaceRecord96(NativeInterop.NativeRecord48Byte96** _Val, void** _New_val)
+    internal static unsafe NativeInterop.FamilyGroupMapNode* ReplaceRecord96(NativeInterop.FamilyGroupMapNode** _Val, void** _New_val)
     {
-        NativeInterop.NativeRecord48Byte96* result;
-        NativeInterop.NativeRecord48Byte96* rawPointer = *_Val;
-        *_Val = (NativeInterop.NativeRecord48Byte96*)*_New_val;
+        NativeInterop.FamilyGroupMapNode* result;
+        NativeInterop.FamilyGroupMapNode* rawPointer = *_Val;
+        *_Val = (NativeInterop.FamilyGroupMapNode*)*_New_val;
         result = rawPointer;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock17* PassBlock17(NativeInterop.NativeBlock17* _Val)
+    internal static unsafe NativeInterop.TypeGroupMapEntry* PassBlock17(NativeInterop.TypeGroupMapEntry* _Val)
     {
-        NativeInterop.NativeBlock17* result = _Val;
+        NativeInterop.TypeGroupMapEntry* result = _Val;
         return result;
     }
 
-    internal static unsafe void DestroyBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock17* _Ptr)
+    internal static unsafe void DestroyBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.TypeGroupMapEntry* _Ptr)
     {
         ReleaseBlock17(_Ptr, 0U);
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte93* ReplaceRecord93(NativeInterop.NativeRecord48Byte93** _Val, void** _New_val)
+    internal static unsafe NativeInterop.TypeGroupMapNode* ReplaceRecord93(NativeInterop.TypeGroupMapNode** _Val, void** _New_val)
     {
-        NativeInterop.NativeRecord48Byte93* result;
-        NativeInterop.NativeRecord48Byte93* rawPointer = *_Val;
-        *_Val = (NativeInterop.NativeRecord48Byte93*)*_New_val;
+        NativeInterop.TypeGroupMapNode* result;
+        NativeInterop.TypeGroupMapNode* rawPointer = *_Val;
+        *_Val = (NativeInterop.TypeGroupMapNode*)*_New_val;
         result = rawPointer;
         return result;
     }
@@ -388,11 +388,11 @@ internal partial class Module1
         DeleteUtf8String(_Ptr, 0U);
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte82* ReplaceRecord82(NativeInterop.NativeRecord48Byte82** _Val, void** _New_val)
+    internal static unsafe NativeInterop.NameSetTreeNode* ReplaceRecord82(NativeInterop.NameSetTreeNode** _Val, void** _New_val)
     {
-        NativeInterop.NativeRecord48Byte82* result;
-        NativeInterop.NativeRecord48Byte82* rawPointer = *_Val;
-        *_Val = (NativeInterop.NativeRecord48Byte82*)*_New_val;
+        NativeInterop.NameSetTreeNode* result;
+        NativeInterop.NameSetTreeNode* rawPointer = *_Val;
+        *_Val = (NativeInterop.NameSetTreeNode*)*_New_val;
         result = rawPointer;
         return result;
     }
@@ -402,7 +402,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* ReleaseBlock20(NativeInterop.NativeBlock20* self, uint flags)
+    internal static unsafe void* ReleaseBlock20(NativeInterop.FamilyGroupMapEntry* self, uint flags)
     {
         FreeBlock20Handle(self);
         if ((flags & 1) != 0)
@@ -413,7 +413,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void* ReleaseBlock17(NativeInterop.NativeBlock17* self, uint flags)
+    internal static unsafe void* ReleaseBlock17(NativeInterop.TypeGroupMapEntry* self, uint flags)
     {
         FreeBlock17Handle(self);
         if ((flags & 1) != 0)
@@ -445,14 +445,14 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void FreeBlock20Handle(NativeInterop.NativeBlock20* self)
+    internal static unsafe void FreeBlock20Handle(NativeInterop.FamilyGroupMapEntry* self)
     {
-        FreeFamilyGroupKeyHandle((msclr.IndexCell*)self);
+        FreeFamilyGroupKeyHandle((msclr.FamilyNameCell*)self);
     }
 
-    internal static unsafe void FreeBlock17Handle(NativeInterop.NativeBlock17* self)
+    internal static unsafe void FreeBlock17Handle(NativeInterop.TypeGroupMapEntry* self)
     {
-        FreeGcHandle((msclr.ProbeCell*)self);
+        FreeGcHandle((msclr.ElementTypeCell*)self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -474,9 +474,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte82** ForwardRecord82Slot(NativeInterop.NativeRecord48Byte82** _Arg)
+    internal static unsafe NativeInterop.NameSetTreeNode** ForwardRecord82Slot(NativeInterop.NameSetTreeNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte82** result = _Arg;
+        NativeInterop.NameSetTreeNode** result = _Arg;
         return result;
     }
 
@@ -485,58 +485,58 @@ internal partial class Module1
         JoinUtf8((ATF.UTF8String*)PlacementNewSized(16uL, _Ptr), PassThroughUtf8Alt(source));
     }
 
-    internal static unsafe void StoreRecord82Slot(NativeInterop.NativeRecord48Byte82** _Obj, NativeInterop.NativeRecord48Byte82** source)
+    internal static unsafe void StoreRecord82Slot(NativeInterop.NameSetTreeNode** _Obj, NativeInterop.NameSetTreeNode** source)
     {
         *(long*)PlacementNewSized(8uL, AddressRecord82Slot(_Obj)) = *(long*)ForwardRecord82Slot(source);
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte82** ForwardRecord82SlotAlt(NativeInterop.NativeRecord48Byte82** _Arg)
+    internal static unsafe NativeInterop.NameSetTreeNode** ForwardRecord82SlotAlt(NativeInterop.NameSetTreeNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte82** result = _Arg;
+        NativeInterop.NameSetTreeNode** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte93** ForwardRecord93Slot(NativeInterop.NativeRecord48Byte93** _Arg)
+    internal static unsafe NativeInterop.TypeGroupMapNode** ForwardRecord93Slot(NativeInterop.TypeGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte93** result = _Arg;
+        NativeInterop.TypeGroupMapNode** result = _Arg;
         return result;
     }
 
-    internal static unsafe void ConstructBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock17* _Ptr, msclr.ProbeCell* cell, NativeInterop.NativeBlock55* block)
+    internal static unsafe void ConstructBlock17At(NativeInterop.TypeGroupMapNodeAllocator* allocator, NativeInterop.TypeGroupMapEntry* _Ptr, msclr.ElementTypeCell* cell, NativeInterop.TypeGroupRef* block)
     {
-        ConstructTypeGroupPair((NativeInterop.NativeBlock17*)PlacementNewSized(16uL, _Ptr), ForwardTypeGroupKey(cell), ForwardTypeGroupValue(block));
+        ConstructTypeGroupPair((NativeInterop.TypeGroupMapEntry*)PlacementNewSized(16uL, _Ptr), ForwardTypeGroupKey(cell), ForwardTypeGroupValue(block));
     }
 
-    internal static unsafe void StoreRecord93Slot(NativeInterop.NativeRecord48Byte93** _Obj, NativeInterop.NativeRecord48Byte93** source)
+    internal static unsafe void StoreRecord93Slot(NativeInterop.TypeGroupMapNode** _Obj, NativeInterop.TypeGroupMapNode** source)
     {
         *(long*)PlacementNewSized(8uL, AddressRecord93Slot(_Obj)) = *(long*)ForwardRecord93Slot(source);
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte93** ForwardRecord93SlotAlt(NativeInterop.NativeRecord48Byte93** _Arg)
+    internal static unsafe NativeInterop.TypeGroupMapNode** ForwardRecord93SlotAlt(NativeInterop.TypeGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte93** result = _Arg;
+        NativeInterop.TypeGroupMapNode** result = _Arg;
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte96** ForwardRecord96Slot(NativeInterop.NativeRecord48Byte96** _Arg)
+    internal static unsafe NativeInterop.FamilyGroupMapNode** ForwardRecord96Slot(NativeInterop.FamilyGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte96** result = _Arg;
+        NativeInterop.FamilyGroupMapNode** result = _Arg;
         return result;
     }
 
-    internal static unsafe void ConstructBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.NativeBlock20* _Ptr, msclr.IndexCell* cell, NativeInterop.NativeBlock51* block)
+    internal static unsafe void ConstructBlock20At(NativeInterop.FamilyGroupMapNodeAllocator* allocator, NativeInterop.FamilyGroupMapEntry* _Ptr, msclr.FamilyNameCell* cell, NativeInterop.FamilyGroupRef* block)
     {
-        ConstructFamilyGroupPair((NativeInterop.NativeBlock20*)PlacementNewSized(16uL, _Ptr), ForwardFamilyGroupKey(cell), ForwardFamilyGroupValue(block));
+        ConstructFamilyGroupPair((NativeInterop.FamilyGroupMapEntry*)PlacementNewSized(16uL, _Ptr), ForwardFamilyGroupKey(cell), ForwardFamilyGroupValue(block));
     }
 
-    internal static unsafe void StoreRecord96Slot(NativeInterop.NativeRecord48Byte96** _Obj, NativeInterop.NativeRecord48Byte96** source)
+    internal static unsafe void StoreRecord96Slot(NativeInterop.FamilyGroupMapNode** _Obj, NativeInterop.FamilyGroupMapNode** source)
     {
         *(long*)PlacementNewSized(8uL, AddressRecord96Slot(_Obj)) = *(long*)ForwardRecord96Slot(source);
     }
 
-    internal static unsafe NativeInterop.NativeRecord48Byte96** ForwardRecord96SlotAlt(NativeInterop.NativeRecord48Byte96** _Arg)
+    internal static unsafe NativeInterop.FamilyGroupMapNode** ForwardRecord96SlotAlt(NativeInterop.FamilyGroupMapNode** _Arg)
     {
-        NativeInterop.NativeRecord48Byte96** result = _Arg;
+        NativeInterop.FamilyGroupMapNode** result = _Arg;
         return result;
     }
 
@@ -571,7 +571,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe msclr.ProbeCell* CopyProbeHandle(msclr.ProbeCell* self, msclr.ProbeCell* other)
+    internal static unsafe msclr.ElementTypeCell* CopyProbeHandle(msclr.ElementTypeCell* self, msclr.ElementTypeCell* other)
     {
         IntPtr sourcePointer = new IntPtr(*(long*)other);
         IntPtr copyPointer;
@@ -582,7 +582,7 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe msclr.IndexCell* CopyIndexHandle(msclr.IndexCell* self, msclr.IndexCell* other)
+    internal static unsafe msclr.FamilyNameCell* CopyIndexHandle(msclr.FamilyNameCell* self, msclr.FamilyNameCell* other)
     {
         IntPtr sourcePointer = new IntPtr(*(long*)other);
         IntPtr copyPointer;
@@ -643,7 +643,7 @@ internal partial class Module1
         DestroyInstanceInterface((Detail.ScopeRecord*)self);
     }
 
-    internal static unsafe void ResetInstanceOwner(NativeInterop.NativeBlock104* self)
+    internal static unsafe void ResetInstanceOwner(NativeInterop.InstancePtr* self)
     {
         if (*(long*)self != 0L)
         {
@@ -686,7 +686,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock104* ConstructInstanceOwner(NativeInterop.NativeBlock104* self, void* unused)
+    internal static unsafe NativeInterop.InstancePtr* ConstructInstanceOwner(NativeInterop.InstancePtr* self, void* unused)
     {
         InitEmptyInstanceDeleter((NativeInterop.InstancePtrPair*)self, default);
         return self;
@@ -726,7 +726,7 @@ internal partial class Module1
         DestructChildAdder((ATFPChildAdder*)self);
     }
 
-    internal static unsafe ATF.PartChildId* AddPartGeometry(NativeInterop.SlotRecordC* self, ATF.IGeometry** geometry)
+    internal static unsafe ATF.PartChildId* AddPartGeometry(NativeInterop.PartChildIdVector* self, ATF.IGeometry** geometry)
     {
         ATF.PartChildId* result = AppendPartGeometryId(self, PassGeometrySlot(geometry));
         return result;
@@ -754,7 +754,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ResetPartOwner(NativeInterop.NativeBlock111* self)
+    internal static unsafe void ResetPartOwner(NativeInterop.PartPtr* self)
     {
         if (*(long*)self != 0L)
         {
@@ -764,7 +764,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ResetPartChildAdderOwner(NativeInterop.NativeBlock122* self)
+    internal static unsafe void ResetPartChildAdderOwner(NativeInterop.PartChildAdderPtr* self)
     {
         if (*(long*)self != 0L)
         {
@@ -831,12 +831,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyPartChildIds(NativeInterop.SlotRecordC* self)
+    internal static unsafe void DestroyPartChildIds(NativeInterop.PartChildIdVector* self)
     {
         TidyPartChildIds(self);
     }
 
-    internal static unsafe NativeInterop.PartChildIdAllocator* GetPartChildIdAllocator(NativeInterop.SlotRecordC* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* GetPartChildIdAllocator(NativeInterop.PartChildIdVector* self)
     {
         NativeInterop.PartChildIdAllocator* result = AsPartChildIdAllocator((NativeInterop.PartChildIdAllocatorPair*)self);
         return result;
@@ -859,15 +859,15 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.PartChildAdderDeleter* GetOwnedPartChildAdderDeleter(NativeInterop.NativeBlock122* self)
+    internal static unsafe NativeInterop.PartChildAdderDeleter* GetOwnedPartChildAdderDeleter(NativeInterop.PartChildAdderPtr* self)
     {
         NativeInterop.PartChildAdderDeleter* result = GetPartChildAdderDeleter((NativeInterop.PartChildAdderPtrPair*)self);
         return result;
     }
 
-    internal static unsafe NativeInterop.SlotRecordC** PassSlotRecordCSlot(NativeInterop.SlotRecordC** _Arg)
+    internal static unsafe NativeInterop.PartChildIdVector** PassSlotRecordCSlot(NativeInterop.PartChildIdVector** _Arg)
     {
-        NativeInterop.SlotRecordC** result = _Arg;
+        NativeInterop.PartChildIdVector** result = _Arg;
         return result;
     }
 
@@ -912,11 +912,11 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void IgnorePartChildIdRange(NativeInterop.SlotRecordC* self, ATF.PartChildId* first, ATF.PartChildId* last)
+    internal static unsafe void IgnorePartChildIdRange(NativeInterop.PartChildIdVector* self, ATF.PartChildId* first, ATF.PartChildId* last)
     {
     }
 
-    internal static unsafe ulong CalculatePartChildIdGrowth(NativeInterop.SlotRecordC* self, ulong _Newsize)
+    internal static unsafe ulong CalculatePartChildIdGrowth(NativeInterop.PartChildIdVector* self, ulong _Newsize)
     {
         ulong result;
         ulong capacity = GetPartChildIdsCapacity(self);
@@ -945,7 +945,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.PartChildIdAllocator* GetPartChildIdAllocatorAlt(NativeInterop.SlotRecordC* self)
+    internal static unsafe NativeInterop.PartChildIdAllocator* GetPartChildIdAllocatorAlt(NativeInterop.PartChildIdVector* self)
     {
         NativeInterop.PartChildIdAllocator* result = AsPartChildIdAllocatorAlt((NativeInterop.PartChildIdAllocatorPair*)self);
         return result;
@@ -1038,13 +1038,13 @@ internal partial class Module1
         DestructChildAdder((ATFPChildAdder*)self);
     }
 
-    internal static unsafe ATF.AssemblyChildId* AddAssemblyGeometry(NativeInterop.SlotRecordA* self, ATF.IGeometry** geometry)
+    internal static unsafe ATF.AssemblyChildId* AddAssemblyGeometry(NativeInterop.AssemblyChildIdVector* self, ATF.IGeometry** geometry)
     {
         ATF.AssemblyChildId* result = AppendAssemblyGeometryId(self, PassGeometrySlot(geometry));
         return result;
     }
 
-    internal static unsafe ATF.AssemblyChildId* AddAssemblyInstance(NativeInterop.SlotRecordA* self, ATF.IInstance** instance)
+    internal static unsafe ATF.AssemblyChildId* AddAssemblyInstance(NativeInterop.AssemblyChildIdVector* self, ATF.IInstance** instance)
     {
         ATF.AssemblyChildId* result = AppendAssemblyInstanceId(self, PassInstancePointers(instance));
         return result;
@@ -1063,16 +1063,16 @@ internal partial class Module1
 
     internal static unsafe void ClearCategoryGroupMap(NativeInterop.CategoryGroupMap* self)
     {
-        ClearBuffer((NativeInterop.NativeRecord16Byte16*)self);
+        ClearBuffer((NativeInterop.CategoryGroupMapTree*)self);
     }
 
     internal static unsafe ElementHandle* ConstructElementHandle(ElementHandle* self, ATFPAssemblyWithIGroups* pCaller)
     {
-        AssignAssemblyPointer((NativeInterop.NativeBlock47*)self, pCaller);
+        AssignAssemblyPointer((NativeInterop.AssemblyWithIGroupsRef*)self, pCaller);
         return self;
     }
 
-    internal static unsafe void ResetAssemblyWithIGroupsOwner(NativeInterop.NativeBlock87* self)
+    internal static unsafe void ResetAssemblyWithIGroupsOwner(NativeInterop.AssemblyWithIGroupsPtr* self)
     {
         if (*(long*)self != 0L)
         {
@@ -1128,7 +1128,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ResetAssemblyChildAdderOwner(NativeInterop.NativeBlock120* self)
+    internal static unsafe void ResetAssemblyChildAdderOwner(NativeInterop.AssemblyChildAdderPtr* self)
     {
         if (*(long*)self != 0L)
         {

@@ -12,7 +12,7 @@ using System.Security;
 
 internal partial class Module1
 {
-	internal unsafe static void ClearBuffer(NativeRecord16Byte16* self)
+	internal unsafe static void ClearBuffer(CategoryGroupMapTree* self)
 	{
 		ListHeadPointer* head = GetCategoryTreeHead(self);
 		EraseTree(head, GetCategoryTreeAllocator(self));
@@ -34,7 +34,7 @@ internal partial class Module1
 
 	internal unsafe static ATFPAssemblyWithIGroups* GetAssemblyFromChild(ElementHandle* self)
 	{
-		ATFPAssemblyWithIGroups* assembly = ReadAssemblyPointer((NativeBlock47*)self);
+		ATFPAssemblyWithIGroups* assembly = ReadAssemblyPointer((AssemblyWithIGroupsRef*)self);
 		return assembly;
 	}
 
@@ -65,18 +65,18 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ClearVectorStorage(SlotRecordA* self)
+	internal unsafe static void ClearVectorStorage(AssemblyChildIdVector* self)
 	{
 		TidyVector(self);
 	}
 
-	internal unsafe static ListHeadPointer* GetCategoryTreeHead(NativeRecord16Byte16* self)
+	internal unsafe static ListHeadPointer* GetCategoryTreeHead(CategoryGroupMapTree* self)
 	{
 		ListHeadPointer* result = IdentityListHead((ListHeadPointer*)self);
 		return result;
 	}
 
-	internal unsafe static TreeSizeHolder* GetCategoryTreeAllocator(NativeRecord16Byte16* self)
+	internal unsafe static TreeSizeHolder* GetCategoryTreeAllocator(CategoryGroupMapTree* self)
 	{
 		TreeSizeHolder* result = AsCategoryTreeAllocator((TreeSizeSource*)self);
 		return result;
@@ -88,13 +88,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static ATFPAssemblyWithIGroups* ReadAssemblyPointer(NativeBlock47* self)
+	internal unsafe static ATFPAssemblyWithIGroups* ReadAssemblyPointer(AssemblyWithIGroupsRef* self)
 	{
 		ATFPAssemblyWithIGroups* assembly = *(ATFPAssemblyWithIGroups**)self;
 		return assembly;
 	}
 
-	internal unsafe static ChildIdAllocator* GetChildIdAllocator(SlotRecordA* self)
+	internal unsafe static ChildIdAllocator* GetChildIdAllocator(AssemblyChildIdVector* self)
 	{
 		ChildIdAllocator* result = AsChildIdAllocator((ChildIdAllocatorPair*)self);
 		return result;
@@ -117,7 +117,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeBlock47* AssignAssemblyPointer(NativeBlock47* self, ATFPAssemblyWithIGroups* _Val)
+	internal unsafe static AssemblyWithIGroupsRef* AssignAssemblyPointer(AssemblyWithIGroupsRef* self, ATFPAssemblyWithIGroups* _Val)
 	{
 		*(ATFPAssemblyWithIGroups**)self = null;
 		ATFPAssemblyWithIGroups* assembly = _Val;
@@ -138,15 +138,15 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ChildAdderPtrStorage* GetAssemblyChildAdderDeleter(NativeBlock120* self)
+	internal unsafe static ChildAdderPtrStorage* GetAssemblyChildAdderDeleter(AssemblyChildAdderPtr* self)
 	{
 		ChildAdderPtrStorage* result = AsChildAdderPtrStorage((ChildAdderPtrHolder*)self);
 		return result;
 	}
 
-	internal unsafe static NativeRecord48Byte91* AllocateAab(TreeSizeHolder* self, ulong _Count)
+	internal unsafe static CategoryGroupMapNode* AllocateAab(TreeSizeHolder* self, ulong _Count)
 	{
-		NativeRecord48Byte91* result = (NativeRecord48Byte91*)AllocateBytesChecked(ComputeAllocationSize(_Count));
+		CategoryGroupMapNode* result = (CategoryGroupMapNode*)AllocateBytesChecked(ComputeAllocationSize(_Count));
 		return result;
 	}
 
@@ -157,9 +157,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static SlotRecordA** IdentityChildIdVectorPointers(SlotRecordA** _Arg)
+	internal unsafe static AssemblyChildIdVector** IdentityChildIdVectorPointers(AssemblyChildIdVector** _Arg)
 	{
-		SlotRecordA** result = _Arg;
+		AssemblyChildIdVector** result = _Arg;
 		return result;
 	}
 
@@ -221,9 +221,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void CopyAabPointer(NativeRecord48Byte91** _Obj, NativeRecord48Byte91** source)
+	internal unsafe static void CopyAabPointer(CategoryGroupMapNode** _Obj, CategoryGroupMapNode** source)
 	{
-		*(NativeRecord48Byte91**)PlacementNewSized(8ul, IdentityAabPointer(_Obj)) = *IdentityAabPointerArg(source);
+		*(CategoryGroupMapNode**)PlacementNewSized(8ul, IdentityAabPointer(_Obj)) = *IdentityAabPointerArg(source);
 	}
 
 	internal unsafe static Detail.ATFPAssemblyChildAdder* SwapAdderPointer(Detail.ATFPAssemblyChildAdder** _Val, void** _New_val)
@@ -250,11 +250,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void NoOpAssemblyChildPair(SlotRecordA* self, AssemblyChildId* first, AssemblyChildId* last)
+	internal unsafe static void NoOpAssemblyChildPair(AssemblyChildIdVector* self, AssemblyChildId* first, AssemblyChildId* last)
 	{
 	}
 
-	internal unsafe static ulong ComputeGrowthCapacity(SlotRecordA* self, ulong _Newsize)
+	internal unsafe static ulong ComputeGrowthCapacity(AssemblyChildIdVector* self, ulong _Newsize)
 	{
 		ulong result;
 		ulong oldCapacity = GetVectorCapacity(self);
@@ -284,7 +284,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void FreeAabArray(TreeSizeHolder* _Al, NativeRecord48Byte91* _Ptr, ulong _Count)
+	internal unsafe static void FreeAabArray(TreeSizeHolder* _Al, CategoryGroupMapNode* _Ptr, ulong _Count)
 	{
 		DeallocateBytes(_Ptr, _Count * 48ul);
 	}
@@ -294,7 +294,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ChildIdAllocator* GetChildIdAllocatorAlt(SlotRecordA* self)
+	internal unsafe static ChildIdAllocator* GetChildIdAllocatorAlt(AssemblyChildIdVector* self)
 	{
 		ChildIdAllocator* result = AsChildIdAllocatorAlt((ChildIdAllocatorPair*)self);
 		return result;
@@ -350,16 +350,16 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static NativeRecord48Byte91* SwapAab(NativeRecord48Byte91** _Val, NativeRecord48Byte91** _New_val)
+	internal unsafe static CategoryGroupMapNode* SwapAab(CategoryGroupMapNode** _Val, CategoryGroupMapNode** _New_val)
 	{
-		NativeRecord48Byte91* result;
-		NativeRecord48Byte91* previous = *_Val;
+		CategoryGroupMapNode* result;
+		CategoryGroupMapNode* previous = *_Val;
 		*_Val = *_New_val;
 		result = previous;
 		return result;
 	}
 
-	internal unsafe static void NoOpAab(NativeRecord48Byte91** _Obj)
+	internal unsafe static void NoOpAab(CategoryGroupMapNode** _Obj)
 	{
 	}
 
@@ -370,9 +370,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeRecord48Byte91** IdentityAabPointerArg(NativeRecord48Byte91** _Arg)
+	internal unsafe static CategoryGroupMapNode** IdentityAabPointerArg(CategoryGroupMapNode** _Arg)
 	{
-		NativeRecord48Byte91** result = _Arg;
+		CategoryGroupMapNode** result = _Arg;
 		return result;
 	}
 
@@ -417,13 +417,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeBlock15* IdentityAag(NativeBlock15* _Val)
+	internal unsafe static CategoryGroupMapEntry* IdentityAag(CategoryGroupMapEntry* _Val)
 	{
-		NativeBlock15* result = _Val;
+		CategoryGroupMapEntry* result = _Val;
 		return result;
 	}
 
-	internal unsafe static void ReleaseAag(TreeSizeHolder* allocator, NativeBlock15* _Ptr)
+	internal unsafe static void ReleaseAag(TreeSizeHolder* allocator, CategoryGroupMapEntry* _Ptr)
 	{
 		FreeAagBlock(_Ptr, 0u);
 	}
@@ -434,7 +434,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void* FreeAagBlock(NativeBlock15* self, uint flags)
+	internal unsafe static void* FreeAagBlock(CategoryGroupMapEntry* self, uint flags)
 	{
 		ReleaseAagHandle(self);
 		if ((flags & 1u) != 0u)
@@ -444,14 +444,14 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAagHandle(NativeBlock15* self)
+	internal unsafe static void ReleaseAagHandle(CategoryGroupMapEntry* self)
 	{
-		FreeGcHandle((SegmentCell*)self);
+		FreeGcHandle((CategoryCell*)self);
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeGcHandle(SegmentCell* self)
+	internal unsafe static void FreeGcHandle(CategoryCell* self)
 	{
 		IntPtr handlePointer = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)(handlePointer);
@@ -475,7 +475,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAak(Detail.SlotRecord* self)
+	internal unsafe static void ReleaseAak(Detail.PointInterfaceBase* self)
 	{
 		ReleaseAal((Detail.QueryRecord*)self);
 	}
@@ -521,7 +521,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseAaj(NativeBlock113* self)
+	internal unsafe static void ReleaseAaj(PointPtr* self)
 	{
 		if (*(ATFPPoint**)self != null)
 		{
@@ -553,7 +553,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static NativeBlock113* InitAaj(NativeBlock113* self, void* storage)
+	internal unsafe static PointPtr* InitAaj(PointPtr* self, void* storage)
 	{
 		_Zero_then_variadic_args_t tag = default;
 		InitAao((PointPtrHolder*)self, tag);
@@ -577,7 +577,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ReleaseAat(NativeBlock02* self)
+	internal unsafe static void ReleaseAat(PolygonOptionalElement* self)
 	{
 		ReleaseAav((PolygonOptional*)self);
 	}
@@ -713,10 +713,10 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeBlock02* AssignAatFrom(NativeBlock02* self, NativeBlock02* other)
+	internal unsafe static PolygonOptionalElement* AssignAatFrom(PolygonOptionalElement* self, PolygonOptionalElement* other)
 	{
 		AssignAav((PolygonOptional*)self, (PolygonOptional*)other);
-		NativeBlock02* result = self;
+		PolygonOptionalElement* result = self;
 		return result;
 	}
 
@@ -732,7 +732,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseAba(NativeBlock115* self)
+	internal unsafe static void ReleaseAba(PolygonMeshPtr* self)
 	{
 		if (*(ATFPPolygonMesh**)self != null)
 		{
@@ -742,13 +742,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static ATFPPolygon* AsPolygonPointer(NativeBlock02* self)
+	internal unsafe static ATFPPolygon* AsPolygonPointer(PolygonOptionalElement* self)
 	{
 		ATFPPolygon* result = IdentityPolygonPointer((ATFPPolygon*)self);
 		return result;
 	}
 
-	internal unsafe static NativeBlock02* ResetAatOpt(NativeBlock02* self, nullopt_t tag)
+	internal unsafe static PolygonOptionalElement* ResetAatOpt(PolygonOptionalElement* self, nullopt_t tag)
 	{
 		ResetAav((PolygonOptional*)self);
 		return self;
@@ -802,7 +802,7 @@ internal partial class Module1
 		CopyUintArray((uint*)self, 3ul, _Value);
 	}
 
-	internal unsafe static LockCell* AllocateMeshListHandle(LockCell* self, IList<XYZ> t)
+	internal unsafe static XyzListCell* AllocateMeshListHandle(XyzListCell* self, IList<XYZ> t)
 	{
 		IntPtr handlePointer = (IntPtr)GCHandle.Alloc(t);
 		*(void**)self = handlePointer.ToPointer();
@@ -810,7 +810,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Mesh GetMeshFromHandle(RelayCell* self)
+	internal unsafe static Mesh GetMeshFromHandle(MeshCell* self)
 	{
 		Mesh mesh;
 		IntPtr handlePointer = new IntPtr(*(long*)self);
@@ -820,7 +820,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static Mesh GetMeshFromHandleAlt(RelayCell* self)
+	internal unsafe static Mesh GetMeshFromHandleAlt(MeshCell* self)
 	{
 		Mesh mesh;
 		IntPtr handlePointer = new IntPtr(*(long*)self);
@@ -831,7 +831,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeMeshHandle(RelayCell* self)
+	internal unsafe static void FreeMeshHandle(MeshCell* self)
 	{
 		IntPtr handlePointer = new IntPtr(*(long*)self);
 		GCHandle handle = (GCHandle)(handlePointer);
@@ -839,14 +839,14 @@ internal partial class Module1
 		*(long*)self = 0L;
 	}
 
-	internal unsafe static RelayCell* AllocateMeshHandle(RelayCell* self, Mesh t)
+	internal unsafe static MeshCell* AllocateMeshHandle(MeshCell* self, Mesh t)
 	{
 		IntPtr handlePointer = (IntPtr)GCHandle.Alloc(t);
 		*(void**)self = handlePointer.ToPointer();
 		return self;
 	}
 
-	internal unsafe static void ReleaseAbi(SlotRecordK* self)
+	internal unsafe static void ReleaseAbi(PolygonVector* self)
 	{
 		TidyPolygonVector(self);
 	}
@@ -873,13 +873,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static PolygonAllocator* GetAbnFromAbi(SlotRecordK* self)
+	internal unsafe static PolygonAllocator* GetAbnFromAbi(PolygonVector* self)
 	{
 		PolygonAllocator* result = AsAbnPointer((PolygonAllocatorPair*)self);
 		return result;
 	}
 
-	internal unsafe static void FreeAbnArray(PolygonAllocator* self, NativeBlock02* _Ptr, ulong _Count)
+	internal unsafe static void FreeAbnArray(PolygonAllocator* self, PolygonOptionalElement* _Ptr, ulong _Count)
 	{
 		DeallocateBytes(_Ptr, _Count * 40ul);
 	}
@@ -890,14 +890,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeBlock02* AssignPolygonAat(NativeBlock02* self, ATFPPolygon* _Right)
+	internal unsafe static PolygonOptionalElement* AssignPolygonAat(PolygonOptionalElement* self, ATFPPolygon* _Right)
 	{
 		ATFPPolygon* polygon = IdentityPolygonArg(_Right);
 		EmplacePolygonAav((PolygonOptional*)self, InPlaceTag, polygon);
 		return self;
 	}
 
-	internal unsafe static NativeBlock115* InitAba(NativeBlock115* self, void* storage)
+	internal unsafe static PolygonMeshPtr* InitAba(PolygonMeshPtr* self, void* storage)
 	{
 		_Zero_then_variadic_args_t tag = default;
 		InitAbk((MeshPtrHolder*)self, tag);
@@ -929,7 +929,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void NoOpAbiPair(SlotRecordK* self, NativeBlock02* first, NativeBlock02* last)
+	internal unsafe static void NoOpAbiPair(PolygonVector* self, PolygonOptionalElement* first, PolygonOptionalElement* last)
 	{
 	}
 
@@ -984,13 +984,13 @@ internal partial class Module1
 		*_It = *IdentityUintPtrAlt(_UIt);
 	}
 
-	internal unsafe static NativeBlock02* IdentityAat(NativeBlock02* _Ptr)
+	internal unsafe static PolygonOptionalElement* IdentityAat(PolygonOptionalElement* _Ptr)
 	{
-		NativeBlock02* result = _Ptr;
+		PolygonOptionalElement* result = _Ptr;
 		return result;
 	}
 
-	internal unsafe static void ReleaseAbnPointer(PolygonAllocator* allocator, NativeBlock02* _Ptr)
+	internal unsafe static void ReleaseAbnPointer(PolygonAllocator* allocator, PolygonOptionalElement* _Ptr)
 	{
 		FreeAatBlock(_Ptr, 0u);
 	}
@@ -1001,7 +1001,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void* FreeAatBlock(NativeBlock02* self, uint flags)
+	internal unsafe static void* FreeAatBlock(PolygonOptionalElement* self, uint flags)
 	{
 		ReleaseAat(self);
 		if ((flags & 1u) != 0u)
@@ -1011,7 +1011,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ulong ComputeAbiGrowth(SlotRecordK* self, ulong _Newsize)
+	internal unsafe static ulong ComputeAbiGrowth(PolygonVector* self, ulong _Newsize)
 	{
 		ulong result;
 		ulong oldCapacity = GetPolygonVectorCapacity(self);
@@ -1036,7 +1036,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonAllocator* GetAbnFromAbiAlt(SlotRecordK* self)
+	internal unsafe static PolygonAllocator* GetAbnFromAbiAlt(PolygonVector* self)
 	{
 		PolygonAllocator* result = AsAbnPointerAlt((PolygonAllocatorPair*)self);
 		return result;
@@ -1075,21 +1075,21 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static NativeBlock02* AllocateAatFromCount(PolygonAllocator* _Al, ulong* _Count)
+	internal unsafe static PolygonOptionalElement* AllocateAatFromCount(PolygonAllocator* _Al, ulong* _Count)
 	{
-		NativeBlock02* result = AllocateAatRaw(_Al, *_Count);
+		PolygonOptionalElement* result = AllocateAatRaw(_Al, *_Count);
 		return result;
 	}
 
-	internal unsafe static NativeBlock02* DereferenceAat(NativeBlock02** _It)
+	internal unsafe static PolygonOptionalElement* DereferenceAat(PolygonOptionalElement** _It)
 	{
-		NativeBlock02* result = *_It;
+		PolygonOptionalElement* result = *_It;
 		return result;
 	}
 
-	internal unsafe static NativeBlock02* AllocateAatRaw(PolygonAllocator* self, ulong _Count)
+	internal unsafe static PolygonOptionalElement* AllocateAatRaw(PolygonAllocator* self, ulong _Count)
 	{
-		NativeBlock02* result = (NativeBlock02*)AllocateBytesChecked(ComputeAatBytes(_Count));
+		PolygonOptionalElement* result = (PolygonOptionalElement*)AllocateBytesChecked(ComputeAatBytes(_Count));
 		return result;
 	}
 
@@ -1104,15 +1104,15 @@ internal partial class Module1
 		CopyConstructPolygon((ATFPPolygon*)PlacementNewSized(32ul, IdentityPolygonPointer(_Obj)), IdentityPolygonArg(source));
 	}
 
-	internal unsafe static NativeBlock02* IdentityAat2(NativeBlock02* _Arg)
+	internal unsafe static PolygonOptionalElement* IdentityAat2(PolygonOptionalElement* _Arg)
 	{
-		NativeBlock02* result = _Arg;
+		PolygonOptionalElement* result = _Arg;
 		return result;
 	}
 
-	internal unsafe static void DestroyAatAt(PolygonAllocator* allocator, NativeBlock02* _Ptr)
+	internal unsafe static void DestroyAatAt(PolygonAllocator* allocator, PolygonOptionalElement* _Ptr)
 	{
-		ResetAat((NativeBlock02*)PlacementNewSized(40ul, _Ptr));
+		ResetAat((PolygonOptionalElement*)PlacementNewSized(40ul, _Ptr));
 	}
 
 	internal static ulong ComputeAatBytes(ulong _Count)
@@ -1126,7 +1126,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static NativeBlock02* ResetAat(NativeBlock02* self)
+	internal unsafe static PolygonOptionalElement* ResetAat(PolygonOptionalElement* self)
 	{
 		ResetAav((PolygonOptional*)self);
 		return self;

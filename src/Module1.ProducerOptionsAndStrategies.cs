@@ -19,23 +19,23 @@ internal unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static void delete(void* p0) => Marshal.FreeHGlobal((IntPtr)p0);
 
-    internal static void ReleaseIfSet(NativeInterop.NativeBlock96* _This)
+    internal static void ReleaseIfSet(NativeInterop.DelayedPropertyPtr* _This)
     {
         if (*(long*)_This != 0)
         {
-            NativeInterop.NativeBlock96Deleter* _First;
-            _First = CastToDelayedPropertyDeleter((NativeInterop.NativeBlock96Pair*)_This);
+            NativeInterop.DelayedPropertyDefaultDelete* _First;
+            _First = CastToDelayedPropertyDeleter((NativeInterop.DelayedPropertyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock96Deleter(_First, _Count);
         }
     }
 
-    internal static NativeInterop.NativeBlock96Deleter* CastToDelayedPropertyDeleter(NativeInterop.NativeBlock96Pair* _Src)
+    internal static NativeInterop.DelayedPropertyDefaultDelete* CastToDelayedPropertyDeleter(NativeInterop.DelayedPropertyCompressedPair* _Src)
     {
 
-        NativeInterop.NativeBlock96Deleter* _UFirst;
-        _UFirst = (NativeInterop.NativeBlock96Deleter*)_Src;
+        NativeInterop.DelayedPropertyDefaultDelete* _UFirst;
+        _UFirst = (NativeInterop.DelayedPropertyDefaultDelete*)_Src;
 
         return _UFirst;
     }
@@ -97,7 +97,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static IList<GeometryObject> GetGeometryObjectList(msclr.BitCell* __unnamed000)
+    internal static IList<GeometryObject> GetGeometryObjectList(msclr.GeometryObjectListCell* __unnamed000)
     {
         IList<GeometryObject> result;
 
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
     }
 
     [SpecialName]
-    internal static msclr.BitCell* AssignGcHandle(msclr.BitCell* _Left, msclr.BitCell* _Right)
+    internal static msclr.GeometryObjectListCell* AssignGcHandle(msclr.GeometryObjectListCell* _Left, msclr.GeometryObjectListCell* _Right)
     {
 
         System.IntPtr ptr;
@@ -122,7 +122,7 @@ internal unsafe partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static msclr.BitCell* AllocNullGcHandle(msclr.BitCell* _Left)
+    internal static msclr.GeometryObjectListCell* AllocNullGcHandle(msclr.GeometryObjectListCell* _Left)
     {
 
         System.IntPtr ptr;
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static ElementMulticategoryFilter GetElementMulticategoryFilter(msclr.BatchCell* __unnamed000)
+    internal static ElementMulticategoryFilter GetElementMulticategoryFilter(msclr.MulticategoryFilterCell* __unnamed000)
     {
         ElementMulticategoryFilter result;
 
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
     }
 
     [SpecialName]
-    internal static msclr.BatchCell* AssignFilterHandle(msclr.BatchCell* _Left, msclr.BatchCell* _Right)
+    internal static msclr.MulticategoryFilterCell* AssignFilterHandle(msclr.MulticategoryFilterCell* _Left, msclr.MulticategoryFilterCell* _Right)
     {
 
         System.IntPtr ptr;
@@ -157,7 +157,7 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static msclr.BatchCell* AllocFilterHandle(msclr.BatchCell* _Left)
+    internal static msclr.MulticategoryFilterCell* AllocFilterHandle(msclr.MulticategoryFilterCell* _Left)
     {
 
         System.IntPtr ptr;
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static ElementId GetElementId(msclr.QueueCell* __unnamed000)
+    internal static ElementId GetElementId(msclr.ElementIdCell* __unnamed000)
     {
         ElementId result;
 
@@ -180,7 +180,7 @@ internal unsafe partial class Module1
     }
 
     [SpecialName]
-    internal static msclr.QueueCell* AssignElementIdHandle(msclr.QueueCell* _Left, msclr.QueueCell* _Right)
+    internal static msclr.ElementIdCell* AssignElementIdHandle(msclr.ElementIdCell* _Left, msclr.ElementIdCell* _Right)
     {
 
         System.IntPtr ptr;
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
         return _Left;
     }
 
-    internal static msclr.QueueCell* AllocElementIdHandle(msclr.QueueCell* _Left, ElementId t)
+    internal static msclr.ElementIdCell* AllocElementIdHandle(msclr.ElementIdCell* _Left, ElementId t)
     {
 
         System.IntPtr ptr;
@@ -208,12 +208,12 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static void ReleaseAfx(NativeInterop.NativeBlock85* _This)
+    internal static void ReleaseAfx(NativeInterop.ValueWStringPtr* _This)
     {
         if (*(long*)_This != 0)
         {
-            NativeInterop.NativeBlock85Deleter* _First;
-            _First = CastToAfz((NativeInterop.NativeBlock85Pair*)_This);
+            NativeInterop.ValueWStringDeleter* _First;
+            _First = CastToAfz((NativeInterop.ValueWStringPtrPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock85Deleter(_First, _Count);
@@ -224,15 +224,15 @@ internal unsafe partial class Module1
     {
         if (*(long*)_This != 0)
         {
-            NativeInterop.NativeBlock86Deleter* _First;
-            _First = CastToIValueDeleter((NativeInterop.NativeBlock86Pair*)_This);
+            NativeInterop.IValueDefaultDelete* _First;
+            _First = CastToIValueDeleter((NativeInterop.IValueCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock86Deleter(_First, _Count);
         }
     }
 
-    internal static ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* GetSchemaStrategy(NativeInterop.NativeBlock98* _This)
+    internal static ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* GetSchemaStrategy(NativeInterop.SchemaStrategyPtr* _This)
     {
         ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy* result;
 
@@ -240,19 +240,19 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void ReleaseAfv(NativeInterop.NativeBlock98* _This)
+    internal static void ReleaseAfv(NativeInterop.SchemaStrategyPtr* _This)
     {
         if (*(long*)_This != 0)
         {
-            NativeInterop.NativeBlock98Deleter* _First;
-            _First = CastToAgd((NativeInterop.NativeBlock98Pair*)_This);
+            NativeInterop.SchemaStrategyDeleter* _First;
+            _First = CastToAgd((NativeInterop.SchemaStrategyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock98Deleter(_First, _Count);
         }
     }
 
-    internal static ATFRevitProducer.ATFPDelayedProperty.NameStrategy* GetNameStrategy(NativeInterop.NativeBlock97* _This)
+    internal static ATFRevitProducer.ATFPDelayedProperty.NameStrategy* GetNameStrategy(NativeInterop.NameStrategyPtr* _This)
     {
         ATFRevitProducer.ATFPDelayedProperty.NameStrategy* result;
 
@@ -260,12 +260,12 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void ReleaseAfu(NativeInterop.NativeBlock97* _This)
+    internal static void ReleaseAfu(NativeInterop.NameStrategyPtr* _This)
     {
         if (*(long*)_This != 0)
         {
-            NativeInterop.NativeBlock97Deleter* _First;
-            _First = CastToAgf((NativeInterop.NativeBlock97Pair*)_This);
+            NativeInterop.NameStrategyDeleter* _First;
+            _First = CastToAgf((NativeInterop.NameStrategyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNativeBlock97Deleter(_First, _Count);
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Element GetElement(msclr.MarkCell* __unnamed000)
+    internal static Element GetElement(msclr.ElementCell* __unnamed000)
     {
         Element result;
 
@@ -285,56 +285,56 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock85Deleter* CastToAfz(NativeInterop.NativeBlock85Pair* _UFirst)
+    internal static NativeInterop.ValueWStringDeleter* CastToAfz(NativeInterop.ValueWStringPtrPair* _UFirst)
     {
 
-        NativeInterop.NativeBlock85Deleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.NativeBlock85Deleter*)_UFirst;
+        NativeInterop.ValueWStringDeleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.ValueWStringDeleter*)_UFirst;
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* CastToIValueDeleter(NativeInterop.NativeBlock86Pair* _UFirst)
+    internal static NativeInterop.IValueDefaultDelete* CastToIValueDeleter(NativeInterop.IValueCompressedPair* _UFirst)
     {
 
-        NativeInterop.NativeBlock86Deleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.NativeBlock86Deleter*)_UFirst;
+        NativeInterop.IValueDefaultDelete* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.IValueDefaultDelete*)_UFirst;
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock98Deleter* CastToAgd(NativeInterop.NativeBlock98Pair* _UFirst)
+    internal static NativeInterop.SchemaStrategyDeleter* CastToAgd(NativeInterop.SchemaStrategyCompressedPair* _UFirst)
     {
 
-        NativeInterop.NativeBlock98Deleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.NativeBlock98Deleter*)_UFirst;
+        NativeInterop.SchemaStrategyDeleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.SchemaStrategyDeleter*)_UFirst;
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock97Deleter* CastToAgf(NativeInterop.NativeBlock97Pair* _UFirst)
+    internal static NativeInterop.NameStrategyDeleter* CastToAgf(NativeInterop.NameStrategyCompressedPair* _UFirst)
     {
 
-        NativeInterop.NativeBlock97Deleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.NativeBlock97Deleter*)_UFirst;
+        NativeInterop.NameStrategyDeleter* _UFirst_Ptr;
+        _UFirst_Ptr = (NativeInterop.NameStrategyDeleter*)_UFirst;
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock97* ForwardAfu(NativeInterop.NativeBlock97* _Arg)
+    internal static NativeInterop.NameStrategyPtr* ForwardAfu(NativeInterop.NameStrategyPtr* _Arg)
     {
 
-        NativeInterop.NativeBlock97* _Arg_Ptr;
+        NativeInterop.NameStrategyPtr* _Arg_Ptr;
         _Arg_Ptr = _Arg;
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock98* ForwardAfv(NativeInterop.NativeBlock98* _Arg)
+    internal static NativeInterop.SchemaStrategyPtr* ForwardAfv(NativeInterop.SchemaStrategyPtr* _Arg)
     {
 
-        NativeInterop.NativeBlock98* _Arg_Ptr;
+        NativeInterop.SchemaStrategyPtr* _Arg_Ptr;
         _Arg_Ptr = _Arg;
         return _Arg_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqualsAfu(void* __unnamed000, NativeInterop.NativeBlock97* _Right)
+    internal static bool NotEqualsAfu(void* __unnamed000, NativeInterop.NameStrategyPtr* _Right)
     {
 
         int num;
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqualsAfv(void* __unnamed000, NativeInterop.NativeBlock98* _Right)
+    internal static bool NotEqualsAfv(void* __unnamed000, NativeInterop.SchemaStrategyPtr* _Right)
     {
 
         int num;
@@ -387,24 +387,24 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock85Deleter* CastToAfzFromAfx(NativeInterop.NativeBlock85* _This)
+    internal static NativeInterop.ValueWStringDeleter* CastToAfzFromAfx(NativeInterop.ValueWStringPtr* _This)
     {
 
-        NativeInterop.NativeBlock85Deleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAfz((NativeInterop.NativeBlock85Pair*)_This);
+        NativeInterop.ValueWStringDeleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAfz((NativeInterop.ValueWStringPtrPair*)_This);
         return _Arg1_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* CastToIValueDeleterFromIValuePtr(NativeInterop.NativeBlock86* _This)
+    internal static NativeInterop.IValueDefaultDelete* CastToIValueDeleterFromIValuePtr(NativeInterop.NativeBlock86* _This)
     {
 
-        NativeInterop.NativeBlock86Deleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToIValueDeleter((NativeInterop.NativeBlock86Pair*)_This);
+        NativeInterop.IValueDefaultDelete* _Arg1_Ptr;
+        _Arg1_Ptr = CastToIValueDeleter((NativeInterop.IValueCompressedPair*)_This);
         return _Arg1_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsAfvNonNull(NativeInterop.NativeBlock98* _This)
+    internal static bool IsAfvNonNull(NativeInterop.SchemaStrategyPtr* _This)
     {
         byte b;
         if (*(long*)_This != 0)
@@ -425,16 +425,16 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock98Deleter* CastToAgdFromAfv(NativeInterop.NativeBlock98* _This)
+    internal static NativeInterop.SchemaStrategyDeleter* CastToAgdFromAfv(NativeInterop.SchemaStrategyPtr* _This)
     {
 
-        NativeInterop.NativeBlock98Deleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAgd((NativeInterop.NativeBlock98Pair*)_This);
+        NativeInterop.SchemaStrategyDeleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAgd((NativeInterop.SchemaStrategyCompressedPair*)_This);
         return _Arg1_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsAfuNonNull(NativeInterop.NativeBlock97* _This)
+    internal static bool IsAfuNonNull(NativeInterop.NameStrategyPtr* _This)
     {
         byte b;
         if (*(long*)_This != 0)
@@ -455,23 +455,23 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock97Deleter* CastToAgfFromAfu(NativeInterop.NativeBlock97* _This)
+    internal static NativeInterop.NameStrategyDeleter* CastToAgfFromAfu(NativeInterop.NameStrategyPtr* _This)
     {
 
-        NativeInterop.NativeBlock97Deleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAgf((NativeInterop.NativeBlock97Pair*)_This);
+        NativeInterop.NameStrategyDeleter* _Arg1_Ptr;
+        _Arg1_Ptr = CastToAgf((NativeInterop.NameStrategyCompressedPair*)_This);
         return _Arg1_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock97Deleter* ForwardAgf(NativeInterop.NativeBlock97Deleter* _Arg)
+    internal static NativeInterop.NameStrategyDeleter* ForwardAgf(NativeInterop.NameStrategyDeleter* _Arg)
     {
 
-        NativeInterop.NativeBlock97Deleter* _Arg_Ptr;
+        NativeInterop.NameStrategyDeleter* _Arg_Ptr;
         _Arg_Ptr = _Arg;
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock97Pair* ConstructNameStrategyHolder(NativeInterop.NativeBlock97Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock97Deleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** __unnamed002)
+    internal static NativeInterop.NameStrategyCompressedPair* ConstructNameStrategyHolder(NativeInterop.NameStrategyCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NameStrategyDeleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** __unnamed002)
     {
 
         ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg2_Ptr;
@@ -481,15 +481,15 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock98Deleter* ForwardAgd(NativeInterop.NativeBlock98Deleter* _Arg)
+    internal static NativeInterop.SchemaStrategyDeleter* ForwardAgd(NativeInterop.SchemaStrategyDeleter* _Arg)
     {
 
-        NativeInterop.NativeBlock98Deleter* _Arg_Ptr;
+        NativeInterop.SchemaStrategyDeleter* _Arg_Ptr;
         _Arg_Ptr = _Arg;
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock98Pair* ConstructSchemaStrategyHolder(NativeInterop.NativeBlock98Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock98Deleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** __unnamed002)
+    internal static NativeInterop.SchemaStrategyCompressedPair* ConstructSchemaStrategyHolder(NativeInterop.SchemaStrategyCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.SchemaStrategyDeleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** __unnamed002)
     {
 
         ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg2_Ptr;
@@ -507,33 +507,33 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock85Deleter* ForwardAfz(NativeInterop.NativeBlock85Deleter* _Arg)
+    internal static NativeInterop.ValueWStringDeleter* ForwardAfz(NativeInterop.ValueWStringDeleter* _Arg)
     {
 
-        NativeInterop.NativeBlock85Deleter* _Arg_Ptr;
+        NativeInterop.ValueWStringDeleter* _Arg_Ptr;
         _Arg_Ptr = _Arg;
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock86Pair* ConstructValueWStringHolder(NativeInterop.NativeBlock86Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock85Deleter* _Val1, ATF.ValueWString** __unnamed002)
+    internal static NativeInterop.IValueCompressedPair* ConstructValueWStringHolder(NativeInterop.IValueCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.ValueWStringDeleter* _Val1, ATF.ValueWString** __unnamed002)
     {
 
         ATF.ValueWString** _Arg2_Ptr;
         _Arg2_Ptr = __unnamed002;
-        ConstructIValueDeleter((NativeInterop.NativeBlock86Deleter*)_This, ForwardAfz(_Val1));
+        ConstructIValueDeleter((NativeInterop.IValueDefaultDelete*)_This, ForwardAfz(_Val1));
         *(long*)_This = *(long*)ForwardValueWStringPointer(_Arg2_Ptr);
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* ForwardIValueDeleter(NativeInterop.NativeBlock86Deleter* _Arg)
+    internal static NativeInterop.IValueDefaultDelete* ForwardIValueDeleter(NativeInterop.IValueDefaultDelete* _Arg)
     {
 
-        NativeInterop.NativeBlock86Deleter* _Arg_Ptr;
+        NativeInterop.IValueDefaultDelete* _Arg_Ptr;
         _Arg_Ptr = _Arg;
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock86Pair* ConstructIValueHolder(NativeInterop.NativeBlock86Pair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NativeBlock86Deleter* _Val1, ATF.IValue** __unnamed002)
+    internal static NativeInterop.IValueCompressedPair* ConstructIValueHolder(NativeInterop.IValueCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.IValueDefaultDelete* _Val1, ATF.IValue** __unnamed002)
     {
 
         ATF.IValue** _Arg2_Ptr;
@@ -587,7 +587,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock86Deleter* ConstructIValueDeleter(NativeInterop.NativeBlock86Deleter* _This, NativeInterop.NativeBlock85Deleter* __unnamed000)
+    internal static NativeInterop.IValueDefaultDelete* ConstructIValueDeleter(NativeInterop.IValueDefaultDelete* _This, NativeInterop.ValueWStringDeleter* __unnamed000)
     {
 
         return _This;
@@ -609,7 +609,7 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.NativeBlock85Pair* ConstructEmptyValueWString(NativeInterop.NativeBlock85Pair* _This, NativeInterop._Zero_then_variadic_args_t __unnamed000, ATF.ValueWString** __unnamed001)
+    internal static NativeInterop.ValueWStringPtrPair* ConstructEmptyValueWString(NativeInterop.ValueWStringPtrPair* _This, NativeInterop._Zero_then_variadic_args_t __unnamed000, ATF.ValueWString** __unnamed001)
     {
 
         ATF.ValueWString** _Arg1_Ptr;
@@ -835,7 +835,7 @@ internal unsafe partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static Transform GetTransform(msclr.RangeCell* __unnamed000)
+    internal static Transform GetTransform(msclr.TransformCell* __unnamed000)
     {
         Transform result;
 
@@ -849,7 +849,7 @@ internal unsafe partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void FreeTransformHandle(msclr.RangeCell* _Left)
+    internal static void FreeTransformHandle(msclr.TransformCell* _Left)
     {
 
         System.IntPtr ptr;
@@ -860,7 +860,7 @@ internal unsafe partial class Module1
         *(long*)_Left = 0;
     }
 
-    internal static msclr.RangeCell* AllocTransformHandle(msclr.RangeCell* _Left, Transform t)
+    internal static msclr.TransformCell* AllocTransformHandle(msclr.TransformCell* _Left, Transform t)
     {
 
         System.IntPtr ptr;
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPGeometryObjectTag* BuildGeometryObjectTag(NativeInterop.SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag)
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* BuildGeometryObjectTag(NativeInterop.GeometryObjectTagStorage* _This, int* elementIdTagValue, int* geometryObjectTag)
     {
         ATFRevitProducer.ATFPGeometryObjectTag* result;
 
@@ -1078,7 +1078,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPGeometryObjectTag* BuildGeometryObjectTagSwapped(NativeInterop.SlotRecordE* _This, int* elementIdTagValue, int* geometryObjectTag)
+    internal static ATFRevitProducer.ATFPGeometryObjectTag* BuildGeometryObjectTagSwapped(NativeInterop.GeometryObjectTagStorage* _This, int* elementIdTagValue, int* geometryObjectTag)
     {
         ATFRevitProducer.ATFPGeometryObjectTag* result;
 
@@ -1116,7 +1116,7 @@ internal unsafe partial class Module1
     internal static Detail.LinkContextSetter* SetLinkContext(Detail.LinkContextSetter* _This, ATFRevitProducer.ATFPObjectManager* objectManager, RevitLinkInstance linkInstance)
     {
         Document linkDoc = null;
-        InitObjectManagerRef((NativeInterop.NativeBlock52*)_This, objectManager);
+        InitObjectManagerRef((NativeInterop.ObjectManagerRef*)_This, objectManager);
         linkDoc = linkInstance.GetLinkDocument();
         if (null == linkDoc)
         {
@@ -1142,7 +1142,7 @@ internal unsafe partial class Module1
     {
         ATFRevitProducer.ATFPObjectManager* result;
 
-        result = ReadObjectManagerRef((NativeInterop.NativeBlock52*)_This);
+        result = ReadObjectManagerRef((NativeInterop.ObjectManagerRef*)_This);
         return result;
     }
 
@@ -1219,9 +1219,9 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void DestroyAgz(NativeInterop.NativeBlock03* _This)
+    internal static void DestroyAgz(NativeInterop.TrivialOptional* _This)
     {
-        DestroyAhb((NativeInterop.NativeBlock03Optional*)_This);
+        DestroyAhb((NativeInterop.TrivialOptionalLayer1*)_This);
     }
 
     internal static void DestroyAha(NativeInterop.ConverterOptional* _This)
@@ -1229,9 +1229,9 @@ internal unsafe partial class Module1
         DestroyAhc((NativeInterop.ConverterOptionalStorage*)_This);
     }
 
-    internal static void DestroyAhb(NativeInterop.NativeBlock03Optional* _This)
+    internal static void DestroyAhb(NativeInterop.TrivialOptionalLayer1* _This)
     {
-        DestroyAhd((NativeInterop.NativeBlock03Storage*)_This);
+        DestroyAhd((NativeInterop.TrivialOptionalLayer2*)_This);
     }
 
     internal static void DestroyAhc(NativeInterop.ConverterOptionalStorage* _This)
@@ -1239,9 +1239,9 @@ internal unsafe partial class Module1
         DestroyAhe((NativeInterop.ConverterOptionalBase*)_This);
     }
 
-    internal static void DestroyAhd(NativeInterop.NativeBlock03Storage* _This)
+    internal static void DestroyAhd(NativeInterop.TrivialOptionalLayer2* _This)
     {
-        DestroyAhf((NativeInterop.NativeBlock03Base*)_This);
+        DestroyAhf((NativeInterop.TrivialOptionalLayer3*)_This);
     }
 
     internal static void DestroyAhe(NativeInterop.ConverterOptionalBase* _This)
@@ -1249,9 +1249,9 @@ internal unsafe partial class Module1
         DestroyAhg((NativeInterop.ConverterHolder*)_This);
     }
 
-    internal static void DestroyAhf(NativeInterop.NativeBlock03Base* _This)
+    internal static void DestroyAhf(NativeInterop.TrivialOptionalLayer3* _This)
     {
-        DestroyAhh((NativeInterop.NativeBlock03Holder*)_This);
+        DestroyAhh((NativeInterop.TrivialOptionalLayer4*)_This);
     }
 
     internal static void DestroyAhg(NativeInterop.ConverterHolder* _This)
@@ -1259,9 +1259,9 @@ internal unsafe partial class Module1
         DestroyAhi((NativeInterop.ConverterSlot*)_This);
     }
 
-    internal static void DestroyAhh(NativeInterop.NativeBlock03Holder* _This)
+    internal static void DestroyAhh(NativeInterop.TrivialOptionalLayer4* _This)
     {
-        DestroyAhj((NativeInterop.NativeBlock03Slot*)_This);
+        DestroyAhj((NativeInterop.TrivialOptionalLayer5*)_This);
     }
 
     internal static void DestroyAhi(NativeInterop.ConverterSlot* _This)
@@ -1269,9 +1269,9 @@ internal unsafe partial class Module1
         DestroyAhk((NativeInterop.ConverterBase*)_This);
     }
 
-    internal static void DestroyAhj(NativeInterop.NativeBlock03Slot* _This)
+    internal static void DestroyAhj(NativeInterop.TrivialOptionalLayer5* _This)
     {
-        DestroyNativeBlock03Core((NativeInterop.NativeBlock03Core*)_This);
+        DestroyNativeBlock03Core((NativeInterop.TrivialOptionalBase*)_This);
     }
 
     internal static void DestroyAhk(NativeInterop.ConverterBase* _This)
@@ -1321,44 +1321,44 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock03* ResetAgz(NativeInterop.NativeBlock03* __unnamed000)
+    internal static NativeInterop.TrivialOptional* ResetAgz(NativeInterop.TrivialOptional* __unnamed000)
     {
-        ResetAhb((NativeInterop.NativeBlock03Optional*)__unnamed000);
+        ResetAhb((NativeInterop.TrivialOptionalLayer1*)__unnamed000);
 
         return __unnamed000;
     }
 
-    internal static NativeInterop.NativeBlock03Optional* ResetAhb(NativeInterop.NativeBlock03Optional* _This)
+    internal static NativeInterop.TrivialOptionalLayer1* ResetAhb(NativeInterop.TrivialOptionalLayer1* _This)
     {
-        ResetAhd((NativeInterop.NativeBlock03Storage*)_This);
+        ResetAhd((NativeInterop.TrivialOptionalLayer2*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock03Storage* ResetAhd(NativeInterop.NativeBlock03Storage* _This)
+    internal static NativeInterop.TrivialOptionalLayer2* ResetAhd(NativeInterop.TrivialOptionalLayer2* _This)
     {
-        ResetAhf((NativeInterop.NativeBlock03Base*)_This);
+        ResetAhf((NativeInterop.TrivialOptionalLayer3*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock03Base* ResetAhf(NativeInterop.NativeBlock03Base* _This)
+    internal static NativeInterop.TrivialOptionalLayer3* ResetAhf(NativeInterop.TrivialOptionalLayer3* _This)
     {
-        ResetAhh((NativeInterop.NativeBlock03Holder*)_This);
+        ResetAhh((NativeInterop.TrivialOptionalLayer4*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock03Holder* ResetAhh(NativeInterop.NativeBlock03Holder* _This)
+    internal static NativeInterop.TrivialOptionalLayer4* ResetAhh(NativeInterop.TrivialOptionalLayer4* _This)
     {
-        ResetAhj((NativeInterop.NativeBlock03Slot*)_This);
+        ResetAhj((NativeInterop.TrivialOptionalLayer5*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.NativeBlock03Slot* ResetAhj(NativeInterop.NativeBlock03Slot* _This)
+    internal static NativeInterop.TrivialOptionalLayer5* ResetAhj(NativeInterop.TrivialOptionalLayer5* _This)
     {
-        ResetNativeBlock03Core((NativeInterop.NativeBlock03Core*)_This);
+        ResetNativeBlock03Core((NativeInterop.TrivialOptionalBase*)_This);
 
         return _This;
     }
@@ -1388,7 +1388,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqualsAgv(NativeInterop.NativeRecord8Byte31* _This, NativeInterop.NativeRecord8Byte31* _Right)
+    internal static bool NotEqualsAgv(NativeInterop.CreationResultIterator* _This, NativeInterop.CreationResultIterator* _Right)
     {
 
         int num;
@@ -1410,33 +1410,33 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock10* GetAgvSentinelNode(NativeInterop.NativeRecord8Byte31* _This)
+    internal static NativeInterop.CreationResultEntry* GetAgvSentinelNode(NativeInterop.CreationResultIterator* _This)
     {
-        NativeInterop.NativeBlock10* result;
+        NativeInterop.CreationResultEntry* result;
 
-        result = (NativeInterop.NativeBlock10*)(*(long*)_This + 28);
+        result = (NativeInterop.CreationResultEntry*)(*(long*)_This + 28);
 
         return result;
     }
 
-    internal static NativeInterop.NativeBlock10* GetAgwSentinelNode(NativeInterop.NativeRecord8ByteConst* _This)
+    internal static NativeInterop.CreationResultEntry* GetAgwSentinelNode(NativeInterop.CreationResultConstIterator* _This)
     {
-        NativeInterop.NativeBlock10* result;
+        NativeInterop.CreationResultEntry* result;
 
-        result = (NativeInterop.NativeBlock10*)(*(long*)_This + 28);
+        result = (NativeInterop.CreationResultEntry*)(*(long*)_This + 28);
 
         return result;
     }
 
-    internal static NativeInterop.NativeRecord8Byte31* BuildAgvFromResult(NativeInterop.NativeRecord16Byte12* __unnamed000, NativeInterop.NativeRecord8Byte31* _Where, ATFRevitProducer.ATFPGeometryCreationResult* _Keyval)
+    internal static NativeInterop.CreationResultIterator* BuildAgvFromResult(NativeInterop.CreationResultTree* __unnamed000, NativeInterop.CreationResultIterator* _Where, ATFRevitProducer.ATFPGeometryCreationResult* _Keyval)
     {
-        NativeInterop.NativeRecord8Byte31* result;
+        NativeInterop.CreationResultIterator* result;
 
-        NativeInterop.NativeRecord40Byte87* _Cons_val;
+        NativeInterop.CreationResultNode* _Cons_val;
         NativeInterop.NativeInsertPosition* _Iter;
         _Iter = GetInsertPosition(__unnamed000);
         _Cons_val = CreateTreeNode(__unnamed000, _Keyval);
-        InitTreeIterator((NativeInterop.TreeIterator*)_Where, (NativeInterop.NativeRecord48Byte91*)_Cons_val, (NativeInterop.ListHeadPointer*)_Iter);
+        InitTreeIterator((NativeInterop.TreeIterator*)_Where, (NativeInterop.CategoryGroupMapNode*)_Cons_val, (NativeInterop.ListHeadPointer*)_Iter);
         result = _Where;
 
         return result;

@@ -77,28 +77,28 @@ internal partial class Module1
     {
         DestroySingleParameter(((Detail.SingleParameter*)self));
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternative(NativeInterop.PropertyVariant* _Var)
+    internal static unsafe NativeInterop.DelayedPropertyPtr* GetDelayedPropertyAlternative(NativeInterop.PropertyVariant* _Var)
     {
-        NativeInterop.NativeBlock96* result;
+        NativeInterop.DelayedPropertyPtr* result;
         result = GetDelayedPropertyAlternativeByIndex(PassPropertyVariant(_Var));
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeByIndex(NativeInterop.PropertyVariant* _Var)
+    internal static unsafe NativeInterop.DelayedPropertyPtr* GetDelayedPropertyAlternativeByIndex(NativeInterop.PropertyVariant* _Var)
     {
-        NativeInterop.NativeBlock96* result = default(NativeInterop.NativeBlock96*);
+        NativeInterop.DelayedPropertyPtr* result = default(NativeInterop.DelayedPropertyPtr*);
         if (GetPropertyVariantIndex(((NativeInterop.PropertyVariantBase*)_Var)) == 2UL) result = GetDelayedPropertyAlternativeFromStorageRvalue(GetPropertyVariantStorageRvalue(((NativeInterop.PropertyVariantBase*)PassPropertyVariant(_Var))));
         else
             ThrowBadVariantAccessError();
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorageRvalue(NativeInterop.PropertyVariantStorage* _Obj)
+    internal static unsafe NativeInterop.DelayedPropertyPtr* GetDelayedPropertyAlternativeFromStorageRvalue(NativeInterop.PropertyVariantStorage* _Obj)
     {
-        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHeadRvalue(((NativeInterop.PropertyVariantDelayedStorage*)_Obj));
+        NativeInterop.DelayedPropertyPtr* result = GetDelayedPropertyStorageHeadRvalue(((NativeInterop.PropertyVariantDelayedStorage*)_Obj));
         return result;
     }
     internal static unsafe void DestroyParametersIdHolder(NativeInterop.NativeBlock75* self)
     {
-        DestroyParametersIdTuple(((NativeInterop.NativeBlock73*)self));
+        DestroyParametersIdTuple(((NativeInterop.ParametersIdTuple*)self));
     }
     internal static unsafe void DestroyParametersConverter(Detail.ParametersConverter* self)
     {
@@ -111,7 +111,7 @@ internal partial class Module1
         ATFRevitProducer.ATFPParametersId* result = self;
         return result;
     }
-    internal static unsafe void DestroyParametersIdTuple(NativeInterop.NativeBlock73* self)
+    internal static unsafe void DestroyParametersIdTuple(NativeInterop.ParametersIdTuple* self)
     {
         DestroyParametersIdMember(((NativeInterop.ParametersIdTupleVal*)self));
     }
@@ -187,7 +187,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyPropertySinglePtr(NativeInterop.NativeBlock81* self)
+    internal static unsafe void DestroyPropertySinglePtr(NativeInterop.PropertySinglePtr* self)
     {
         if (*((long*)self) != 0L)
         {
@@ -197,7 +197,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe NativeInterop.NativeBlock01* ConstructEmptyOptionalParametersId(NativeInterop.NativeBlock01* self, NativeInterop.nullopt_t nullopt)
+    internal static unsafe NativeInterop.ParametersIdOrTypeOptional* ConstructEmptyOptionalParametersId(NativeInterop.ParametersIdOrTypeOptional* self, NativeInterop.nullopt_t nullopt)
     {
         ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalLayer1*)self));
         return self;
@@ -227,7 +227,7 @@ internal partial class Module1
         ConstructEmptyOptionalParametersId(((NativeInterop.ParametersIdOptionalBase*)self));
         return self;
     }
-    internal static unsafe void DestroyValueIdPtr(NativeInterop.NativeBlock83* self)
+    internal static unsafe void DestroyValueIdPtr(NativeInterop.ValueIdPtr* self)
     {
         if (*((long*)self) != 0L)
         {
@@ -237,7 +237,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyValueJsonPtr(NativeInterop.NativeBlock84* self)
+    internal static unsafe void DestroyValueJsonPtr(NativeInterop.ValueJsonPtr* self)
     {
         if (*((long*)self) != 0L)
         {
@@ -278,16 +278,16 @@ internal partial class Module1
         return self;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool HasSingleParameter(NativeInterop.NativeBlock123* self)
+    internal static unsafe bool HasSingleParameter(NativeInterop.SingleParameterPtr* self)
     {
         return *((long*)self) != 0L;
     }
-    internal static unsafe Detail.SingleParameter* GetSingleParameter(NativeInterop.NativeBlock123* self)
+    internal static unsafe Detail.SingleParameter* GetSingleParameter(NativeInterop.SingleParameterPtr* self)
     {
         Detail.SingleParameter* result = *((Detail.SingleParameter**)self);
         return result;
     }
-    internal static unsafe void DestroySingleParameterPtr(NativeInterop.NativeBlock123* self)
+    internal static unsafe void DestroySingleParameterPtr(NativeInterop.SingleParameterPtr* self)
     {
         if (*((long*)self) != 0L)
         {
@@ -312,14 +312,14 @@ internal partial class Module1
         NativeInterop.IValuePtr* result = (NativeInterop.IValuePtr*)ForwardIValuePtr(((NativeInterop.NativeBlock86*)self));
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHeadRvalue(NativeInterop.PropertyVariantDelayedStorage* self)
+    internal static unsafe NativeInterop.DelayedPropertyPtr* GetDelayedPropertyStorageHeadRvalue(NativeInterop.PropertyVariantDelayedStorage* self)
     {
-        NativeInterop.NativeBlock96* result = PassThroughAfn2(((NativeInterop.NativeBlock96*)self));
+        NativeInterop.DelayedPropertyPtr* result = PassThroughAfn2(((NativeInterop.DelayedPropertyPtr*)self));
         return result;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe Detail.RevitParameter GetRevitParameterFromHandle(msclr.SignalCell* self)
+    internal static unsafe Detail.RevitParameter GetRevitParameterFromHandle(msclr.RevitParameterCell* self)
     {
         Detail.RevitParameter result;
         nint handlePointer = new System.IntPtr(*((long*)self));
@@ -329,14 +329,14 @@ internal partial class Module1
     }
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeRevitParameterHandle(msclr.SignalCell* self)
+    internal static unsafe void FreeRevitParameterHandle(msclr.RevitParameterCell* self)
     {
         nint handlePointer = new System.IntPtr(*((long*)self));
         System.Runtime.InteropServices.GCHandle handle = ((System.Runtime.InteropServices.GCHandle)handlePointer);
         handle.Free();
         *((long*)self) = 0L;
     }
-    internal static unsafe msclr.SignalCell* SetRevitParameterHandle(msclr.SignalCell* self, Detail.RevitParameter t)
+    internal static unsafe msclr.RevitParameterCell* SetRevitParameterHandle(msclr.RevitParameterCell* self, Detail.RevitParameter t)
     {
         System.IntPtr handlePointer = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t));
         *((long*)self) = handlePointer.ToInt64();
@@ -365,18 +365,18 @@ internal partial class Module1
         return *((byte*)self) == 2;
     }
 
-    internal static unsafe void DestroyInputAdapterPtr(NativeInterop.NativeBlock61* self)
+    internal static unsafe void DestroyInputAdapterPtr(NativeInterop.InputAdapterPtr* self)
     {
         DestroyInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeInterop.NativeBlock61* AssignInputAdapterPtr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Other)
+    internal static unsafe NativeInterop.InputAdapterPtr* AssignInputAdapterPtr(NativeInterop.InputAdapterPtr* self, NativeInterop.InputAdapterPtr* _Other)
     {
         ResetInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
         CopyConstructInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self), _Other);
         return self;
     }
-    internal static unsafe NativeInterop.NativeBlock61* AssignInputAdapterPtr(NativeInterop.NativeBlock61* self, void* nullPointer)
+    internal static unsafe NativeInterop.InputAdapterPtr* AssignInputAdapterPtr(NativeInterop.InputAdapterPtr* self, void* nullPointer)
     {
         ResetInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
         return self;
@@ -458,9 +458,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyAlternativeFromStorage(NativeInterop.PropertyVariantStorage* _Obj)
+    internal static unsafe NativeInterop.DelayedPropertyPtr* GetDelayedPropertyAlternativeFromStorage(NativeInterop.PropertyVariantStorage* _Obj)
     {
-        NativeInterop.NativeBlock96* result = GetDelayedPropertyStorageHead(((NativeInterop.PropertyVariantDelayedStorage*)_Obj));
+        NativeInterop.DelayedPropertyPtr* result = GetDelayedPropertyStorageHead(((NativeInterop.PropertyVariantDelayedStorage*)_Obj));
         return result;
     }
 
@@ -485,14 +485,14 @@ internal partial class Module1
         return *((long*)self) == *((long*)_Right);
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* GetJsonObjectIteratorPointer(NativeInterop.NativeRecord8Byte81* self)
+    internal static unsafe NativeInterop.JsonObjectEntry* GetJsonObjectIteratorPointer(NativeInterop.JsonObjectIterator* self)
     {
-        NativeInterop.NativeBlock45* result = PointerToJsonObjectEntry(DereferenceJsonObjectIterator(self));
+        NativeInterop.JsonObjectEntry* result = PointerToJsonObjectEntry(DereferenceJsonObjectIterator(self));
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsJsonObjectIteratorEqual(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord8Byte39* _Right)
+    internal static unsafe bool IsJsonObjectIteratorEqual(NativeInterop.JsonObjectConstIterator* self, NativeInterop.JsonObjectConstIterator* _Right)
     {
         return *((long*)self) == *((long*)_Right);
     }
@@ -523,7 +523,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyCharVector(NativeInterop.SlotRecordF* self)
+    internal static unsafe void DestroyCharVector(NativeInterop.CharVector* self)
     {
         TidyCharVector(self);
     }
@@ -536,12 +536,12 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte81* ConstructJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self)
+    internal static unsafe NativeInterop.JsonObjectIterator* ConstructJsonObjectIterator(NativeInterop.JsonObjectIterator* self)
     {
-        ConstructJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self));
+        ConstructJsonObjectConstIterator(((NativeInterop.JsonObjectConstIterator*)self));
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.JsonObjectConstIterator* ConstructJsonObjectConstIterator(NativeInterop.JsonObjectConstIterator* self)
     {
         ConstructJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
         return self;
@@ -559,7 +559,7 @@ internal partial class Module1
             DeleteOwnedPointer(*((long*)self));
     }
 
-    internal static unsafe void DestroyJsonPointerVector(NativeInterop.SlotRecordH* self)
+    internal static unsafe void DestroyJsonPointerVector(NativeInterop.JsonPointerVector* self)
     {
         TidyJsonPointerVector(self);
     }
@@ -570,13 +570,13 @@ internal partial class Module1
         NativeInterop.JsonObjectUncheckedIterator* result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self)
+    internal static unsafe NativeInterop.JsonObjectEntry* DereferenceJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self)
     {
-        NativeInterop.NativeBlock45* result = DereferenceJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
+        NativeInterop.JsonObjectEntry* result = DereferenceJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
         return result;
     }
 
-    internal static unsafe void DeallocateJsonArrays(NativeInterop.JsonArrayAllocator* _Al, NativeInterop.SlotRecordI* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateJsonArrays(NativeInterop.JsonArrayAllocator* _Al, NativeInterop.JsonArrayVector* _Ptr, ulong _Count)
     {
         DeallocateRawBytes((void*)_Ptr, _Count * 24UL);
     }
@@ -594,13 +594,13 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* PointerToJsonObjectEntry(NativeInterop.NativeBlock45* _Val)
+    internal static unsafe NativeInterop.JsonObjectEntry* PointerToJsonObjectEntry(NativeInterop.JsonObjectEntry* _Val)
     {
-        NativeInterop.NativeBlock45* result = AddressOfJsonObjectEntry(_Val);
+        NativeInterop.JsonObjectEntry* result = AddressOfJsonObjectEntry(_Val);
         return result;
     }
 
-    internal static unsafe void DestroyJsonObjectMap(NativeInterop.NativeBlock64* self)
+    internal static unsafe void DestroyJsonObjectMap(NativeInterop.JsonObjectMap2* self)
     {
         EraseJsonObjectTree(((NativeInterop.JsonObjectTree*)self));
     }
@@ -626,9 +626,9 @@ internal partial class Module1
         NativeInterop.IValuePtr* result = (NativeInterop.IValuePtr*)self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock96* GetDelayedPropertyStorageHead(NativeInterop.PropertyVariantDelayedStorage* self)
+    internal static unsafe NativeInterop.DelayedPropertyPtr* GetDelayedPropertyStorageHead(NativeInterop.PropertyVariantDelayedStorage* self)
     {
-        NativeInterop.NativeBlock96* result = (NativeInterop.NativeBlock96*)self;
+        NativeInterop.DelayedPropertyPtr* result = (NativeInterop.DelayedPropertyPtr*)self;
         return result;
     }
 
@@ -661,20 +661,20 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayCEnd(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayCEnd(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayConstIterator* output)
     {
         InitJsonArrayEndIterator(self, output);
         NativeInterop.JsonArrayConstIterator* result = output;
         return result;
     }
-    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayCBegin(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayCBegin(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayConstIterator* output)
     {
         GetJsonArrayBegin(self, output);
         NativeInterop.JsonArrayConstIterator* result = output;
         return result;
     }
     
-    internal static unsafe NativeInterop.JsonArrayIterator* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayIterator* output)
+    internal static unsafe NativeInterop.JsonArrayIterator* GetJsonArrayBegin(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayIterator* output)
     {
         NativeInterop.JsonArrayVectorValue* vector = (NativeInterop.JsonArrayVectorValue*)self;
         NativeInterop.JsonArrayIterator* result;
@@ -687,31 +687,31 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void PushBackJsonArrayValue(NativeInterop.SlotRecordI* self, nlohmann.BasicJson* _Val)
+    internal static unsafe void PushBackJsonArrayValue(NativeInterop.JsonArrayVector* self, nlohmann.BasicJson* _Val)
     {
         EmplaceBackJson(self, ForwardJsonRvalue(_Val));
     }
 
-    internal static unsafe void DestroyJsonArrayVector(NativeInterop.SlotRecordI* self)
+    internal static unsafe void DestroyJsonArrayVector(NativeInterop.JsonArrayVector* self)
     {
         TidyJsonArray(self);
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self)
+    internal static unsafe NativeInterop.JsonObjectEntry* DereferenceJsonObjectIterator(NativeInterop.JsonObjectIterator* self)
     {
-        NativeInterop.NativeBlock45* result = DereferenceJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self));
+        NativeInterop.JsonObjectEntry* result = DereferenceJsonObjectConstIterator(((NativeInterop.JsonObjectConstIterator*)self));
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte39* IncrementJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.JsonObjectConstIterator* IncrementJsonObjectConstIterator(NativeInterop.JsonObjectConstIterator* self)
     {
         IncrementTreeIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self));
-        NativeInterop.NativeRecord8Byte39* result = self;
+        NativeInterop.JsonObjectConstIterator* result = self;
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* GetJsonObjectConstIteratorPointer(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.JsonObjectEntry* GetJsonObjectConstIteratorPointer(NativeInterop.JsonObjectConstIterator* self)
     {
-        NativeInterop.NativeBlock45* result = PointerToConstJsonObjectEntry(DereferenceJsonObjectConstIterator(self));
+        NativeInterop.JsonObjectEntry* result = PointerToConstJsonObjectEntry(DereferenceJsonObjectConstIterator(self));
         return result;
     }
 
@@ -721,17 +721,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.NativeRecord8Byte39* GetJsonObjectCBegin(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte39* output)
+    internal static unsafe NativeInterop.JsonObjectConstIterator* GetJsonObjectCBegin(NativeInterop.JsonObjectMapTree* self, NativeInterop.JsonObjectConstIterator* output)
     {
         InitJsonObjectBeginIterator(self, output);
-        NativeInterop.NativeRecord8Byte39* result = output;
+        NativeInterop.JsonObjectConstIterator* result = output;
         return result;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte81* GetJsonObjectBegin(NativeInterop.NativeRecord16Byte22* self, NativeInterop.NativeRecord8Byte81* output)
+    internal static unsafe NativeInterop.JsonObjectIterator* GetJsonObjectBegin(NativeInterop.JsonObjectMapTree* self, NativeInterop.JsonObjectIterator* output)
     {
         NativeInterop.JsonObjectTreeValue* list = GetMutableJsonObjectScaryValue(self);
-        ConstructJsonObjectIterator(output, *((NativeInterop.NativeRecord80Byte97**)list), list);
-        NativeInterop.NativeRecord8Byte81* result = output;
+        ConstructJsonObjectIterator(output, *((NativeInterop.JsonObjectNode**)list), list);
+        NativeInterop.JsonObjectIterator* result = output;
         return result;
     }
 
@@ -779,7 +779,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyVectorBool(NativeInterop.SlotRecordWide* self)
+    internal static unsafe void DestroyVectorBool(NativeInterop.BoolVector* self)
     {
         DestroyVectorBoolBase(((NativeInterop.VectorBoolBase*)self));
     }
@@ -790,17 +790,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe NativeInterop.JsonObjectUncheckedIterator* ConstructJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.JsonObjectTreeValue* list)
+    internal static unsafe NativeInterop.JsonObjectUncheckedIterator* ConstructJsonObjectUncheckedIterator(NativeInterop.JsonObjectUncheckedIterator* self, NativeInterop.JsonObjectNode* node, NativeInterop.JsonObjectTreeValue* list)
     {
         ConstructJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self), node, list);
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte81* ConstructJsonObjectIterator(NativeInterop.NativeRecord8Byte81* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.JsonObjectTreeValue* list)
+    internal static unsafe NativeInterop.JsonObjectIterator* ConstructJsonObjectIterator(NativeInterop.JsonObjectIterator* self, NativeInterop.JsonObjectNode* node, NativeInterop.JsonObjectTreeValue* list)
     {
-        ConstructJsonObjectConstIterator(((NativeInterop.NativeRecord8Byte39*)self), node, list);
+        ConstructJsonObjectConstIterator(((NativeInterop.JsonObjectConstIterator*)self), node, list);
         return self;
     }
-    internal static unsafe NativeInterop.NativeRecord8Byte39* ConstructJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self, NativeInterop.NativeRecord80Byte97* node, NativeInterop.JsonObjectTreeValue* list)
+    internal static unsafe NativeInterop.JsonObjectConstIterator* ConstructJsonObjectConstIterator(NativeInterop.JsonObjectConstIterator* self, NativeInterop.JsonObjectNode* node, NativeInterop.JsonObjectTreeValue* list)
     {
         ConstructJsonObjectUncheckedConstIterator(((NativeInterop.JsonObjectUncheckedConstIterator*)self), node, list);
         return self;
@@ -817,9 +817,9 @@ internal partial class Module1
         return result;
     }
     
-    internal static unsafe NativeInterop.NativeBlock45* PointerToConstJsonObjectEntry(NativeInterop.NativeBlock45* _Val)
+    internal static unsafe NativeInterop.JsonObjectEntry* PointerToConstJsonObjectEntry(NativeInterop.JsonObjectEntry* _Val)
     {
-        NativeInterop.NativeBlock45* result = AddressOfConstJsonObjectEntry(_Val);
+        NativeInterop.JsonObjectEntry* result = AddressOfConstJsonObjectEntry(_Val);
         return result;
     }
 
@@ -835,17 +835,17 @@ internal partial class Module1
         ReleaseIterator(((NativeInterop._Iterator_base0*)self), (void*)_Pvector);
         return self;
     }
-    internal static unsafe NativeInterop.JsonValueAllocator* GetJsonArrayAllocator(NativeInterop.SlotRecordI* self)
+    internal static unsafe NativeInterop.JsonValueAllocator* GetJsonArrayAllocator(NativeInterop.JsonArrayVector* self)
     {
         NativeInterop.JsonValueAllocator* result = GetJsonArrayAllocatorFromPair(((NativeInterop.JsonValueAllocatorPair*)self));
         return result;
     }
 
-    internal static unsafe void DestroyJsonArrayElements(NativeInterop.SlotRecordI* self, nlohmann.BasicJson* first, nlohmann.BasicJson* last)
+    internal static unsafe void DestroyJsonArrayElements(NativeInterop.JsonArrayVector* self, nlohmann.BasicJson* first, nlohmann.BasicJson* last)
     {
     }
 
-    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayBegin(NativeInterop.SlotRecordI* self, NativeInterop.JsonArrayConstIterator* output)
+    internal static unsafe NativeInterop.JsonArrayConstIterator* GetJsonArrayBegin(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayConstIterator* output)
     {
         NativeInterop.JsonArrayVectorValue* vector = (NativeInterop.JsonArrayVectorValue*)self;
         NativeInterop.JsonArrayConstIterator* result;
@@ -858,39 +858,39 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectConstIterator(NativeInterop.NativeRecord8Byte39* self)
+    internal static unsafe NativeInterop.JsonObjectEntry* DereferenceJsonObjectConstIterator(NativeInterop.JsonObjectConstIterator* self)
     {
-        NativeInterop.NativeBlock45* result = (NativeInterop.NativeBlock45*)((*((long*)self)) + 32L);
+        NativeInterop.JsonObjectEntry* result = (NativeInterop.JsonObjectEntry*)((*((long*)self)) + 32L);
         return result;
     }
-    internal static unsafe NativeInterop.NativeBlock45* DereferenceJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self)
+    internal static unsafe NativeInterop.JsonObjectEntry* DereferenceJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self)
     {
-        NativeInterop.NativeBlock45* result = (NativeInterop.NativeBlock45*)((*((long*)self)) + 32L);
+        NativeInterop.JsonObjectEntry* result = (NativeInterop.JsonObjectEntry*)((*((long*)self)) + 32L);
         return result;
     }
 
-    internal static unsafe NativeInterop.JsonObjectUncheckedConstIterator* ConstructJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self, NativeInterop.NativeRecord80Byte97* _Pnode, NativeInterop.JsonObjectTreeValue* _Plist)
+    internal static unsafe NativeInterop.JsonObjectUncheckedConstIterator* ConstructJsonObjectUncheckedConstIterator(NativeInterop.JsonObjectUncheckedConstIterator* self, NativeInterop.JsonObjectNode* _Pnode, NativeInterop.JsonObjectTreeValue* _Plist)
     {
-        *((NativeInterop.NativeRecord80Byte97**)self) = _Pnode;
+        *((NativeInterop.JsonObjectNode**)self) = _Pnode;
         ReleaseIterator(((NativeInterop._Iterator_base0*)self), (void*)_Plist);
         return self;
     }
 
-    internal static unsafe void wud(NativeInterop.JsonObjectTreeValue* self, NativeInterop.NativeRecord80Byte97* _Ptr)
+    internal static unsafe void wud(NativeInterop.JsonObjectTreeValue* self, NativeInterop.JsonObjectNode* _Ptr)
     {
     }
 
-    internal static unsafe NativeInterop.JsonObjectTreeValue* GetJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.JsonObjectTreeValue* GetJsonObjectScaryValue(NativeInterop.JsonObjectMapTree* self)
     {
         NativeInterop.JsonObjectTreeValue* result = GetJsonObjectTreeValAlt(((NativeInterop.JsonObjectTreeValue*)self));
         return result;
     }
-    internal static unsafe NativeInterop.JsonObjectTreeValue* GetMutableJsonObjectScaryValue(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.JsonObjectTreeValue* GetMutableJsonObjectScaryValue(NativeInterop.JsonObjectMapTree* self)
     {
         NativeInterop.JsonObjectTreeValue* result = GetJsonObjectTreeVal(((NativeInterop.JsonObjectTreeValue*)self));
         return result;
     }
-    internal static unsafe NativeInterop.JsonObjectNodeAllocator* GetJsonObjectNodeAllocator(NativeInterop.NativeRecord16Byte22* self)
+    internal static unsafe NativeInterop.JsonObjectNodeAllocator* GetJsonObjectNodeAllocator(NativeInterop.JsonObjectMapTree* self)
     {
         NativeInterop.JsonObjectNodeAllocator* result = GetJsonObjectNodeAllocatorFromPair(((NativeInterop.JsonObjectNodeAllocatorPair*)self));
         return result;
@@ -907,13 +907,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.CharAllocator* GetCharVectorAllocator(NativeInterop.SlotRecordF* self)
+    internal static unsafe NativeInterop.CharAllocator* GetCharVectorAllocator(NativeInterop.CharVector* self)
     {
         NativeInterop.CharAllocator* result = GetCharVectorAllocatorFromPair(((NativeInterop.CharAllocatorPair*)self));
         return result;
     }
     
-    internal static unsafe sbyte* GetCharVectorData(NativeInterop.SlotRecordF* self)
+    internal static unsafe sbyte* GetCharVectorData(NativeInterop.CharVector* self)
     {
         sbyte* result = GetRawCharPointer(*((long*)self));
         return result;
@@ -921,10 +921,10 @@ internal partial class Module1
 
     internal static unsafe void DestroyVectorBoolBase(NativeInterop.VectorBoolBase* self)
     {
-        DestroyUintVector(((NativeInterop.SlotRecordN*)self));
+        DestroyUintVector(((NativeInterop.UintVector*)self));
     }
 
-    internal static unsafe NativeInterop.NativeBlock61* MoveAssignInputAdapterPtr(NativeInterop.NativeBlock61* self, NativeInterop.NativeBlock61* _Right)
+    internal static unsafe NativeInterop.InputAdapterPtr* MoveAssignInputAdapterPtr(NativeInterop.InputAdapterPtr* self, NativeInterop.InputAdapterPtr* _Right)
     {
         ResetInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self));
         MoveConstructInputAdapterPtr(((NativeInterop.InputAdapterPtrBase*)self), ((NativeInterop.InputAdapterPtrBase*)ForwardInputAdapterRvalue(_Right)));
@@ -937,7 +937,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.JsonPointerAllocator* GetJsonPointerVectorAllocator(NativeInterop.SlotRecordH* self)
+    internal static unsafe NativeInterop.JsonPointerAllocator* GetJsonPointerVectorAllocator(NativeInterop.JsonPointerVector* self)
     {
         NativeInterop.JsonPointerAllocator* result = GetJsonPointerVectorAllocatorFromPair(((NativeInterop.JsonPointerAllocatorPair*)self));
         return result;
@@ -961,7 +961,7 @@ internal partial class Module1
         NativeInterop.JsonValueAllocator* result = (NativeInterop.JsonValueAllocator*)self;
         return result;
     }
-    internal static unsafe NativeInterop.JsonValueAllocator* GetMutableJsonArrayAllocator(NativeInterop.SlotRecordI* self)
+    internal static unsafe NativeInterop.JsonValueAllocator* GetMutableJsonArrayAllocator(NativeInterop.JsonArrayVector* self)
     {
         NativeInterop.JsonValueAllocator* result = GetMutableJsonArrayAllocatorFromPair(((NativeInterop.JsonValueAllocatorPair*)self));
         return result;
@@ -1020,7 +1020,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.VectorBoolIterator* InsertVectorBoolValue(NativeInterop.SlotRecordWide* self, NativeInterop.VectorBoolIterator* output, NativeInterop.VectorBoolConstIterator _Where, bool* _Val)
+    internal static unsafe NativeInterop.VectorBoolIterator* InsertVectorBoolValue(NativeInterop.BoolVector* self, NativeInterop.VectorBoolIterator* output, NativeInterop.VectorBoolConstIterator _Where, bool* _Val)
     {
         InsertVectorBoolBits(
             self,
@@ -1028,7 +1028,7 @@ internal partial class Module1
         NativeInterop.VectorBoolIterator* result = output;
         return result;
     }
-    internal static unsafe void DestroyUintVector(NativeInterop.SlotRecordN* self)
+    internal static unsafe void DestroyUintVector(NativeInterop.UintVector* self)
     {
         TidyUintVector(self);
     }
@@ -1059,15 +1059,15 @@ internal partial class Module1
         *((double*)f) = (strtod(str, endptr));
     }
 
-    internal static unsafe void PushBackChar(NativeInterop.SlotRecordF* self, sbyte* _Val)
+    internal static unsafe void PushBackChar(NativeInterop.CharVector* self, sbyte* _Val)
     {
         EmplaceBackChar(self, (ForwardCharArg(_Val)));
     }
 
-    internal static unsafe NativeInterop.VectorBoolIterator* GetVectorBoolBegin(NativeInterop.SlotRecordWide* self, NativeInterop.VectorBoolIterator* output)
+    internal static unsafe NativeInterop.VectorBoolIterator* GetVectorBoolBegin(NativeInterop.BoolVector* self, NativeInterop.VectorBoolIterator* output)
     {
         ConstructVectorBoolIteratorAtWord(
-            output, GetUintVectorData(((NativeInterop.SlotRecordN*)self)), ((NativeInterop._Container_base0*)self));
+            output, GetUintVectorData(((NativeInterop.UintVector*)self)), ((NativeInterop._Container_base0*)self));
         NativeInterop.VectorBoolIterator* result = output;
         return result;
     }
@@ -1102,13 +1102,13 @@ internal partial class Module1
         ConstructVectorBoolIterator(((NativeInterop.VectorBoolIteratorBase*)self), _Ptr, 0UL, _Mypvbool);
         return self;
     }
-    internal static unsafe NativeInterop.UintAllocator* GetUintVectorAllocator(NativeInterop.SlotRecordN* self)
+    internal static unsafe NativeInterop.UintAllocator* GetUintVectorAllocator(NativeInterop.UintVector* self)
     {
         NativeInterop.UintAllocator* result = GetUintVectorAllocatorFromPair(((NativeInterop.UintAllocatorPair*)self));
         return result;
     }
 
-    internal static unsafe uint* GetUintVectorData(NativeInterop.SlotRecordN* self)
+    internal static unsafe uint* GetUintVectorData(NativeInterop.UintVector* self)
     {
         uint* result = GetRawUintPointer((*((long*)self)));
         return result;
@@ -1124,14 +1124,14 @@ internal partial class Module1
         TerminateStdStringAt(self, 0UL);
     }
 
-    internal static unsafe void DestroyCharVectorElements(NativeInterop.SlotRecordF* self, sbyte* first, sbyte* last)
+    internal static unsafe void DestroyCharVectorElements(NativeInterop.CharVector* self, sbyte* first, sbyte* last)
     {
     }
 
-    internal static unsafe ulong GetVectorBoolMaxSize(NativeInterop.SlotRecordWide* self)
+    internal static unsafe ulong GetVectorBoolMaxSize(NativeInterop.BoolVector* self)
     {
         ulong result, count;
-        count = (GetUintVectorMaxSize(((NativeInterop.SlotRecordN*)self)));
+        count = (GetUintVectorMaxSize(((NativeInterop.UintVector*)self)));
         if (count > 288230376151711743UL) result = 9223372036854775807UL;
         else result = (count * 32UL);
         return result;
@@ -1142,7 +1142,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ResizeUintVectorWithValue(NativeInterop.SlotRecordN* self, ulong _Newsize, uint* _Val)
+    internal static unsafe void ResizeUintVectorWithValue(NativeInterop.UintVector* self, ulong _Newsize, uint* _Val)
     {
         ResizeUintVector(self, _Newsize, _Val);
     }

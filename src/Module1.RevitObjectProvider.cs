@@ -10,14 +10,14 @@ internal unsafe partial class Module1
 
     internal static Document GetProviderDocument(Detail.RevitDocumentProvider* self) => GetDocumentFromHandle((msclr.DocumentHandleCell*)((byte*)self + k_providerHandleOffset));
 
-    internal static Element GetProviderElement(Detail.RevitElementProvider* self) => GetElement((msclr.MarkCell*)((byte*)self + k_providerHandleOffset));
+    internal static Element GetProviderElement(Detail.RevitElementProvider* self) => GetElement((msclr.ElementCell*)((byte*)self + k_providerHandleOffset));
 
     /// <summary>The element provider's copy constructor.</summary>
     internal static void CopyElementProvider(Detail.RevitElementProvider* self, Detail.RevitElementProvider* source)
     {
         *(long*)self = *(long*)source;
-        msclr.MarkCell* cell = (msclr.MarkCell*)((byte*)self + k_providerHandleOffset);
-        msclr.MarkCell* sourceCell = (msclr.MarkCell*)((byte*)source + k_providerHandleOffset);
+        msclr.ElementCell* cell = (msclr.ElementCell*)((byte*)self + k_providerHandleOffset);
+        msclr.ElementCell* sourceCell = (msclr.ElementCell*)((byte*)source + k_providerHandleOffset);
         if (0 != *(long*)sourceCell)
             CopyElementHandle(cell, sourceCell);
         else
@@ -27,7 +27,7 @@ internal unsafe partial class Module1
     /// <summary>The element provider's destructor.</summary>
     internal static void DestructElementProvider(Detail.RevitElementProvider* self)
     {
-        msclr.MarkCell* cell = (msclr.MarkCell*)((byte*)self + k_providerHandleOffset);
+        msclr.ElementCell* cell = (msclr.ElementCell*)((byte*)self + k_providerHandleOffset);
         if (0 != *(long*)cell)
             FreeMarkHandle(cell);
     }
@@ -57,7 +57,7 @@ internal unsafe partial class Module1
         if (0 != *((byte*)self + k_providerEngagedOffset) && 0 != *(long*)((byte*)self + k_providerHandleOffset) && 0 != *(long*)((byte*)provider + k_providerHandleOffset))
         {
             *(long*)value = *(long*)provider;
-            AssignElementHandle((msclr.MarkCell*)((byte*)value + k_providerHandleOffset), (msclr.MarkCell*)((byte*)provider + k_providerHandleOffset));
+            AssignElementHandle((msclr.ElementCell*)((byte*)value + k_providerHandleOffset), (msclr.ElementCell*)((byte*)provider + k_providerHandleOffset));
             return;
         }
         DestroyOptionalElementProvider((ElementProviderOptionalBase*)self);

@@ -13,9 +13,9 @@ internal unsafe partial class Module1
     {
         ATF.RevitProducerOptions* options = (ATF.RevitProducerOptions*)AllocateMemory(16);
         ATFPRevitProducerOptionsImpl* impl = (ATFPRevitProducerOptionsImpl*)AllocateMemory(40);
-        AllocElementIdHandle((msclr.QueueCell*)impl, ElementId.InvalidElementId);
-        AllocNullGcHandle((msclr.BitCell*)((byte*)impl + 8));
-        AllocFilterHandle((msclr.BatchCell*)((byte*)impl + 16));
+        AllocElementIdHandle((msclr.ElementIdCell*)impl, ElementId.InvalidElementId);
+        AllocNullGcHandle((msclr.GeometryObjectListCell*)((byte*)impl + 8));
+        AllocFilterHandle((msclr.MulticategoryFilterCell*)((byte*)impl + 16));
         *(long*)((byte*)impl + 24) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(hDocument));
         *(long*)((byte*)impl + 32) = 0;
         ResetAchFlag((ATFPRevitProducerOptionsImpl.OptionalFlag*)((byte*)impl + ATFPRevitProducerOptionsImpl.k_wantsQuantitiesOffset));
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
         SetObjectCollector(impl->getObjectManager(), collector, GetOptionsDocument(options));
 
         ElementId hViewId = GetViewIdOption(options);
-        IList<GeometryObject> hGeometryObjects = GetGeometryObjectList((msclr.BitCell*)((byte*)options + 8));
+        IList<GeometryObject> hGeometryObjects = GetGeometryObjectList((msclr.GeometryObjectListCell*)((byte*)options + 8));
         ATFPIObjectProducer hObjectProducer;
         if (null != hViewId && ElementId.InvalidElementId != hViewId)
             hObjectProducer = new Detail.ATFPExporterContextObjectProducer(impl);
@@ -87,8 +87,8 @@ internal unsafe partial class Module1
 
     internal static void FinalizeRevitProducerImpl(ATFPRevitProducerImpl* _this)
     {
-        ReleaseAciChildren((NativeInterop.NativeBlock100*)((byte*)_this + ATFPRevitProducerImpl.k_nodeProcessorOffset));
-        ReleaseAcjChildren((NativeInterop.NativeBlock109*)((byte*)_this + ATFPRevitProducerImpl.k_objectManagerOffset));
-        ReleaseApplicationHandle((msclr.ObjectCell*)_this);
+        ReleaseAciChildren((NativeInterop.NodeProcessorPtr*)((byte*)_this + ATFPRevitProducerImpl.k_nodeProcessorOffset));
+        ReleaseAcjChildren((NativeInterop.ObjectManagerPtr*)((byte*)_this + ATFPRevitProducerImpl.k_objectManagerOffset));
+        ReleaseApplicationHandle((msclr.ProducerApplicationCell*)_this);
     }
 }

@@ -1,4 +1,4 @@
-// ATFPRevitProducerImpl's owners: its unique_ptr<ATFPExporterContextNodeProcessor> (NativeBlock100, [0] the pointer), and the
+// ATFPRevitProducerImpl's owners: its unique_ptr<ATFPExporterContextNodeProcessor> (NodeProcessorPtr, [0] the pointer), and the
 // base of ATFPExportWithoutGeometryContext ([0] the ATFPRevitProducerImpl*, copied from its handle).
 using ATFRevitProducer;
 using NativeInterop;
@@ -6,7 +6,7 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>unique_ptr::reset(p): keeps p and deletes the processor held before.</summary>
-    internal static void ResetNodeProcessorPointer(NativeBlock100* self, ATFPExporterContextNodeProcessor* _Ptr)
+    internal static void ResetNodeProcessorPointer(NodeProcessorPtr* self, ATFPExporterContextNodeProcessor* _Ptr)
     {
         void* newValue = _Ptr;
         ATFPExporterContextNodeProcessor* old = ExchangeNodeProcessorFromVoid((ATFPExporterContextNodeProcessor**)self, &newValue);
@@ -15,7 +15,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>unique_ptr::release: gives the processor up without deleting it.</summary>
-    internal static ATFPExporterContextNodeProcessor* ReleaseNodeProcessorPointer(NativeBlock100* self)
+    internal static ATFPExporterContextNodeProcessor* ReleaseNodeProcessorPointer(NodeProcessorPtr* self)
     {
         void* none = null;
         return ExchangeNodeProcessorFromVoid((ATFPExporterContextNodeProcessor**)self, &none);

@@ -27,13 +27,13 @@ internal unsafe partial class Module1
         *(long*)((byte*)@this + 8) = 0;
     }
 
-    internal static void InvokeNativeBlock85Deleter(NativeInterop.NativeBlock85Deleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeNativeBlock85Deleter(NativeInterop.ValueWStringDeleter* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock86Deleter(NativeInterop.NativeBlock86Deleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeNativeBlock86Deleter(NativeInterop.IValueDefaultDelete* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock96Deleter(NativeInterop.NativeBlock96Deleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeNativeBlock96Deleter(NativeInterop.DelayedPropertyDefaultDelete* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock97Deleter(NativeInterop.NativeBlock97Deleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeNativeBlock97Deleter(NativeInterop.NameStrategyDeleter* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock98Deleter(NativeInterop.NativeBlock98Deleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeNativeBlock98Deleter(NativeInterop.SchemaStrategyDeleter* _This, long _Ptr) => delete((void*)_Ptr);
 }

@@ -21,7 +21,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NativeBlock46* AssignUtf16Value(NativeInterop.NativeBlock46* self, ATF.UTF16String* _Val)
+    internal static NativeInterop.Utf16StringRef* AssignUtf16Value(NativeInterop.Utf16StringRef* self, ATF.UTF16String* _Val)
     {
         *(long*)self = 0L;
         ATF.UTF16String* value = _Val;
@@ -31,10 +31,10 @@ internal unsafe partial class Module1
 
     internal static void ClearDocument(ATFRevitProducer.ATFPObjectManager.ATFPDocumentManager* self)
     {
-        ClearDocumentHandle((NativeInterop.NativeBlock68*)self);
+        ClearDocumentHandle((NativeInterop.DocumentHandleStack*)self);
     }
 
-    internal static void ClearDocumentHandle(NativeInterop.NativeBlock68* self)
+    internal static void ClearDocumentHandle(NativeInterop.DocumentHandleStack* self)
     {
         PopDocumentQueueItem((NativeInterop.DocumentQueue*)self);
     }
@@ -101,9 +101,9 @@ internal unsafe partial class Module1
     internal unsafe static ATFPObjectCommonData* PassThroughCommonDataAlt(ATFPObjectCommonData* _Arg) => _Arg;
 
     // from ATF/Module1.cs
-	internal unsafe static NativeRecord48Byte91** IdentityAabPointer(NativeRecord48Byte91** _Val)
+	internal unsafe static CategoryGroupMapNode** IdentityAabPointer(CategoryGroupMapNode** _Val)
 	{
-		NativeRecord48Byte91** result = _Val;
+		CategoryGroupMapNode** result = _Val;
 		return result;
 	}
 

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// <summary>~SingleParameter: frees the GC handle of the Revit parameter.</summary>
     internal static void DestroySingleParameter(Detail.SingleParameter* self)
     {
-        msclr.SignalCell* cell = (msclr.SignalCell*)((byte*)self + k_singleParameterCellOffset);
+        msclr.RevitParameterCell* cell = (msclr.RevitParameterCell*)((byte*)self + k_singleParameterCellOffset);
         if (0L != *(long*)cell)
             FreeRevitParameterHandle(cell);
     }

@@ -12,25 +12,25 @@ internal unsafe partial class Module1
 
     internal static void* ForwardIdSet(IdSet* _Obj) => _Obj;
 
-    internal static ProbeCell* ForwardTypeGroupKey(ProbeCell* _Arg) => _Arg;
+    internal static ElementTypeCell* ForwardTypeGroupKey(ElementTypeCell* _Arg) => _Arg;
 
-    internal static IndexCell* ForwardFamilyGroupKey(IndexCell* _Arg) => _Arg;
+    internal static FamilyNameCell* ForwardFamilyGroupKey(FamilyNameCell* _Arg) => _Arg;
 
-    internal static NativeBlock55* ForwardTypeGroupValue(NativeBlock55* _Arg) => _Arg;
+    internal static TypeGroupRef* ForwardTypeGroupValue(TypeGroupRef* _Arg) => _Arg;
 
-    internal static NativeBlock51* ForwardFamilyGroupValue(NativeBlock51* _Arg) => _Arg;
+    internal static FamilyGroupRef* ForwardFamilyGroupValue(FamilyGroupRef* _Arg) => _Arg;
 
     /// <summary>pair(const key&amp;, value&amp;&amp;): a new handle on the key's object, and the 8-byte value.</summary>
-    internal static void ConstructTypeGroupPair(NativeBlock17* self, ProbeCell* key, NativeBlock55* value)
+    internal static void ConstructTypeGroupPair(TypeGroupMapEntry* self, ElementTypeCell* key, TypeGroupRef* value)
     {
-        CopyProbeHandle((ProbeCell*)self, key);
+        CopyProbeHandle((ElementTypeCell*)self, key);
         *(long*)((byte*)self + 8) = *(long*)value;
     }
 
     /// <summary>pair(const key&amp;, value&amp;&amp;): a new handle on the key's object, and the 8-byte value.</summary>
-    internal static void ConstructFamilyGroupPair(NativeBlock20* self, IndexCell* key, NativeBlock51* value)
+    internal static void ConstructFamilyGroupPair(FamilyGroupMapEntry* self, FamilyNameCell* key, FamilyGroupRef* value)
     {
-        CopyIndexHandle((IndexCell*)self, key);
+        CopyIndexHandle((FamilyNameCell*)self, key);
         *(long*)((byte*)self + 8) = *(long*)value;
     }
 

@@ -52,7 +52,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     internal unsafe static Transform2D GetTransform2DFromHandle(
-        msclr.ValueCell* b)
+        msclr.Transform2DCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         return (Transform2D)gcHandle.Target;
@@ -60,8 +60,8 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static msclr.ValueCell* SetTransform2DInHandle(
-        msclr.ValueCell* b,
+    internal unsafe static msclr.Transform2DCell* SetTransform2DInHandle(
+        msclr.Transform2DCell* b,
         Transform2D t)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
@@ -72,7 +72,7 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     internal unsafe static void FreeTransform2DHandle(
-        msclr.ValueCell* b)
+        msclr.Transform2DCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         gcHandle.Free();
@@ -81,8 +81,8 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal unsafe static msclr.ValueCell* AllocTransform2DHandle(
-        msclr.ValueCell* b)
+    internal unsafe static msclr.Transform2DCell* AllocTransform2DHandle(
+        msclr.Transform2DCell* b)
     {
         GCHandle gcHandle = GCHandle.Alloc(null);
         *(long*)b = (long)GCHandle.ToIntPtr(gcHandle);
@@ -91,7 +91,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     internal unsafe static Surface GetSurfaceFromHandle(
-        msclr.SpanCell* b)
+        msclr.SurfaceCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         return (Surface)gcHandle.Target;
@@ -100,15 +100,15 @@ internal partial class Module1
     [DebuggerStepThrough]
     [SecurityCritical]
     internal unsafe static void FreeSurfaceHandle(
-        msclr.SpanCell* b)
+        msclr.SurfaceCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         gcHandle.Free();
         *(long*)b = 0L;
     }
 
-    internal unsafe static msclr.SpanCell* AllocSurfaceHandle(
-        msclr.SpanCell* b,
+    internal unsafe static msclr.SurfaceCell* AllocSurfaceHandle(
+        msclr.SurfaceCell* b,
         Surface t)
     {
         GCHandle gcHandle = GCHandle.Alloc(t);
@@ -118,7 +118,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     internal unsafe static ATFPVertexInfo GetVertexInfoFromHandle(
-        msclr.MonitorCell* b)
+        msclr.VertexInfoCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         return (ATFPVertexInfo)gcHandle.Target;
@@ -127,15 +127,15 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     internal unsafe static void FreeVertexInfoHandle(
-        msclr.MonitorCell* b)
+        msclr.VertexInfoCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         gcHandle.Free();
         *(long*)b = 0L;
     }
 
-    internal unsafe static msclr.MonitorCell* AllocVertexInfoHandle(
-        msclr.MonitorCell* b,
+    internal unsafe static msclr.VertexInfoCell* AllocVertexInfoHandle(
+        msclr.VertexInfoCell* b,
         ATFPVertexInfo t)
     {
         GCHandle gcHandle = GCHandle.Alloc(t);
@@ -157,7 +157,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyBRepBaseLayer2(Detail.WriterRecord* b) => Module1.DestroyBRepObjectBase((Detail.ContextRecord*)b);
 
-    internal unsafe static void DestroyVectorBase(NativeInterop.NativeBlock126* b) => Module1.DestroyVectorStep((NativeInterop.KeyStorageStep*)b);
+    internal unsafe static void DestroyVectorBase(NativeInterop.ChangeKeyVariant* b) => Module1.DestroyVectorStep((NativeInterop.KeyStorageStep*)b);
 
     internal unsafe static void DestroyPairBase(NativeInterop.VariantStorage* b) => Module1.DestroyPairStep((NativeInterop.VariantStorageStep*)b);
 
@@ -192,7 +192,7 @@ internal partial class Module1
         ParameterHandle* b,
         ATFPBRep* pCaller)
     {
-        Module1.AssignBRepValue((NativeInterop.NativeBlock48*)b, pCaller);
+        Module1.AssignBRepValue((NativeInterop.BRepRef*)b, pCaller);
         return b;
     }
 
@@ -203,7 +203,7 @@ internal partial class Module1
         return atfpObjectManager;
     }
 
-    internal unsafe static void ReleaseOptionalBRep(NativeInterop.NativeBlock88* b)
+    internal unsafe static void ReleaseOptionalBRep(NativeInterop.BRepPtr* b)
     {
         if (*(long*)b != 0L)
         {
@@ -279,7 +279,7 @@ internal partial class Module1
         return (void*)b;
     }
 
-    internal unsafe static ATFPObjectManager* GetObjectManagerOf(DocumentHandle* b) => Module1.GetObjectManagerFromSlot((NativeInterop.NativeBlock52*)b);
+    internal unsafe static ATFPObjectManager* GetObjectManagerOf(DocumentHandle* b) => Module1.GetObjectManagerFromSlot((NativeInterop.ObjectManagerRef*)b);
 
     internal unsafe static NativeInterop.ObjectRef* CastToChangeKeyStorage(NativeInterop.DeallocatableBuffer* b) => (NativeInterop.ObjectRef*)b;
 
@@ -287,12 +287,12 @@ internal partial class Module1
 
     internal unsafe static PartialChangeKey* CastToPartialChangeKey(NativeInterop.PartialKeySlot* b) => (PartialChangeKey*)b;
 
-    internal unsafe static ATFPObjectManager* GetObjectManagerFromSlot(NativeInterop.NativeBlock52* b) => (ATFPObjectManager*)*(long*)b;
+    internal unsafe static ATFPObjectManager* GetObjectManagerFromSlot(NativeInterop.ObjectManagerRef* b) => (ATFPObjectManager*)*(long*)b;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsNotEmpty(void* __unnamed000, NativeInterop.OptionalBodyData* _Right) => !Module1.HasValue(_Right);
 
-    internal unsafe static NativeInterop.NativeBlock88* InitEmptyOptional(NativeInterop.NativeBlock88* b, void* A_0)
+    internal unsafe static NativeInterop.BRepPtr* InitEmptyOptional(NativeInterop.BRepPtr* b, void* A_0)
     {
         NativeInterop._Zero_then_variadic_args_t _Ignored = default(NativeInterop._Zero_then_variadic_args_t);
         Module1.InitZeroOptional((NativeInterop.BRepPointerBase*)b, _Ignored);
@@ -305,10 +305,10 @@ internal partial class Module1
 
     internal unsafe static ATFPBRep* PassThroughBRep(ATFPBRep* _Val) => _Val;
 
-    internal unsafe static NativeInterop.NativeBlock48* AssignBRepValue(NativeInterop.NativeBlock48* b, ATFPBRep* _Val)
+    internal unsafe static NativeInterop.BRepRef* AssignBRepValue(NativeInterop.BRepRef* b, ATFPBRep* _Val)
     {
         *(long*)b = 0L;
-        NativeInterop.NativeBlock48* pVal = b;
+        NativeInterop.BRepRef* pVal = b;
         ATFPBRep* _Val1 = _Val;
         Module1.PassThroughBRepAlt(_Val1);
         *(long*)pVal = (long)_Val1;
@@ -366,7 +366,7 @@ internal partial class Module1
 
     internal unsafe static ATFPBRep** PassThroughBRepPtr(ATFPBRep** _Arg) => _Arg;
 
-    internal unsafe static NativeInterop.NativeBlock126* AssignVectorBase(NativeInterop.NativeBlock126* b, NativeInterop.NativeBlock126* A_0)
+    internal unsafe static NativeInterop.ChangeKeyVariant* AssignVectorBase(NativeInterop.ChangeKeyVariant* b, NativeInterop.ChangeKeyVariant* A_0)
     {
         Module1.AssignVectorStep((NativeInterop.KeyStorageStep*)b, (NativeInterop.KeyStorageStep*)A_0);
         return b;
@@ -558,7 +558,7 @@ internal partial class Module1
 
     internal unsafe static double GetUnsetDoubleF(ATFPCurveSCO* b) => -1.0;
 
-    internal unsafe static void ReleaseOptionalCurve(NativeInterop.NativeBlock114* b)
+    internal unsafe static void ReleaseOptionalCurve(NativeInterop.PolyLinePtr* b)
     {
         if (*(long*)b != 0L)
         {
@@ -568,9 +568,9 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static ATFPICurveCreator* GetCurveCreator(NativeInterop.NativeBlock103* b) => (ATFPICurveCreator*)*(long*)b;
+    internal unsafe static ATFPICurveCreator* GetCurveCreator(NativeInterop.CurveCreatorPtr* b) => (ATFPICurveCreator*)*(long*)b;
 
-    internal unsafe static void ReleaseCurvePointer(NativeInterop.NativeBlock103* b)
+    internal unsafe static void ReleaseCurvePointer(NativeInterop.CurveCreatorPtr* b)
     {
         if (*(long*)b != 0L)
         {
@@ -580,7 +580,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ReleaseCurveSco(NativeInterop.NativeBlock93* b)
+    internal unsafe static void ReleaseCurveSco(NativeInterop.CurveScoPtr* b)
     {
         if (*(long*)b != 0L)
         {
@@ -590,14 +590,14 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static NativeInterop.NativeBlock103* GetCurveAtPosition(NativeInterop.SlotRecordM* b, ulong _Pos)
+    internal unsafe static NativeInterop.CurveCreatorPtr* GetCurveAtPosition(NativeInterop.CurveCreatorVector* b, ulong _Pos)
     {
-        return (NativeInterop.NativeBlock103*)(*(long*)(NativeInterop.CurveVectorValue*)b + (long)(_Pos * 8UL));
+        return (NativeInterop.CurveCreatorPtr*)(*(long*)(NativeInterop.CurveVectorValue*)b + (long)(_Pos * 8UL));
     }
 
-    internal unsafe static void PushCurvePointer(NativeInterop.SlotRecordM* b, NativeInterop.NativeBlock103* _Val) => Module1.EmplaceCurvePointer(b, Module1.PassThroughCurvePtr(_Val));
+    internal unsafe static void PushCurvePointer(NativeInterop.CurveCreatorVector* b, NativeInterop.CurveCreatorPtr* _Val) => Module1.EmplaceCurvePointer(b, Module1.PassThroughCurvePtr(_Val));
 
-    internal unsafe static void ClearCurveVector(NativeInterop.SlotRecordM* b) => Module1.ClearCurveStorage(b);
+    internal unsafe static void ClearCurveVector(NativeInterop.CurveCreatorVector* b) => Module1.ClearCurveStorage(b);
 
     internal unsafe static IsValueSpecifiedEnum GetCurveLengthUnitSpecified(
         EntryRecord* b,
@@ -631,7 +631,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static NativeInterop.CurveAllocator* GetCurveStorage(NativeInterop.SlotRecordM* b)
+    internal unsafe static NativeInterop.CurveAllocator* GetCurveStorage(NativeInterop.CurveCreatorVector* b)
     {
         NativeInterop.CurveVectorPair* qaPtr = (NativeInterop.CurveVectorPair*)b;
         return Module1.CastToPx2(qaPtr);
@@ -647,7 +647,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal unsafe static void FreeCurveHandle(msclr.WrapperCell* b)
+    internal unsafe static void FreeCurveHandle(msclr.PolyLineCell* b)
     {
         GCHandle gcHandle = GCHandle.FromIntPtr(new IntPtr(*(long*)b));
         gcHandle.Free();
@@ -656,13 +656,13 @@ internal partial class Module1
 
     internal unsafe static NativeInterop.CurveAllocator* CastToPx2(NativeInterop.CurveVectorPair* b) => (NativeInterop.CurveAllocator*)b;
 
-    internal unsafe static void DeallocateCurves(NativeInterop.CurveAllocator* b, NativeInterop.NativeBlock103* _Ptr, ulong _Count)
+    internal unsafe static void DeallocateCurves(NativeInterop.CurveAllocator* b, NativeInterop.CurveCreatorPtr* _Ptr, ulong _Count)
     {
         ulong _Bytes = _Count * 8UL;
         Module1.DeallocateBytes(null, (sbyte*)_Ptr, _Bytes);
     }
 
-    internal unsafe static NativeInterop.NativeBlock93* InitEmptyCurveSco(NativeInterop.NativeBlock93* b, void* A_0)
+    internal unsafe static NativeInterop.CurveScoPtr* InitEmptyCurveSco(NativeInterop.CurveScoPtr* b, void* A_0)
     {
         NativeInterop._Zero_then_variadic_args_t _Ignored = default(NativeInterop._Zero_then_variadic_args_t);
         Module1.InitZeroCurveSco((NativeInterop.CurveScoPointerBase*)b, _Ignored);
@@ -670,22 +670,22 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsCurveNotEqual(void* __unnamed000, NativeInterop.NativeBlock103* _Right) => !Module1.HasCurvePointer(_Right);
+    internal unsafe static bool IsCurveNotEqual(void* __unnamed000, NativeInterop.CurveCreatorPtr* _Right) => !Module1.HasCurvePointer(_Right);
 
-    internal unsafe static NativeInterop.NativeBlock103* PassThroughCurvePtr(NativeInterop.NativeBlock103* _Arg) => _Arg;
+    internal unsafe static NativeInterop.CurveCreatorPtr* PassThroughCurvePtr(NativeInterop.CurveCreatorPtr* _Arg) => _Arg;
 
-    internal unsafe static NativeInterop.SlotRecordM* PassThroughCurveVector(NativeInterop.SlotRecordM* _Arg) => _Arg;
+    internal unsafe static NativeInterop.CurveCreatorVector* PassThroughCurveVector(NativeInterop.CurveCreatorVector* _Arg) => _Arg;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsOptionalCurveNotEqual(void* __unnamed000, NativeInterop.NativeBlock114* _Right) => !Module1.HasOptionalCurve(_Right);
+    internal unsafe static bool IsOptionalCurveNotEqual(void* __unnamed000, NativeInterop.PolyLinePtr* _Right) => !Module1.HasOptionalCurve(_Right);
 
-    internal unsafe static NativeInterop.NativeBlock114* PassThroughOptionalCurve(NativeInterop.NativeBlock114* _Arg) => _Arg;
+    internal unsafe static NativeInterop.PolyLinePtr* PassThroughOptionalCurve(NativeInterop.PolyLinePtr* _Arg) => _Arg;
 
     internal unsafe static NativeInterop.CurveAllocator* PassThroughCurveAllocator(NativeInterop.CurveAllocator* _Arg) => _Arg;
 
-    internal unsafe static NativeInterop.NativeBlock103* ExchangeCurvePointer(NativeInterop.NativeBlock103** _Val, void** _New_val)
+    internal unsafe static NativeInterop.CurveCreatorPtr* ExchangeCurvePointer(NativeInterop.CurveCreatorPtr** _Val, void** _New_val)
     {
-        NativeInterop.NativeBlock103* plPtr = (NativeInterop.NativeBlock103*)*(long*)_Val;
+        NativeInterop.CurveCreatorPtr* plPtr = (NativeInterop.CurveCreatorPtr*)*(long*)_Val;
         *(long*)_Val = *(long*)_New_val;
         return plPtr;
     }
@@ -694,9 +694,9 @@ internal partial class Module1
         NativeInterop.CurveVectorPair* b,
         NativeInterop._One_then_variadic_args_t __unnamed000,
         NativeInterop.CurveAllocator* _Val1,
-        NativeInterop.NativeBlock103** _Val2,
-        NativeInterop.NativeBlock103** _Val3,
-        NativeInterop.NativeBlock103** _Val4)
+        NativeInterop.CurveCreatorPtr** _Val2,
+        NativeInterop.CurveCreatorPtr** _Val3,
+        NativeInterop.CurveCreatorPtr** _Val4)
     {
         Module1.PassCurveAllocatorPointer((NativeInterop.PlAllocator*)_Val1);
         long num3 = *(long*)Module1.PassCurveCreatorOwnerPointerPointer(_Val4);
@@ -717,16 +717,16 @@ internal partial class Module1
     internal unsafe static NativeInterop.CurveAllocator* AssignCurveStorage(NativeInterop.CurveAllocator* b, NativeInterop.CurveAllocator* A_0) => b;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool HasOptionalCurve(NativeInterop.NativeBlock114* b) => *(long*)b != 0L;
+    internal unsafe static bool HasOptionalCurve(NativeInterop.PolyLinePtr* b) => *(long*)b != 0L;
 
-    internal unsafe static NativeInterop.PolyLineDeleter* GetPolyLineDeleter(NativeInterop.NativeBlock114* b)
+    internal unsafe static NativeInterop.PolyLineDeleter* GetPolyLineDeleter(NativeInterop.PolyLinePtr* b)
     {
         NativeInterop.PolyLinePointerBase* pr = (NativeInterop.PolyLinePointerBase*)b;
         return Module1.CastToPolyLineDeleter(pr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool HasCurvePointer(NativeInterop.NativeBlock103* b) => *(long*)b != 0L;
+    internal unsafe static bool HasCurvePointer(NativeInterop.CurveCreatorPtr* b) => *(long*)b != 0L;
 
     internal unsafe static NativeInterop.CurveAllocator* PassThroughCurveAllocatorAlt(NativeInterop.CurveAllocator* b) => b;
 

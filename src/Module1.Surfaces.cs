@@ -1,7 +1,7 @@
 internal static partial class Module1{
 [System.Diagnostics.DebuggerStepThrough]
 [System.Security.SecurityCritical]
-internal static unsafe void ReleaseGcHandle(msclr.LockCell* self)
+internal static unsafe void ReleaseGcHandle(msclr.XyzListCell* self)
 {
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
 System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle )intPtr;
@@ -10,7 +10,7 @@ gchandle.Free();
 }
 [System.Security.SecuritySafeCritical]
 [System.Diagnostics.DebuggerStepThrough]
-internal static unsafe msclr.LockCell* AllocEmptyGcHandle(msclr.LockCell* self)
+internal static unsafe msclr.XyzListCell* AllocEmptyGcHandle(msclr.XyzListCell* self)
 {
 System.IntPtr intPtr = (System.IntPtr )System.Runtime.InteropServices.GCHandle.Alloc(null);
 *(long*)self = (long)intPtr.ToPointer();
@@ -29,7 +29,7 @@ if (impl != null)
 DestroyNurbsCurveImpl(impl, 1u);
 }
 }
-internal static unsafe NativeInterop.NativeBlock107* InitZeroArgsNurbsCurveHolder(NativeInterop.NativeBlock107* self, void* unused)
+internal static unsafe NativeInterop.NurbsCurveImplPtr* InitZeroArgsNurbsCurveHolder(NativeInterop.NurbsCurveImplPtr* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitNurbsCurvePtrPair((NativeInterop.CurvePtrPair*)self, zero_then_variadic_args_t);
@@ -70,12 +70,12 @@ internal static unsafe ATF.DataReturnCodeEnum GetPeriodicFlags(ATFRevitProducer.
 ATF.DataReturnCodeEnum result = ATF.DataReturnCodeEnum.Success;
 return result;
 }
-internal static unsafe ATFRevitProducer.ATFPNurbsSurfaceImpl* GetSurfacePtr(NativeInterop.NativeBlock108* self)
+internal static unsafe ATFRevitProducer.ATFPNurbsSurfaceImpl* GetSurfacePtr(NativeInterop.NurbsSurfaceImplPtr* self)
 {
 ATFRevitProducer.ATFPNurbsSurfaceImpl* result = (ATFRevitProducer.ATFPNurbsSurfaceImpl*)*(long*)self;
 return result;
 }
-internal static unsafe void ReleaseSurfacePtr(NativeInterop.NativeBlock108* self)
+internal static unsafe void ReleaseSurfacePtr(NativeInterop.NurbsSurfaceImplPtr* self)
 {
 if (*(long*)self != 0L)
 {
@@ -85,7 +85,7 @@ DeleteNurbsSurfaceImpl(deleter, (ATFRevitProducer.ATFPNurbsSurfaceImpl*)baseAddr
 }
 }
 [System.Security.SecuritySafeCritical]
-internal static unsafe Autodesk.Revit.DB.NurbsSurfaceData GetNurbsSurfaceData(msclr.TimerCell* self)
+internal static unsafe Autodesk.Revit.DB.NurbsSurfaceData GetNurbsSurfaceData(msclr.NurbsSurfaceDataCell* self)
 {
 Autodesk.Revit.DB.NurbsSurfaceData result;
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
@@ -95,14 +95,14 @@ return result;
 }
 [System.Security.SecurityCritical]
 [System.Diagnostics.DebuggerStepThrough]
-internal static unsafe void FreeNurbsSurfaceData(msclr.TimerCell* self)
+internal static unsafe void FreeNurbsSurfaceData(msclr.NurbsSurfaceDataCell* self)
 {
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
 System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle )intPtr;
 gchandle.Free();
 *(long*)self = 0L;
 }
-internal static unsafe msclr.TimerCell* StoreNurbsSurfaceData(msclr.TimerCell* self, Autodesk.Revit.DB.NurbsSurfaceData t)
+internal static unsafe msclr.NurbsSurfaceDataCell* StoreNurbsSurfaceData(msclr.NurbsSurfaceDataCell* self, Autodesk.Revit.DB.NurbsSurfaceData t)
 {
 System.IntPtr intPtr = (System.IntPtr )System.Runtime.InteropServices.GCHandle.Alloc(t);
 *(long*)self = (long)intPtr.ToPointer();
@@ -113,13 +113,13 @@ internal static unsafe NativeInterop.SurfaceDeleter* ReinterpretSurfaceIter(Nati
 NativeInterop.SurfaceDeleter* result = (NativeInterop.SurfaceDeleter*)self;
 return result;
 }
-internal static unsafe NativeInterop.NativeBlock108* InitSurfaceHolder(NativeInterop.NativeBlock108* self, void* unused)
+internal static unsafe NativeInterop.NurbsSurfaceImplPtr* InitSurfaceHolder(NativeInterop.NurbsSurfaceImplPtr* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitSurfaceIter((NativeInterop.SurfacePtrPair*)self, zero_then_variadic_args_t);
 return self;
 }
-internal static unsafe NativeInterop.SurfaceDeleter* GetSurfaceIter(NativeInterop.NativeBlock108* self)
+internal static unsafe NativeInterop.SurfaceDeleter* GetSurfaceIter(NativeInterop.NurbsSurfaceImplPtr* self)
 {
 NativeInterop.SurfaceDeleter* result = ReinterpretSurfaceIter((NativeInterop.SurfacePtrPair*)self);
 return result;
@@ -185,12 +185,12 @@ sign = -1.0;
 ATF.DataReturnCodeEnum result = ATF.DataReturnCodeEnum.Success;
 return result;
 }
-internal static unsafe ATFRevitProducer.ATFPOffsetSurfaceImpl* GetOffsetSurfaceImpl(NativeInterop.NativeBlock110* self)
+internal static unsafe ATFRevitProducer.ATFPOffsetSurfaceImpl* GetOffsetSurfaceImpl(NativeInterop.OffsetSurfaceImplPtr* self)
 {
 ATFRevitProducer.ATFPOffsetSurfaceImpl* result = (ATFRevitProducer.ATFPOffsetSurfaceImpl*)*(long*)self;
 return result;
 }
-internal static unsafe void ReleaseOffsetSurfaceImplIter(NativeInterop.NativeBlock110* self)
+internal static unsafe void ReleaseOffsetSurfaceImplIter(NativeInterop.OffsetSurfaceImplPtr* self)
 {
 if (*(long*)self != 0L)
 {
@@ -204,7 +204,7 @@ internal static unsafe NativeInterop.OffsetDeleter* ReinterpretOffsetIter(Native
 NativeInterop.OffsetDeleter* result = (NativeInterop.OffsetDeleter*)self;
 return result;
 }
-internal static unsafe NativeInterop.NativeBlock110* InitOffsetHolder(NativeInterop.NativeBlock110* self, void* unused)
+internal static unsafe NativeInterop.OffsetSurfaceImplPtr* InitOffsetHolder(NativeInterop.OffsetSurfaceImplPtr* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitOffsetIter((NativeInterop.OffsetPtrPair*)self, zero_then_variadic_args_t);
@@ -216,14 +216,14 @@ internal static unsafe bool IsNotAtEnd(void* unused, NativeInterop.SurfaceHandle
 bool result = !IsNotEqualSurface(null, _Right);
 return result;
 }
-internal static unsafe NativeInterop.OffsetDeleter* GetOffsetIter(NativeInterop.NativeBlock110* self)
+internal static unsafe NativeInterop.OffsetDeleter* GetOffsetIter(NativeInterop.OffsetSurfaceImplPtr* self)
 {
 NativeInterop.OffsetDeleter* result = ReinterpretOffsetIter((NativeInterop.OffsetPtrPair*)((void*)self));
 return result;
 }
 internal static unsafe NativeInterop.SetSlot* GetIterFromBase(NativeInterop.SurfaceHandle* self)
 {
-NativeInterop.SetSlot* result = CastToSetCell((NativeInterop.SetCell*)((void*)self));
+NativeInterop.SetSlot* result = CastToSetCell((NativeInterop.ISurfacePtrPair*)((void*)self));
 return result;
 }
 internal static unsafe NativeInterop.OffsetPtrPair* ZeroInitOffsetIter(NativeInterop.OffsetPtrPair* self, NativeInterop._Zero_then_variadic_args_t tag)
@@ -242,7 +242,7 @@ ForwardOffsetIter(_Val1);
 *(long*)self = *(long*)(void*)OffsetSurfacePtrRef(source);
 return self;
 }
-internal static unsafe NativeInterop.SetCell* CopyFromISurfaceIter(NativeInterop.SetCell* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.SetSlot* _Val1, ATFRevitProducer.ATFPISurface** source)
+internal static unsafe NativeInterop.ISurfacePtrPair* CopyFromISurfaceIter(NativeInterop.ISurfacePtrPair* self, NativeInterop._One_then_variadic_args_t tag, NativeInterop.SetSlot* _Val1, ATFRevitProducer.ATFPISurface** source)
 {
 ForwardSetSlot(_Val1);
 *(long*)self = *(long*)(void*)ISurfacePtrRef(source);
@@ -349,7 +349,7 @@ internal static unsafe Autodesk.Revit.DB.Plane GetRevitPlane(ATFRevitProducer.AT
 Autodesk.Revit.DB.Plane result = GetRevitSurface((ATFRevitProducer.ATFPSurface*)((void*)self)) as Autodesk.Revit.DB.Plane;
 return result;
 }
-internal static unsafe void ReleasePlaneImplIter(NativeInterop.NativeBlock112* self)
+internal static unsafe void ReleasePlaneImplIter(NativeInterop.PlaneImplPtr* self)
 {
 if (*(long*)self != 0L)
 {
@@ -371,7 +371,7 @@ if (impl != null)
 DestroyPlaneImpl(impl, 1u);
 }
 }
-internal static unsafe NativeInterop.NativeBlock112* InitPlaneHolder(NativeInterop.NativeBlock112* self, void* unused)
+internal static unsafe NativeInterop.PlaneImplPtr* InitPlaneHolder(NativeInterop.PlaneImplPtr* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitPlaneIter((NativeInterop.PlanePtrPair*)self, zero_then_variadic_args_t);
@@ -393,7 +393,7 @@ ATFRevitProducer.ATFPPlaneImpl** result = _Arg;
 return result;
 }
 [System.Security.SecuritySafeCritical]
-internal static unsafe object GetManagedObject(msclr.CountCell* self)
+internal static unsafe object GetManagedObject(msclr.ManagedObjectCell* self)
 {
 object target;
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
@@ -403,14 +403,14 @@ return target;
 }
 [System.Diagnostics.DebuggerStepThrough]
 [System.Security.SecurityCritical]
-internal static unsafe void FreeManagedObject(msclr.CountCell* self)
+internal static unsafe void FreeManagedObject(msclr.ManagedObjectCell* self)
 {
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
 System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle )intPtr;
 gchandle.Free();
 *(long*)self = 0L;
 }
-internal static unsafe msclr.CountCell* StoreManagedObject(msclr.CountCell* self, object t)
+internal static unsafe msclr.ManagedObjectCell* StoreManagedObject(msclr.ManagedObjectCell* self, object t)
 {
 System.IntPtr intPtr = (System.IntPtr )System.Runtime.InteropServices.GCHandle.Alloc(t);
 *(long*)self = (long)intPtr.ToPointer();
@@ -477,12 +477,12 @@ internal static unsafe Autodesk.Revit.DB.RevolvedSurface GetRevolvedSurface(ATFR
 Autodesk.Revit.DB.RevolvedSurface result = GetRevitSurface((ATFRevitProducer.ATFPSurface*)((void*)self)) as Autodesk.Revit.DB.RevolvedSurface;
 return result;
 }
-internal static unsafe ATFRevitProducer.ATFPRevolvedSurfaceImpl* GetRevolvedSurfaceImpl(NativeInterop.NativeBlock117* self)
+internal static unsafe ATFRevitProducer.ATFPRevolvedSurfaceImpl* GetRevolvedSurfaceImpl(NativeInterop.RevolvedSurfaceImplPtr* self)
 {
 ATFRevitProducer.ATFPRevolvedSurfaceImpl* result = (ATFRevitProducer.ATFPRevolvedSurfaceImpl*)*(long*)self;
 return result;
 }
-internal static unsafe void ReleaseRevolvedSurfaceImplIter(NativeInterop.NativeBlock117* self)
+internal static unsafe void ReleaseRevolvedSurfaceImplIter(NativeInterop.RevolvedSurfaceImplPtr* self)
 {
 if (*(long*)self != 0L)
 {
@@ -504,13 +504,13 @@ if (impl != null)
 DestroyRevolvedSurfaceImpl(impl, 1u);
 }
 }
-internal static unsafe NativeInterop.NativeBlock117* InitRevolvedHolder(NativeInterop.NativeBlock117* self, void* unused)
+internal static unsafe NativeInterop.RevolvedSurfaceImplPtr* InitRevolvedHolder(NativeInterop.RevolvedSurfaceImplPtr* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitRevolvedIter((NativeInterop.RevolvedPtrPair*)self, zero_then_variadic_args_t);
 return self;
 }
-internal static unsafe NativeInterop.NativeBlock117* ZeroInitRevolvedHolder(NativeInterop.NativeBlock117* self)
+internal static unsafe NativeInterop.RevolvedSurfaceImplPtr* ZeroInitRevolvedHolder(NativeInterop.RevolvedSurfaceImplPtr* self)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitRevolvedIter((NativeInterop.RevolvedPtrPair*)self, zero_then_variadic_args_t);
@@ -530,7 +530,7 @@ ATFRevitProducer.ATFPRevolvedSurfaceImpl* result = (ATFRevitProducer.ATFPRevolve
 _Result = result;
 return _Result;
 }
-internal static unsafe NativeInterop.RevolvedDeleter* GetRevolvedIter(NativeInterop.NativeBlock117* self)
+internal static unsafe NativeInterop.RevolvedDeleter* GetRevolvedIter(NativeInterop.RevolvedSurfaceImplPtr* self)
 {
 NativeInterop.RevolvedDeleter* result = ReinterpretRevolvedIter((NativeInterop.RevolvedPtrPair*)((void*)self));
 return result;
@@ -649,7 +649,7 @@ internal static unsafe bool IsRuledSurfaceReversed(ATFRevitProducer.ATFPRuledSur
 bool result = false;
 return result;
 }
-internal static unsafe void ReleaseRuledSurfaceImplIter(NativeInterop.NativeBlock118* self)
+internal static unsafe void ReleaseRuledSurfaceImplIter(NativeInterop.RuledSurfaceImplPtr* self)
 {
 if (*(long*)self != 0L)
 {
@@ -671,7 +671,7 @@ if (impl != null)
 DestroyRuledSurfaceImpl(impl, 1u);
 }
 }
-internal static unsafe NativeInterop.NativeBlock118* InitRuledHolder(NativeInterop.NativeBlock118* self, void* unused)
+internal static unsafe NativeInterop.RuledSurfaceImplPtr* InitRuledHolder(NativeInterop.RuledSurfaceImplPtr* self, void* unused)
 {
 NativeInterop._Zero_then_variadic_args_t zero_then_variadic_args_t = default(NativeInterop._Zero_then_variadic_args_t);
 ZeroInitRuledIter((NativeInterop.RuledPtrPair*)self, zero_then_variadic_args_t);
@@ -711,7 +711,7 @@ ATF.DataReturnCodeEnum result = ATF.DataReturnCodeEnum.Success;
 return result;
 }
 [System.Security.SecuritySafeCritical]
-internal static unsafe ATFRevitProducer.ATFPRevitShellInfo GetRevitShellInfo(msclr.ThreadCell* self)
+internal static unsafe ATFRevitProducer.ATFPRevitShellInfo GetRevitShellInfo(msclr.RevitShellInfoCell* self)
 {
 ATFRevitProducer.ATFPRevitShellInfo result;
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
@@ -721,14 +721,14 @@ return result;
 }
 [System.Security.SecurityCritical]
 [System.Diagnostics.DebuggerStepThrough]
-internal static unsafe void FreeRevitShellInfo(msclr.ThreadCell* self)
+internal static unsafe void FreeRevitShellInfo(msclr.RevitShellInfoCell* self)
 {
 System.IntPtr intPtr =  new System.IntPtr(*(long*)self);
 System.Runtime.InteropServices.GCHandle gchandle = (System.Runtime.InteropServices.GCHandle )intPtr;
 gchandle.Free();
 *(long*)self = 0L;
 }
-internal static unsafe msclr.ThreadCell* StoreRevitShellInfo(msclr.ThreadCell* self, ATFRevitProducer.ATFPRevitShellInfo t)
+internal static unsafe msclr.RevitShellInfoCell* StoreRevitShellInfo(msclr.RevitShellInfoCell* self, ATFRevitProducer.ATFPRevitShellInfo t)
 {
 System.IntPtr intPtr = (System.IntPtr )System.Runtime.InteropServices.GCHandle.Alloc(t);
 *(long*)self = (long)intPtr.ToPointer();

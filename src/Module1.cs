@@ -11,18 +11,18 @@ internal partial class Module1
 {
 	internal static unsafe void ReleaseCurveBuffer(global::NativeInterop.CurveBuffer* b)
 	{
-		ClearFaceMap((global::NativeInterop.NativeRecord16Byte19*)b);
+		ClearFaceMap((global::NativeInterop.FaceMapTree*)b);
 	}
 	internal static unsafe void ReleaseSurfaceBuffer(global::NativeInterop.SurfaceBuffer* b)
 	{
-		ClearEdgeMap((global::NativeInterop.NativeRecord16Byte17*)b);
+		ClearEdgeMap((global::NativeInterop.EdgeMapTree*)b);
 	}
-	internal static unsafe global::ATFRevitProducer.ATFPIntCurveImpl* GetIntCurve(global::NativeInterop.NativeBlock105* b)
+	internal static unsafe global::ATFRevitProducer.ATFPIntCurveImpl* GetIntCurve(global::NativeInterop.IntCurveImplPtr* b)
 	{
 		global::ATFRevitProducer.ATFPIntCurveImpl* c = (global::ATFRevitProducer.ATFPIntCurveImpl*)*(long*)b;
 		return c;
 	}
-	internal static unsafe void ReleaseIntCurve(global::NativeInterop.NativeBlock105* b)
+	internal static unsafe void ReleaseIntCurve(global::NativeInterop.IntCurveImplPtr* b)
 	{
 		if (*(long*)b != 0L)
 		{
@@ -31,13 +31,13 @@ internal partial class Module1
 			DestroyIntCurve(e, (global::ATFRevitProducer.ATFPIntCurveImpl*)c);
 		}
 	}
-	internal static unsafe global::NativeInterop.NativeBlock16* GetMapBegin(global::NativeInterop.NativeRecord8Byte76* b)
+	internal static unsafe global::NativeInterop.EdgeMapEntry* GetMapBegin(global::NativeInterop.EdgeMapIterator* b)
 	{
-		global::NativeInterop.NativeBlock16* c = WrapMapValue(GetMapValue(b));
+		global::NativeInterop.EdgeMapEntry* c = WrapMapValue(GetMapValue(b));
 		return c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNotEqualNode(global::NativeInterop.NativeRecord8Byte34* b, global::NativeInterop.NativeRecord8Byte34* _Right)
+	internal static unsafe bool IsNotEqualNode(global::NativeInterop.EdgeMapConstIterator* b, global::NativeInterop.EdgeMapConstIterator* _Right)
 	{
 		int e;
 		if (!IsEqualNode(b, _Right))
@@ -60,18 +60,18 @@ internal partial class Module1
 	{
 		if (*(long*)b != 0L)
 		{
-			global::NativeInterop.SetSlot* e = CastToSetCell((global::NativeInterop.SetCell*)b);
+			global::NativeInterop.SetSlot* e = CastToSetCell((global::NativeInterop.ISurfacePtrPair*)b);
 			long c = *(long*)b;
 			DeleteOwnedSurface(e, c);
 		}
 	}
-	internal static unsafe global::NativeInterop.NativeBlock18* GetSetBegin(global::NativeInterop.NativeRecord8Byte78* b)
+	internal static unsafe global::NativeInterop.FaceMapEntry* GetSetBegin(global::NativeInterop.FaceMapIterator* b)
 	{
-		global::NativeInterop.NativeBlock18* c = GetSetValue((global::NativeInterop.NativeRecord8Byte36*)b);
+		global::NativeInterop.FaceMapEntry* c = GetSetValue((global::NativeInterop.FaceMapConstIterator*)b);
 		return c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNotEqualSetIterator(global::NativeInterop.NativeRecord8Byte36* b, global::NativeInterop.NativeRecord8Byte36* _Right)
+	internal static unsafe bool IsNotEqualSetIterator(global::NativeInterop.FaceMapConstIterator* b, global::NativeInterop.FaceMapConstIterator* _Right)
 	{
 		int e;
 		if (!IsEqualSetIterator(b, _Right))
@@ -87,14 +87,14 @@ internal partial class Module1
 	}
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeFaceHandle(global::msclr.HashCell* b)
+	internal static unsafe void FreeFaceHandle(global::msclr.FaceCell* b)
 	{
 		nint c = new IntPtr(*(long*)b);
 		GCHandle e = (GCHandle)c;
 		e.Free();
 		*(long*)b = 0L;
 	}
-	internal static unsafe global::msclr.HashCell* AllocFaceHandle(global::msclr.HashCell* b, Face t)
+	internal static unsafe global::msclr.FaceCell* AllocFaceHandle(global::msclr.FaceCell* b, Face t)
 	{
 		IntPtr c = (IntPtr)GCHandle.Alloc(t);
 		*(long*)b = (long)c.ToPointer();
@@ -102,20 +102,20 @@ internal partial class Module1
 	}
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeEdgeHandle(global::msclr.SlotCell* b)
+	internal static unsafe void FreeEdgeHandle(global::msclr.EdgeCell* b)
 	{
 		nint c = new IntPtr(*(long*)b);
 		GCHandle e = (GCHandle)c;
 		e.Free();
 		*(long*)b = 0L;
 	}
-	internal static unsafe global::msclr.SlotCell* AllocEdgeHandle(global::msclr.SlotCell* b, Edge t)
+	internal static unsafe global::msclr.EdgeCell* AllocEdgeHandle(global::msclr.EdgeCell* b, Edge t)
 	{
 		IntPtr c = (IntPtr)GCHandle.Alloc(t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
-	internal static unsafe void ReleaseBodyCache(global::NativeInterop.NativeBlock89* b)
+	internal static unsafe void ReleaseBodyCache(global::NativeInterop.BodyCachePtr* b)
 	{
 		if (*(long*)b != 0L)
 		{
@@ -124,50 +124,50 @@ internal partial class Module1
 			DestroyBodyCache(e, (global::ATFRevitProducer.ATFPBodyCache*)c);
 		}
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte76* InsertEdgeEntry(global::NativeInterop.NativeRecord16Byte17* b, global::NativeInterop.NativeRecord8Byte76* c, global::msclr.SlotCell* _Keyval)
+	internal static unsafe global::NativeInterop.EdgeMapIterator* InsertEdgeEntry(global::NativeInterop.EdgeMapTree* b, global::NativeInterop.EdgeMapIterator* c, global::msclr.EdgeCell* _Keyval)
 	{
-		global::NativeInterop.NativeRecord8Byte76* e;
-		global::NativeInterop.NativeRecord48Byte92* f;
+		global::NativeInterop.EdgeMapIterator* e;
+		global::NativeInterop.EdgeMapNode* f;
 		global::NativeInterop.EdgeNodeList* i = GetEdgeMapHead(b);
 		f = FindOrInsertEdgeNode(b, _Keyval);
 		SetEdgeNode(c, f, i);
 		e = c;
 		return e;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte34* BeginEdgeMap(global::NativeInterop.NativeRecord16Byte17* b, global::NativeInterop.NativeRecord8Byte34* c)
+	internal static unsafe global::NativeInterop.EdgeMapConstIterator* BeginEdgeMap(global::NativeInterop.EdgeMapTree* b, global::NativeInterop.EdgeMapConstIterator* c)
 	{
 		BeginEdgeMapAt(b, c);
-		global::NativeInterop.NativeRecord8Byte34* e = c;
+		global::NativeInterop.EdgeMapConstIterator* e = c;
 		return e;
 	}
-	internal static unsafe void ClearEdgeMap(global::NativeInterop.NativeRecord16Byte17* b)
+	internal static unsafe void ClearEdgeMap(global::NativeInterop.EdgeMapTree* b)
 	{
 		global::NativeInterop.EdgeNodeList* c = GetEdgeMapHead(b);
 		EraseEdgeMapHead(c, GetEdgeMapAllocator(b));
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte78* InsertFaceEntry(global::NativeInterop.NativeRecord16Byte19* b, global::NativeInterop.NativeRecord8Byte78* c, global::msclr.HashCell* _Keyval)
+	internal static unsafe global::NativeInterop.FaceMapIterator* InsertFaceEntry(global::NativeInterop.FaceMapTree* b, global::NativeInterop.FaceMapIterator* c, global::msclr.FaceCell* _Keyval)
 	{
-		global::NativeInterop.NativeRecord8Byte78* e;
-		global::NativeInterop.NativeRecord48Byte94* f;
+		global::NativeInterop.FaceMapIterator* e;
+		global::NativeInterop.FaceMapNode* f;
 		global::NativeInterop.FaceNodeList* i = GetFaceMapHead(b);
 		f = FindOrInsertFaceNode(b, _Keyval);
 		SetFaceNode(c, f, i);
 		e = c;
 		return e;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte36* BeginFaceMap(global::NativeInterop.NativeRecord16Byte19* b, global::NativeInterop.NativeRecord8Byte36* c)
+	internal static unsafe global::NativeInterop.FaceMapConstIterator* BeginFaceMap(global::NativeInterop.FaceMapTree* b, global::NativeInterop.FaceMapConstIterator* c)
 	{
 		BeginFaceMapAt(b, c);
-		global::NativeInterop.NativeRecord8Byte36* e = c;
+		global::NativeInterop.FaceMapConstIterator* e = c;
 		return e;
 	}
-	internal static unsafe void ClearFaceMap(global::NativeInterop.NativeRecord16Byte19* b)
+	internal static unsafe void ClearFaceMap(global::NativeInterop.FaceMapTree* b)
 	{
 		global::NativeInterop.FaceNodeList* c = GetFaceMapHead(b);
 		EraseFaceMapHead(c, GetFaceMapAllocator(b));
 	}
 	[SecuritySafeCritical]
-	internal static unsafe Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> GetVertexInfoMap(global::msclr.PairCell* b)
+	internal static unsafe Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> GetVertexInfoMap(global::msclr.VertexInfoMapCell* b)
 	{
 		Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> c;
 		nint e = new IntPtr(*(long*)b);
@@ -176,7 +176,7 @@ internal partial class Module1
 		return c;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> GetVertexInfoMapCopy(global::msclr.PairCell* b)
+	internal static unsafe Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> GetVertexInfoMapCopy(global::msclr.VertexInfoMapCell* b)
 	{
 		Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> c;
 		nint e = new IntPtr(*(long*)b);
@@ -186,42 +186,42 @@ internal partial class Module1
 	}
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeVertexInfoHandle(global::msclr.PairCell* b)
+	internal static unsafe void FreeVertexInfoHandle(global::msclr.VertexInfoMapCell* b)
 	{
 		nint c = new IntPtr(*(long*)b);
 		GCHandle e = (GCHandle)c;
 		e.Free();
 		*(long*)b = 0L;
 	}
-	internal static unsafe global::msclr.PairCell* AllocVertexInfoHandle(global::msclr.PairCell* b, Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> t)
+	internal static unsafe global::msclr.VertexInfoMapCell* AllocVertexInfoHandle(global::msclr.VertexInfoMapCell* b, Dictionary<EdgeEndPoint, global::ATFRevitProducer.ATFPVertexInfo> t)
 	{
 		IntPtr c = (IntPtr)GCHandle.Alloc(t);
 		*(long*)b = (long)c.ToPointer();
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte76* SetEdgeNode(global::NativeInterop.NativeRecord8Byte76* b, global::NativeInterop.NativeRecord48Byte92* A_0, global::NativeInterop.EdgeNodeList* A_1)
+	internal static unsafe global::NativeInterop.EdgeMapIterator* SetEdgeNode(global::NativeInterop.EdgeMapIterator* b, global::NativeInterop.EdgeMapNode* A_0, global::NativeInterop.EdgeNodeList* A_1)
 	{
-		InitEdgeIterator((global::NativeInterop.NativeRecord8Byte34*)b, A_0, A_1);
+		InitEdgeIterator((global::NativeInterop.EdgeMapConstIterator*)b, A_0, A_1);
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte78* SetFaceNode(global::NativeInterop.NativeRecord8Byte78* b, global::NativeInterop.NativeRecord48Byte94* A_0, global::NativeInterop.FaceNodeList* A_1)
+	internal static unsafe global::NativeInterop.FaceMapIterator* SetFaceNode(global::NativeInterop.FaceMapIterator* b, global::NativeInterop.FaceMapNode* A_0, global::NativeInterop.FaceNodeList* A_1)
 	{
-		InitFaceIterator((global::NativeInterop.NativeRecord8Byte36*)b, A_0, A_1);
+		InitFaceIterator((global::NativeInterop.FaceMapConstIterator*)b, A_0, A_1);
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte34* InitEdgeIterator(global::NativeInterop.NativeRecord8Byte34* b, global::NativeInterop.NativeRecord48Byte92* A_0, global::NativeInterop.EdgeNodeList* A_1)
+	internal static unsafe global::NativeInterop.EdgeMapConstIterator* InitEdgeIterator(global::NativeInterop.EdgeMapConstIterator* b, global::NativeInterop.EdgeMapNode* A_0, global::NativeInterop.EdgeNodeList* A_1)
 	{
 		InitNodeIteratorAt((global::NativeInterop.EdgeNodeIteratorBase*)b, A_0, A_1);
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte36* InitFaceIterator(global::NativeInterop.NativeRecord8Byte36* b, global::NativeInterop.NativeRecord48Byte94* A_0, global::NativeInterop.FaceNodeList* A_1)
+	internal static unsafe global::NativeInterop.FaceMapConstIterator* InitFaceIterator(global::NativeInterop.FaceMapConstIterator* b, global::NativeInterop.FaceMapNode* A_0, global::NativeInterop.FaceNodeList* A_1)
 	{
 		InitSetIteratorAt((global::NativeInterop.FaceSetIteratorBase*)b, A_0, A_1);
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock16* WrapMapValue(global::NativeInterop.NativeBlock16* _Val)
+	internal static unsafe global::NativeInterop.EdgeMapEntry* WrapMapValue(global::NativeInterop.EdgeMapEntry* _Val)
 	{
-		global::NativeInterop.NativeBlock16* b = ForwardMapValue(_Val);
+		global::NativeInterop.EdgeMapEntry* b = ForwardMapValue(_Val);
 		return b;
 	}
 	internal static unsafe global::NativeInterop.IntCurveSlot* CastToIntCurveCell(global::NativeInterop.IntCurveCell* b)
@@ -242,13 +242,13 @@ internal partial class Module1
 			e = null;
 		}
 	}
-	internal static unsafe global::NativeInterop.NativeBlock16* GetMapValue(global::NativeInterop.NativeRecord8Byte76* b)
+	internal static unsafe global::NativeInterop.EdgeMapEntry* GetMapValue(global::NativeInterop.EdgeMapIterator* b)
 	{
-		global::NativeInterop.NativeBlock16* c = GetNodeValue((global::NativeInterop.NativeRecord8Byte34*)b);
+		global::NativeInterop.EdgeMapEntry* c = GetNodeValue((global::NativeInterop.EdgeMapConstIterator*)b);
 		return c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsEqualNode(global::NativeInterop.NativeRecord8Byte34* b, global::NativeInterop.NativeRecord8Byte34* _Right)
+	internal static unsafe bool IsEqualNode(global::NativeInterop.EdgeMapConstIterator* b, global::NativeInterop.EdgeMapConstIterator* _Right)
 	{
 		int e;
 		if (*(long*)b == *(long*)_Right)
@@ -262,19 +262,19 @@ internal partial class Module1
 		bool c = e != 0;
 		return c;
 	}
-	internal static unsafe global::NativeInterop.EdgeNodeIteratorBase* InitNodeIteratorAt(global::NativeInterop.EdgeNodeIteratorBase* b, global::NativeInterop.NativeRecord48Byte92* _Pnode, global::NativeInterop.EdgeNodeList* _Plist)
+	internal static unsafe global::NativeInterop.EdgeNodeIteratorBase* InitNodeIteratorAt(global::NativeInterop.EdgeNodeIteratorBase* b, global::NativeInterop.EdgeMapNode* _Pnode, global::NativeInterop.EdgeNodeList* _Plist)
 	{
 		*(long*)b = (long)_Pnode;
 		ReleaseIterator((global::NativeInterop._Iterator_base0*)b, (void*)_Plist);
 		return b;
 	}
-	internal static unsafe global::NativeInterop.SetSlot* CastToSetCell(global::NativeInterop.SetCell* b)
+	internal static unsafe global::NativeInterop.SetSlot* CastToSetCell(global::NativeInterop.ISurfacePtrPair* b)
 	{
 		global::NativeInterop.SetSlot* c = (global::NativeInterop.SetSlot*)b;
 		return c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsEqualSetIterator(global::NativeInterop.NativeRecord8Byte36* b, global::NativeInterop.NativeRecord8Byte36* _Right)
+	internal static unsafe bool IsEqualSetIterator(global::NativeInterop.FaceMapConstIterator* b, global::NativeInterop.FaceMapConstIterator* _Right)
 	{
 		int e;
 		if (*(long*)b == *(long*)_Right)
@@ -288,12 +288,12 @@ internal partial class Module1
 		bool c = e != 0;
 		return c;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock18* GetSetValue(global::NativeInterop.NativeRecord8Byte36* b)
+	internal static unsafe global::NativeInterop.FaceMapEntry* GetSetValue(global::NativeInterop.FaceMapConstIterator* b)
 	{
-		global::NativeInterop.NativeBlock18* c = (global::NativeInterop.NativeBlock18*)(*(long*)b + 32);
+		global::NativeInterop.FaceMapEntry* c = (global::NativeInterop.FaceMapEntry*)(*(long*)b + 32);
 		return c;
 	}
-	internal static unsafe global::NativeInterop.FaceSetIteratorBase* InitSetIteratorAt(global::NativeInterop.FaceSetIteratorBase* b, global::NativeInterop.NativeRecord48Byte94* _Pnode, global::NativeInterop.FaceNodeList* _Plist)
+	internal static unsafe global::NativeInterop.FaceSetIteratorBase* InitSetIteratorAt(global::NativeInterop.FaceSetIteratorBase* b, global::NativeInterop.FaceMapNode* _Pnode, global::NativeInterop.FaceNodeList* _Plist)
 	{
 		*(long*)b = (long)_Pnode;
 		ReleaseIterator((global::NativeInterop._Iterator_base0*)b, (void*)_Plist);
@@ -317,38 +317,38 @@ internal partial class Module1
 			e = null;
 		}
 	}
-	internal static unsafe global::NativeInterop.EdgeNodeList* GetEdgeMapHead(global::NativeInterop.NativeRecord16Byte17* b)
+	internal static unsafe global::NativeInterop.EdgeNodeList* GetEdgeMapHead(global::NativeInterop.EdgeMapTree* b)
 	{
 		global::NativeInterop.EdgeNodeList* c = ForwardNodeList((global::NativeInterop.EdgeNodeList*)b);
 		return c;
 	}
-	internal static unsafe global::NativeInterop.EdgeAllocator* GetEdgeMapAllocator(global::NativeInterop.NativeRecord16Byte17* b)
+	internal static unsafe global::NativeInterop.EdgeAllocator* GetEdgeMapAllocator(global::NativeInterop.EdgeMapTree* b)
 	{
 		global::NativeInterop.EdgeAllocator* c = CastToMapBaseBuffer((global::NativeInterop.EdgeAllocatorCell*)b);
 		return c;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte34* BeginEdgeMapAt(global::NativeInterop.NativeRecord16Byte17* b, global::NativeInterop.NativeRecord8Byte34* c)
+	internal static unsafe global::NativeInterop.EdgeMapConstIterator* BeginEdgeMapAt(global::NativeInterop.EdgeMapTree* b, global::NativeInterop.EdgeMapConstIterator* c)
 	{
 		global::NativeInterop.EdgeNodeList* e = GetEdgeMapNodeHead(b);
-		InitEdgeIterator(c, (global::NativeInterop.NativeRecord48Byte92*)*(long*)e, e);
-		global::NativeInterop.NativeRecord8Byte34* f = c;
+		InitEdgeIterator(c, (global::NativeInterop.EdgeMapNode*)*(long*)e, e);
+		global::NativeInterop.EdgeMapConstIterator* f = c;
 		return f;
 	}
-	internal static unsafe global::NativeInterop.FaceNodeList* GetFaceMapHead(global::NativeInterop.NativeRecord16Byte19* b)
+	internal static unsafe global::NativeInterop.FaceNodeList* GetFaceMapHead(global::NativeInterop.FaceMapTree* b)
 	{
 		global::NativeInterop.FaceNodeList* c = ForwardFaceList((global::NativeInterop.FaceNodeList*)b);
 		return c;
 	}
-	internal static unsafe global::NativeInterop.FaceAllocator* GetFaceMapAllocator(global::NativeInterop.NativeRecord16Byte19* b)
+	internal static unsafe global::NativeInterop.FaceAllocator* GetFaceMapAllocator(global::NativeInterop.FaceMapTree* b)
 	{
 		global::NativeInterop.FaceAllocator* c = CastToFaceMapAllocator((global::NativeInterop.FaceAllocatorCell*)b);
 		return c;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord8Byte36* BeginFaceMapAt(global::NativeInterop.NativeRecord16Byte19* b, global::NativeInterop.NativeRecord8Byte36* c)
+	internal static unsafe global::NativeInterop.FaceMapConstIterator* BeginFaceMapAt(global::NativeInterop.FaceMapTree* b, global::NativeInterop.FaceMapConstIterator* c)
 	{
 		global::NativeInterop.FaceNodeList* e = GetFaceMapNodeHead(b);
-		InitFaceIterator(c, (global::NativeInterop.NativeRecord48Byte94*)*(long*)e, e);
-		global::NativeInterop.NativeRecord8Byte36* f = c;
+		InitFaceIterator(c, (global::NativeInterop.FaceMapNode*)*(long*)e, e);
+		global::NativeInterop.FaceMapConstIterator* f = c;
 		return f;
 	}
 	internal static unsafe void* DeleteIntCurve(global::ATFRevitProducer.ATFPIntCurveImpl* b, uint A_0)
@@ -371,9 +371,9 @@ internal partial class Module1
 		void* c = (void*)b;
 		return c;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock16* GetNodeValue(global::NativeInterop.NativeRecord8Byte34* b)
+	internal static unsafe global::NativeInterop.EdgeMapEntry* GetNodeValue(global::NativeInterop.EdgeMapConstIterator* b)
 	{
-		global::NativeInterop.NativeBlock16* c = (global::NativeInterop.NativeBlock16*)(*(long*)b + 32);
+		global::NativeInterop.EdgeMapEntry* c = (global::NativeInterop.EdgeMapEntry*)(*(long*)b + 32);
 		return c;
 	}
 	internal static unsafe global::NativeInterop.EdgeAllocator* CastToMapBaseBuffer(global::NativeInterop.EdgeAllocatorCell* b)
@@ -381,7 +381,7 @@ internal partial class Module1
 		global::NativeInterop.EdgeAllocator* c = (global::NativeInterop.EdgeAllocator*)b;
 		return c;
 	}
-	internal static unsafe global::NativeInterop.EdgeNodeList* GetEdgeMapNodeHead(global::NativeInterop.NativeRecord16Byte17* b)
+	internal static unsafe global::NativeInterop.EdgeNodeList* GetEdgeMapNodeHead(global::NativeInterop.EdgeMapTree* b)
 	{
 		global::NativeInterop.EdgeNodeList* c = ForwardNodeListRef((global::NativeInterop.EdgeNodeList*)b);
 		return c;
@@ -391,7 +391,7 @@ internal partial class Module1
 		global::NativeInterop.FaceAllocator* c = (global::NativeInterop.FaceAllocator*)b;
 		return c;
 	}
-	internal static unsafe global::NativeInterop.FaceNodeList* GetFaceMapNodeHead(global::NativeInterop.NativeRecord16Byte19* b)
+	internal static unsafe global::NativeInterop.FaceNodeList* GetFaceMapNodeHead(global::NativeInterop.FaceMapTree* b)
 	{
 		global::NativeInterop.FaceNodeList* c = ForwardFaceListRef((global::NativeInterop.FaceNodeList*)b);
 		return c;
@@ -410,7 +410,7 @@ internal partial class Module1
 		global::NativeInterop.NodeBuffer* c = (global::NativeInterop.NodeBuffer*)b;
 		return c;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock89* ConstructEmptyCache(global::NativeInterop.NativeBlock89* b, void* A_0)
+	internal static unsafe global::NativeInterop.BodyCachePtr* ConstructEmptyCache(global::NativeInterop.BodyCachePtr* b, void* A_0)
 	{
 		global::NativeInterop._Zero_then_variadic_args_t c = default;
 		ZeroInitCache((global::NativeInterop.BodyCacheCell*)b, c);
@@ -439,13 +439,13 @@ internal partial class Module1
 	internal static unsafe global::NativeInterop.SurfaceHandle* AssignSurface(global::NativeInterop.SurfaceHandle* b, global::NativeInterop.SurfaceHandle* _Right)
 	{
 		ResetSurfacePointer(b, ReleaseSurfacePointer(_Right));
-		ForwardSetSlot(CastToSetCell((global::NativeInterop.SetCell*)_Right));
-		CastToSetCell((global::NativeInterop.SetCell*)b);
+		ForwardSetSlot(CastToSetCell((global::NativeInterop.ISurfacePtrPair*)_Right));
+		CastToSetCell((global::NativeInterop.ISurfacePtrPair*)b);
 		global::NativeInterop.SurfaceHandle* c = b;
 		return c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsNotEqualIntCurve(void* __unnamed000, global::NativeInterop.NativeBlock105* _Right)
+	internal static unsafe bool IsNotEqualIntCurve(void* __unnamed000, global::NativeInterop.IntCurveImplPtr* _Right)
 	{
 		int c;
 		if (HasIntCurve(_Right))
@@ -459,32 +459,32 @@ internal partial class Module1
 		bool b = c != 0;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock105* ForwardIntCurve(global::NativeInterop.NativeBlock105* _Arg)
+	internal static unsafe global::NativeInterop.IntCurveImplPtr* ForwardIntCurve(global::NativeInterop.IntCurveImplPtr* _Arg)
 	{
-		global::NativeInterop.NativeBlock105* b = _Arg;
+		global::NativeInterop.IntCurveImplPtr* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock105* AssignIntCurve(global::NativeInterop.NativeBlock105* b, global::NativeInterop.NativeBlock105* _Right)
+	internal static unsafe global::NativeInterop.IntCurveImplPtr* AssignIntCurve(global::NativeInterop.IntCurveImplPtr* b, global::NativeInterop.IntCurveImplPtr* _Right)
 	{
 		ResetIntCurvePointer(b, ReleaseIntCurvePointer(_Right));
 		ForwardIntCurveSlot(CastToIntCurveCell((global::NativeInterop.IntCurveCell*)_Right));
 		CastToIntCurveCell((global::NativeInterop.IntCurveCell*)b);
-		global::NativeInterop.NativeBlock105* c = b;
+		global::NativeInterop.IntCurveImplPtr* c = b;
 		return c;
 	}
-	internal static unsafe global::msclr.SlotCell* ForwardEdgeHandle(global::msclr.SlotCell* _Arg)
+	internal static unsafe global::msclr.EdgeCell* ForwardEdgeHandle(global::msclr.EdgeCell* _Arg)
 	{
-		global::msclr.SlotCell* b = _Arg;
+		global::msclr.EdgeCell* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::msclr.HashCell* ForwardFaceHandle(global::msclr.HashCell* _Arg)
+	internal static unsafe global::msclr.FaceCell* ForwardFaceHandle(global::msclr.FaceCell* _Arg)
 	{
-		global::msclr.HashCell* b = _Arg;
+		global::msclr.FaceCell* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock16* ForwardMapValue(global::NativeInterop.NativeBlock16* _Val)
+	internal static unsafe global::NativeInterop.EdgeMapEntry* ForwardMapValue(global::NativeInterop.EdgeMapEntry* _Val)
 	{
-		global::NativeInterop.NativeBlock16* b = _Val;
+		global::NativeInterop.EdgeMapEntry* b = _Val;
 		return b;
 	}
 	internal static unsafe global::NativeInterop.EdgeNodeList* ForwardNodeList(global::NativeInterop.EdgeNodeList* _Val)
@@ -520,7 +520,7 @@ internal partial class Module1
 		return b;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool HasIntCurve(global::NativeInterop.NativeBlock105* b)
+	internal static unsafe bool HasIntCurve(global::NativeInterop.IntCurveImplPtr* b)
 	{
 		byte c;
 		if (*(long*)b != 0L)
@@ -549,25 +549,25 @@ internal partial class Module1
 		bool e = c != 0;
 		return e;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92* AllocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, ulong _Count)
+	internal static unsafe global::NativeInterop.EdgeMapNode* AllocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, ulong _Count)
 	{
-		global::NativeInterop.NativeRecord48Byte92* c = (global::NativeInterop.NativeRecord48Byte92*)AllocateBytesChecked(ComputeAllocationSize(_Count));
+		global::NativeInterop.EdgeMapNode* c = (global::NativeInterop.EdgeMapNode*)AllocateBytesChecked(ComputeAllocationSize(_Count));
 		return c;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94* AllocateFaceNodes(global::NativeInterop.FaceAllocator* b, ulong _Count)
+	internal static unsafe global::NativeInterop.FaceMapNode* AllocateFaceNodes(global::NativeInterop.FaceAllocator* b, ulong _Count)
 	{
-		global::NativeInterop.NativeRecord48Byte94* c = (global::NativeInterop.NativeRecord48Byte94*)AllocateBytesChecked(ComputeAllocationSize(_Count));
+		global::NativeInterop.FaceMapNode* c = (global::NativeInterop.FaceMapNode*)AllocateBytesChecked(ComputeAllocationSize(_Count));
 		return c;
 	}
-	internal static unsafe void DestroyMapNodeBuffer(global::NativeInterop.NativeRecord16Byte126* b)
+	internal static unsafe void DestroyMapNodeBuffer(global::NativeInterop.EdgeMapTempNode* b)
 	{
 		DestroyEdgeTempNode((global::NativeInterop.MapNodeBufferBase*)b);
 	}
-	internal static unsafe void DestroySetNodeBuffer(global::NativeInterop.NativeRecord16Byte124* b)
+	internal static unsafe void DestroySetNodeBuffer(global::NativeInterop.FaceMapTempNode* b)
 	{
 		DestroyFaceTempNode((global::NativeInterop.SetNodeBufferBase*)b);
 	}
-	internal static unsafe global::NativeInterop.EdgeAllocator* GetEdgeMapAllocatorHandle(global::NativeInterop.NativeRecord16Byte17* b)
+	internal static unsafe global::NativeInterop.EdgeAllocator* GetEdgeMapAllocatorHandle(global::NativeInterop.EdgeMapTree* b)
 	{
 		global::NativeInterop.EdgeAllocator* c = CastToEdgeAllocator((global::NativeInterop.EdgeAllocatorCell*)b);
 		return c;
@@ -577,11 +577,11 @@ internal partial class Module1
 		ulong b = 384307168202282325uL;
 		return b;
 	}
-	internal static unsafe void DeallocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, global::NativeInterop.NativeRecord48Byte92* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, global::NativeInterop.EdgeMapNode* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
-	internal static unsafe global::NativeInterop.FaceAllocator* GetFaceMapAllocatorHandle(global::NativeInterop.NativeRecord16Byte19* b)
+	internal static unsafe global::NativeInterop.FaceAllocator* GetFaceMapAllocatorHandle(global::NativeInterop.FaceMapTree* b)
 	{
 		global::NativeInterop.FaceAllocator* c = CastToFaceAllocator((global::NativeInterop.FaceAllocatorCell*)b);
 		return c;
@@ -591,7 +591,7 @@ internal partial class Module1
 		ulong b = 384307168202282325uL;
 		return b;
 	}
-	internal static unsafe void DeallocateFaceNodes(global::NativeInterop.FaceAllocator* b, global::NativeInterop.NativeRecord48Byte94* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateFaceNodes(global::NativeInterop.FaceAllocator* b, global::NativeInterop.FaceMapNode* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
@@ -637,15 +637,15 @@ internal partial class Module1
 		global::NativeInterop.IntCurveSlot* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::msclr.SlotCell* ForwardEdgeHandleRef(global::msclr.SlotCell* _Arg)
+	internal static unsafe global::msclr.EdgeCell* ForwardEdgeHandleRef(global::msclr.EdgeCell* _Arg)
 	{
-		global::msclr.SlotCell* b = _Arg;
+		global::msclr.EdgeCell* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock76* ConstructEdgePair(global::NativeInterop.NativeBlock76* b, global::msclr.SlotCell* c)
+	internal static unsafe global::NativeInterop.EdgeHandleRefTuple* ConstructEdgePair(global::NativeInterop.EdgeHandleRefTuple* b, global::msclr.EdgeCell* c)
 	{
 		ConstructEdgePairFromHandle(b, ForwardEdgeHandleRef(c));
-		global::NativeInterop.NativeBlock76* e = b;
+		global::NativeInterop.EdgeHandleRefTuple* e = b;
 		return e;
 	}
 	internal static unsafe global::NativeInterop.PairBase* ForwardPairBase(global::NativeInterop.PairBase* b)
@@ -653,15 +653,15 @@ internal partial class Module1
 		global::NativeInterop.PairBase* c = b;
 		return c;
 	}
-	internal static unsafe global::msclr.HashCell* ForwardFaceHandleRef(global::msclr.HashCell* _Arg)
+	internal static unsafe global::msclr.FaceCell* ForwardFaceHandleRef(global::msclr.FaceCell* _Arg)
 	{
-		global::msclr.HashCell* b = _Arg;
+		global::msclr.FaceCell* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock77* ConstructFacePair(global::NativeInterop.NativeBlock77* b, global::msclr.HashCell* c)
+	internal static unsafe global::NativeInterop.FaceHandleRefTuple* ConstructFacePair(global::NativeInterop.FaceHandleRefTuple* b, global::msclr.FaceCell* c)
 	{
 		ConstructFacePairFromHandle(b, ForwardFaceHandleRef(c));
-		global::NativeInterop.NativeBlock77* e = b;
+		global::NativeInterop.FaceHandleRefTuple* e = b;
 		return e;
 	}
 	internal static unsafe global::ATFRevitProducer.EdgeComparator* ForwardEdgeComparator(global::ATFRevitProducer.EdgeComparator* _Arg)
@@ -679,45 +679,45 @@ internal partial class Module1
 		global::ATFRevitProducer.FaceComparator* b = _Arg;
 		return b;
 	}
-	internal static unsafe void CopyEdgeNodePointer(global::NativeInterop.NativeRecord48Byte92** _Obj, global::NativeInterop.NativeRecord48Byte92** b)
+	internal static unsafe void CopyEdgeNodePointer(global::NativeInterop.EdgeMapNode** _Obj, global::NativeInterop.EdgeMapNode** b)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)ForwardEdgeNodeSlotRef(_Obj)) = *(long*)ForwardEdgeNodePointer(b);
 	}
-	internal static unsafe void CopyFaceNodePointer(global::NativeInterop.NativeRecord48Byte94** _Obj, global::NativeInterop.NativeRecord48Byte94** b)
+	internal static unsafe void CopyFaceNodePointer(global::NativeInterop.FaceMapNode** _Obj, global::NativeInterop.FaceMapNode** b)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)ForwardFaceNodeSlotRef(_Obj)) = *(long*)ForwardFaceNodePointer(b);
 	}
-	internal static unsafe void DestroyFaceNodePointer(global::NativeInterop.NativeRecord48Byte94** _Obj)
+	internal static unsafe void DestroyFaceNodePointer(global::NativeInterop.FaceMapNode** _Obj)
 	{
 	}
-	internal static unsafe global::NativeInterop.NativeBlock18* ForwardSetValue(global::NativeInterop.NativeBlock18* _Val)
+	internal static unsafe global::NativeInterop.FaceMapEntry* ForwardSetValue(global::NativeInterop.FaceMapEntry* _Val)
 	{
-		global::NativeInterop.NativeBlock18* b = _Val;
+		global::NativeInterop.FaceMapEntry* b = _Val;
 		return b;
 	}
-	internal static unsafe void ReleaseSetNode(global::NativeInterop.FaceAllocator* __unnamed000, global::NativeInterop.NativeBlock18* _Ptr)
+	internal static unsafe void ReleaseSetNode(global::NativeInterop.FaceAllocator* __unnamed000, global::NativeInterop.FaceMapEntry* _Ptr)
 	{
 		DeleteSetNode(_Ptr, 0u);
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94* ExchangeFaceNodePointer(global::NativeInterop.NativeRecord48Byte94** _Val, void** _New_val)
+	internal static unsafe global::NativeInterop.FaceMapNode* ExchangeFaceNodePointer(global::NativeInterop.FaceMapNode** _Val, void** _New_val)
 	{
-		global::NativeInterop.NativeRecord48Byte94* b;
-		global::NativeInterop.NativeRecord48Byte94* c = (global::NativeInterop.NativeRecord48Byte94*)*(long*)_Val;
+		global::NativeInterop.FaceMapNode* b;
+		global::NativeInterop.FaceMapNode* c = (global::NativeInterop.FaceMapNode*)*(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
 		b = c;
 		return b;
 	}
-	internal static unsafe void DestroyEdgeNodePointer(global::NativeInterop.NativeRecord48Byte92** _Obj)
+	internal static unsafe void DestroyEdgeNodePointer(global::NativeInterop.EdgeMapNode** _Obj)
 	{
 	}
-	internal static unsafe void ReleaseMapNode(global::NativeInterop.EdgeAllocator* __unnamed000, global::NativeInterop.NativeBlock16* _Ptr)
+	internal static unsafe void ReleaseMapNode(global::NativeInterop.EdgeAllocator* __unnamed000, global::NativeInterop.EdgeMapEntry* _Ptr)
 	{
 		DeleteMapNode(_Ptr, 0u);
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92* ExchangeEdgeNodePointer(global::NativeInterop.NativeRecord48Byte92** _Val, void** _New_val)
+	internal static unsafe global::NativeInterop.EdgeMapNode* ExchangeEdgeNodePointer(global::NativeInterop.EdgeMapNode** _Val, void** _New_val)
 	{
-		global::NativeInterop.NativeRecord48Byte92* b;
-		global::NativeInterop.NativeRecord48Byte92* c = (global::NativeInterop.NativeRecord48Byte92*)*(long*)_Val;
+		global::NativeInterop.EdgeMapNode* b;
+		global::NativeInterop.EdgeMapNode* c = (global::NativeInterop.EdgeMapNode*)*(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
 		b = c;
 		return b;
@@ -767,7 +767,7 @@ internal partial class Module1
 		return b;
 	}
 	[SpecialName]
-	internal static unsafe global::msclr.HashCell* CopyFaceHandle(global::msclr.HashCell* b, global::msclr.HashCell* r)
+	internal static unsafe global::msclr.FaceCell* CopyFaceHandle(global::msclr.FaceCell* b, global::msclr.FaceCell* r)
 	{
 		nint c = new IntPtr(*(long*)r);
 		IntPtr e;
@@ -776,7 +776,7 @@ internal partial class Module1
 		*(long*)b = (long)e.ToPointer();
 		return b;
 	}
-	internal static unsafe void* DeleteSetNode(global::NativeInterop.NativeBlock18* b, uint A_0)
+	internal static unsafe void* DeleteSetNode(global::NativeInterop.FaceMapEntry* b, uint A_0)
 	{
 		DestroyFaceMapPair(b);
 		if ((A_0 & 1u) != 0u)
@@ -786,7 +786,7 @@ internal partial class Module1
 		void* c = (void*)b;
 		return c;
 	}
-	internal static unsafe void* DeleteMapNode(global::NativeInterop.NativeBlock16* b, uint A_0)
+	internal static unsafe void* DeleteMapNode(global::NativeInterop.EdgeMapEntry* b, uint A_0)
 	{
 		DestroyEdgeMapPair(b);
 		if ((A_0 & 1u) != 0u)
@@ -797,7 +797,7 @@ internal partial class Module1
 		return c;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsEdgeLess(global::ATFRevitProducer.EdgeComparator* b, global::msclr.SlotCell* lhs, global::msclr.SlotCell* rhs)
+	internal static unsafe bool IsEdgeLess(global::ATFRevitProducer.EdgeComparator* b, global::msclr.EdgeCell* lhs, global::msclr.EdgeCell* rhs)
 	{
 		int e;
 		if (((GeometryObject)GetEdgeFromHandle(lhs)).GetHashCode() < ((GeometryObject)GetEdgeFromHandle(rhs)).GetHashCode())
@@ -811,12 +811,12 @@ internal partial class Module1
 		bool c = e != 0;
 		return c;
 	}
-	internal static unsafe global::ATFRevitProducer.EdgeComparator* CastToEdgeEntry(global::NativeInterop.NativeRecord16Byte17* b)
+	internal static unsafe global::ATFRevitProducer.EdgeComparator* CastToEdgeEntry(global::NativeInterop.EdgeMapTree* b)
 	{
 		global::ATFRevitProducer.EdgeComparator* c = CastToFaceEntryCell((global::NativeInterop.FaceEntryCell*)b);
 		return c;
 	}
-	internal static unsafe void DeallocateEdgeBlock(global::NativeInterop.EdgeAllocator* _Al, global::NativeInterop.NativeRecord48Byte92* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateEdgeBlock(global::NativeInterop.EdgeAllocator* _Al, global::NativeInterop.EdgeMapNode* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
@@ -825,7 +825,7 @@ internal partial class Module1
 		return b;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IsFaceLess(global::ATFRevitProducer.FaceComparator* b, global::msclr.HashCell* lhs, global::msclr.HashCell* rhs)
+	internal static unsafe bool IsFaceLess(global::ATFRevitProducer.FaceComparator* b, global::msclr.FaceCell* lhs, global::msclr.FaceCell* rhs)
 	{
 		int e;
 		if (((GeometryObject)GetFaceFromHandle(lhs)).GetHashCode() < ((GeometryObject)GetFaceFromHandle(rhs)).GetHashCode())
@@ -839,12 +839,12 @@ internal partial class Module1
 		bool c = e != 0;
 		return c;
 	}
-	internal static unsafe global::ATFRevitProducer.FaceComparator* CastToFaceEntry(global::NativeInterop.NativeRecord16Byte19* b)
+	internal static unsafe global::ATFRevitProducer.FaceComparator* CastToFaceEntry(global::NativeInterop.FaceMapTree* b)
 	{
 		global::ATFRevitProducer.FaceComparator* c = CastToVertexEntryCell((global::NativeInterop.VertexEntryCell*)b);
 		return c;
 	}
-	internal static unsafe void DeallocateFaceBlock(global::NativeInterop.FaceAllocator* _Al, global::NativeInterop.NativeRecord48Byte94* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateFaceBlock(global::NativeInterop.FaceAllocator* _Al, global::NativeInterop.FaceMapNode* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes((void*)_Ptr, _Count * 48uL);
 	}
@@ -853,7 +853,7 @@ internal partial class Module1
 		return b;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe Face GetFaceFromHandle(global::msclr.HashCell* b)
+	internal static unsafe Face GetFaceFromHandle(global::msclr.FaceCell* b)
 	{
 		Face c;
 		nint e = new IntPtr(*(long*)b);
@@ -862,7 +862,7 @@ internal partial class Module1
 		return c;
 	}
 	[SecuritySafeCritical]
-	internal static unsafe Edge GetEdgeFromHandle(global::msclr.SlotCell* b)
+	internal static unsafe Edge GetEdgeFromHandle(global::msclr.EdgeCell* b)
 	{
 		Edge c;
 		nint e = new IntPtr(*(long*)b);
@@ -885,14 +885,14 @@ internal partial class Module1
 		global::ATFRevitProducer.ATFPBodyCache** b = _Arg;
 		return b;
 	}
-	internal static unsafe global::msclr.SlotCell* CastToEdgeHandle(global::NativeInterop.NativeBlock16* _Val)
+	internal static unsafe global::msclr.EdgeCell* CastToEdgeHandle(global::NativeInterop.EdgeMapEntry* _Val)
 	{
-		global::msclr.SlotCell* b = (global::msclr.SlotCell*)_Val;
+		global::msclr.EdgeCell* b = (global::msclr.EdgeCell*)_Val;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92** ForwardEdgeNodePointer(global::NativeInterop.NativeRecord48Byte92** _Arg)
+	internal static unsafe global::NativeInterop.EdgeMapNode** ForwardEdgeNodePointer(global::NativeInterop.EdgeMapNode** _Arg)
 	{
-		global::NativeInterop.NativeRecord48Byte92** b = _Arg;
+		global::NativeInterop.EdgeMapNode** b = _Arg;
 		return b;
 	}
 	internal static unsafe bool* ForwardBoolPointer(bool* _Arg)
@@ -900,9 +900,9 @@ internal partial class Module1
 		bool* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock76* ConstructEdgePairFromHandle(global::NativeInterop.NativeBlock76* b, global::msclr.SlotCell* _This_arg)
+	internal static unsafe global::NativeInterop.EdgeHandleRefTuple* ConstructEdgePairFromHandle(global::NativeInterop.EdgeHandleRefTuple* b, global::msclr.EdgeCell* _This_arg)
 	{
-		global::msclr.SlotCell* c = ForwardEdgeHandleRef(_This_arg);
+		global::msclr.EdgeCell* c = ForwardEdgeHandleRef(_This_arg);
 		global::NativeInterop._Exact_args_t e = default;
 		ConstructEdgePairExact(b, e, c);
 		return b;
@@ -912,9 +912,9 @@ internal partial class Module1
 		global::NativeInterop.piecewise_construct_t* b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock76* ForwardEdgePair(global::NativeInterop.NativeBlock76* _Arg)
+	internal static unsafe global::NativeInterop.EdgeHandleRefTuple* ForwardEdgePair(global::NativeInterop.EdgeHandleRefTuple* _Arg)
 	{
-		global::NativeInterop.NativeBlock76* b = _Arg;
+		global::NativeInterop.EdgeHandleRefTuple* b = _Arg;
 		return b;
 	}
 	internal static unsafe global::NativeInterop.PairBase* ForwardEdgePairBase(global::NativeInterop.PairBase* _Arg)
@@ -922,118 +922,118 @@ internal partial class Module1
 		global::NativeInterop.PairBase* b = _Arg;
 		return b;
 	}
-	internal static unsafe void AssignEdgeNodePointer(global::NativeInterop.NativeRecord48Byte92** _Obj, global::NativeInterop.NativeRecord48Byte92** b)
+	internal static unsafe void AssignEdgeNodePointer(global::NativeInterop.EdgeMapNode** _Obj, global::NativeInterop.EdgeMapNode** b)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)ForwardEdgeNodeSlotRef(_Obj)) = *(long*)ForwardEdgeNodeSlotCopy(b);
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92** ForwardEdgeNodeSlot(global::NativeInterop.NativeRecord48Byte92** _Arg)
+	internal static unsafe global::NativeInterop.EdgeMapNode** ForwardEdgeNodeSlot(global::NativeInterop.EdgeMapNode** _Arg)
 	{
-		global::NativeInterop.NativeRecord48Byte92** b = _Arg;
+		global::NativeInterop.EdgeMapNode** b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92* ExchangeEdgeNodeSlot(global::NativeInterop.NativeRecord48Byte92** _Val, global::NativeInterop.NativeRecord48Byte92** _New_val)
+	internal static unsafe global::NativeInterop.EdgeMapNode* ExchangeEdgeNodeSlot(global::NativeInterop.EdgeMapNode** _Val, global::NativeInterop.EdgeMapNode** _New_val)
 	{
-		global::NativeInterop.NativeRecord48Byte92* b;
-		global::NativeInterop.NativeRecord48Byte92* c = (global::NativeInterop.NativeRecord48Byte92*)*(long*)_Val;
+		global::NativeInterop.EdgeMapNode* b;
+		global::NativeInterop.EdgeMapNode* c = (global::NativeInterop.EdgeMapNode*)*(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
 		b = c;
 		return b;
 	}
-	internal static unsafe global::msclr.HashCell* CastToFaceHandle(global::NativeInterop.NativeBlock18* _Val)
+	internal static unsafe global::msclr.FaceCell* CastToFaceHandle(global::NativeInterop.FaceMapEntry* _Val)
 	{
-		global::msclr.HashCell* b = (global::msclr.HashCell*)_Val;
+		global::msclr.FaceCell* b = (global::msclr.FaceCell*)_Val;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94** ForwardFaceNodePointer(global::NativeInterop.NativeRecord48Byte94** _Arg)
+	internal static unsafe global::NativeInterop.FaceMapNode** ForwardFaceNodePointer(global::NativeInterop.FaceMapNode** _Arg)
 	{
-		global::NativeInterop.NativeRecord48Byte94** b = _Arg;
+		global::NativeInterop.FaceMapNode** b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock77* ConstructFacePairFromHandle(global::NativeInterop.NativeBlock77* b, global::msclr.HashCell* _This_arg)
+	internal static unsafe global::NativeInterop.FaceHandleRefTuple* ConstructFacePairFromHandle(global::NativeInterop.FaceHandleRefTuple* b, global::msclr.FaceCell* _This_arg)
 	{
-		global::msclr.HashCell* c = ForwardFaceHandleRef(_This_arg);
+		global::msclr.FaceCell* c = ForwardFaceHandleRef(_This_arg);
 		global::NativeInterop._Exact_args_t e = default;
 		ConstructFacePairExact(b, e, c);
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock77* ForwardFacePair(global::NativeInterop.NativeBlock77* _Arg)
+	internal static unsafe global::NativeInterop.FaceHandleRefTuple* ForwardFacePair(global::NativeInterop.FaceHandleRefTuple* _Arg)
 	{
-		global::NativeInterop.NativeBlock77* b = _Arg;
+		global::NativeInterop.FaceHandleRefTuple* b = _Arg;
 		return b;
 	}
-	internal static unsafe void AssignFaceNodePointer(global::NativeInterop.NativeRecord48Byte94** _Obj, global::NativeInterop.NativeRecord48Byte94** b)
+	internal static unsafe void AssignFaceNodePointer(global::NativeInterop.FaceMapNode** _Obj, global::NativeInterop.FaceMapNode** b)
 	{
 		*(long*)PlacementNewSized(8uL, (void*)ForwardFaceNodeSlotRef(_Obj)) = *(long*)ForwardFaceNodeSlotCopy(b);
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94** ForwardFaceNodeSlot(global::NativeInterop.NativeRecord48Byte94** _Arg)
+	internal static unsafe global::NativeInterop.FaceMapNode** ForwardFaceNodeSlot(global::NativeInterop.FaceMapNode** _Arg)
 	{
-		global::NativeInterop.NativeRecord48Byte94** b = _Arg;
+		global::NativeInterop.FaceMapNode** b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94* ExchangeFaceNodeSlot(global::NativeInterop.NativeRecord48Byte94** _Val, global::NativeInterop.NativeRecord48Byte94** _New_val)
+	internal static unsafe global::NativeInterop.FaceMapNode* ExchangeFaceNodeSlot(global::NativeInterop.FaceMapNode** _Val, global::NativeInterop.FaceMapNode** _New_val)
 	{
-		global::NativeInterop.NativeRecord48Byte94* b;
-		global::NativeInterop.NativeRecord48Byte94* c = (global::NativeInterop.NativeRecord48Byte94*)*(long*)_Val;
+		global::NativeInterop.FaceMapNode* b;
+		global::NativeInterop.FaceMapNode* c = (global::NativeInterop.FaceMapNode*)*(long*)_Val;
 		*(long*)_Val = *(long*)_New_val;
 		b = c;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92** ForwardEdgeNodeSlotRef(global::NativeInterop.NativeRecord48Byte92** _Val)
+	internal static unsafe global::NativeInterop.EdgeMapNode** ForwardEdgeNodeSlotRef(global::NativeInterop.EdgeMapNode** _Val)
 	{
-		global::NativeInterop.NativeRecord48Byte92** b = _Val;
+		global::NativeInterop.EdgeMapNode** b = _Val;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94** ForwardFaceNodeSlotRef(global::NativeInterop.NativeRecord48Byte94** _Val)
+	internal static unsafe global::NativeInterop.FaceMapNode** ForwardFaceNodeSlotRef(global::NativeInterop.FaceMapNode** _Val)
 	{
-		global::NativeInterop.NativeRecord48Byte94** b = _Val;
+		global::NativeInterop.FaceMapNode** b = _Val;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock76* ConstructEdgePairExact(global::NativeInterop.NativeBlock76* b, global::NativeInterop._Exact_args_t __unnamed000, global::msclr.SlotCell* _This_arg)
+	internal static unsafe global::NativeInterop.EdgeHandleRefTuple* ConstructEdgePairExact(global::NativeInterop.EdgeHandleRefTuple* b, global::NativeInterop._Exact_args_t __unnamed000, global::msclr.EdgeCell* _This_arg)
 	{
 		global::NativeInterop._Exact_args_t c = default;
 		ForwardPairExact((global::NativeInterop.PairBase*)b, c);
 		AssignEdgeHandleSlot((global::NativeInterop.EdgeHandleSlot*)b, ForwardEdgeHandleRef(_This_arg));
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte92** ForwardEdgeNodeSlotCopy(global::NativeInterop.NativeRecord48Byte92** _Arg)
+	internal static unsafe global::NativeInterop.EdgeMapNode** ForwardEdgeNodeSlotCopy(global::NativeInterop.EdgeMapNode** _Arg)
 	{
-		global::NativeInterop.NativeRecord48Byte92** b = _Arg;
+		global::NativeInterop.EdgeMapNode** b = _Arg;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeBlock77* ConstructFacePairExact(global::NativeInterop.NativeBlock77* b, global::NativeInterop._Exact_args_t __unnamed000, global::msclr.HashCell* _This_arg)
+	internal static unsafe global::NativeInterop.FaceHandleRefTuple* ConstructFacePairExact(global::NativeInterop.FaceHandleRefTuple* b, global::NativeInterop._Exact_args_t __unnamed000, global::msclr.FaceCell* _This_arg)
 	{
 		global::NativeInterop._Exact_args_t c = default;
 		ForwardPairExact((global::NativeInterop.PairBase*)b, c);
 		AssignFaceHandleSlot((global::NativeInterop.FaceHandleSlot*)b, ForwardFaceHandleRef(_This_arg));
 		return b;
 	}
-	internal static unsafe global::NativeInterop.NativeRecord48Byte94** ForwardFaceNodeSlotCopy(global::NativeInterop.NativeRecord48Byte94** _Arg)
+	internal static unsafe global::NativeInterop.FaceMapNode** ForwardFaceNodeSlotCopy(global::NativeInterop.FaceMapNode** _Arg)
 	{
-		global::NativeInterop.NativeRecord48Byte94** b = _Arg;
+		global::NativeInterop.FaceMapNode** b = _Arg;
 		return b;
 	}
 	internal static unsafe global::NativeInterop.PairBase* ForwardPairExact(global::NativeInterop.PairBase* b, global::NativeInterop._Exact_args_t A_0)
 	{
 		return b;
 	}
-	internal static unsafe global::NativeInterop.EdgeHandleSlot* AssignEdgeHandleSlot(global::NativeInterop.EdgeHandleSlot* b, global::msclr.SlotCell* _Arg)
+	internal static unsafe global::NativeInterop.EdgeHandleSlot* AssignEdgeHandleSlot(global::NativeInterop.EdgeHandleSlot* b, global::msclr.EdgeCell* _Arg)
 	{
 		*(long*)b = (long)ForwardEdgeHandleRef(_Arg);
 		return b;
 	}
-	internal static unsafe global::msclr.SlotCell* GetEdgePairFirst(global::NativeInterop.NativeBlock76* _Tuple)
+	internal static unsafe global::msclr.EdgeCell* GetEdgePairFirst(global::NativeInterop.EdgeHandleRefTuple* _Tuple)
 	{
-		global::msclr.SlotCell* b = (global::msclr.SlotCell*)*(long*)_Tuple;
+		global::msclr.EdgeCell* b = (global::msclr.EdgeCell*)*(long*)_Tuple;
 		return b;
 	}
-	internal static unsafe global::NativeInterop.FaceHandleSlot* AssignFaceHandleSlot(global::NativeInterop.FaceHandleSlot* b, global::msclr.HashCell* _Arg)
+	internal static unsafe global::NativeInterop.FaceHandleSlot* AssignFaceHandleSlot(global::NativeInterop.FaceHandleSlot* b, global::msclr.FaceCell* _Arg)
 	{
 		*(long*)b = (long)ForwardFaceHandleRef(_Arg);
 		return b;
 	}
-	internal static unsafe global::msclr.HashCell* GetFacePairFirst(global::NativeInterop.NativeBlock77* _Tuple)
+	internal static unsafe global::msclr.FaceCell* GetFacePairFirst(global::NativeInterop.FaceHandleRefTuple* _Tuple)
 	{
-		global::msclr.HashCell* b = (global::msclr.HashCell*)*(long*)_Tuple;
+		global::msclr.FaceCell* b = (global::msclr.FaceCell*)*(long*)_Tuple;
 		return b;
 	}
 }

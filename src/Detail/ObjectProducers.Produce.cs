@@ -13,7 +13,7 @@ namespace Detail
             var pRevitProducerImpl = getRevitProducerImpl();
             var pOptions = pRevitProducerImpl->getRevitProducerOptions();
             var hDocument = Module1.GetOptionsDocument(pOptions);
-            var hView3D = hDocument?.GetElement(Module1.GetElementId((msclr.QueueCell*) pOptions)) as View3D;
+            var hView3D = hDocument?.GetElement(Module1.GetElementId((msclr.ElementIdCell*) pOptions)) as View3D;
             var hExporterContext = ATFRevitProducer.ATFPExporterContext.create(pRevitProducerImpl, hView3D);
             if (null == hExporterContext)
                 return;
@@ -31,7 +31,7 @@ namespace Detail
         protected override void produceATFObjectsVirtual()
         {
             var pRevitProducerImpl = getRevitProducerImpl();
-            IList<GeometryObject> hGeometryObjects = Module1.GetGeometryObjectList((msclr.BitCell*) ((byte*) pRevitProducerImpl->getRevitProducerOptions() + 8));
+            IList<GeometryObject> hGeometryObjects = Module1.GetGeometryObjectList((msclr.GeometryObjectListCell*) ((byte*) pRevitProducerImpl->getRevitProducerOptions() + 8));
             Module1.ProcessGeometryObjects(pRevitProducerImpl->getNodeProcessor(), hGeometryObjects);
         }
     }
@@ -79,6 +79,6 @@ namespace Detail
             pRevitProducerImpl->getRevitProducerOptions();
 
         private static unsafe ElementFilter createElementFilter(ATFRevitProducer.ATFPRevitProducerOptionsImpl* pFilterSettings) =>
-            Module1.GetElementMulticategoryFilter((msclr.BatchCell*) ((byte*) pFilterSettings + 16));
+            Module1.GetElementMulticategoryFilter((msclr.MulticategoryFilterCell*) ((byte*) pFilterSettings + 16));
     }
 }

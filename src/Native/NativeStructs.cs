@@ -244,6 +244,7 @@ namespace Detail
         }
     }
     internal unsafe partial struct PayloadRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PointInterfaceBase { private fixed byte m_bytes[8]; }
     namespace PropertyVariantValidation
     {
         namespace __l2
@@ -259,7 +260,6 @@ namespace Detail
     internal unsafe partial struct SchemaRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ScopeRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SingleParameter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SourceRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StateRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TargetRecord { private fixed byte m_bytes[8]; }
@@ -276,18 +276,25 @@ namespace InteropDetails
 namespace NativeInterop
 {
     internal unsafe partial struct AssemblyChildAdderDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyChildAdderPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyChildIdVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct AssemblyDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct AssemblyPtrHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct AssemblyPtrStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct AssemblyWithIGroupsDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyWithIGroupsPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct AssemblyWithIGroupsRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BRepDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BRepPointerBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BRepPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BRepRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BitsetReference { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockAllocator02 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockBase02 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockPair02 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BlockValue02 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BodyCacheCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BodyCachePtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BodyCacheSlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BodyDataDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BodyDataOwner { private fixed byte m_bytes[8]; }
@@ -295,12 +302,22 @@ namespace NativeInterop
     internal unsafe partial struct BoolOptional { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BoolOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct BoolOptionalLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct BoolVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ByteVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ByteVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CallbackSource { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CallbackTarget { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CategoryGroupMap { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryGroupMapConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryGroupMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryGroupMapIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryGroupMapNode { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct CategoryGroupMapTempNode { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct CategoryGroupMapTree { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct CategoryGroupPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryGroupRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CategoryIdSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChangeKeyVariant { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChangeKeyVariantDestroyLayer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChangeKeyVariantLayer1 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChangeKeyVariantLayer2 { private fixed byte m_bytes[8]; }
@@ -308,11 +325,13 @@ namespace NativeInterop
     internal unsafe partial struct ChangeKeyVariantLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CharAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CharAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CharVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderCompressedPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderDefaultDelete { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderDeleterHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ChildAdderPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPtrHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ChildAdderPtrStorage { private fixed byte m_bytes[8]; }
@@ -340,10 +359,17 @@ namespace NativeInterop
     internal unsafe partial struct CommonDataRefStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ComponentCollectorStore { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ComponentMap { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMapConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMapIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMapNode { private fixed byte m_bytes[56]; }
+    internal unsafe partial struct ComponentMapTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct ComponentMapTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ComponentMapUncheckedConstIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConeDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConeImplDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConeImplPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ConeImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterCore { private fixed byte m_bytes[16]; }
     internal unsafe partial struct ConverterHolder { private fixed byte m_bytes[8]; }
@@ -351,26 +377,41 @@ namespace NativeInterop
     internal unsafe partial struct ConverterOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterOptionalStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ConverterSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CreationResultConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CreationResultEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CreationResultIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CreationResultNode { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct CreationResultRefTuple { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CreationResultSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CreationResultTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct CurveAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveBuffer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveCreatorDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveCreatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveCreatorPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveCreatorVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurvePointerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurvePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveScoDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveScoPointerBase { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveScoPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveVectorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CurveVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CylinderDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CylinderHolderPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CylinderImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CylindricalHelixImplDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CylindricalHelixImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DeallocatableBuffer { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct DelayedPropertyCompressedPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyDefaultDelete { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DelayedPropertyDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DelayedPropertyPtrAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DelayedPropertyPtrAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DelayedPropertyPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DelayedPropertyVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DelayedPropertyVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCellAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCellAllocatorSource { private fixed byte m_bytes[8]; }
@@ -378,20 +419,30 @@ namespace NativeInterop
     internal unsafe partial struct DocumentHandleDequeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentHandleDequeAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentHandleDequeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DocumentHandleStack { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentMapAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentQueue { private fixed byte m_bytes[40]; }
     internal unsafe partial struct DocumentQueueBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DoubleAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DoubleLess { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct DoubleVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DoubleVectorIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DoubleVectorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DoubleVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EdgeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EdgeAllocatorCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeHandleRefTuple { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EdgeHandleSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeMapConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeMapIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeMapNode { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct EdgeMapTempNode { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct EdgeMapTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct EdgeNodeIteratorBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EdgeNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ElementIdComparer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementProviderOptional { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ElementProviderOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ElementProviderOptionalLayer1 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ElementProviderOptionalLayer2 { private fixed byte m_bytes[8]; }
@@ -401,20 +452,43 @@ namespace NativeInterop
     internal unsafe partial struct EllipseDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EllipseHolderPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct EllipseImplDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EllipseImplPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ExportContextRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceAllocatorCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceComparatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceEntryCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleRefTuple { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleSetConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleSetHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleSetInsertResult { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleSetIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceHandleSetNode { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct FaceHandleSetTempNode { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct FaceHandleSetTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct FaceHandleSlot { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceMapConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceMapIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceMapNode { private fixed byte m_bytes[48]; }
+    internal unsafe partial struct FaceMapTempNode { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct FaceMapTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct FaceNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FaceSetIteratorBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FamilyGroupDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FamilyGroupMapAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupMapNode { private fixed byte m_bytes[48]; }
     internal unsafe partial struct FamilyGroupMapNodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupMapTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct FamilyGroupPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyGroupRef { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildAdderPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FileChildIdVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildPointerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileChildVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileDeleter { private fixed byte m_bytes[8]; }
@@ -426,6 +500,8 @@ namespace NativeInterop
     internal unsafe partial struct FileOptionalLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FileOptionalLayer6 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct FilePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FilePtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GeometryObjectTagStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct GroupList { private fixed byte m_bytes[64]; }
     internal unsafe partial struct GroupListEntry { private fixed byte m_bytes[16]; }
     internal unsafe partial struct GroupListNode { private fixed byte m_bytes[8]; }
@@ -439,19 +515,26 @@ namespace NativeInterop
     internal unsafe partial struct HelixHolderPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IPropertyDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IPropertyPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ISurfacePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IValueCompressedPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IValueDefaultDelete { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IValueDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IValuePtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IValuePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IdMapDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IdMapPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IdMapPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct InPlaceIndex0 { private fixed byte m_bytes[1]; }
     internal unsafe partial struct InPlaceIndex2 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct InPlaceNameTag { private fixed byte m_bytes[1]; }
     internal unsafe partial struct IndexTag { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InputAdapterPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct InputAdapterPtrBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct InstanceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct InstancePtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct InstancePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntCurveCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IntCurveImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntCurveSlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntHolderCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct IntSlot { private fixed byte m_bytes[8]; }
@@ -463,14 +546,21 @@ namespace NativeInterop
     internal unsafe partial struct JsonArrayCreatePtr2 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonArrayCreatePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonArrayIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonArrayVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonArrayVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonControlCharBuffer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectConstIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectCreatePtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectCreatePtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectKeyLess { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectLessPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectMap { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectMap2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonObjectMapTree { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct JsonObjectNode { private fixed byte m_bytes[80]; }
     internal unsafe partial struct JsonObjectNodeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectNodeAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonObjectTree { private fixed byte m_bytes[8]; }
@@ -481,6 +571,7 @@ namespace NativeInterop
     internal unsafe partial struct JsonParserCallbackBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonPointerAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonPointerAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct JsonPointerVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonSerializerNumberBuffer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonSerializerStringBuffer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct JsonStringAllocator { private fixed byte m_bytes[8]; }
@@ -496,6 +587,7 @@ namespace NativeInterop
     internal unsafe partial struct LineDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LineHolderPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LineImplDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct LineImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ListHeadPointer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ListHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MapHolder { private fixed byte m_bytes[8]; }
@@ -508,7 +600,12 @@ namespace NativeInterop
     internal unsafe partial struct MapNodeBufferBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MarkerRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MaterialComparatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapNode { private fixed byte m_bytes[48]; }
     internal unsafe partial struct MaterialMapNodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MaterialMapTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct MaterialMapTreeValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MaterialMapUncheckedConstIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct MeshDeleter { private fixed byte m_bytes[8]; }
@@ -519,183 +616,29 @@ namespace NativeInterop
     internal unsafe partial struct NameOptionalLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameOptionalLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameSetAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameSetNode { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameSetNodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameSetTree { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct NameSetTreeNode { private fixed byte m_bytes[48]; }
     internal unsafe partial struct NameSetTreeValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameStrategyCompressedPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameStrategyDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NameStrategyPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NameStrategyPtrPair { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock01 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock02 { private fixed byte m_bytes[40]; }
-    internal unsafe partial struct NativeBlock03 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock03Base { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock03Core { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeBlock03Holder { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock03Optional { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock03Slot { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock03Storage { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock04 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock05 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock08 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock09 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock10 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock100 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock101 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock102 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock103 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock104 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock105 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock106 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock107 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock108 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock109 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock11 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock110 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock111 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock112 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock113 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock114 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock115 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock116 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock117 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock118 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock119 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock12 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock120 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock121 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock122 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock123 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock126 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock14 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock15 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock16 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock17 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock18 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock19 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock20 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock23 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock45 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock46 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock47 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock48 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock49 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock50 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock51 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock52 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock53 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock54 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock55 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock56 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock57 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock58 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock59 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock61 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock62 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock64 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock68 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock70 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock71 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock72 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock73 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock74 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock75 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock76 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock77 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock79 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock80 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock81 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock82 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock83 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock84 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock85 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock85Deleter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock85Pair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeBlock86 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock86Deleter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock86Pair { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock87 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock88 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock89 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock90 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock91 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock92 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock93 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock94 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock95 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock96 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock96Deleter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock96Pair { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock97 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock97Deleter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock97Pair { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock98 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock98Deleter { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock98Pair { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeBlock99 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeInsertPosition { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord16Byte10 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte11 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte116 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte118 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte12 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte120 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte121 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte122 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte123 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte124 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte126 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte129 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte13 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte14 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte15 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte16 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte17 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte18 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte19 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte20 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte21 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte22 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte23 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord16Byte24 { private fixed byte m_bytes[16]; }
-    internal unsafe partial struct NativeRecord16Byte25 { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NativeRecord32Byte83 { private fixed byte m_bytes[32]; }
-    internal unsafe partial struct NativeRecord40Byte84 { private fixed byte m_bytes[40]; }
-    internal unsafe partial struct NativeRecord40Byte87 { private fixed byte m_bytes[40]; }
-    internal unsafe partial struct NativeRecord40Byte90 { private fixed byte m_bytes[40]; }
-    internal unsafe partial struct NativeRecord48Byte82 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord48Byte91 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord48Byte92 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord48Byte93 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord48Byte94 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord48Byte95 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord48Byte96 { private fixed byte m_bytes[48]; }
-    internal unsafe partial struct NativeRecord56Byte85 { private fixed byte m_bytes[56]; }
-    internal unsafe partial struct NativeRecord56Byte88 { private fixed byte m_bytes[56]; }
-    internal unsafe partial struct NativeRecord64Byte86 { private fixed byte m_bytes[64]; }
-    internal unsafe partial struct NativeRecord72Byte89 { private fixed byte m_bytes[72]; }
-    internal unsafe partial struct NativeRecord80Byte97 { private fixed byte m_bytes[80]; }
     internal unsafe partial struct NativeRecord8Byte03 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte132 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte133 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte26 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte28 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte29 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte30 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte31 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte32 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte33 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte34 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte36 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte37 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte39 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte73 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte74 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte75 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte76 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeRecord8Byte77 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte78 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte79 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NativeRecord8Byte80 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8Byte81 { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct NativeRecord8ByteConst { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NewJsonArrayHolder { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NewJsonObjectHolder { private fixed byte m_bytes[16]; }
     internal unsafe partial struct NodeBuffer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeBufferCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeBufferSlot { private fixed byte m_bytes[8]; }
@@ -703,17 +646,28 @@ namespace NativeInterop
     internal unsafe partial struct NodeProcessorDefaultDelete { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeProcessorDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeProcessorPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NodeProcessorPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NodeProcessorPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NurbsCurveDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NurbsCurveImplDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NurbsCurveImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct NurbsSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NurbsSurfaceImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectManagerDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectManagerPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectManagerPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectManagerPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectManagerRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ObjectRef { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectTypeCountMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ObjectTypeCountMapNode { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct ObjectTypeCountMapTempNode { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct ObjectTypeCountMapTree { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct ObjectTypeRefTuple { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OffsetDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OffsetPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OffsetSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct OffsetSurfaceImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct OptionalBodyData { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PairBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParametersCreationResultSlot { private fixed byte m_bytes[8]; }
@@ -725,15 +679,22 @@ namespace NativeInterop
     internal unsafe partial struct ParametersIdOptionalLayer3 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParametersIdOptionalLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParametersIdOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdOrTypeOptional { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdRefTuple { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdRefTupleB { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParametersIdRefTupleVal { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParametersIdRefTupleValB { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ParametersIdTuple { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ParametersIdTupleVal { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartChildAdderDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildAdderPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartChildAdderPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartChildIdAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartChildIdAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartChildIdVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartChildIdVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PartPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartialChangeKeyStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PartialKeySlot { private fixed byte m_bytes[8]; }
@@ -741,23 +702,31 @@ namespace NativeInterop
     internal unsafe partial struct PlAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PlAllocatorPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PlaneDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PlaneImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PlanePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PointDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PointPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PointPtrHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolyLineDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolyLinePointerBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolyLinePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolyLinePtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolygonAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolygonAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolygonMeshPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolygonOptional { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonOptionalBase { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonOptionalCopy { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonOptionalDestruct { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonOptionalElement { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonOptionalMove { private fixed byte m_bytes[40]; }
     internal unsafe partial struct PolygonOptionalStorage { private fixed byte m_bytes[40]; }
+    internal unsafe partial struct PolygonVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PolygonVectorValue { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertyManagerRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PropertySchemaPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PropertySingleDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PropertySinglePtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PropertySinglePtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PropertyVariant { private fixed byte m_bytes[8]; }
     internal unsafe partial struct PropertyVariantBase { private fixed byte m_bytes[8]; }
@@ -798,40 +767,34 @@ namespace NativeInterop
     internal unsafe partial struct RecordStore20 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ReferencedFileAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ReferencedFileAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ReferencedFileVector { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ReferencedFileVectorValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ReleaseCallback { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RenderStyleDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RenderStylePointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RenderStylePtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitProducerImplRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RevolvedDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RevolvedPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RevolvedSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevolvedSurfaceImplPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RuledDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RuledPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct RuledSurfaceDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RuledSurfaceImplPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SchemaStrategyCompressedPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SchemaStrategyDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SchemaStrategyPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SchemaStrategyPtrPair { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SetCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetNodeBufferBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetRecord { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SetSlot { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SingleParameterDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SingleParameterPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SingleParameterPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SlotAllocatorSource { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordA { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordB { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordC { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordD { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordE { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordF { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordG { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordH { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordI { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordK { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordL { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordM { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordN { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotRecordWide { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StdString { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StdStringIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StdStringPair { private fixed byte m_bytes[8]; }
@@ -842,6 +805,7 @@ namespace NativeInterop
     internal unsafe partial struct StringLessComparerPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StylesMapDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct StylesMapPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct StylesMapPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SurfaceBuffer { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SurfaceDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct SurfaceHandle { private fixed byte m_bytes[8]; }
@@ -855,21 +819,36 @@ namespace NativeInterop
     internal unsafe partial struct TimeOptionalLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TimeOptionalLayer6 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TraceRecord { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct Tree56ConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56Entry { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree56LessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56Node { private fixed byte m_bytes[56]; }
     internal unsafe partial struct Tree56NodeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree56NodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree56TempNode { private fixed byte m_bytes[16]; }
     internal unsafe partial struct Tree56TempNodeBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree56UncheckedConstIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree56Value { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct Tree64ConstIterator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64Entry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64Iterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree64LessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64Node { private fixed byte m_bytes[64]; }
     internal unsafe partial struct Tree64NodeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree64NodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree64TempNode { private fixed byte m_bytes[16]; }
     internal unsafe partial struct Tree64TempNodeBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree64UncheckedConstIterator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree64Value { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72 { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct Tree72Entry { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree72LessPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72Node { private fixed byte m_bytes[72]; }
     internal unsafe partial struct Tree72NodeAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree72NodeAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Tree72TempNode { private fixed byte m_bytes[16]; }
     internal unsafe partial struct Tree72TempNodeBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Tree72Value { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeHeadSource { private fixed byte m_bytes[8]; }
@@ -878,10 +857,22 @@ namespace NativeInterop
     internal unsafe partial struct TreeNodeList { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeSizeHolder { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TreeSizeSource { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TrivialOptional { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TrivialOptionalBase { private fixed byte m_bytes[16]; }
+    internal unsafe partial struct TrivialOptionalLayer1 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TrivialOptionalLayer2 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TrivialOptionalLayer3 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TrivialOptionalLayer4 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TrivialOptionalLayer5 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeGroupDeleter { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeGroupMapAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupMapEntry { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupMapNode { private fixed byte m_bytes[48]; }
     internal unsafe partial struct TypeGroupMapNodeAllocator { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupMapTree { private fixed byte m_bytes[16]; }
     internal unsafe partial struct TypeGroupPointerPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TypeGroupRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeLess { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeLessPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct TypeNodeAllocator { private fixed byte m_bytes[8]; }
@@ -899,8 +890,11 @@ namespace NativeInterop
     internal unsafe partial struct TypeTreeValue { private fixed byte m_bytes[8]; }
     internal unsafe partial struct UintAllocator { private fixed byte m_bytes[8]; }
     internal unsafe partial struct UintAllocatorPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UintVector { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UnitOptional { private fixed byte m_bytes[8]; }
     internal unsafe partial struct UnitOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct UnitOptionalLayer { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct UniverseRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf16StringOptional { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf16StringOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf16StringOptionalLayer1 { private fixed byte m_bytes[8]; }
@@ -908,6 +902,7 @@ namespace NativeInterop
     internal unsafe partial struct Utf16StringOptionalLayer3 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf16StringOptionalLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf16StringOptionalLayer5 { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Utf16StringRef { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf8StringLess { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf8StringOptionalBase { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf8StringOptionalLayer1 { private fixed byte m_bytes[8]; }
@@ -916,9 +911,14 @@ namespace NativeInterop
     internal unsafe partial struct Utf8StringOptionalLayer4 { private fixed byte m_bytes[8]; }
     internal unsafe partial struct Utf8Tag { private fixed byte m_bytes[1]; }
     internal unsafe partial struct ValueIdDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueIdPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ValueIdPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ValueJsonDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueJsonPtr { private fixed byte m_bytes[8]; }
     internal unsafe partial struct ValueJsonPtrPair { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueWStringDeleter { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueWStringPtr { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ValueWStringPtrPair { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantStorage { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantStorageLeaf { private fixed byte m_bytes[8]; }
     internal unsafe partial struct VariantStorageNode { private fixed byte m_bytes[8]; }
@@ -986,47 +986,47 @@ namespace NativeInterop
 namespace msclr
 {
     internal unsafe partial struct ApplicationHandleCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct BatchCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct BitCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CategoryCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct CellWrapper { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ChunkCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct CountCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct CurveCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct DocumentHandleCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct FlagCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct GuardCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct HashCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct IndexCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct KeyCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct LatchCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeArrayArrayCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeArrayCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct EdgeCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementIdCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ElementTypeCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FaceCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct FamilyNameCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GeometryNodeCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct GeometryObjectListCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct IdManagerCell { private fixed byte m_bytes[8]; }
     internal unsafe partial struct LinkCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct LockCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct MarkCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct MonitorCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ObjectCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct PairCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct PoolCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ProbeCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct QueueCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct RangeCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct RelayCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct RouteCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SegmentCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SignalCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SlotCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct SpanCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct StackCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct TableCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ThreadCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct TicketCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct TimerCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct ValueCell { private fixed byte m_bytes[8]; }
-    internal unsafe partial struct WrapperCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ManagedObjectCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MeshCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct MulticategoryFilterCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct NurbsSurfaceDataCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct PolyLineCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct ProducerApplicationCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitLumpInfoCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitLumpInfoListCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitParameterCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct RevitShellInfoCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SolidCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct SurfaceCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Transform1DCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct Transform2DCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct TransformCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VertexInfoCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct VertexInfoMapCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct XyzCell { private fixed byte m_bytes[8]; }
+    internal unsafe partial struct XyzListCell { private fixed byte m_bytes[8]; }
     namespace interop
     {
         namespace details
         {
-            internal unsafe partial struct InteropCell { private fixed byte m_bytes[8]; }
+            internal unsafe partial struct CharBuffer { private fixed byte m_bytes[8]; }
         }
     }
 }

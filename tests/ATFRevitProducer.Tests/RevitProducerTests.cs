@@ -133,7 +133,7 @@ public unsafe class RevitProducerTests
         var links = objects.Where(o => o.Component?.TypeTag == "ATFPAssemblyWithIGroups").ToList();
         Assert.Equal(new double[] { 1, 5 }, links.Select(o => o.Transform[0]));
         Assert.Same(links[0].Component, links[1].Component);
-        var referencedFiles = (NativeInterop.SlotRecordD*)((byte*)Assert.Single(objects, o => o.Name == "host" && o.TypeTag == "ATFPFile").Object + Module1.k_fileReferencedFilesOffset);
+        var referencedFiles = (NativeInterop.ReferencedFileVector*)((byte*)Assert.Single(objects, o => o.Name == "host" && o.TypeTag == "ATFPFile").Object + Module1.k_fileReferencedFilesOffset);
         Assert.Equal(32, ((long*)referencedFiles)[1] - ((long*)referencedFiles)[0]);
         var referencedFile = Module1.GetReferencedFileAt(referencedFiles, 0);
         Assert.Equal("linked", UTF8String.ToString(Module1.ToReferencedFileName(referencedFile)));
@@ -149,7 +149,7 @@ public unsafe class RevitProducerTests
         document.AddElement(new Element { Name = "Roof", Category = Category.GetCategory(document, BuiltInCategory.OST_Roofs), Geometry = Box(XYZ.Zero, new XYZ(1, 1, 1)) });
         var filter = new ElementMulticategoryFilter(new[] { BuiltInCategory.OST_Walls });
 
-        var objects = Produce(document, null, options => Module1.SetMulticategoryFilter((msclr.BatchCell*)(options + 16), filter));
+        var objects = Produce(document, null, options => Module1.SetMulticategoryFilter((msclr.MulticategoryFilterCell*)(options + 16), filter));
 
         Assert.Equal(new[] { "Wall" }, objects.Where(o => o.TypeTag == "ATFPInstance").Select(o => o.Name));
     }
@@ -160,7 +160,7 @@ public unsafe class RevitProducerTests
         var document = new Document("model");
         IList<GeometryObject> geometry = new GeometryObject[] { Solid.CreateBox(XYZ.Zero, new XYZ(1, 1, 1)), Line.CreateBound(XYZ.Zero, new XYZ(1, 0, 0)) };
 
-        var objects = Produce(document, null, options => Module1.SetGeometryObjects((msclr.BitCell*)(options + 8), geometry));
+        var objects = Produce(document, null, options => Module1.SetGeometryObjects((msclr.GeometryObjectListCell*)(options + 8), geometry));
 
         var part = Assert.Single(objects, o => o.TypeTag == "ATFPPart");
         Assert.Equal("model", part.Parent.Name);
@@ -177,7 +177,7 @@ public unsafe class RevitProducerTests
         document.AddElement(new Element { Name = "Wall", Category = Category.GetCategory(document, BuiltInCategory.OST_Walls), Geometry = Box(XYZ.Zero, new XYZ(1, 1, 1)) });
         var filter = new ElementMulticategoryFilter(new[] { BuiltInCategory.OST_GenericModel });
 
-        var objects = Produce(document, null, options => Module1.SetMulticategoryFilter((msclr.BatchCell*)(options + 16), filter));
+        var objects = Produce(document, null, options => Module1.SetMulticategoryFilter((msclr.MulticategoryFilterCell*)(options + 16), filter));
 
         var instance = Assert.Single(objects, o => o.TypeTag == "ATFPInstance");
         Assert.Equal("Table 1", instance.Name);
@@ -189,7 +189,7 @@ public unsafe class RevitProducerTests
     {
         IList<GeometryObject> geometry = new GeometryObject[0];
 
-        var objects = Produce(new Document("model"), null, options => Module1.SetGeometryObjects((msclr.BitCell*)(options + 8), geometry));
+        var objects = Produce(new Document("model"), null, options => Module1.SetGeometryObjects((msclr.GeometryObjectListCell*)(options + 8), geometry));
 
         Assert.Empty(objects);
     }
@@ -200,11 +200,11 @@ public unsafe class RevitProducerTests
         var surface = HermiteSurface.Create(new[] { new XYZ(0, 0, 0), new XYZ(1, 0, 1), new XYZ(2, 0, 0), new XYZ(0, 1, 0), new XYZ(1, 1, 1), new XYZ(2, 1, 0) }, 3);
         IList<GeometryObject> geometry = new GeometryObject[] { new Solid(new[] { new Face(surface, null, true, new BoundingBoxUV(0, 0, 2, 1)) }) };
 
-        var brep = Assert.Single(Produce(new Document("model"), null, options => Module1.SetGeometryObjects((msclr.BitCell*)(options + 8), geometry)), o => o.TypeTag == "ATFPBRep");
+        var brep = Assert.Single(Produce(new Document("model"), null, options => Module1.SetGeometryObjects((msclr.GeometryObjectListCell*)(options + 8), geometry)), o => o.TypeTag == "ATFPBRep");
 
         byte* nurbs = (byte*)Assert.Single(Module1.GetBRepFaceSurfaces((ATFRevitProducer.ATFPBRep*)brep.Object));
         Assert.Equal(Module1.k_nurbsSurfaceKind, *(long*)nurbs);
-        NurbsSurfaceData data = Module1.GetNurbsSurfaceData((msclr.TimerCell*)(nurbs + Module1.k_surfaceExtraOffset)), expected = ExportUtils.GetNurbsSurfaceDataForSurface(surface);
+        NurbsSurfaceData data = Module1.GetNurbsSurfaceData((msclr.NurbsSurfaceDataCell*)(nurbs + Module1.k_surfaceExtraOffset)), expected = ExportUtils.GetNurbsSurfaceDataForSurface(surface);
         Assert.Equal(new[] { 3, 3 }, new[] { data.DegreeU, data.DegreeV });
         Assert.Equal(expected.GetKnotsU(), data.GetKnotsU());
         Assert.Equal(expected.GetControlPoints().Select(p => p.ToString()), data.GetControlPoints().Select(p => p.ToString()));
