@@ -27,9 +27,9 @@ internal unsafe partial class Module1
 
     internal static void DestroyConverterCore(ConverterCore* _This) => ResetConverterCore(_This);
 
-    internal static void ResetNativeBlock03Core(TrivialOptionalBase* _This) { *((byte*)_This + 8) = 0; }
+    internal static void ResetTrivialOptionalBase(TrivialOptionalBase* _This) { *((byte*)_This + 8) = 0; }
 
-    internal static void DestroyNativeBlock03Core(TrivialOptionalBase* _This) => ResetNativeBlock03Core(_This);
+    internal static void DestroyTrivialOptionalBase(TrivialOptionalBase* _This) => ResetTrivialOptionalBase(_This);
 
     internal static void InvokeReleaseFunctor(ulong _Idx, ReleaseCallback* _Func, ObjectRef* _Obj) => ReleaseFunctor(_Func, (CallbackSource*)_Obj);
 

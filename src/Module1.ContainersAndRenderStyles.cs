@@ -917,7 +917,7 @@ internal partial class Module1
     }
     internal static unsafe void ResetAflContainer(DelayedPropertyVector* _this)
     {
-        TidySlotRecord(_this);
+        TidyDelayedPropertyVector(_this);
     }
     internal static unsafe SlotAllocator* GetDelayedPropertyVectorAllocatorBase(DelayedPropertyVector* _this)
     {

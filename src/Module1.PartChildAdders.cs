@@ -865,7 +865,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NativeInterop.PartChildIdVector** PassSlotRecordCSlot(NativeInterop.PartChildIdVector** _Arg)
+    internal static unsafe NativeInterop.PartChildIdVector** PassPartChildIdVectorSlot(NativeInterop.PartChildIdVector** _Arg)
     {
         NativeInterop.PartChildIdVector** result = _Arg;
         return result;

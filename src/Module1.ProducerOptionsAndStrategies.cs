@@ -27,7 +27,7 @@ internal unsafe partial class Module1
             _First = CastToDelayedPropertyDeleter((NativeInterop.DelayedPropertyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
-            InvokeNativeBlock96Deleter(_First, _Count);
+            InvokeDelayedPropertyDeleter(_First, _Count);
         }
     }
 
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
             _First = CastToAfz((NativeInterop.ValueWStringPtrPair*)_This);
             long _Count;
             _Count = *(long*)_This;
-            InvokeNativeBlock85Deleter(_First, _Count);
+            InvokeValueWStringDeleter(_First, _Count);
         }
     }
 
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
             _First = CastToIValueDeleter((NativeInterop.IValueCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
-            InvokeNativeBlock86Deleter(_First, _Count);
+            InvokeIValueDeleter(_First, _Count);
         }
     }
 
@@ -248,7 +248,7 @@ internal unsafe partial class Module1
             _First = CastToAgd((NativeInterop.SchemaStrategyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
-            InvokeNativeBlock98Deleter(_First, _Count);
+            InvokeSchemaStrategyDeleter(_First, _Count);
         }
     }
 
@@ -268,7 +268,7 @@ internal unsafe partial class Module1
             _First = CastToAgf((NativeInterop.NameStrategyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
-            InvokeNativeBlock97Deleter(_First, _Count);
+            InvokeNameStrategyDeleter(_First, _Count);
         }
     }
 
@@ -1271,7 +1271,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyAhj(NativeInterop.TrivialOptionalLayer5* _This)
     {
-        DestroyNativeBlock03Core((NativeInterop.TrivialOptionalBase*)_This);
+        DestroyTrivialOptionalBase((NativeInterop.TrivialOptionalBase*)_This);
     }
 
     internal static void DestroyAhk(NativeInterop.ConverterBase* _This)
@@ -1358,7 +1358,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.TrivialOptionalLayer5* ResetAhj(NativeInterop.TrivialOptionalLayer5* _This)
     {
-        ResetNativeBlock03Core((NativeInterop.TrivialOptionalBase*)_This);
+        ResetTrivialOptionalBase((NativeInterop.TrivialOptionalBase*)_This);
 
         return _This;
     }

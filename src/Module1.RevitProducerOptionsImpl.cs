@@ -27,13 +27,13 @@ internal unsafe partial class Module1
         *(long*)((byte*)@this + 8) = 0;
     }
 
-    internal static void InvokeNativeBlock85Deleter(NativeInterop.ValueWStringDeleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeValueWStringDeleter(NativeInterop.ValueWStringDeleter* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock86Deleter(NativeInterop.IValueDefaultDelete* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeIValueDeleter(NativeInterop.IValueDefaultDelete* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock96Deleter(NativeInterop.DelayedPropertyDefaultDelete* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeDelayedPropertyDeleter(NativeInterop.DelayedPropertyDefaultDelete* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock97Deleter(NativeInterop.NameStrategyDeleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeNameStrategyDeleter(NativeInterop.NameStrategyDeleter* _This, long _Ptr) => delete((void*)_Ptr);
 
-    internal static void InvokeNativeBlock98Deleter(NativeInterop.SchemaStrategyDeleter* _This, long _Ptr) => delete((void*)_Ptr);
+    internal static void InvokeSchemaStrategyDeleter(NativeInterop.SchemaStrategyDeleter* _This, long _Ptr) => delete((void*)_Ptr);
 }

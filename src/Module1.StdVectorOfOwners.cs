@@ -4,7 +4,7 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>vector::_Tidy: destroys each owner (deleting what it holds), frees the storage, and empties the vector.</summary>
-    internal static void TidySlotRecord(DelayedPropertyVector* self)
+    internal static void TidyDelayedPropertyVector(DelayedPropertyVector* self)
     {
         long* vector = (long*)self;
         if (0L == vector[0])
