@@ -75,7 +75,7 @@ internal unsafe partial class Module1
         byte* mesh = AllocateZeroed(232);
         AllocateMeshHandle((msclr.MeshCell*)(mesh + k_meshRevitMeshOffset), hMesh);
         long* polygons = (long*)(mesh + k_meshPolygonsOffset);
-        polygons[0] = (long)AllocateAatRaw(GetAbnFromAbi((PolygonVector*)polygons), (ulong)count);
+        polygons[0] = (long)AllocateOptionalPolygonsRaw(GetPolygonVectorAllocator((PolygonVector*)polygons), (ulong)count);
         polygons[1] = polygons[2] = polygons[0] + 40L * count;
         ATFPPolygon polygon;
         uint* indices = stackalloc uint[3];
@@ -85,8 +85,8 @@ internal unsafe partial class Module1
             for (int vertex = 0; vertex < 3; ++vertex)
                 indices[vertex] = triangle.get_Index(vertex);
             *(long*)&polygon = 0L;
-            SetAbgValue((VertexIndexTriple*)((byte*)&polygon + 8), indices);
-            AssignPolygonAat((PolygonOptionalElement*)(polygons[0] + 40L * index), &polygon);
+            SetVertexIndexTripleValue((VertexIndexTriple*)((byte*)&polygon + 8), indices);
+            ConstructOptionalPolygon((PolygonOptionalElement*)(polygons[0] + 40L * index), &polygon);
         }
         SetCreationResultEnum(pResult, ATFPGeometryCreationResult.Enum._OK);
         return (ATFPPolygonMesh*)mesh;

@@ -70,7 +70,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyNativeRecord16Byte24(NativeRecord16Byte24* _This) => DeleteHeldPointer((DeallocatableBuffer*)_This);
 
-    internal static bool EqualsAgv(CreationResultIterator* _This, CreationResultIterator* _Right) => *(long*)_This == *(long*)_Right;
+    internal static bool IsSameCreationResultIterator(CreationResultIterator* _This, CreationResultIterator* _Right) => *(long*)_This == *(long*)_Right;
 
     internal static ATF.UTF8String* GetChangeKeyName(ATFRevitProducerUtil.PartialChangeKey* partialChangeKey) => (ATF.UTF8String*)partialChangeKey;
 

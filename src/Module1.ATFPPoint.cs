@@ -18,7 +18,7 @@ internal unsafe partial class Module1
             GCHandle.FromIntPtr(new IntPtr(*cell)).Free();
             *cell = 0L;
         }
-        ReleaseAak((Detail.PointInterfaceBase*)self);
+        ReleasePointInterfaceBase((Detail.PointInterfaceBase*)self);
     }
 
     /// <summary>The position of the Revit point held by the ATF point.</summary>

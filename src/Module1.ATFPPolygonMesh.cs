@@ -19,7 +19,7 @@ internal unsafe partial class Module1
     /// <summary>~ATFPPolygonMesh: destroys the polygons, frees the handles of the vertices and of the Revit mesh, then runs the base destructors.</summary>
     internal static void DestroyMesh(ATFPPolygonMesh* self)
     {
-        ReleaseAbi((PolygonVector*)((byte*)self + k_meshPolygonsOffset));
+        ReleasePolygonVector((PolygonVector*)((byte*)self + k_meshPolygonsOffset));
         long* vertices = (long*)((byte*)self + k_meshVerticesOffset);
         if (0L != *vertices)
         {
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
         {
             FreeMeshHandle(mesh);
         }
-        ReleaseAbb((Detail.CursorRecord*)self);
+        ReleaseCursorRecord((Detail.CursorRecord*)self);
     }
 
     /// <summary>The vertices of the Revit mesh; read from the mesh the first time and kept in the mesh's vertex handle.</summary>
@@ -64,12 +64,12 @@ internal unsafe partial class Module1
         byte** pointers = (byte**)self;
         if (null != pointers[0])
         {
-            PolygonAllocator* allocator = GetAbnFromAbi(self);
+            PolygonAllocator* allocator = GetPolygonVectorAllocator(self);
             for (byte* element = pointers[0]; element != pointers[1]; element += 40)
             {
-                ReleaseAbnPointer(allocator, (PolygonOptionalElement*)element);
+                ReleasePolygonVectorElement(allocator, (PolygonOptionalElement*)element);
             }
-            FreeAbnArray(allocator, (PolygonOptionalElement*)pointers[0], GetPolygonVectorCapacity(self));
+            FreePolygonOptionalArray(allocator, (PolygonOptionalElement*)pointers[0], GetPolygonVectorCapacity(self));
             pointers[0] = null;
             pointers[1] = null;
             pointers[2] = null;
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
         return (ulong)(pointers[2] - pointers[0]) / 40ul;
     }
 
-    internal static ulong GetPolygonVectorMaxSize(PolygonVector* self) => Math.Min((ulong)long.MaxValue / 40ul, MaxAbnSize(GetAbnFromAbiAlt(self)));
+    internal static ulong GetPolygonVectorMaxSize(PolygonVector* self) => Math.Min((ulong)long.MaxValue / 40ul, MaxPolygonAllocatorSize(GetPolygonVectorAllocatorAlt(self)));
 
     /// <summary>Constructs the vector's {first, last, end} empty.</summary>
     internal static void InitPolygonVectorValue(PolygonVectorValue* self)

@@ -14,7 +14,7 @@ internal unsafe partial class Module1
         msclr.LinkCell* material = (msclr.LinkCell*)((byte*)self + k_renderStyleMaterialOffset);
         if (0L != *(long*)material)
             ReleaseMaterialHandle(material);
-        DestroyAbx((MarkerRecord*)self);
+        DestroyRenderStyleBaseLayer1((MarkerRecord*)self);
     }
 
     /// <summary>The destructor of the render style's object base: its common data.</summary>

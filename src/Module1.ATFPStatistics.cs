@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The address of a node-pointer slot, as the storage to construct into.</summary>
-    internal static void* AsAetSlotTarget(ObjectTypeCountMapNode** _Obj) => _Obj;
+    internal static void* AsObjectTypeCountNodeSlotTarget(ObjectTypeCountMapNode** _Obj) => _Obj;
 
-    internal static void* AsAesSlotTarget(FaceHandleSetNode** _Obj) => _Obj;
+    internal static void* AsFaceHandleSetNodeSlotTarget(FaceHandleSetNode** _Obj) => _Obj;
 }

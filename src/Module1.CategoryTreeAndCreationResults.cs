@@ -769,7 +769,7 @@ internal unsafe partial class Module1
 
     internal static void CopyNodePointerValue(NativeInterop.CategoryGroupMapNode** _Obj, NativeInterop.CategoryGroupMapNode** r)
     {
-        *(long*)PlacementNewSized(8, IdentityAabPointer(_Obj)) = *(long*)PassNodePointerArg(r);
+        *(long*)PlacementNewSized(8, IdentityCategoryGroupNodePointer(_Obj)) = *(long*)PassNodePointerArg(r);
     }
 
     internal static NativeInterop.CategoryGroupMapNode** ForwardNodePointer(NativeInterop.CategoryGroupMapNode** _Arg)

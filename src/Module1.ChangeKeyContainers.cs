@@ -588,15 +588,15 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerImplFromAlo(ATFRevitProducer.FamilyHandle* self)
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetProducerImplFromHandle(ATFRevitProducer.FamilyHandle* self)
     {
-        ATFRevitProducer.ATFPRevitProducerImpl* result = GetRevitProducerFromAlo(self);
+        ATFRevitProducer.ATFPRevitProducerImpl* result = ReadProducerImplFromHandle(self);
         return result;
     }
 
     internal static NativeInterop.MaterialMapEntry* GetIteratorTarget(NativeInterop.MaterialMapIterator* self)
     {
-        NativeInterop.MaterialMapEntry* result = GetIteratorHead(GetIteratorHeadFromAls(self));
+        NativeInterop.MaterialMapEntry* result = GetIteratorHead(GetMaterialMapIteratorEntry(self));
         return result;
     }
 
@@ -805,17 +805,17 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.MaterialMapEntry* GetIteratorHead(NativeInterop.MaterialMapEntry* _Val)
     {
-        NativeInterop.MaterialMapEntry* result = PassThroughAff(_Val);
+        NativeInterop.MaterialMapEntry* result = PassThroughMaterialMapEntry(_Val);
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPRevitProducerImpl* GetRevitProducerFromAlo(ATFRevitProducer.FamilyHandle* self)
+    internal static ATFRevitProducer.ATFPRevitProducerImpl* ReadProducerImplFromHandle(ATFRevitProducer.FamilyHandle* self)
     {
         ATFRevitProducer.ATFPRevitProducerImpl* result = GetRevitProducerImplSlot((NativeInterop.RevitProducerImplRef*)self);
         return result;
     }
 
-    internal static NativeInterop.MaterialMapEntry* GetIteratorHeadFromAls(NativeInterop.MaterialMapIterator* self)
+    internal static NativeInterop.MaterialMapEntry* GetMaterialMapIteratorEntry(NativeInterop.MaterialMapIterator* self)
     {
         NativeInterop.MaterialMapEntry* result = GetIteratorHeadOf((NativeInterop.MaterialMapConstIterator*)self);
         return result;
@@ -1031,7 +1031,7 @@ internal unsafe partial class Module1
     internal static NativeInterop.MaterialComparatorPair* InitOneArgLinkMapPair(NativeInterop.MaterialComparatorPair* self, NativeInterop._One_then_variadic_args_t tag, ATFRevitProducer.MaterialComparator* _Val1, NativeInterop._Zero_then_variadic_args_t* rest)
     {
         AsLinkMapComparatorPointer(_Val1);
-        ResetAdl((NativeInterop.MaterialMapNodeAllocatorPair*)self, *ForwardZeroArgs(rest));
+        ResetMaterialMapNodeAllocatorPair((NativeInterop.MaterialMapNodeAllocatorPair*)self, *ForwardZeroArgs(rest));
         return self;
     }
 }

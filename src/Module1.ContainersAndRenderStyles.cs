@@ -11,7 +11,7 @@ using ATF;
 
 internal partial class Module1
 {
-    internal static unsafe PolygonOptionalElement* PassThroughAat(PolygonOptionalElement* _Arg)
+    internal static unsafe PolygonOptionalElement* PassThroughPolygonOptionalElement(PolygonOptionalElement* _Arg)
     {
         PolygonOptionalElement* r0 = _Arg;
         return r0;
@@ -20,27 +20,27 @@ internal partial class Module1
     {
         {
             PolygonOptionalElement* r0 = (PolygonOptionalElement*)PlacementNewSized(40, (void*)_Ptr);
-            AssignAatBlock(r0, PassThroughAat(t0));
+            CopyConstructOptionalPolygon(r0, PassThroughPolygonOptionalElement(t0));
         }
     }
-    internal static unsafe PolygonOptionalElement* AssignAatBlock(PolygonOptionalElement* t0, PolygonOptionalElement* __arg0)
+    internal static unsafe PolygonOptionalElement* CopyConstructOptionalPolygon(PolygonOptionalElement* t0, PolygonOptionalElement* __arg0)
     {
         {
-            AssignAavBlock((BlockBase02*)t0, (BlockBase02*)__arg0);
-        }
-        return t0;
-    }
-    internal static unsafe BlockBase02* AssignAavBlock(BlockBase02* t0, BlockBase02* __arg0)
-    {
-        {
-            AssignAawBlock((BlockPair02*)t0, (BlockPair02*)__arg0);
+            CopyConstructOptionalPolygonLayer1((BlockBase02*)t0, (BlockBase02*)__arg0);
         }
         return t0;
     }
-    internal static unsafe BlockPair02* AssignAawBlock(BlockPair02* t0, BlockPair02* __arg0)
+    internal static unsafe BlockBase02* CopyConstructOptionalPolygonLayer1(BlockBase02* t0, BlockBase02* __arg0)
     {
         {
-            AssignAaxBlock((BlockValue02*)t0, (BlockValue02*)__arg0);
+            CopyConstructOptionalPolygonLayer2((BlockPair02*)t0, (BlockPair02*)__arg0);
+        }
+        return t0;
+    }
+    internal static unsafe BlockPair02* CopyConstructOptionalPolygonLayer2(BlockPair02* t0, BlockPair02* __arg0)
+    {
+        {
+            CopyConstructPolygonStorage((BlockValue02*)t0, (BlockValue02*)__arg0);
         }
         return t0;
     }
@@ -119,19 +119,19 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void DestroyAbx(MarkerRecord* _this)
+    internal static unsafe void DestroyRenderStyleBaseLayer1(MarkerRecord* _this)
     {
-        DestroyAby((TraceRecord*)_this);
+        DestroyRenderStyleBaseLayer2((TraceRecord*)_this);
     }
-    internal static unsafe void DestroyAby(TraceRecord* _this)
+    internal static unsafe void DestroyRenderStyleBaseLayer2(TraceRecord* _this)
     {
         DestroySetRecord((SetRecord*)_this);
     }
-    internal static unsafe void ReleaseAbwChildren(RenderStylePtr* _this)
+    internal static unsafe void ReleaseRenderStylePtr(RenderStylePtr* _this)
     {
         if (*(long*) _this != 0L)
         {
-            RenderStyleDeleter* _Deleter = CastToAcc((RenderStylePointerPair*)_this);
+            RenderStyleDeleter* _Deleter = CastToRenderStyleDeleter((RenderStylePointerPair*)_this);
             ATFPRenderStyle* r1 = *(ATFPRenderStyle**) _this;
             ReleaseRenderStyle(_Deleter, r1);
         }
@@ -162,7 +162,7 @@ internal partial class Module1
         *(long*) _Val = (long) r0;
         return _Val;
     }
-    internal static unsafe RenderStyleDeleter* CastToAcc(RenderStylePointerPair* _this)
+    internal static unsafe RenderStyleDeleter* CastToRenderStyleDeleter(RenderStylePointerPair* _this)
     {
         RenderStyleDeleter* r0 = (RenderStyleDeleter*)_this;
         return r0;
@@ -175,14 +175,14 @@ internal partial class Module1
             DestroyRenderStyle(r0, 1);
         }
     }
-    internal static unsafe RenderStylePtr* InitAbwEmpty(RenderStylePtr* t0, void* __param0)
+    internal static unsafe RenderStylePtr* ConstructEmptyRenderStylePtr(RenderStylePtr* t0, void* __param0)
     {
         {
-            ZeroInitAcb((RenderStylePointerPair*)t0, default(_Zero_then_variadic_args_t));
+            ZeroInitRenderStylePointerPair((RenderStylePointerPair*)t0, default(_Zero_then_variadic_args_t));
         }
         return t0;
     }
-    internal static unsafe RenderStylePointerPair* ZeroInitAcb(RenderStylePointerPair* _this, _Zero_then_variadic_args_t __param0)
+    internal static unsafe RenderStylePointerPair* ZeroInitRenderStylePointerPair(RenderStylePointerPair* _this, _Zero_then_variadic_args_t __param0)
     {
         {
             *(long*) _this = 0L;
@@ -219,7 +219,7 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void ReleaseAciChildren(NodeProcessorPtr* _this)
+    internal static unsafe void ReleaseNodeProcessorPtr(NodeProcessorPtr* _this)
     {
         if (*(long*) _this != 0L)
         {
@@ -228,11 +228,11 @@ internal partial class Module1
             ReleaseExporterNodes(_Deleter, r1);
         }
     }
-    internal static unsafe void ReleaseAcjChildren(ObjectManagerPtr* _this)
+    internal static unsafe void ReleaseObjectManagerPtr(ObjectManagerPtr* _this)
     {
         if (*(long*) _this != 0L)
         {
-            ObjectManagerDeleter* _Deleter = CastToAcq((ObjectManagerPointerPair*)_this);
+            ObjectManagerDeleter* _Deleter = CastToObjectManagerDeleter((ObjectManagerPointerPair*)_this);
             ATFPObjectManager* r1 = *(ATFPObjectManager**) _this;
             ReleaseObjectManager(_Deleter, r1);
         }
@@ -254,7 +254,7 @@ internal partial class Module1
     }
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseAckHandle(GeometryObjectListCell* _Val)
+    internal static unsafe void ReleaseGeometryObjectListHandle(GeometryObjectListCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -262,7 +262,7 @@ internal partial class Module1
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ReleaseAclHandle(MulticategoryFilterCell* _Val)
+    internal static unsafe void ReleaseMulticategoryFilterHandle(MulticategoryFilterCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -270,7 +270,7 @@ internal partial class Module1
     }
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ReleaseAcmHandle(ElementIdCell* _Val)
+    internal static unsafe void ReleaseElementIdHandle(ElementIdCell* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
@@ -293,7 +293,7 @@ internal partial class Module1
         ATFPExporterContextNodeProcessor* r0 = _Ptr;
         delete(r0, 8);
     }
-    internal static unsafe ObjectManagerDeleter* CastToAcq(ObjectManagerPointerPair* _this)
+    internal static unsafe ObjectManagerDeleter* CastToObjectManagerDeleter(ObjectManagerPointerPair* _this)
     {
         ObjectManagerDeleter* r0 = (ObjectManagerDeleter*)_this;
         return r0;
@@ -325,7 +325,7 @@ internal partial class Module1
     }
     internal static unsafe void DisposeLinkManager(ATFPObjectManager.ATFPLinkManager* _this)
     {
-        ReleaseAdbHandle((CellWrapper*)_this);
+        ReleaseCellWrapperHandle((CellWrapper*)_this);
     }
     internal static unsafe void DisposeComponentCollector(ATFPObjectManager.ATFPComponentCollector* _this)
     {
@@ -333,79 +333,79 @@ internal partial class Module1
     }
     internal static unsafe void DisposeDocumentManager(ATFPObjectManager.ATFPDocumentManager* _this)
     {
-        DisposeActContainer((DocumentHandleStack*)_this);
+        DisposeDocumentHandleStack((DocumentHandleStack*)_this);
     }
     internal static unsafe void DisposeComponentMap(ComponentCollectorStore* _this)
     {
-        DisposeAdaContainer((ComponentMapTree*)_this);
+        DisposeComponentMapTree((ComponentMapTree*)_this);
     }
-    internal static unsafe void DisposeAcsContainer(RecordStore20* _this)
+    internal static unsafe void DisposeMaterialMap(RecordStore20* _this)
     {
-        DisposeAczContainer((MaterialMapTree*)_this);
+        DisposeMaterialMapTree((MaterialMapTree*)_this);
     }
-    internal static unsafe void DisposeActContainer(DocumentHandleStack* _this)
+    internal static unsafe void DisposeDocumentHandleStack(DocumentHandleStack* _this)
     {
         DisposeDocumentQueue((DocumentQueue*)_this);
     }
-    internal static unsafe void DisposeAcuContainer(RecordStore11* _this)
+    internal static unsafe void DisposeUtf8StringMap64(RecordStore11* _this)
     {
-        DisposeAdjContainer((Tree64*)_this);
+        DisposeTree64((Tree64*)_this);
     }
-    internal static unsafe void DisposeAcvContainer(RecordStore13* _this)
+    internal static unsafe void DisposeParametersIdMap56(RecordStore13* _this)
     {
-        DisposeAdiContainer((Tree56*)_this);
+        DisposeTree56((Tree56*)_this);
     }
-    internal static unsafe void DisposeAcwContainer(RecordStore15* _this)
+    internal static unsafe void DisposeObjectTypeCountMap(RecordStore15* _this)
     {
-        DisposeAdgContainer((ObjectTypeCountMapTree*)_this);
+        DisposeObjectTypeCountMapTree((ObjectTypeCountMapTree*)_this);
     }
-    internal static unsafe void DisposeAcxContainer(FaceHandleSetHolder* _this)
+    internal static unsafe void DisposeFaceHandleSet(FaceHandleSetHolder* _this)
     {
-        DisposeAdfContainer((FaceHandleSetTree*)_this);
+        DisposeFaceHandleSetTree((FaceHandleSetTree*)_this);
     }
     internal static unsafe void DisposeParametersIdMap72(RecordStore14* _this)
     {
-        DisposeAdhContainer((Tree72*)_this);
+        DisposeTree72((Tree72*)_this);
     }
-    internal static unsafe void DisposeAczContainer(MaterialMapTree* _this)
+    internal static unsafe void DisposeMaterialMapTree(MaterialMapTree* _this)
     {
         RecordScaffold20* r0 = GetLinkMapListBase(_this);
-        ReleaseLinkMapListNodes(r0, GetAdlBase(_this));
+        ReleaseLinkMapListNodes(r0, GetMaterialMapNodeAllocatorBase(_this));
     }
-    internal static unsafe void DisposeAdaContainer(ComponentMapTree* _this)
+    internal static unsafe void DisposeComponentMapTree(ComponentMapTree* _this)
     {
         RecordScaffold10* r0 = GetComponentMapListBase(_this);
-        ReleaseComponentMapListNodes(r0, GetAdnBase(_this));
+        ReleaseComponentMapListNodes(r0, GetComponentMapNodeAllocatorBase(_this));
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ReleaseAdbHandle(CellWrapper* _Val)
+    internal static unsafe void ReleaseCellWrapperHandle(CellWrapper* _Val)
     {
         GCHandle r0 = GCHandle.FromIntPtr(new IntPtr(*(long*) _Val));
         r0.Free();
         *(long*) _Val = 0L;
     }
-    internal static unsafe void DisposeAdfContainer(FaceHandleSetTree* _this)
+    internal static unsafe void DisposeFaceHandleSetTree(FaceHandleSetTree* _this)
     {
-        RecordScaffold25* r0 = GetAdsBase(_this);
-        ReleaseAdsNodes(r0, GetAdtBase(_this));
+        RecordScaffold25* r0 = GetFaceHandleSetListBase(_this);
+        ReleaseFaceHandleSetNodes(r0, GetFaceHandleSetNodeAllocatorBase(_this));
     }
-    internal static unsafe void DisposeAdgContainer(ObjectTypeCountMapTree* _this)
+    internal static unsafe void DisposeObjectTypeCountMapTree(ObjectTypeCountMapTree* _this)
     {
-        RecordScaffold15* r0 = GetAduBase(_this);
-        ReleaseAduNodes(r0, GetAdvBase(_this));
+        RecordScaffold15* r0 = GetObjectTypeCountMapListBase(_this);
+        ReleaseObjectTypeCountMapNodes(r0, GetObjectTypeCountMapNodeAllocatorBase(_this));
     }
-    internal static unsafe void DisposeAdhContainer(Tree72* _this)
+    internal static unsafe void DisposeTree72(Tree72* _this)
     {
         RecordScaffold14* r0 = GetTreeVal72Base(_this);
         ReleaseTreeVal72Nodes(r0, GetTreeNodeAllocator72Base(_this));
     }
-    internal static unsafe void DisposeAdiContainer(Tree56* _this)
+    internal static unsafe void DisposeTree56(Tree56* _this)
     {
         RecordScaffold13* r0 = GetTreeVal56Base(_this);
         ReleaseTreeVal56Nodes(r0, GetTreeNodeAllocator56Base(_this));
     }
-    internal static unsafe void DisposeAdjContainer(Tree64* _this)
+    internal static unsafe void DisposeTree64(Tree64* _this)
     {
         RecordScaffold11* r0 = GetTreeVal64Base(_this);
         ReleaseTreeVal64Nodes(r0, GetTreeNodeAllocator64Base(_this));
@@ -415,7 +415,7 @@ internal partial class Module1
         RecordScaffold20* r0 = PassThroughLinkMapList((RecordScaffold20*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator20* GetAdlBase(MaterialMapTree* _this)
+    internal static unsafe RecordAllocator20* GetMaterialMapNodeAllocatorBase(MaterialMapTree* _this)
     {
         RecordAllocator20* r0 = CastToAdl2((RecordAllocatorSource20*)_this);
         return r0;
@@ -425,7 +425,7 @@ internal partial class Module1
         RecordScaffold10* r0 = PassThroughComponentMapList((RecordScaffold10*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator10* GetAdnBase(ComponentMapTree* _this)
+    internal static unsafe RecordAllocator10* GetComponentMapNodeAllocatorBase(ComponentMapTree* _this)
     {
         RecordAllocator10* r0 = CastToAdn2((RecordAllocatorSource10*)_this);
         return r0;
@@ -464,24 +464,24 @@ internal partial class Module1
             FreeDocumentQueueMap(_this);
         }
     }
-    internal static unsafe RecordScaffold25* GetAdsBase(FaceHandleSetTree* _this)
+    internal static unsafe RecordScaffold25* GetFaceHandleSetListBase(FaceHandleSetTree* _this)
     {
-        RecordScaffold25* r0 = PassThroughAds((RecordScaffold25*)_this);
+        RecordScaffold25* r0 = PassThroughFaceHandleSetList((RecordScaffold25*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator25* GetAdtBase(FaceHandleSetTree* _this)
+    internal static unsafe RecordAllocator25* GetFaceHandleSetNodeAllocatorBase(FaceHandleSetTree* _this)
     {
-        RecordAllocator25* r0 = CastToAdt((RecordAllocatorSource25*)_this);
+        RecordAllocator25* r0 = CastToFaceHandleSetAllocator((RecordAllocatorSource25*)_this);
         return r0;
     }
-    internal static unsafe RecordScaffold15* GetAduBase(ObjectTypeCountMapTree* _this)
+    internal static unsafe RecordScaffold15* GetObjectTypeCountMapListBase(ObjectTypeCountMapTree* _this)
     {
-        RecordScaffold15* r0 = PassThroughAdu((RecordScaffold15*)_this);
+        RecordScaffold15* r0 = PassThroughObjectTypeCountMapList((RecordScaffold15*)_this);
         return r0;
     }
-    internal static unsafe RecordAllocator15* GetAdvBase(ObjectTypeCountMapTree* _this)
+    internal static unsafe RecordAllocator15* GetObjectTypeCountMapNodeAllocatorBase(ObjectTypeCountMapTree* _this)
     {
-        RecordAllocator15* r0 = CastToAdv((RecordAllocatorSource15*)_this);
+        RecordAllocator15* r0 = CastToObjectTypeCountMapAllocator((RecordAllocatorSource15*)_this);
         return r0;
     }
     internal static unsafe RecordScaffold14* GetTreeVal72Base(Tree72* _this)
@@ -561,12 +561,12 @@ internal partial class Module1
         bool r0 = *(long*) GetDocumentQueueSize(_this) == 0L;
         return r0;
     }
-    internal static unsafe RecordAllocator25* CastToAdt(RecordAllocatorSource25* _this)
+    internal static unsafe RecordAllocator25* CastToFaceHandleSetAllocator(RecordAllocatorSource25* _this)
     {
         RecordAllocator25* r0 = (RecordAllocator25*)_this;
         return r0;
     }
-    internal static unsafe RecordAllocator15* CastToAdv(RecordAllocatorSource15* _this)
+    internal static unsafe RecordAllocator15* CastToObjectTypeCountMapAllocator(RecordAllocatorSource15* _this)
     {
         RecordAllocator15* r0 = (RecordAllocator15*)_this;
         return r0;
@@ -586,7 +586,7 @@ internal partial class Module1
         RecordAllocator11* r0 = (RecordAllocator11*)_this;
         return r0;
     }
-    internal static unsafe void FreeAelBuffer(ChildCollectorMapAllocator* _Al, ATFPIChildCollector*** _Ptr, ulong _Count)
+    internal static unsafe void FreeChildCollectorMapBuffer(ChildCollectorMapAllocator* _Al, ATFPIChildCollector*** _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
@@ -594,7 +594,7 @@ internal partial class Module1
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
-    internal static unsafe void FreeAemBuffer(DocumentMapAllocator* _Al, DocumentCell** _Ptr, ulong _Count)
+    internal static unsafe void FreeDocumentMapBuffer(DocumentMapAllocator* _Al, DocumentCell** _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
@@ -612,7 +612,7 @@ internal partial class Module1
         DocumentQueueBase* r0 = (DocumentQueueBase*)_this;
         return r0;
     }
-    internal static unsafe ProxyAllocator* ReturnAenSelf(ProxyAllocator* _this, ChildCollectorAllocator* __param0)
+    internal static unsafe ProxyAllocator* ReturnProxyAllocatorSelfFromChildCollectorAllocator(ProxyAllocator* _this, ChildCollectorAllocator* __param0)
     {
         return _this;
     }
@@ -640,12 +640,12 @@ internal partial class Module1
         RecordScaffold10* r0 = _Val;
         return r0;
     }
-    internal static unsafe RecordScaffold25* PassThroughAds(RecordScaffold25* _Val)
+    internal static unsafe RecordScaffold25* PassThroughFaceHandleSetList(RecordScaffold25* _Val)
     {
         RecordScaffold25* r0 = _Val;
         return r0;
     }
-    internal static unsafe RecordScaffold15* PassThroughAdu(RecordScaffold15* _Val)
+    internal static unsafe RecordScaffold15* PassThroughObjectTypeCountMapList(RecordScaffold15* _Val)
     {
         RecordScaffold15* r0 = _Val;
         return r0;
@@ -668,7 +668,7 @@ internal partial class Module1
     internal static unsafe void ReleaseChildCollectorPointer(ATFPIChildCollector*** _Obj)
     {
     }
-    internal static unsafe ChildCollectorMapAllocator* ReturnAelSelf(ChildCollectorMapAllocator* _this, ChildCollectorAllocator* __param0)
+    internal static unsafe ChildCollectorMapAllocator* ReturnChildCollectorMapAllocatorSelf(ChildCollectorMapAllocator* _this, ChildCollectorAllocator* __param0)
     {
         return _this;
     }
@@ -678,7 +678,7 @@ internal partial class Module1
     internal static unsafe void ReleaseDocumentHandlePointer(DocumentCell** _Obj)
     {
     }
-    internal static unsafe DocumentMapAllocator* ReturnAemSelf(DocumentMapAllocator* _this, DocumentCellAllocator* __param0)
+    internal static unsafe DocumentMapAllocator* ReturnDocumentMapAllocatorSelf(DocumentMapAllocator* _this, DocumentCellAllocator* __param0)
     {
         return _this;
     }
@@ -700,114 +700,114 @@ internal partial class Module1
     {
         DeallocateBytes((void*)_Ptr, _Count * 16);
     }
-    internal static unsafe void DeallocateAeqBlock(RecordAllocator20* _Al, MaterialMapNode* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateMaterialMapBlock(RecordAllocator20* _Al, MaterialMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 48);
     }
-    internal static unsafe void DeallocateAerBlock(RecordAllocator10* _Al, ComponentMapNode* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateComponentMapBlock(RecordAllocator10* _Al, ComponentMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 56);
     }
-    internal static unsafe void DeallocateAesBlock(RecordAllocator25* _Al, FaceHandleSetNode* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateFaceHandleSetBlock(RecordAllocator25* _Al, FaceHandleSetNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 40);
     }
-    internal static unsafe void DeallocateAetBlock(RecordAllocator15* _Al, ObjectTypeCountMapNode* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateObjectTypeCountMapBlock(RecordAllocator15* _Al, ObjectTypeCountMapNode* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 40);
     }
-    internal static unsafe void DeallocateAeuBlock(RecordAllocator14* _Al, Tree72Node* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateTree72Block(RecordAllocator14* _Al, Tree72Node* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 72);
     }
-    internal static unsafe void DeallocateAevBlock(RecordAllocator13* _Al, Tree56Node* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateTree56Block(RecordAllocator13* _Al, Tree56Node* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 56);
     }
-    internal static unsafe void DeallocateAewBlock(RecordAllocator11* _Al, Tree64Node* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateTree64Block(RecordAllocator11* _Al, Tree64Node* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 64);
     }
-    internal static unsafe MaterialMapNode* SwapAeqPointer(MaterialMapNode** _Val, MaterialMapNode** _New_val)
+    internal static unsafe MaterialMapNode* SwapMaterialMapNodePointer(MaterialMapNode** _Val, MaterialMapNode** _New_val)
     {
         MaterialMapNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAeqPointer(MaterialMapNode** _Obj)
+    internal static unsafe void ReleaseMaterialMapNodePointer(MaterialMapNode** _Obj)
     {
     }
-    internal static unsafe ComponentMapNode* SwapAerPointer(ComponentMapNode** _Val, ComponentMapNode** _New_val)
+    internal static unsafe ComponentMapNode* SwapComponentMapNodePointer(ComponentMapNode** _Val, ComponentMapNode** _New_val)
     {
         ComponentMapNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAerPointer(ComponentMapNode** _Obj)
+    internal static unsafe void ReleaseComponentMapNodePointer(ComponentMapNode** _Obj)
     {
     }
-    internal static unsafe FaceHandleSetNode* SwapAesPointer(FaceHandleSetNode** _Val, FaceHandleSetNode** _New_val)
+    internal static unsafe FaceHandleSetNode* SwapFaceHandleSetNodePointer(FaceHandleSetNode** _Val, FaceHandleSetNode** _New_val)
     {
         FaceHandleSetNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAesPointer(FaceHandleSetNode** _Obj)
+    internal static unsafe void ReleaseFaceHandleSetNodePointer(FaceHandleSetNode** _Obj)
     {
     }
-    internal static unsafe ObjectTypeCountMapNode* SwapAetPointer(ObjectTypeCountMapNode** _Val, ObjectTypeCountMapNode** _New_val)
+    internal static unsafe ObjectTypeCountMapNode* SwapObjectTypeCountMapNodePointer(ObjectTypeCountMapNode** _Val, ObjectTypeCountMapNode** _New_val)
     {
         ObjectTypeCountMapNode* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAetPointer(ObjectTypeCountMapNode** _Obj)
+    internal static unsafe void ReleaseObjectTypeCountMapNodePointer(ObjectTypeCountMapNode** _Obj)
     {
     }
-    internal static unsafe Tree72Node* SwapAeuPointer(Tree72Node** _Val, Tree72Node** _New_val)
+    internal static unsafe Tree72Node* SwapTree72NodePointer(Tree72Node** _Val, Tree72Node** _New_val)
     {
         Tree72Node* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAeuPointer(Tree72Node** _Obj)
+    internal static unsafe void ReleaseTree72NodePointer(Tree72Node** _Obj)
     {
     }
-    internal static unsafe Tree56Node* SwapAevPointer(Tree56Node** _Val, Tree56Node** _New_val)
+    internal static unsafe Tree56Node* SwapTree56NodePointer(Tree56Node** _Val, Tree56Node** _New_val)
     {
         Tree56Node* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAevPointer(Tree56Node** _Obj)
+    internal static unsafe void ReleaseTree56NodePointer(Tree56Node** _Obj)
     {
     }
-    internal static unsafe Tree64Node* SwapAewPointer(Tree64Node** _Val, Tree64Node** _New_val)
+    internal static unsafe Tree64Node* SwapTree64NodePointer(Tree64Node** _Val, Tree64Node** _New_val)
     {
         Tree64Node* _Old = *_Val;
         *_Val = *_New_val;
         return _Old;
     }
-    internal static unsafe void ReleaseAewPointer(Tree64Node** _Obj)
+    internal static unsafe void ReleaseTree64NodePointer(Tree64Node** _Obj)
     {
     }
-    internal static unsafe MaterialMapEntry* PassThroughAff(MaterialMapEntry* _Val)
+    internal static unsafe MaterialMapEntry* PassThroughMaterialMapEntry(MaterialMapEntry* _Val)
     {
         MaterialMapEntry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAffItem(RecordAllocator20* __unnamed000, MaterialMapEntry* _Ptr)
+    internal static unsafe void DestroyMaterialMapEntryItem(RecordAllocator20* __unnamed000, MaterialMapEntry* _Ptr)
     {
-        DestroyAffHandle(_Ptr, 0);
+        DestroyMaterialMapEntry(_Ptr, 0);
     }
-    internal static unsafe ComponentMapEntry* PassThroughAfg(ComponentMapEntry* _Val)
+    internal static unsafe ComponentMapEntry* PassThroughComponentMapEntry(ComponentMapEntry* _Val)
     {
         ComponentMapEntry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfgItem(RecordAllocator10* __unnamed000, ComponentMapEntry* _Ptr)
+    internal static unsafe void DestroyComponentMapEntryItem(RecordAllocator10* __unnamed000, ComponentMapEntry* _Ptr)
     {
-        DestroyAfgHandle(_Ptr, 0);
+        DestroyComponentMapEntry(_Ptr, 0);
     }
     internal static unsafe FaceCell* PassThroughFaceHandle(FaceCell* _Val)
     {
@@ -818,53 +818,53 @@ internal partial class Module1
     {
         DestroyFaceHandle(_Ptr, 0);
     }
-    internal static unsafe ObjectTypeCountMapEntry* PassThroughAfh(ObjectTypeCountMapEntry* _Val)
+    internal static unsafe ObjectTypeCountMapEntry* PassThroughObjectTypeCountMapEntry(ObjectTypeCountMapEntry* _Val)
     {
         ObjectTypeCountMapEntry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void ReleaseAfhItem(RecordAllocator15* __unnamed000, ObjectTypeCountMapEntry* _Ptr)
+    internal static unsafe void ReleaseObjectTypeCountMapItem(RecordAllocator15* __unnamed000, ObjectTypeCountMapEntry* _Ptr)
     {
     }
-    internal static unsafe Tree72Entry* PassThroughAfi(Tree72Entry* _Val)
+    internal static unsafe Tree72Entry* PassThroughTree72Entry(Tree72Entry* _Val)
     {
         Tree72Entry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfiItem(RecordAllocator14* __unnamed000, Tree72Entry* _Ptr)
+    internal static unsafe void DestroyTree72EntryItem(RecordAllocator14* __unnamed000, Tree72Entry* _Ptr)
     {
-        DestroyAfiHandle(_Ptr, 0);
+        DestroyTree72Entry(_Ptr, 0);
     }
-    internal static unsafe Tree56Entry* PassThroughAfj(Tree56Entry* _Val)
+    internal static unsafe Tree56Entry* PassThroughTree56Entry(Tree56Entry* _Val)
     {
         Tree56Entry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfjItem(RecordAllocator13* __unnamed000, Tree56Entry* _Ptr)
+    internal static unsafe void DestroyTree56EntryItem(RecordAllocator13* __unnamed000, Tree56Entry* _Ptr)
     {
-        DestroyAfjHandle(_Ptr, 0);
+        DestroyTree56Entry(_Ptr, 0);
     }
-    internal static unsafe Tree64Entry* PassThroughAfk(Tree64Entry* _Val)
+    internal static unsafe Tree64Entry* PassThroughTree64Entry(Tree64Entry* _Val)
     {
         Tree64Entry* r0 = _Val;
         return r0;
     }
-    internal static unsafe void DestroyAfkItem(RecordAllocator11* __unnamed000, Tree64Entry* _Ptr)
+    internal static unsafe void DestroyTree64EntryItem(RecordAllocator11* __unnamed000, Tree64Entry* _Ptr)
     {
-        DestroyAfkHandle(_Ptr, 0);
+        DestroyTree64Entry(_Ptr, 0);
     }
-    internal static unsafe void* DestroyAffHandle(MaterialMapEntry* _this, uint flags)
+    internal static unsafe void* DestroyMaterialMapEntry(MaterialMapEntry* _this, uint flags)
     {
-        ReleaseAffHandle(_this);
+        ReleaseMaterialMapEntryHandle(_this);
         if ((flags & 1) != 0)
         {
             delete(_this, 16);
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfgHandle(ComponentMapEntry* _this, uint flags)
+    internal static unsafe void* DestroyComponentMapEntry(ComponentMapEntry* _this, uint flags)
     {
-        ReleaseAfgString(_this);
+        ReleaseComponentMapEntryString(_this);
         if ((flags & 1) != 0)
         {
             delete(_this, 24);
@@ -880,42 +880,42 @@ internal partial class Module1
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfiHandle(Tree72Entry* _this, uint flags)
+    internal static unsafe void* DestroyTree72Entry(Tree72Entry* _this, uint flags)
     {
-        ReleaseAfiContents(_this);
+        ReleaseTree72EntryContents(_this);
         if ((flags & 1) != 0)
         {
             delete(_this, 40);
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfjHandle(Tree56Entry* _this, uint flags)
+    internal static unsafe void* DestroyTree56Entry(Tree56Entry* _this, uint flags)
     {
-        ReleaseAfjContents(_this);
+        ReleaseTree56EntryContents(_this);
         if ((flags & 1) != 0)
         {
             delete(_this, 24);
         }
         return (void*)_this;
     }
-    internal static unsafe void* DestroyAfkHandle(Tree64Entry* _this, uint flags)
+    internal static unsafe void* DestroyTree64Entry(Tree64Entry* _this, uint flags)
     {
-        ReleaseAfkContents(_this);
+        ReleaseTree64EntryContents(_this);
         if ((flags & 1) != 0)
         {
             delete(_this, 32);
         }
         return (void*)_this;
     }
-    internal static unsafe void ReleaseAffHandle(MaterialMapEntry* _this)
+    internal static unsafe void ReleaseMaterialMapEntryHandle(MaterialMapEntry* _this)
     {
         ReleaseMaterialHandle((LinkCell*)_this);
     }
-    internal static unsafe void ReleaseAfgString(ComponentMapEntry* _this)
+    internal static unsafe void ReleaseComponentMapEntryString(ComponentMapEntry* _this)
     {
         ReleaseUtf8((ATF.UTF8String*)_this);
     }
-    internal static unsafe void ResetAflContainer(DelayedPropertyVector* _this)
+    internal static unsafe void ResetDelayedPropertyVector(DelayedPropertyVector* _this)
     {
         TidyDelayedPropertyVector(_this);
     }
@@ -924,7 +924,7 @@ internal partial class Module1
         SlotAllocator* r0 = CastToAfm2((SlotAllocatorSource*)_this);
         return r0;
     }
-    internal static unsafe void DeallocateAfnBlock(SlotAllocator* _Al, DelayedPropertyPtr* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateDelayedPropertyPtrBlock(SlotAllocator* _Al, DelayedPropertyPtr* _Ptr, ulong _Count)
     {
         DeallocateBytes((void*)_Ptr, _Count * 8);
     }
@@ -933,16 +933,16 @@ internal partial class Module1
         SlotAllocator* r0 = (SlotAllocator*)_this;
         return r0;
     }
-    internal static unsafe DelayedPropertyPtr* PassThroughAfn(DelayedPropertyPtr* _Ptr)
+    internal static unsafe DelayedPropertyPtr* PassThroughDelayedPropertyPtr(DelayedPropertyPtr* _Ptr)
     {
         DelayedPropertyPtr* r0 = _Ptr;
         return r0;
     }
-    internal static unsafe void DestroyAfnItem(SlotAllocator* __unnamed000, DelayedPropertyPtr* _Ptr)
+    internal static unsafe void DestroyDelayedPropertyPtrItem(SlotAllocator* __unnamed000, DelayedPropertyPtr* _Ptr)
     {
-        DestroyAfnHandle(_Ptr, 0);
+        DestroyDelayedPropertyPtr(_Ptr, 0);
     }
-    internal static unsafe void* DestroyAfnHandle(DelayedPropertyPtr* _this, uint flags)
+    internal static unsafe void* DestroyDelayedPropertyPtr(DelayedPropertyPtr* _this, uint flags)
     {
         ReleaseIfSet(_this);
         if ((flags & 1) != 0)

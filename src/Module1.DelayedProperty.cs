@@ -8,7 +8,7 @@ internal unsafe partial class Module1
     internal static void DestroyDelayedProperty(ATFRevitProducer.ATFPDelayedProperty* self)
     {
         byte* p = (byte*)self;
-        ReleaseAfv((NativeInterop.SchemaStrategyPtr*)(p + k_delayedPropertySchemaStrategyOffset));
-        ReleaseAfu((NativeInterop.NameStrategyPtr*)(p + k_delayedPropertyNameStrategyOffset));
+        ReleaseSchemaStrategyPtr((NativeInterop.SchemaStrategyPtr*)(p + k_delayedPropertySchemaStrategyOffset));
+        ReleaseNameStrategyPtr((NativeInterop.NameStrategyPtr*)(p + k_delayedPropertyNameStrategyOffset));
     }
 }

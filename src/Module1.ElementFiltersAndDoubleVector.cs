@@ -656,7 +656,7 @@ internal partial class Module1
     }
     internal static unsafe void CopyNodePointer(NativeInterop.ObjectTypeCountMapNode** _Obj, NativeInterop.ObjectTypeCountMapNode** source)
     {
-        *(NativeInterop.ObjectTypeCountMapNode**)PlacementNewSized(8ul, (void*)AsAetSlotTarget(_Obj)) = *PassNodeRef(source);
+        *(NativeInterop.ObjectTypeCountMapNode**)PlacementNewSized(8ul, (void*)AsObjectTypeCountNodeSlotTarget(_Obj)) = *PassNodeRef(source);
     }
     internal static unsafe NativeInterop.ObjectTypeCountMapNode** PassNodePointerRef(NativeInterop.ObjectTypeCountMapNode** _Arg)
     {
@@ -715,7 +715,7 @@ internal partial class Module1
     }
     internal static unsafe void CopyListNodePointer(NativeInterop.FaceHandleSetNode** _Obj, NativeInterop.FaceHandleSetNode** source)
     {
-        *(NativeInterop.FaceHandleSetNode**)PlacementNewSized(8ul, (void*)AsAesSlotTarget(_Obj)) = *PassListNodeRef(source);
+        *(NativeInterop.FaceHandleSetNode**)PlacementNewSized(8ul, (void*)AsFaceHandleSetNodeSlotTarget(_Obj)) = *PassListNodeRef(source);
     }
     internal static unsafe NativeInterop.FaceHandleSetNode** PassListNodePointer(NativeInterop.FaceHandleSetNode** _Arg)
     {
@@ -916,7 +916,7 @@ internal partial class Module1
         result = _Val;
         return result;
     }
-    internal static unsafe ATFRevitProducer.ATFPUtils.Helpers.CacheKeyHandle* SetBdgPointer(ATFRevitProducer.ATFPUtils.Helpers.CacheKeyHandle* self, CacheKeyDetails.CacheKeyEntry* entry)
+    internal static unsafe ATFRevitProducer.ATFPUtils.Helpers.CacheKeyHandle* SetCacheKeyHandlePointer(ATFRevitProducer.ATFPUtils.Helpers.CacheKeyHandle* self, CacheKeyDetails.CacheKeyEntry* entry)
     {
         *(CacheKeyDetails.CacheKeyEntry**)self = entry;
         return self;
@@ -1088,7 +1088,7 @@ internal partial class Module1
         tolerance = vertexTolerance;
         return tolerance;
     }
-    internal static unsafe sbyte* ReleaseBdfPointer(msclr.interop.details.CharBuffer* self)
+    internal static unsafe sbyte* ReleaseCharBufferPointer(msclr.interop.details.CharBuffer* self)
     {
         sbyte* result;
         sbyte* buffer;
@@ -1097,17 +1097,17 @@ internal partial class Module1
         result = buffer;
         return result;
     }
-    internal static unsafe sbyte* GetBdfPointer(msclr.interop.details.CharBuffer* self)
+    internal static unsafe sbyte* GetCharBufferPointer(msclr.interop.details.CharBuffer* self)
     {
         sbyte* buffer;
         buffer = *(sbyte**)self;
         return buffer;
     }
-    internal static unsafe void FreeBdfPointer(msclr.interop.details.CharBuffer* self)
+    internal static unsafe void FreeCharBuffer(msclr.interop.details.CharBuffer* self)
     {
         ReleaseBlockHandle(*(void**)self);
     }
-    internal static unsafe msclr.interop.details.CharBuffer* AllocateBdf(msclr.interop.details.CharBuffer* self, ulong _size)
+    internal static unsafe msclr.interop.details.CharBuffer* ConstructCharBuffer(msclr.interop.details.CharBuffer* self, ulong _size)
     {
         msclr.interop.details.CharBuffer* result;
         sbyte* buffer = (sbyte*)AllocateBuffer(_size);

@@ -38,7 +38,7 @@ internal unsafe partial class Module1
             return;
         }
         ulong size = (ulong)(v[1] - v[0]) / 16UL;
-        ulong capacity = ComputeAulGrowth(self, size + 1UL);
+        ulong capacity = ComputeJsonArrayGrowth(self, size + 1UL);
         byte* buffer = (byte*)AllocateBytesChecked(capacity * 16UL);
         MoveJsonValue(buffer + size * 16UL, (byte*)_Val);
         if (null != v[0])
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
         ulong capacity = (ulong)(v[2] - v[0]);
         if (_Newsize > capacity)
         {
-            ulong newCapacity = ComputeAvyGrowth(self, _Newsize);
+            ulong newCapacity = ComputeUintVectorGrowth(self, _Newsize);
             uint* buffer = (uint*)AllocateBytesChecked(newCapacity * 4UL);
             if (0UL != size) Buffer.MemoryCopy(v[0], buffer, newCapacity * 4UL, size * 4UL);
             if (null != v[0]) DeallocateUints(GetUintVectorAllocator(self), v[0], capacity);

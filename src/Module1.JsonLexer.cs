@@ -121,7 +121,7 @@ internal unsafe partial class Module1
         }
         sbyte c = *_Val;
         ulong size = (ulong)(v[1] - v[0]);
-        ulong capacity = ComputeAucGrowth(self, size + 1UL);
+        ulong capacity = ComputeCharVectorGrowth(self, size + 1UL);
         sbyte* buffer = (sbyte*)AllocateBytesChecked(capacity);
         if (0UL != size) Buffer.MemoryCopy(v[0], buffer, capacity, size);
         buffer[size] = c;

@@ -141,7 +141,7 @@ internal partial class Module1
 		var @return = _Val;
 		return @return;
 	}
-	internal static unsafe NativeInterop.JsonObjectMap2* PassAuzPointer(NativeInterop.JsonObjectMap2* _Arg)
+	internal static unsafe NativeInterop.JsonObjectMap2* PassJsonObjectMap2Pointer(NativeInterop.JsonObjectMap2* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -173,7 +173,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.JsonObjectNode* SwapAvfPointers(NativeInterop.JsonObjectNode** _Val, NativeInterop.JsonObjectNode** _New_val)
+	internal static unsafe NativeInterop.JsonObjectNode* SwapJsonObjectNodePointers(NativeInterop.JsonObjectNode** _Val, NativeInterop.JsonObjectNode** _New_val)
 	{
 		var old = *_Val;
 		*_Val = *_New_val;
@@ -183,7 +183,7 @@ internal partial class Module1
 	{
 		xqr((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr));
 	}
-	internal static unsafe void DeallocateAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr)
+	internal static unsafe void DestroyJsonArrayAt(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr)
 	{
 		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr));
 	}
@@ -209,7 +209,7 @@ internal partial class Module1
 	internal static unsafe void ReleaseVectorBoolIteratorRange(NativeInterop.VectorBoolIterator* _First, NativeInterop.VectorBoolIterator* _Last)
 	{
 	}
-	internal static unsafe NativeInterop.JsonArrayVector* SwapAulPointers(NativeInterop.JsonArrayVector** _Val, void** _New_val)
+	internal static unsafe NativeInterop.JsonArrayVector* SwapJsonArrayVectorPointers(NativeInterop.JsonArrayVector** _Val, void** _New_val)
 	{
 		var old = *_Val;
 		*_Val = (NativeInterop.JsonArrayVector*) *_New_val;
@@ -249,7 +249,7 @@ internal partial class Module1
 	{
 		return EmplaceBackJsonNull(self, PassVoidHandle(value));
 	}
-	internal static unsafe NativeInterop.JsonArrayVector* PassAulPointer(NativeInterop.JsonArrayVector* _Val)
+	internal static unsafe NativeInterop.JsonArrayVector* PassJsonArrayVectorPointer(NativeInterop.JsonArrayVector* _Val)
 	{
 		var @return = _Val;
 		return @return;
@@ -384,7 +384,7 @@ internal partial class Module1
 	{
 		return MemmoveUintRange(_First, _Last, _Dest);
 	}
-	internal static unsafe void ResetAyy(NativeInterop.NewJsonArrayHolder* self)
+	internal static unsafe void ResetNewJsonArrayHolder(NativeInterop.NewJsonArrayHolder* self)
 	{
 		DestroyNewJsonArrayHolder((NativeInterop.JsonArrayCreatePtrPair*) self);
 	}
@@ -434,7 +434,7 @@ internal partial class Module1
 		AdvanceJsonArrayConstIterator((NativeInterop.JsonArrayConstIterator*) self, _Off);
 		return self;
 	}
-	internal static unsafe ulong ComputeAulGrowth(NativeInterop.JsonArrayVector* self, ulong _Newsize)
+	internal static unsafe ulong ComputeJsonArrayGrowth(NativeInterop.JsonArrayVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetJsonArrayCapacity(self);
 		ulong maxSize = GetJsonArrayMaxSize(self);
@@ -455,7 +455,7 @@ internal partial class Module1
 	{
 		return (nlohmann.BasicJson*) AllocateBytesChecked(ComputeFileChildByteSize(_Count));
 	}
-	internal static unsafe ulong ComputeAucGrowth(NativeInterop.CharVector* self, ulong _Newsize)
+	internal static unsafe ulong ComputeCharVectorGrowth(NativeInterop.CharVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetCharVectorCapacity(self);
 		ulong maxSize = GetCharVectorMaxSize(self);
@@ -465,7 +465,7 @@ internal partial class Module1
 		ulong geometric = oldCapacity + oldCapacity / 2ul;
 		return geometric < _Newsize ? _Newsize : geometric;
 	}
-	internal static unsafe ulong ComputeAvyGrowth(NativeInterop.UintVector* self, ulong _Newsize)
+	internal static unsafe ulong ComputeUintVectorGrowth(NativeInterop.UintVector* self, ulong _Newsize)
 	{
 		ulong oldCapacity = GetUintVectorCapacity(self);
 		ulong maxSize = GetUintVectorMaxSize(self);
@@ -482,7 +482,7 @@ internal partial class Module1
 		InitStringIterator(result, data, (NativeInterop._Container_base0*) buffer);
 		return result;
 	}
-	internal static unsafe void ResetAyz(NativeInterop.NewJsonObjectHolder* self)
+	internal static unsafe void ResetNewJsonObjectHolder(NativeInterop.NewJsonObjectHolder* self)
 	{
 		DestroyNewJsonObjectHolder((NativeInterop.JsonObjectCreatePtrPair*) self);
 	}
@@ -529,7 +529,7 @@ internal partial class Module1
 	{
 		return CastToCharAllocator((NativeInterop.CharAllocatorPair*) self);
 	}
-	internal static unsafe void DeallocateAvfRange(NativeInterop.JsonObjectNodeAllocator* self, NativeInterop.JsonObjectNode* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateJsonObjectTreeNodes(NativeInterop.JsonObjectNodeAllocator* self, NativeInterop.JsonObjectNode* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 80ul);
 	}
@@ -706,7 +706,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.ParametersIdTuple* InitializeAryParametersId(NativeInterop.ParametersIdTuple* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe NativeInterop.ParametersIdTuple* ConstructParametersIdTuple(NativeInterop.ParametersIdTuple* self, NativeInterop._Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		NativeInterop._Exact_args_t exactTag = default;
 		ForwardPairExact((NativeInterop.PairBase*) self, exactTag);
@@ -752,9 +752,9 @@ internal partial class Module1
 	{
 		CopyConstructJson((nlohmann.BasicJson*) PlacementNewSized(16ul, _Ptr), PassJsonPointer(value));
 	}
-	internal static unsafe void ReleaseAtzStorage(NativeInterop.JsonObjectNodeAllocator* allocator, NativeInterop.JsonObjectEntry* _Ptr)
+	internal static unsafe void ReleaseJsonObjectEntry(NativeInterop.JsonObjectNodeAllocator* allocator, NativeInterop.JsonObjectEntry* _Ptr)
 	{
-		FreeAtzStorage(_Ptr, 0u);
+		FreeJsonObjectEntryBlock(_Ptr, 0u);
 	}
 	internal static unsafe void AssignStdStringStorage(NativeInterop.JsonStringAllocator* allocator, NativeInterop.StdString* _Ptr, NativeInterop.StdString* value)
 	{
@@ -807,7 +807,7 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe NativeInterop.JsonObjectIterator* PassAquPointer(NativeInterop.JsonObjectIterator* _Arg)
+	internal static unsafe NativeInterop.JsonObjectIterator* PassJsonObjectIterator(NativeInterop.JsonObjectIterator* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
@@ -850,14 +850,14 @@ internal partial class Module1
 		CopyVectorBoolRange(self, _First, _Last, _Dest);
 		return self;
 	}
-	internal static unsafe NativeInterop.JsonArrayVector* PassAulArg(NativeInterop.JsonArrayVector* _Arg)
+	internal static unsafe NativeInterop.JsonArrayVector* PassJsonArrayVectorArg(NativeInterop.JsonArrayVector* _Arg)
 	{
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void AssignAulNode(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr, NativeInterop.JsonArrayVector* value)
+	internal static unsafe void CopyConstructJsonArrayAt(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr, NativeInterop.JsonArrayVector* value)
 	{
-		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr), PassAulArg(value));
+		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr), PassJsonArrayVectorArg(value));
 	}
 	internal static unsafe NativeInterop.JsonObjectMap* PassJsonObjectMapArg(NativeInterop.JsonObjectMap* _Arg)
 	{
@@ -873,10 +873,10 @@ internal partial class Module1
 		var @return = _Arg;
 		return @return;
 	}
-	internal static unsafe void ReleaseAvfHandle(NativeInterop.JsonObjectNode** _Obj)
+	internal static unsafe void ReleaseJsonObjectNodeHandle(NativeInterop.JsonObjectNode** _Obj)
 	{
 	}
-	internal static unsafe NativeInterop.JsonObjectNode* SwapAvfWithVoid(NativeInterop.JsonObjectNode** _Val, void** _New_val)
+	internal static unsafe NativeInterop.JsonObjectNode* SwapJsonObjectNodeWithVoid(NativeInterop.JsonObjectNode** _Val, void** _New_val)
 	{
 		var old = *_Val;
 		*_Val = (NativeInterop.JsonObjectNode*) *_New_val;
@@ -898,12 +898,12 @@ internal partial class Module1
 		ConstructEmptyJsonObjectTree((NativeInterop.JsonObjectNodeAllocatorPair*) self, *ForwardZeroArgs(rest));
 		return self;
 	}
-	internal static unsafe NativeInterop.NewJsonArrayHolder* PassAyyPointer(NativeInterop.NewJsonArrayHolder* self)
+	internal static unsafe NativeInterop.NewJsonArrayHolder* InitNewJsonArrayHolder(NativeInterop.NewJsonArrayHolder* self)
 	{
 		ConstructNewJsonArrayHolder((NativeInterop.JsonArrayCreatePtrPair*) self);
 		return self;
 	}
-	internal static unsafe void* FreeAtzStorage(NativeInterop.JsonObjectEntry* self, uint flags)
+	internal static unsafe void* FreeJsonObjectEntryBlock(NativeInterop.JsonObjectEntry* self, uint flags)
 	{
 		DestroyJsonObjectEntry(self);
 		if ((flags & 1u) != 0u) {

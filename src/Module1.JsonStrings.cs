@@ -52,7 +52,7 @@ internal partial class Module1
 
   internal static unsafe NativeInterop.JsonObjectNode* CreateFromPointer(NativeInterop.JsonObjectMapTree* b, NativeInterop.JsonObjectEntry* c)
   {
-    NativeInterop.JsonObjectEntry* _Last = Module1.ForwardAtzPointer(c);
+    NativeInterop.JsonObjectEntry* _Last = Module1.ForwardJsonObjectEntry(c);
     long num = *(long*) Module1.GetMutableJsonObjectScaryValue(b);
     return Module1.BuyJsonObjectNode(Module1.GetJsonObjectNodeAllocator(b), num, _Last);
   }
@@ -79,7 +79,7 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe NativeInterop.JsonObjectEntry* ForwardAtzPointer(NativeInterop.JsonObjectEntry* _Arg)
+  internal static unsafe NativeInterop.JsonObjectEntry* ForwardJsonObjectEntry(NativeInterop.JsonObjectEntry* _Arg)
   {
     NativeInterop.JsonObjectEntry* atz = _Arg;
     return atz;
@@ -100,7 +100,7 @@ internal partial class Module1
   {
     ulong num = 48;
     void* where = (void*) _Ptr;
-    Module1.CopyConstructJsonObjectEntry((NativeInterop.JsonObjectEntry*) Module1.PlacementNewSized(num, where), Module1.ForwardAtzPointer(b));
+    Module1.CopyConstructJsonObjectEntry((NativeInterop.JsonObjectEntry*) Module1.PlacementNewSized(num, where), Module1.ForwardJsonObjectEntry(b));
   }
 
   internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* ForwardJsonStringCreateDeleter2(nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* _Arg)
@@ -469,7 +469,7 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe LinkHandle* InitBblWithContext(LinkHandle* b, ATFPExportWithoutGeometryContext* pCaller)
+  internal static unsafe LinkHandle* InitExportContextHandle(LinkHandle* b, ATFPExportWithoutGeometryContext* pCaller)
   {
     Module1.InitExportContextHolder((NativeInterop.ExportContextRef*) b, pCaller);
     return b;
@@ -549,7 +549,7 @@ internal partial class Module1
 
   internal static unsafe bool HasNodeValue(NativeInterop.NodeProcessorPtr* b) => *(long*) b != 0L;
 
-  internal static unsafe FamilyHandle* ForwardAloPointer(FamilyHandle* _Arg)
+  internal static unsafe FamilyHandle* ForwardProducerImplHandle(FamilyHandle* _Arg)
   {
     FamilyHandle* alo = _Arg;
     return alo;

@@ -328,7 +328,7 @@ internal unsafe partial class Module1
 		if (last == end)
 		{
 			ulong size = (ulong)((last - first) / 16);
-			ulong capacity = ComputeAulGrowth(self, size + 1ul);
+			ulong capacity = ComputeJsonArrayGrowth(self, size + 1ul);
 			byte* grown = (byte*)AllocateJsonNodes(null, capacity);
 			if (0ul != size)
 			{

@@ -29,7 +29,7 @@ internal unsafe partial class Module1
     private static void FreeObjectManagerHandle(long* slot)
     {
         if (0 != *slot)
-            ReleaseAdbHandle((CellWrapper*)slot);
+            ReleaseCellWrapperHandle((CellWrapper*)slot);
     }
 
     // The deques.
@@ -72,7 +72,7 @@ internal unsafe partial class Module1
     internal static void FreeChildCollectorQueueMap(ChildCollectorQueue* self)
     {
         ChildCollectorMapAllocator allocator;
-        FreeAelBuffer(&allocator, (ATFPIChildCollector***)*GetChildCollectorQueueMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
+        FreeChildCollectorMapBuffer(&allocator, (ATFPIChildCollector***)*GetChildCollectorQueueMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
         *GetChildCollectorQueueMap(self) = 0;
         *(ulong*)((byte*)self + k_dequeMapSizeOffset) = 0;
         *GetChildCollectorQueueOffset(self) = 0;
@@ -86,7 +86,7 @@ internal unsafe partial class Module1
     internal static void FreeDocumentQueueMap(DocumentQueue* self)
     {
         DocumentMapAllocator allocator;
-        FreeAemBuffer(&allocator, (DocumentCell**)*GetDocumentQueueMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
+        FreeDocumentMapBuffer(&allocator, (DocumentCell**)*GetDocumentQueueMap(self), *(ulong*)((byte*)self + k_dequeMapSizeOffset));
         *GetDocumentQueueMap(self) = 0;
         *(ulong*)((byte*)self + k_dequeMapSizeOffset) = 0;
         *GetDocumentQueueOffset(self) = 0;
@@ -105,8 +105,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAffItem(allocator, (MaterialMapEntry*)(node + k_mapNodeValueOffset));
-            DeallocateAeqBlock(allocator, (MaterialMapNode*)node, 1);
+            DestroyMaterialMapEntryItem(allocator, (MaterialMapEntry*)(node + k_mapNodeValueOffset));
+            DeallocateMaterialMapBlock(allocator, (MaterialMapNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -117,32 +117,32 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfgItem(allocator, (ComponentMapEntry*)(node + k_mapNodeValueOffset));
-            DeallocateAerBlock(allocator, (ComponentMapNode*)node, 1);
+            DestroyComponentMapEntryItem(allocator, (ComponentMapEntry*)(node + k_mapNodeValueOffset));
+            DeallocateComponentMapBlock(allocator, (ComponentMapNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
     }
 
-    internal static void ReleaseAdsNodes(RecordScaffold25* self, RecordAllocator25* allocator)
+    internal static void ReleaseFaceHandleSetNodes(RecordScaffold25* self, RecordAllocator25* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
             DestroyFaceHandleElement(allocator, (FaceCell*)(node + k_mapNodeValueOffset));
-            DeallocateAesBlock(allocator, (FaceHandleSetNode*)node, 1);
+            DeallocateFaceHandleSetBlock(allocator, (FaceHandleSetNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
     }
 
-    internal static void ReleaseAduNodes(RecordScaffold15* self, RecordAllocator15* allocator)
+    internal static void ReleaseObjectTypeCountMapNodes(RecordScaffold15* self, RecordAllocator15* allocator)
     {
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            ReleaseAfhItem(allocator, (ObjectTypeCountMapEntry*)(node + k_mapNodeValueOffset));
-            DeallocateAetBlock(allocator, (ObjectTypeCountMapNode*)node, 1);
+            ReleaseObjectTypeCountMapItem(allocator, (ObjectTypeCountMapEntry*)(node + k_mapNodeValueOffset));
+            DeallocateObjectTypeCountMapBlock(allocator, (ObjectTypeCountMapNode*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -153,8 +153,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfiItem(allocator, (Tree72Entry*)(node + k_mapNodeValueOffset));
-            DeallocateAeuBlock(allocator, (Tree72Node*)node, 1);
+            DestroyTree72EntryItem(allocator, (Tree72Entry*)(node + k_mapNodeValueOffset));
+            DeallocateTree72Block(allocator, (Tree72Node*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -165,8 +165,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfjItem(allocator, (Tree56Entry*)(node + k_mapNodeValueOffset));
-            DeallocateAevBlock(allocator, (Tree56Node*)node, 1);
+            DestroyTree56EntryItem(allocator, (Tree56Entry*)(node + k_mapNodeValueOffset));
+            DeallocateTree56Block(allocator, (Tree56Node*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -177,8 +177,8 @@ internal unsafe partial class Module1
         for (byte* node = (byte*)*(long*)self; null != node;)
         {
             byte* next = (byte*)*(long*)node;
-            DestroyAfkItem(allocator, (Tree64Entry*)(node + k_mapNodeValueOffset));
-            DeallocateAewBlock(allocator, (Tree64Node*)node, 1);
+            DestroyTree64EntryItem(allocator, (Tree64Entry*)(node + k_mapNodeValueOffset));
+            DeallocateTree64Block(allocator, (Tree64Node*)node, 1);
             node = next;
         }
         ResetMapHead(self);
@@ -188,11 +188,11 @@ internal unsafe partial class Module1
     // mapped values are ids and pointers that the map does not own.
 
     /// <summary>~pair&lt;const ATFPParametersId, ...&gt; of the 40-byte map values.</summary>
-    internal static void ReleaseAfiContents(Tree72Entry* self) => ReleaseUtf8((UTF8String*)self);
+    internal static void ReleaseTree72EntryContents(Tree72Entry* self) => ReleaseUtf8((UTF8String*)self);
 
     /// <summary>~pair&lt;const ATFPParametersId, ...&gt; of the 24-byte map values.</summary>
-    internal static void ReleaseAfjContents(Tree56Entry* self) => ReleaseUtf8((UTF8String*)self);
+    internal static void ReleaseTree56EntryContents(Tree56Entry* self) => ReleaseUtf8((UTF8String*)self);
 
     /// <summary>~pair&lt;const UTF8String, ...&gt; of the 32-byte map values.</summary>
-    internal static void ReleaseAfkContents(Tree64Entry* self) => ReleaseUtf8((UTF8String*)self);
+    internal static void ReleaseTree64EntryContents(Tree64Entry* self) => ReleaseUtf8((UTF8String*)self);
 }

@@ -153,7 +153,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Constructs the link map of a compressed pair empty.</summary>
-    internal static void ResetAdl(MaterialMapNodeAllocatorPair* self, _Zero_then_variadic_args_t tag)
+    internal static void ResetMaterialMapNodeAllocatorPair(MaterialMapNodeAllocatorPair* self, _Zero_then_variadic_args_t tag)
     {
         *(long*)self = 0;
         *(long*)((byte*)self + 8) = 0;

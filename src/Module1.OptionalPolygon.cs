@@ -5,7 +5,7 @@ using NativeInterop;
 internal unsafe partial class Module1
 {
     /// <summary>optional's copy constructor (_Construct_from) into raw storage: disengaged, then a copy of the polygon if there is one.</summary>
-    internal static void AssignAaxBlock(BlockValue02* self, BlockValue02* _Right)
+    internal static void CopyConstructPolygonStorage(BlockValue02* self, BlockValue02* _Right)
     {
         *(byte*)self = 0;
         *((byte*)self + k_optionalPolygonEngagedOffset) = 0;

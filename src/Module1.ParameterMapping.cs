@@ -106,13 +106,13 @@ internal unsafe partial class Module1
 	}
 
 	// Tree iterator (64-byte nodes) constructed on a node.
-	internal static void InitAnlFromNode(Tree64ConstIterator* self, Tree64Node* _Pnode, Tree64Value* _Plist)
+	internal static void InitTree64ConstIterator(Tree64ConstIterator* self, Tree64Node* _Pnode, Tree64Value* _Plist)
 	{
 		InitPairIterator((Tree64UncheckedConstIterator*)self, _Pnode, _Plist);
 	}
 
 	// Tree iterator (56-byte nodes) constructed on a node.
-	internal static void InitAnmFromNode(Tree56ConstIterator* self, Tree56Node* _Pnode, Tree56Value* _Plist)
+	internal static void InitTree56ConstIterator(Tree56ConstIterator* self, Tree56Node* _Pnode, Tree56Value* _Plist)
 	{
 		InitNodeIterator((Tree56UncheckedConstIterator*)self, _Pnode, _Plist);
 	}

@@ -54,7 +54,7 @@ internal partial class Module1
 	internal static unsafe Tree56ConstIterator* GetTree56HeadIterator(Tree56* self, Tree56ConstIterator* target)
 	{
 		Tree56Value* list = GetTreeVal56Pointer(self);
-		InitAnmFromNode(target, (Tree56Node*)(*(long*)list), list);
+		InitTree56ConstIterator(target, (Tree56Node*)(*(long*)list), list);
 		return target;
 	}
 
@@ -67,7 +67,7 @@ internal partial class Module1
 	internal static unsafe Tree64ConstIterator* GetTree64HeadIterator(Tree64* self, Tree64ConstIterator* target)
 	{
 		Tree64Value* list = GetTreeVal64Pointer(self);
-		InitAnlFromNode(target, (Tree64Node*)(*(long*)list), list);
+		InitTree64ConstIterator(target, (Tree64Node*)(*(long*)list), list);
 		return target;
 	}
 
@@ -103,7 +103,7 @@ internal partial class Module1
 
 	internal static unsafe void CopyAssignParametersIdMap72(ParametersIdMap72* _Left, ParametersIdMap72* _Right)
 	{
-		CopyAssignAdh(_Left, _Right);
+		SwapParametersIdMap72(_Left, _Right);
 	}
 
 	internal static unsafe ATFRevitProducer.ATFPParametersId* AsParametersId(Tree72Entry* _Pr)
@@ -112,7 +112,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe DelayedPropertyPtr* IdentityAfnPtr(DelayedPropertyPtr* _Ptr)
+	internal static unsafe DelayedPropertyPtr* IdentityDelayedPropertyPtr(DelayedPropertyPtr* _Ptr)
 	{
 		DelayedPropertyPtr* result = _Ptr;
 		return result;
@@ -183,9 +183,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe Tree64Iterator* ConstructAogFromRange(Tree64Iterator* self, Tree64Node* first, Tree64Value* list)
+	internal static unsafe Tree64Iterator* ConstructTree64Iterator(Tree64Iterator* self, Tree64Node* first, Tree64Value* list)
 	{
-		InitAnlFromNode((Tree64ConstIterator*)self, first, list);
+		InitTree64ConstIterator((Tree64ConstIterator*)self, first, list);
 		return self;
 	}
 
@@ -201,48 +201,48 @@ internal partial class Module1
 		return *(long*)self != 0L;
 	}
 
-	internal static unsafe void CopyAssignAdh(ParametersIdMap72* self, ParametersIdMap72* _Right)
+	internal static unsafe void SwapParametersIdMap72(ParametersIdMap72* self, ParametersIdMap72* _Right)
 	{
-		MoveAssignAdh((Tree72*)self, (Tree72*)_Right);
+		MoveAssignTree72((Tree72*)self, (Tree72*)_Right);
 	}
 
-	internal static unsafe Tree72Node* AllocateAeu(Tree72NodeAllocator* self, ulong _Count)
+	internal static unsafe Tree72Node* AllocateTree72Nodes(Tree72NodeAllocator* self, ulong _Count)
 	{
-		Tree72Node* result = (Tree72Node*)AllocateBytesChecked(ComputeAeuByteSize(_Count));
+		Tree72Node* result = (Tree72Node*)AllocateBytesChecked(GetAllocationBytes72(_Count));
 		return result;
 	}
 
-	internal static unsafe Tree56Node* AllocateAev(Tree56NodeAllocator* self, ulong _Count)
+	internal static unsafe Tree56Node* AllocateTree56Nodes(Tree56NodeAllocator* self, ulong _Count)
 	{
 		Tree56Node* result = (Tree56Node*)AllocateBytesChecked(GetAllocationBytes56(_Count));
 		return result;
 	}
 
-	internal static unsafe Tree64Node* AllocateAew(Tree64NodeAllocator* self, ulong _Count)
+	internal static unsafe Tree64Node* AllocateTree64Nodes(Tree64NodeAllocator* self, ulong _Count)
 	{
-		Tree64Node* result = (Tree64Node*)AllocateBytesChecked(ComputeAewByteSize(_Count));
+		Tree64Node* result = (Tree64Node*)AllocateBytesChecked(GetAllocationBytes64(_Count));
 		return result;
 	}
 
-	internal static unsafe void DestroyAol(Tree72TempNode* self)
+	internal static unsafe void DestroyTree72TempNode(Tree72TempNode* self)
 	{
 		DestroyTreeTempNode72((Tree72TempNodeBase*)self);
 	}
 
-	internal static unsafe void DestroyAom(Tree56TempNode* self)
+	internal static unsafe void DestroyTree56TempNode(Tree56TempNode* self)
 	{
 		DestroyTreeTempNode56((Tree56TempNodeBase*)self);
 	}
 
-	internal static unsafe void MoveAssignAdh(Tree72* self, Tree72* _Right)
+	internal static unsafe void MoveAssignTree72(Tree72* self, Tree72* _Right)
 	{
-		if ((nint)self != (nint)IdentityAdh(_Right))
+		if ((nint)self != (nint)IdentityTree72(_Right))
 		{
 			Tree72NodeAllocator* rightBase = (Tree72NodeAllocator*)GetTreeNodeAllocator72Base(_Right);
 			NoOpSwapTreeNodeAllocator72((Tree72NodeAllocator*)GetTreeNodeAllocator72Base(self), rightBase);
 			SwapTreeVal(self, _Right);
-			ParametersIdLess* rightValue = GetAnyFromAdh(_Right);
-			SwapTreeComparators(GetAnyFromAdh(self), rightValue);
+			ParametersIdLess* rightValue = GetParametersIdCompareFromTree72(_Right);
+			SwapTreeComparators(GetParametersIdCompareFromTree72(self), rightValue);
 		}
 	}
 
@@ -252,7 +252,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ParametersIdLess* GetAnyFromAdh(Tree72* self)
+	internal static unsafe ParametersIdLess* GetParametersIdCompareFromTree72(Tree72* self)
 	{
 		ParametersIdLess* result = CastToAny((Tree72LessPair*)self);
 		return result;
@@ -264,7 +264,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void DeallocateAeu(Tree72NodeAllocator* self, Tree72Node* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateTree72Nodes(Tree72NodeAllocator* self, Tree72Node* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 72);
 	}
@@ -281,7 +281,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void DeallocateAev(Tree56NodeAllocator* self, Tree56Node* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateTree56Nodes(Tree56NodeAllocator* self, Tree56Node* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 56);
 	}
@@ -331,7 +331,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe DelayedPropertyPtr* IdentityAfnArg(DelayedPropertyPtr* _Arg)
+	internal static unsafe DelayedPropertyPtr* IdentityDelayedPropertyPtrArg(DelayedPropertyPtr* _Arg)
 	{
 		DelayedPropertyPtr* result = _Arg;
 		return result;
@@ -349,9 +349,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ParametersIdRefTuple* AssignAopParametersId(ParametersIdRefTuple* self, ATFRevitProducer.ATFPParametersId* parametersId)
+	internal static unsafe ParametersIdRefTuple* MakeParametersIdRefTuple(ParametersIdRefTuple* self, ATFRevitProducer.ATFPParametersId* parametersId)
 	{
-		AssignAopFromParametersId(self, ExtractParametersId(parametersId));
+		ConstructParametersIdRefTuple(self, ExtractParametersId(parametersId));
 		ParametersIdRefTuple* result = self;
 		return result;
 	}
@@ -362,22 +362,22 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAeu(Tree72Node** _Obj, Tree72Node** source)
+	internal static unsafe void CopyConstructTree72NodePointer(Tree72Node** _Obj, Tree72Node** source)
 	{
-		*(long*)PlacementNewSized(8uL, (void*)IdentityAeuPtrVal(_Obj)) = *(long*)IdentityAeuPtr(source);
+		*(long*)PlacementNewSized(8uL, (void*)IdentityTree72NodePtrVal(_Obj)) = *(long*)IdentityTree72NodePtr(source);
 	}
 
-	internal static unsafe void CopyConstructAev(Tree56Node** _Obj, Tree56Node** source)
+	internal static unsafe void CopyConstructTree56NodePointer(Tree56Node** _Obj, Tree56Node** source)
 	{
-		*(long*)PlacementNewSized(8uL, (void*)IdentityAevPtrVal(_Obj)) = *(long*)IdentityAevPtr(source);
+		*(long*)PlacementNewSized(8uL, (void*)IdentityTree56NodePtrVal(_Obj)) = *(long*)IdentityTree56NodePtr(source);
 	}
 
-	internal static unsafe void CopyConstructAew(Tree64Node** _Obj, Tree64Node** source)
+	internal static unsafe void CopyConstructTree64NodePointer(Tree64Node** _Obj, Tree64Node** source)
 	{
-		*(long*)PlacementNewSized(8uL, (void*)IdentityAewPtrVal(_Obj)) = *(long*)IdentityAewPtrArg(source);
+		*(long*)PlacementNewSized(8uL, (void*)IdentityTree64NodePtrVal(_Obj)) = *(long*)IdentityTree64NodePtrArg(source);
 	}
 
-	internal static unsafe Tree56Node* ExchangeAev(Tree56Node** _Val, void** _New_val)
+	internal static unsafe Tree56Node* ExchangeTree56Node(Tree56Node** _Val, void** _New_val)
 	{
 		Tree56Node* result;
 		Tree56Node* left = (Tree56Node*)(*(long*)_Val);
@@ -386,7 +386,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe Tree72Node* ExchangeAeu(Tree72Node** _Val, void** _New_val)
+	internal static unsafe Tree72Node* ExchangeTree72Node(Tree72Node** _Val, void** _New_val)
 	{
 		Tree72Node* result;
 		Tree72Node* left = (Tree72Node*)(*(long*)_Val);
@@ -395,7 +395,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static ulong ComputeAeuByteSize(ulong _Count)
+	internal static ulong GetAllocationBytes72(ulong _Count)
 	{
 		ulong result;
 		if (_Count > 256204778801521550L)
@@ -406,7 +406,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static ulong ComputeAewByteSize(ulong _Count)
+	internal static ulong GetAllocationBytes64(ulong _Count)
 	{
 		ulong result;
 		if (_Count > 288230376151711743L)
@@ -417,7 +417,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe Tree72* IdentityAdh(Tree72* _Val)
+	internal static unsafe Tree72* IdentityTree72(Tree72* _Val)
 	{
 		Tree72* result = _Val;
 		return result;
@@ -427,7 +427,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void NoOpAfl(DelayedPropertyVector* self, DelayedPropertyPtr* first, DelayedPropertyPtr* last)
+	internal static unsafe void NoOpDelayedPropertyRange(DelayedPropertyVector* self, DelayedPropertyPtr* first, DelayedPropertyPtr* last)
 	{
 	}
 
@@ -451,7 +451,7 @@ internal partial class Module1
 		return newCapacity;
 	}
 
-	internal static unsafe ParametersIdLess* GetAnyFromAdhPtr(Tree72* self)
+	internal static unsafe ParametersIdLess* GetParametersIdCompareFromTree72Alt(Tree72* self)
 	{
 		ParametersIdLess* result = CastToAnyPtr((Tree72LessPair*)self);
 		return result;
@@ -469,7 +469,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ParametersIdLess* GetAnyFromAdi(Tree56* self)
+	internal static unsafe ParametersIdLess* GetParametersIdCompareFromTree56(Tree56* self)
 	{
 		ParametersIdLess* result = GetParametersIdCompareFromTree56Pair((Tree56LessPair*)self);
 		return result;
@@ -491,7 +491,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe void DestroyAou(Tree64TempNode* self)
+	internal static unsafe void DestroyTree64TempNode(Tree64TempNode* self)
 	{
 		DestroyTreeTempNode64((Tree64TempNodeBase*)self);
 	}
@@ -544,7 +544,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void DeallocateAew(Tree64NodeAllocator* self, Tree64Node* _Ptr, ulong _Count)
+	internal static unsafe void DeallocateTree64Nodes(Tree64NodeAllocator* self, Tree64Node* _Ptr, ulong _Count)
 	{
 		DeallocateRawBytes(_Ptr, _Count * 64);
 	}
@@ -561,36 +561,36 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ParametersIdRefTupleB* AssignAovParametersId(ParametersIdRefTupleB* self, ATFRevitProducer.ATFPParametersId* parametersId)
+	internal static unsafe ParametersIdRefTupleB* MakeParametersIdRefTupleB(ParametersIdRefTupleB* self, ATFRevitProducer.ATFPParametersId* parametersId)
 	{
-		AssignAovFromParametersId(self, IdentityParametersId(parametersId));
+		ConstructParametersIdRefTupleB(self, IdentityParametersId(parametersId));
 		ParametersIdRefTupleB* result = self;
 		return result;
 	}
 
-	internal static unsafe Tree64Iterator* IdentityAog(Tree64Iterator* _Arg)
+	internal static unsafe Tree64Iterator* IdentityTree64Iterator(Tree64Iterator* _Arg)
 	{
 		Tree64Iterator* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAfn(DelayedPropertyPtr* _Obj, DelayedPropertyPtr* source)
+	internal static unsafe void MoveConstructDelayedPropertyPtrInPlace(DelayedPropertyPtr* _Obj, DelayedPropertyPtr* source)
 	{
-		MoveConstructDelayedPropertyPtr((DelayedPropertyPtr*)PlacementNewSized(8uL, (void*)IdentityAfnVal(_Obj)), IdentityAfnArg(source));
+		MoveConstructDelayedPropertyPtr((DelayedPropertyPtr*)PlacementNewSized(8uL, (void*)IdentityDelayedPropertyPtrVal(_Obj)), IdentityDelayedPropertyPtrArg(source));
 	}
 
-	internal static unsafe DelayedPropertyPtr* AllocateAfn(DelayedPropertyPtrAllocator* _Al, ulong* _Count)
+	internal static unsafe DelayedPropertyPtr* AllocateDelayedPropertyPtrs(DelayedPropertyPtrAllocator* _Al, ulong* _Count)
 	{
-		DelayedPropertyPtr* result = AllocateAfnBlock(_Al, *_Count);
+		DelayedPropertyPtr* result = AllocateDelayedPropertyPtrBlock(_Al, *_Count);
 		return result;
 	}
 
-	internal static unsafe void CopyConstructAfnAt(DelayedPropertyPtrAllocator* unused, DelayedPropertyPtr* _Ptr, DelayedPropertyPtr* source)
+	internal static unsafe void MoveConstructDelayedPropertyPtrAt(DelayedPropertyPtrAllocator* unused, DelayedPropertyPtr* _Ptr, DelayedPropertyPtr* source)
 	{
-		MoveConstructDelayedPropertyPtr((DelayedPropertyPtr*)PlacementNewSized(8uL, (void*)_Ptr), IdentityAfnArg(source));
+		MoveConstructDelayedPropertyPtr((DelayedPropertyPtr*)PlacementNewSized(8uL, (void*)_Ptr), IdentityDelayedPropertyPtrArg(source));
 	}
 
-	internal static unsafe DelayedPropertyPtr* DerefAfn(DelayedPropertyPtr** _It)
+	internal static unsafe DelayedPropertyPtr* DereferenceDelayedPropertyIterator(DelayedPropertyPtr** _It)
 	{
 		DelayedPropertyPtr* result = *_It;
 		return result;
@@ -602,96 +602,96 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe Tree72Node** IdentityAeuPtr(Tree72Node** _Arg)
+	internal static unsafe Tree72Node** IdentityTree72NodePtr(Tree72Node** _Arg)
 	{
 		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe ParametersIdRefTuple* AssignAopFromParametersId(ParametersIdRefTuple* self, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTuple* ConstructParametersIdRefTuple(ParametersIdRefTuple* self, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
-		AssignAopExact(self, exactArgs, _This_arg);
+		ConstructParametersIdRefTupleExact(self, exactArgs, _This_arg);
 		return self;
 	}
 
-	internal static unsafe ParametersIdRefTuple* PassThroughAop(ParametersIdRefTuple* _Arg)
+	internal static unsafe ParametersIdRefTuple* PassThroughParametersIdRefTuple(ParametersIdRefTuple* _Arg)
 	{
 		ParametersIdRefTuple* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAeu(Tree72Node** _Obj, Tree72Node** source)
+	internal static unsafe void CopyConstructTree72NodePointerAlt(Tree72Node** _Obj, Tree72Node** source)
 	{
-		*(long*)PlacementNewSized(8uL, (void*)IdentityAeuPtrVal(_Obj)) = *(long*)IdentityAeuPtrArgAlt(source);
+		*(long*)PlacementNewSized(8uL, (void*)IdentityTree72NodePtrVal(_Obj)) = *(long*)IdentityTree72NodePtrArgAlt(source);
 	}
 
-	internal static unsafe Tree72Node** IdentityAeuPtrAlt(Tree72Node** _Arg)
+	internal static unsafe Tree72Node** IdentityTree72NodePtrAlt(Tree72Node** _Arg)
 	{
 		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* CastAfjToParametersId(Tree56Entry* _Val)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* CastTree56EntryToParametersId(Tree56Entry* _Val)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)_Val;
 		return result;
 	}
 
-	internal static unsafe Tree56Node** IdentityAevPtr(Tree56Node** _Arg)
+	internal static unsafe Tree56Node** IdentityTree56NodePtr(Tree56Node** _Arg)
 	{
 		Tree56Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAev(Tree56Node** _Obj, Tree56Node** source)
+	internal static unsafe void CopyConstructTree56NodePointerAlt(Tree56Node** _Obj, Tree56Node** source)
 	{
-		*(long*)PlacementNewSized(8uL, (void*)IdentityAevPtrVal(_Obj)) = *(long*)IdentityAevPtrArgAlt(source);
+		*(long*)PlacementNewSized(8uL, (void*)IdentityTree56NodePtrVal(_Obj)) = *(long*)IdentityTree56NodePtrArgAlt(source);
 	}
 
-	internal static unsafe Tree56Node** IdentityAevPtrAlt(Tree56Node** _Arg)
+	internal static unsafe Tree56Node** IdentityTree56NodePtrAlt(Tree56Node** _Arg)
 	{
 		Tree56Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe ATF.UTF8String* CastAfkToUtf8String(Tree64Entry* _Val)
+	internal static unsafe ATF.UTF8String* CastTree64EntryToUtf8String(Tree64Entry* _Val)
 	{
 		ATF.UTF8String* result = (ATF.UTF8String*)_Val;
 		return result;
 	}
 
-	internal static unsafe Tree72Node** IdentityAeuPtrVal(Tree72Node** _Val)
+	internal static unsafe Tree72Node** IdentityTree72NodePtrVal(Tree72Node** _Val)
 	{
 		Tree72Node** result = _Val;
 		return result;
 	}
 
-	internal static unsafe Tree56Node** IdentityAevPtrVal(Tree56Node** _Val)
+	internal static unsafe Tree56Node** IdentityTree56NodePtrVal(Tree56Node** _Val)
 	{
 		Tree56Node** result = _Val;
 		return result;
 	}
 
-	internal static unsafe Tree64Node** IdentityAewPtrVal(Tree64Node** _Val)
+	internal static unsafe Tree64Node** IdentityTree64NodePtrVal(Tree64Node** _Val)
 	{
 		Tree64Node** result = _Val;
 		return result;
 	}
 
-	internal static unsafe Tree64Node** IdentityAewPtrArg(Tree64Node** _Arg)
+	internal static unsafe Tree64Node** IdentityTree64NodePtrArg(Tree64Node** _Arg)
 	{
 		Tree64Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe Tree72Node** IdentityAeuPtrArg(Tree72Node** _Arg)
+	internal static unsafe Tree72Node** IdentityTree72NodePtrArg(Tree72Node** _Arg)
 	{
 		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe Tree64Node* ExchangeAew(Tree64Node** _Val, void** _New_val)
+	internal static unsafe Tree64Node* ExchangeTree64Node(Tree64Node** _Val, void** _New_val)
 	{
 		Tree64Node* result;
 		Tree64Node* left = (Tree64Node*)(*(long*)_Val);
@@ -700,44 +700,44 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe DelayedPropertyPtr* AllocateAfnBlock(DelayedPropertyPtrAllocator* self, ulong _Count)
+	internal static unsafe DelayedPropertyPtr* AllocateDelayedPropertyPtrBlock(DelayedPropertyPtrAllocator* self, ulong _Count)
 	{
 		DelayedPropertyPtr* result = (DelayedPropertyPtr*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
 		return result;
 	}
 
-	internal static unsafe ParametersIdRefTupleB* AssignAovFromParametersId(ParametersIdRefTupleB* self, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTupleB* ConstructParametersIdRefTupleB(ParametersIdRefTupleB* self, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		ATFRevitProducer.ATFPParametersId* value = IdentityParametersId(_This_arg);
 		_Exact_args_t exactArgs = default(_Exact_args_t);
-		AssignAovExact(self, exactArgs, value);
+		ConstructParametersIdRefTupleBExact(self, exactArgs, value);
 		return self;
 	}
 
-	internal static unsafe ParametersIdRefTupleB* PassThroughAov(ParametersIdRefTupleB* _Arg)
+	internal static unsafe ParametersIdRefTupleB* PassThroughParametersIdRefTupleB(ParametersIdRefTupleB* _Arg)
 	{
 		ParametersIdRefTupleB* result = _Arg;
 		return result;
 	}
 
-	internal static unsafe void CopyAssignAew(Tree64Node** _Obj, Tree64Node** source)
+	internal static unsafe void CopyConstructTree64NodePointerAlt(Tree64Node** _Obj, Tree64Node** source)
 	{
-		*(long*)PlacementNewSized(8uL, (void*)IdentityAewPtrVal(_Obj)) = *(long*)IdentityAewPtrArgTwo(source);
+		*(long*)PlacementNewSized(8uL, (void*)IdentityTree64NodePtrVal(_Obj)) = *(long*)IdentityTree64NodePtrArgTwo(source);
 	}
 
-	internal static unsafe Tree64Node** IdentityAewPtrArgAlt(Tree64Node** _Arg)
+	internal static unsafe Tree64Node** IdentityTree64NodePtrArgAlt(Tree64Node** _Arg)
 	{
 		Tree64Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe DelayedPropertyPtr* IdentityAfnVal(DelayedPropertyPtr* _Val)
+	internal static unsafe DelayedPropertyPtr* IdentityDelayedPropertyPtrVal(DelayedPropertyPtr* _Val)
 	{
 		DelayedPropertyPtr* result = _Val;
 		return result;
 	}
 
-	internal static unsafe ParametersIdRefTuple* AssignAopExact(ParametersIdRefTuple* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTuple* ConstructParametersIdRefTupleExact(ParametersIdRefTuple* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
@@ -745,13 +745,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe Tree72Node** IdentityAeuPtrArgAlt(Tree72Node** _Arg)
+	internal static unsafe Tree72Node** IdentityTree72NodePtrArgAlt(Tree72Node** _Arg)
 	{
 		Tree72Node** result = _Arg;
 		return result;
 	}
 
-	internal static unsafe Tree56Node** IdentityAevPtrArgAlt(Tree56Node** _Arg)
+	internal static unsafe Tree56Node** IdentityTree56NodePtrArgAlt(Tree56Node** _Arg)
 	{
 		Tree56Node** result = _Arg;
 		return result;
@@ -776,7 +776,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ParametersIdRefTupleB* AssignAovExact(ParametersIdRefTupleB* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
+	internal static unsafe ParametersIdRefTupleB* ConstructParametersIdRefTupleBExact(ParametersIdRefTupleB* self, _Exact_args_t tag, ATFRevitProducer.ATFPParametersId* _This_arg)
 	{
 		_Exact_args_t exactArgs = default(_Exact_args_t);
 		ForwardPairExact((PairBase*)self, exactArgs);
@@ -784,7 +784,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe Tree64Node** IdentityAewPtrArgTwo(Tree64Node** _Arg)
+	internal static unsafe Tree64Node** IdentityTree64NodePtrArgTwo(Tree64Node** _Arg)
 	{
 		Tree64Node** result = _Arg;
 		return result;
@@ -796,7 +796,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadAopParametersId(ParametersIdRefTuple* _Tuple)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadParametersIdFromRefTuple(ParametersIdRefTuple* _Tuple)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)(*(long*)_Tuple);
 		return result;
@@ -830,7 +830,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadAovParametersId(ParametersIdRefTupleB* _Tuple)
+	internal static unsafe ATFRevitProducer.ATFPParametersId* ReadParametersIdFromRefTupleB(ParametersIdRefTupleB* _Tuple)
 	{
 		ATFRevitProducer.ATFPParametersId* result = (ATFRevitProducer.ATFPParametersId*)(*(long*)_Tuple);
 		return result;
@@ -842,7 +842,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe ParametersIdRefTuple* IdentityAop(ParametersIdRefTuple* _Arg)
+	internal static unsafe ParametersIdRefTuple* IdentityParametersIdRefTuple(ParametersIdRefTuple* _Arg)
 	{
 		ParametersIdRefTuple* result = _Arg;
 		return result;
@@ -860,7 +860,7 @@ internal partial class Module1
 		return _This;
 	}
 
-	internal static unsafe ParametersIdRefTupleB* IdentityAov(ParametersIdRefTupleB* _Arg)
+	internal static unsafe ParametersIdRefTupleB* IdentityParametersIdRefTupleB(ParametersIdRefTupleB* _Arg)
 	{
 		ParametersIdRefTupleB* result = _Arg;
 		return result;

@@ -144,7 +144,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CategoryGroupMapNode* AllocateAab(TreeSizeHolder* self, ulong _Count)
+	internal unsafe static CategoryGroupMapNode* AllocateCategoryGroupNodes(TreeSizeHolder* self, ulong _Count)
 	{
 		CategoryGroupMapNode* result = (CategoryGroupMapNode*)AllocateBytesChecked(ComputeAllocationSize(_Count));
 		return result;
@@ -221,9 +221,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void CopyAabPointer(CategoryGroupMapNode** _Obj, CategoryGroupMapNode** source)
+	internal unsafe static void CopyCategoryGroupNodePointer(CategoryGroupMapNode** _Obj, CategoryGroupMapNode** source)
 	{
-		*(CategoryGroupMapNode**)PlacementNewSized(8ul, IdentityAabPointer(_Obj)) = *IdentityAabPointerArg(source);
+		*(CategoryGroupMapNode**)PlacementNewSized(8ul, IdentityCategoryGroupNodePointer(_Obj)) = *IdentityCategoryGroupNodePointerArg(source);
 	}
 
 	internal unsafe static Detail.ATFPAssemblyChildAdder* SwapAdderPointer(Detail.ATFPAssemblyChildAdder** _Val, void** _New_val)
@@ -242,7 +242,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAad(GroupListEntry* self, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
+	internal unsafe static void ReleaseGroupListEntry(GroupListEntry* self, [MarshalAs(UnmanagedType.U1)] bool _Dealloc)
 	{
 		if (_Dealloc)
 		{
@@ -284,7 +284,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void FreeAabArray(TreeSizeHolder* _Al, CategoryGroupMapNode* _Ptr, ulong _Count)
+	internal unsafe static void FreeCategoryGroupNodeArray(TreeSizeHolder* _Al, CategoryGroupMapNode* _Ptr, ulong _Count)
 	{
 		DeallocateBytes(_Ptr, _Count * 48ul);
 	}
@@ -350,7 +350,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static CategoryGroupMapNode* SwapAab(CategoryGroupMapNode** _Val, CategoryGroupMapNode** _New_val)
+	internal unsafe static CategoryGroupMapNode* SwapCategoryGroupMapNodePointer(CategoryGroupMapNode** _Val, CategoryGroupMapNode** _New_val)
 	{
 		CategoryGroupMapNode* result;
 		CategoryGroupMapNode* previous = *_Val;
@@ -359,7 +359,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void NoOpAab(CategoryGroupMapNode** _Obj)
+	internal unsafe static void NoOpCategoryGroupNodeRelease(CategoryGroupMapNode** _Obj)
 	{
 	}
 
@@ -370,7 +370,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CategoryGroupMapNode** IdentityAabPointerArg(CategoryGroupMapNode** _Arg)
+	internal unsafe static CategoryGroupMapNode** IdentityCategoryGroupNodePointerArg(CategoryGroupMapNode** _Arg)
 	{
 		CategoryGroupMapNode** result = _Arg;
 		return result;
@@ -417,15 +417,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static CategoryGroupMapEntry* IdentityAag(CategoryGroupMapEntry* _Val)
+	internal unsafe static CategoryGroupMapEntry* IdentityCategoryGroupMapEntry(CategoryGroupMapEntry* _Val)
 	{
 		CategoryGroupMapEntry* result = _Val;
 		return result;
 	}
 
-	internal unsafe static void ReleaseAag(TreeSizeHolder* allocator, CategoryGroupMapEntry* _Ptr)
+	internal unsafe static void ReleaseCategoryGroupMapEntry(TreeSizeHolder* allocator, CategoryGroupMapEntry* _Ptr)
 	{
-		FreeAagBlock(_Ptr, 0u);
+		FreeCategoryGroupMapEntryBlock(_Ptr, 0u);
 	}
 
 	internal unsafe static ATFRevitProducer.Group.Detail.GroupDetailOne.Node* IdentityGroupCallableArg2(ATFRevitProducer.Group.Detail.GroupDetailOne.Node* _Arg)
@@ -434,9 +434,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void* FreeAagBlock(CategoryGroupMapEntry* self, uint flags)
+	internal unsafe static void* FreeCategoryGroupMapEntryBlock(CategoryGroupMapEntry* self, uint flags)
 	{
-		ReleaseAagHandle(self);
+		ReleaseCategoryGroupMapEntryHandle(self);
 		if ((flags & 1u) != 0u)
 		{
 			@delete(self, 16ul);
@@ -444,7 +444,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAagHandle(CategoryGroupMapEntry* self)
+	internal unsafe static void ReleaseCategoryGroupMapEntryHandle(CategoryGroupMapEntry* self)
 	{
 		FreeGcHandle((CategoryCell*)self);
 	}
@@ -475,12 +475,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAak(Detail.PointInterfaceBase* self)
+	internal unsafe static void ReleasePointInterfaceBase(Detail.PointInterfaceBase* self)
 	{
-		ReleaseAal((Detail.QueryRecord*)self);
+		ReleaseQueryRecord((Detail.QueryRecord*)self);
 	}
 
-	internal unsafe static void ReleaseAal(Detail.QueryRecord* self)
+	internal unsafe static void ReleaseQueryRecord(Detail.QueryRecord* self)
 	{
 		ReleaseCacheRecord((Detail.CacheRecord*)self);
 	}
@@ -521,13 +521,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseAaj(PointPtr* self)
+	internal unsafe static void ReleasePointPtr(PointPtr* self)
 	{
 		if (*(ATFPPoint**)self != null)
 		{
-			PointDeleter* deleter = AsAapPointer((PointPtrHolder*)self);
+			PointDeleter* deleter = AsPointDeleter((PointPtrHolder*)self);
 			ATFPPoint* point = *(ATFPPoint**)self;
-			ReleaseAapPoint(deleter, point);
+			InvokePointDeleter(deleter, point);
 		}
 	}
 
@@ -538,13 +538,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PointDeleter* AsAapPointer(PointPtrHolder* self)
+	internal unsafe static PointDeleter* AsPointDeleter(PointPtrHolder* self)
 	{
 		PointDeleter* result = (PointDeleter*)self;
 		return result;
 	}
 
-	internal unsafe static void ReleaseAapPoint(PointDeleter* self, ATFPPoint* _Ptr)
+	internal unsafe static void InvokePointDeleter(PointDeleter* self, ATFPPoint* _Ptr)
 	{
 		ATFPPoint* point = _Ptr;
 		if (point != null)
@@ -553,20 +553,20 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static PointPtr* InitAaj(PointPtr* self, void* storage)
+	internal unsafe static PointPtr* ConstructEmptyPointPtr(PointPtr* self, void* storage)
 	{
 		_Zero_then_variadic_args_t tag = default;
-		InitAao((PointPtrHolder*)self, tag);
+		ZeroInitPointPtrHolder((PointPtrHolder*)self, tag);
 		return self;
 	}
 
-	internal unsafe static PointPtrHolder* InitAao(PointPtrHolder* self, _Zero_then_variadic_args_t tag)
+	internal unsafe static PointPtrHolder* ZeroInitPointPtrHolder(PointPtrHolder* self, _Zero_then_variadic_args_t tag)
 	{
 		*(ATFPPoint**)self = null;
 		return self;
 	}
 
-	internal unsafe static PointPtrHolder* ConstructAaoWithPoint(PointPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPPoint** source)
+	internal unsafe static PointPtrHolder* ConstructPointPtrHolder(PointPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPPoint** source)
 	{
 		*(ATFPPoint**)self = *IdentityPointPointer(source);
 		return self;
@@ -577,9 +577,9 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ReleaseAat(PolygonOptionalElement* self)
+	internal unsafe static void ReleasePolygonOptionalElement(PolygonOptionalElement* self)
 	{
-		ReleaseAav((PolygonOptional*)self);
+		ReleasePolygonOptional((PolygonOptional*)self);
 	}
 
 	internal unsafe static void ReleasePolygonObject(ATFPPolygon* self)
@@ -587,27 +587,27 @@ internal partial class Module1
 		ReleasePolygon((IPolygon*)self);
 	}
 
-	internal unsafe static void ReleaseAav(PolygonOptional* self)
+	internal unsafe static void ReleasePolygonOptional(PolygonOptional* self)
 	{
-		ReleaseAaw((PolygonOptionalMove*)self);
+		ReleasePolygonOptionalMove((PolygonOptionalMove*)self);
 	}
 
-	internal unsafe static void ReleaseAaw(PolygonOptionalMove* self)
+	internal unsafe static void ReleasePolygonOptionalMove(PolygonOptionalMove* self)
 	{
-		ReleaseAax((PolygonOptionalCopy*)self);
+		ReleasePolygonOptionalCopy((PolygonOptionalCopy*)self);
 	}
 
-	internal unsafe static void ReleaseAax(PolygonOptionalCopy* self)
+	internal unsafe static void ReleasePolygonOptionalCopy(PolygonOptionalCopy* self)
 	{
-		ReleaseAay((PolygonOptionalDestruct*)self);
+		ReleasePolygonOptionalDestruct((PolygonOptionalDestruct*)self);
 	}
 
-	internal unsafe static void ReleaseAay(PolygonOptionalDestruct* self)
+	internal unsafe static void ReleasePolygonOptionalDestruct(PolygonOptionalDestruct* self)
 	{
-		ReleaseAaz((PolygonOptionalStorage*)self);
+		ReleasePolygonOptionalStorage((PolygonOptionalStorage*)self);
 	}
 
-	internal unsafe static void ReleaseAaz(PolygonOptionalStorage* self)
+	internal unsafe static void ReleasePolygonOptionalStorage(PolygonOptionalStorage* self)
 	{
 		DestroyOptionalStorage((PolygonOptionalBase*)self);
 	}
@@ -653,12 +653,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAbb(Detail.CursorRecord* self)
+	internal unsafe static void ReleaseCursorRecord(Detail.CursorRecord* self)
 	{
-		ReleaseAbc((Detail.ResolverRecord*)self);
+		ReleaseResolverRecord((Detail.ResolverRecord*)self);
 	}
 
-	internal unsafe static void ReleaseAbc(Detail.ResolverRecord* self)
+	internal unsafe static void ReleaseResolverRecord(Detail.ResolverRecord* self)
 	{
 		ReleaseMappingRecord((Detail.MappingRecord*)self);
 	}
@@ -713,9 +713,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalElement* AssignAatFrom(PolygonOptionalElement* self, PolygonOptionalElement* other)
+	internal unsafe static PolygonOptionalElement* CopyAssignOptionalPolygon(PolygonOptionalElement* self, PolygonOptionalElement* other)
 	{
-		AssignAav((PolygonOptional*)self, (PolygonOptional*)other);
+		AssignPolygonOptional((PolygonOptional*)self, (PolygonOptional*)other);
 		PolygonOptionalElement* result = self;
 		return result;
 	}
@@ -732,11 +732,11 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void ReleaseAba(PolygonMeshPtr* self)
+	internal unsafe static void ReleasePolygonMeshPtr(PolygonMeshPtr* self)
 	{
 		if (*(ATFPPolygonMesh**)self != null)
 		{
-			MeshDeleter* deleter = AsAblPointer((MeshPtrHolder*)self);
+			MeshDeleter* deleter = AsMeshDeleter((MeshPtrHolder*)self);
 			ATFPPolygonMesh* mesh = *(ATFPPolygonMesh**)self;
 			ReleaseMeshPointer(deleter, mesh);
 		}
@@ -748,43 +748,43 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalElement* ResetAatOpt(PolygonOptionalElement* self, nullopt_t tag)
+	internal unsafe static PolygonOptionalElement* ResetPolygonOptionalElementToNullopt(PolygonOptionalElement* self, nullopt_t tag)
 	{
-		ResetAav((PolygonOptional*)self);
+		ResetPolygonOptional((PolygonOptional*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptional* ResetAav(PolygonOptional* self)
+	internal unsafe static PolygonOptional* ResetPolygonOptional(PolygonOptional* self)
 	{
-		ResetAaw((PolygonOptionalMove*)self);
+		ResetPolygonOptionalMove((PolygonOptionalMove*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptionalMove* ResetAaw(PolygonOptionalMove* self)
+	internal unsafe static PolygonOptionalMove* ResetPolygonOptionalMove(PolygonOptionalMove* self)
 	{
-		ResetAax((PolygonOptionalCopy*)self);
+		ResetPolygonOptionalCopy((PolygonOptionalCopy*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptionalCopy* ResetAax(PolygonOptionalCopy* self)
+	internal unsafe static PolygonOptionalCopy* ResetPolygonOptionalCopy(PolygonOptionalCopy* self)
 	{
-		ResetAay((PolygonOptionalDestruct*)self);
+		ResetPolygonOptionalDestruct((PolygonOptionalDestruct*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptionalDestruct* ResetAay(PolygonOptionalDestruct* self)
+	internal unsafe static PolygonOptionalDestruct* ResetPolygonOptionalDestruct(PolygonOptionalDestruct* self)
 	{
-		ResetAaz((PolygonOptionalStorage*)self);
+		ResetPolygonOptionalStorage((PolygonOptionalStorage*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptionalStorage* ResetAaz(PolygonOptionalStorage* self)
+	internal unsafe static PolygonOptionalStorage* ResetPolygonOptionalStorage(PolygonOptionalStorage* self)
 	{
 		ResetOptionalStorage((PolygonOptionalBase*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptional* AssignAav(PolygonOptional* self, PolygonOptional* _That)
+	internal unsafe static PolygonOptional* AssignPolygonOptional(PolygonOptional* self, PolygonOptional* _That)
 	{
 		AssignOptionalStorage((PolygonOptionalStorage*)self, (PolygonOptionalStorage*)_That);
 		PolygonOptional* result = self;
@@ -797,7 +797,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void SetAbgValue(VertexIndexTriple* self, uint* _Value)
+	internal unsafe static void SetVertexIndexTripleValue(VertexIndexTriple* self, uint* _Value)
 	{
 		CopyUintArray((uint*)self, 3ul, _Value);
 	}
@@ -846,19 +846,19 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void ReleaseAbi(PolygonVector* self)
+	internal unsafe static void ReleasePolygonVector(PolygonVector* self)
 	{
 		TidyPolygonVector(self);
 	}
 
-	internal unsafe static IsValueSpecifiedEnum GetAbcLengthUnitSpecified(Detail.ResolverRecord* self, UnitTypeEnum* lengthUnit)
+	internal unsafe static IsValueSpecifiedEnum GetPolygonMeshLengthUnitSpecified(Detail.ResolverRecord* self, UnitTypeEnum* lengthUnit)
 	{
 		*lengthUnit = UnitTypeEnum.Feet;
 		IsValueSpecifiedEnum result = IsValueSpecifiedEnum.IsValueSpecified;
 		return result;
 	}
 
-	internal unsafe static MeshDeleter* AsAblPointer(MeshPtrHolder* self)
+	internal unsafe static MeshDeleter* AsMeshDeleter(MeshPtrHolder* self)
 	{
 		MeshDeleter* result = (MeshDeleter*)self;
 		return result;
@@ -873,34 +873,34 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static PolygonAllocator* GetAbnFromAbi(PolygonVector* self)
+	internal unsafe static PolygonAllocator* GetPolygonVectorAllocator(PolygonVector* self)
 	{
-		PolygonAllocator* result = AsAbnPointer((PolygonAllocatorPair*)self);
+		PolygonAllocator* result = AsPolygonAllocator((PolygonAllocatorPair*)self);
 		return result;
 	}
 
-	internal unsafe static void FreeAbnArray(PolygonAllocator* self, PolygonOptionalElement* _Ptr, ulong _Count)
+	internal unsafe static void FreePolygonOptionalArray(PolygonAllocator* self, PolygonOptionalElement* _Ptr, ulong _Count)
 	{
 		DeallocateBytes(_Ptr, _Count * 40ul);
 	}
 
-	internal unsafe static PolygonAllocator* AsAbnPointer(PolygonAllocatorPair* self)
+	internal unsafe static PolygonAllocator* AsPolygonAllocator(PolygonAllocatorPair* self)
 	{
 		PolygonAllocator* result = (PolygonAllocator*)self;
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalElement* AssignPolygonAat(PolygonOptionalElement* self, ATFPPolygon* _Right)
+	internal unsafe static PolygonOptionalElement* ConstructOptionalPolygon(PolygonOptionalElement* self, ATFPPolygon* _Right)
 	{
 		ATFPPolygon* polygon = IdentityPolygonArg(_Right);
-		EmplacePolygonAav((PolygonOptional*)self, InPlaceTag, polygon);
+		EmplacePolygonOptional((PolygonOptional*)self, InPlaceTag, polygon);
 		return self;
 	}
 
-	internal unsafe static PolygonMeshPtr* InitAba(PolygonMeshPtr* self, void* storage)
+	internal unsafe static PolygonMeshPtr* ConstructEmptyPolygonMeshPtr(PolygonMeshPtr* self, void* storage)
 	{
 		_Zero_then_variadic_args_t tag = default;
-		InitAbk((MeshPtrHolder*)self, tag);
+		ZeroInitMeshPtrHolder((MeshPtrHolder*)self, tag);
 		return self;
 	}
 
@@ -916,29 +916,29 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonAllocatorPair* InitAbp(PolygonAllocatorPair* self, _Zero_then_variadic_args_t tag)
+	internal unsafe static PolygonAllocatorPair* ZeroInitPolygonAllocatorPair(PolygonAllocatorPair* self, _Zero_then_variadic_args_t tag)
 	{
-		IdentityAbn((PolygonAllocator*)self);
+		IdentityPolygonAllocator((PolygonAllocator*)self);
 		InitPolygonVectorValue((PolygonVectorValue*)self);
 		return self;
 	}
 
-	internal unsafe static ATFPPolygon* AsPolygonFromAaz(PolygonOptionalStorage* self)
+	internal unsafe static ATFPPolygon* AsPolygonFromStorage(PolygonOptionalStorage* self)
 	{
 		ATFPPolygon* result = IdentityPolygonPointerAlt((ATFPPolygon*)self);
 		return result;
 	}
 
-	internal unsafe static void NoOpAbiPair(PolygonVector* self, PolygonOptionalElement* first, PolygonOptionalElement* last)
+	internal unsafe static void NoOpPolygonRange(PolygonVector* self, PolygonOptionalElement* first, PolygonOptionalElement* last)
 	{
 	}
 
-	internal unsafe static PolygonAllocator* IdentityAbn(PolygonAllocator* self)
+	internal unsafe static PolygonAllocator* IdentityPolygonAllocator(PolygonAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static PolygonOptionalStorage* IdentityAaz(PolygonOptionalStorage* _Arg)
+	internal unsafe static PolygonOptionalStorage* IdentityPolygonOptionalStorage(PolygonOptionalStorage* _Arg)
 	{
 		PolygonOptionalStorage* result = _Arg;
 		return result;
@@ -950,19 +950,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonOptional* EmplacePolygonAav(PolygonOptional* self, in_place_t tag, ATFPPolygon* polygon)
+	internal unsafe static PolygonOptional* EmplacePolygonOptional(PolygonOptional* self, in_place_t tag, ATFPPolygon* polygon)
 	{
-		EmplaceAaw((PolygonOptionalMove*)self, tag, polygon);
+		EmplacePolygonOptionalMove((PolygonOptionalMove*)self, tag, polygon);
 		return self;
 	}
 
-	internal unsafe static MeshPtrHolder* InitAbk(MeshPtrHolder* self, _Zero_then_variadic_args_t tag)
+	internal unsafe static MeshPtrHolder* ZeroInitMeshPtrHolder(MeshPtrHolder* self, _Zero_then_variadic_args_t tag)
 	{
 		*(ATFPPolygonMesh**)self = null;
 		return self;
 	}
 
-	internal unsafe static MeshPtrHolder* ConstructAbkWithMesh(MeshPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPPolygonMesh** source)
+	internal unsafe static MeshPtrHolder* ConstructMeshPtrHolder(MeshPtrHolder* self, _Zero_then_variadic_args_t tag, ATFPPolygonMesh** source)
 	{
 		*(ATFPPolygonMesh**)self = *IdentityMeshPointer(source);
 		return self;
@@ -984,15 +984,15 @@ internal partial class Module1
 		*_It = *IdentityUintPtrAlt(_UIt);
 	}
 
-	internal unsafe static PolygonOptionalElement* IdentityAat(PolygonOptionalElement* _Ptr)
+	internal unsafe static PolygonOptionalElement* IdentityPolygonOptionalElement(PolygonOptionalElement* _Ptr)
 	{
 		PolygonOptionalElement* result = _Ptr;
 		return result;
 	}
 
-	internal unsafe static void ReleaseAbnPointer(PolygonAllocator* allocator, PolygonOptionalElement* _Ptr)
+	internal unsafe static void ReleasePolygonVectorElement(PolygonAllocator* allocator, PolygonOptionalElement* _Ptr)
 	{
-		FreeAatBlock(_Ptr, 0u);
+		FreePolygonOptionalBlock(_Ptr, 0u);
 	}
 
 	internal unsafe static ATFPPolygon* IdentityPolygonPointerAlt(ATFPPolygon* _Arg)
@@ -1001,9 +1001,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void* FreeAatBlock(PolygonOptionalElement* self, uint flags)
+	internal unsafe static void* FreePolygonOptionalBlock(PolygonOptionalElement* self, uint flags)
 	{
-		ReleaseAat(self);
+		ReleasePolygonOptionalElement(self);
 		if ((flags & 1u) != 0u)
 		{
 			@delete(self, 40ul);
@@ -1011,7 +1011,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static ulong ComputeAbiGrowth(PolygonVector* self, ulong _Newsize)
+	internal unsafe static ulong ComputePolygonVectorGrowth(PolygonVector* self, ulong _Newsize)
 	{
 		ulong result;
 		ulong oldCapacity = GetPolygonVectorCapacity(self);
@@ -1036,27 +1036,27 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonAllocator* GetAbnFromAbiAlt(PolygonVector* self)
+	internal unsafe static PolygonAllocator* GetPolygonVectorAllocatorAlt(PolygonVector* self)
 	{
-		PolygonAllocator* result = AsAbnPointerAlt((PolygonAllocatorPair*)self);
+		PolygonAllocator* result = AsPolygonAllocatorAlt((PolygonAllocatorPair*)self);
 		return result;
 	}
 
-	internal unsafe static ulong MaxAbnSize(PolygonAllocator* allocator)
+	internal unsafe static ulong MaxPolygonAllocatorSize(PolygonAllocator* allocator)
 	{
 		ulong result = 461168601842738790ul;
 		return result;
 	}
 
-	internal unsafe static PolygonAllocator* AsAbnPointerAlt(PolygonAllocatorPair* self)
+	internal unsafe static PolygonAllocator* AsPolygonAllocatorAlt(PolygonAllocatorPair* self)
 	{
 		PolygonAllocator* result = (PolygonAllocator*)self;
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalMove* EmplaceAaw(PolygonOptionalMove* self, in_place_t tag, ATFPPolygon* polygon)
+	internal unsafe static PolygonOptionalMove* EmplacePolygonOptionalMove(PolygonOptionalMove* self, in_place_t tag, ATFPPolygon* polygon)
 	{
-		EmplaceAax((PolygonOptionalCopy*)self, tag, polygon);
+		EmplacePolygonOptionalCopy((PolygonOptionalCopy*)self, tag, polygon);
 		return self;
 	}
 
@@ -1075,27 +1075,27 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static PolygonOptionalElement* AllocateAatFromCount(PolygonAllocator* _Al, ulong* _Count)
+	internal unsafe static PolygonOptionalElement* AllocateOptionalPolygonsFromCount(PolygonAllocator* _Al, ulong* _Count)
 	{
-		PolygonOptionalElement* result = AllocateAatRaw(_Al, *_Count);
+		PolygonOptionalElement* result = AllocateOptionalPolygonsRaw(_Al, *_Count);
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalElement* DereferenceAat(PolygonOptionalElement** _It)
+	internal unsafe static PolygonOptionalElement* DereferenceOptionalPolygonIterator(PolygonOptionalElement** _It)
 	{
 		PolygonOptionalElement* result = *_It;
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalElement* AllocateAatRaw(PolygonAllocator* self, ulong _Count)
+	internal unsafe static PolygonOptionalElement* AllocateOptionalPolygonsRaw(PolygonAllocator* self, ulong _Count)
 	{
-		PolygonOptionalElement* result = (PolygonOptionalElement*)AllocateBytesChecked(ComputeAatBytes(_Count));
+		PolygonOptionalElement* result = (PolygonOptionalElement*)AllocateBytesChecked(ComputeOptionalPolygonBytes(_Count));
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalCopy* EmplaceAax(PolygonOptionalCopy* self, in_place_t tag, ATFPPolygon* polygon)
+	internal unsafe static PolygonOptionalCopy* EmplacePolygonOptionalCopy(PolygonOptionalCopy* self, in_place_t tag, ATFPPolygon* polygon)
 	{
-		EmplaceAay((PolygonOptionalDestruct*)self, tag, polygon);
+		EmplacePolygonOptionalDestruct((PolygonOptionalDestruct*)self, tag, polygon);
 		return self;
 	}
 
@@ -1110,12 +1110,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyAatAt(PolygonAllocator* allocator, PolygonOptionalElement* _Ptr)
+	internal unsafe static void ResetOptionalPolygonAt(PolygonAllocator* allocator, PolygonOptionalElement* _Ptr)
 	{
-		ResetAat((PolygonOptionalElement*)PlacementNewSized(40ul, _Ptr));
+		ResetPolygonOptionalElement((PolygonOptionalElement*)PlacementNewSized(40ul, _Ptr));
 	}
 
-	internal static ulong ComputeAatBytes(ulong _Count)
+	internal static ulong ComputeOptionalPolygonBytes(ulong _Count)
 	{
 		ulong result;
 		if (_Count > 461168601842738790ul)
@@ -1126,13 +1126,13 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static PolygonOptionalElement* ResetAat(PolygonOptionalElement* self)
+	internal unsafe static PolygonOptionalElement* ResetPolygonOptionalElement(PolygonOptionalElement* self)
 	{
-		ResetAav((PolygonOptional*)self);
+		ResetPolygonOptional((PolygonOptional*)self);
 		return self;
 	}
 
-	internal unsafe static PolygonOptionalDestruct* EmplaceAay(PolygonOptionalDestruct* self, in_place_t tag, ATFPPolygon* polygon)
+	internal unsafe static PolygonOptionalDestruct* EmplacePolygonOptionalDestruct(PolygonOptionalDestruct* self, in_place_t tag, ATFPPolygon* polygon)
 	{
 		ConstructFromPolygon((PolygonOptional*)self, tag, polygon);
 		return self;

@@ -72,7 +72,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static ATFRevitProducer.ATFPRevitProducerOptionsImpl.OptionalFlag* ResetAchFlag(ATFRevitProducer.ATFPRevitProducerOptionsImpl.OptionalFlag* @this)
+    internal static ATFRevitProducer.ATFPRevitProducerOptionsImpl.OptionalFlag* ResetOptionalFlag(ATFRevitProducer.ATFPRevitProducerOptionsImpl.OptionalFlag* @this)
     {
         *(sbyte*)@this = 0;
 
@@ -208,12 +208,12 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static void ReleaseAfx(NativeInterop.ValueWStringPtr* _This)
+    internal static void ReleaseValueWStringPtr(NativeInterop.ValueWStringPtr* _This)
     {
         if (*(long*)_This != 0)
         {
             NativeInterop.ValueWStringDeleter* _First;
-            _First = CastToAfz((NativeInterop.ValueWStringPtrPair*)_This);
+            _First = CastToValueWStringDeleter((NativeInterop.ValueWStringPtrPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeValueWStringDeleter(_First, _Count);
@@ -240,12 +240,12 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void ReleaseAfv(NativeInterop.SchemaStrategyPtr* _This)
+    internal static void ReleaseSchemaStrategyPtr(NativeInterop.SchemaStrategyPtr* _This)
     {
         if (*(long*)_This != 0)
         {
             NativeInterop.SchemaStrategyDeleter* _First;
-            _First = CastToAgd((NativeInterop.SchemaStrategyCompressedPair*)_This);
+            _First = CastToSchemaStrategyDeleter((NativeInterop.SchemaStrategyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeSchemaStrategyDeleter(_First, _Count);
@@ -260,12 +260,12 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void ReleaseAfu(NativeInterop.NameStrategyPtr* _This)
+    internal static void ReleaseNameStrategyPtr(NativeInterop.NameStrategyPtr* _This)
     {
         if (*(long*)_This != 0)
         {
             NativeInterop.NameStrategyDeleter* _First;
-            _First = CastToAgf((NativeInterop.NameStrategyCompressedPair*)_This);
+            _First = CastToNameStrategyDeleter((NativeInterop.NameStrategyCompressedPair*)_This);
             long _Count;
             _Count = *(long*)_This;
             InvokeNameStrategyDeleter(_First, _Count);
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.ValueWStringDeleter* CastToAfz(NativeInterop.ValueWStringPtrPair* _UFirst)
+    internal static NativeInterop.ValueWStringDeleter* CastToValueWStringDeleter(NativeInterop.ValueWStringPtrPair* _UFirst)
     {
 
         NativeInterop.ValueWStringDeleter* _UFirst_Ptr;
@@ -301,7 +301,7 @@ internal unsafe partial class Module1
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.SchemaStrategyDeleter* CastToAgd(NativeInterop.SchemaStrategyCompressedPair* _UFirst)
+    internal static NativeInterop.SchemaStrategyDeleter* CastToSchemaStrategyDeleter(NativeInterop.SchemaStrategyCompressedPair* _UFirst)
     {
 
         NativeInterop.SchemaStrategyDeleter* _UFirst_Ptr;
@@ -309,7 +309,7 @@ internal unsafe partial class Module1
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NameStrategyDeleter* CastToAgf(NativeInterop.NameStrategyCompressedPair* _UFirst)
+    internal static NativeInterop.NameStrategyDeleter* CastToNameStrategyDeleter(NativeInterop.NameStrategyCompressedPair* _UFirst)
     {
 
         NativeInterop.NameStrategyDeleter* _UFirst_Ptr;
@@ -317,7 +317,7 @@ internal unsafe partial class Module1
         return _UFirst_Ptr;
     }
 
-    internal static NativeInterop.NameStrategyPtr* ForwardAfu(NativeInterop.NameStrategyPtr* _Arg)
+    internal static NativeInterop.NameStrategyPtr* ForwardNameStrategyPtr(NativeInterop.NameStrategyPtr* _Arg)
     {
 
         NativeInterop.NameStrategyPtr* _Arg_Ptr;
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.SchemaStrategyPtr* ForwardAfv(NativeInterop.SchemaStrategyPtr* _Arg)
+    internal static NativeInterop.SchemaStrategyPtr* ForwardSchemaStrategyPtr(NativeInterop.SchemaStrategyPtr* _Arg)
     {
 
         NativeInterop.SchemaStrategyPtr* _Arg_Ptr;
@@ -334,11 +334,11 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqualsAfu(void* __unnamed000, NativeInterop.NameStrategyPtr* _Right)
+    internal static bool IsNameStrategyPtrNull(void* __unnamed000, NativeInterop.NameStrategyPtr* _Right)
     {
 
         int num;
-        if (!IsAfuNonNull(_Right))
+        if (!HasNameStrategyValue(_Right))
         {
             num = 1;
         }
@@ -357,11 +357,11 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqualsAfv(void* __unnamed000, NativeInterop.SchemaStrategyPtr* _Right)
+    internal static bool IsSchemaStrategyPtrNull(void* __unnamed000, NativeInterop.SchemaStrategyPtr* _Right)
     {
 
         int num;
-        if (!IsAfvNonNull(_Right))
+        if (!HasSchemaStrategyValue(_Right))
         {
             num = 1;
         }
@@ -387,11 +387,11 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.ValueWStringDeleter* CastToAfzFromAfx(NativeInterop.ValueWStringPtr* _This)
+    internal static NativeInterop.ValueWStringDeleter* CastToValueWStringDeleterFromPtr(NativeInterop.ValueWStringPtr* _This)
     {
 
         NativeInterop.ValueWStringDeleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAfz((NativeInterop.ValueWStringPtrPair*)_This);
+        _Arg1_Ptr = CastToValueWStringDeleter((NativeInterop.ValueWStringPtrPair*)_This);
         return _Arg1_Ptr;
     }
 
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsAfvNonNull(NativeInterop.SchemaStrategyPtr* _This)
+    internal static bool HasSchemaStrategyValue(NativeInterop.SchemaStrategyPtr* _This)
     {
         byte b;
         if (*(long*)_This != 0)
@@ -425,16 +425,16 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.SchemaStrategyDeleter* CastToAgdFromAfv(NativeInterop.SchemaStrategyPtr* _This)
+    internal static NativeInterop.SchemaStrategyDeleter* CastToSchemaStrategyDeleterFromPtr(NativeInterop.SchemaStrategyPtr* _This)
     {
 
         NativeInterop.SchemaStrategyDeleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAgd((NativeInterop.SchemaStrategyCompressedPair*)_This);
+        _Arg1_Ptr = CastToSchemaStrategyDeleter((NativeInterop.SchemaStrategyCompressedPair*)_This);
         return _Arg1_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsAfuNonNull(NativeInterop.NameStrategyPtr* _This)
+    internal static bool HasNameStrategyValue(NativeInterop.NameStrategyPtr* _This)
     {
         byte b;
         if (*(long*)_This != 0)
@@ -455,15 +455,15 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.NameStrategyDeleter* CastToAgfFromAfu(NativeInterop.NameStrategyPtr* _This)
+    internal static NativeInterop.NameStrategyDeleter* CastToNameStrategyDeleterFromPtr(NativeInterop.NameStrategyPtr* _This)
     {
 
         NativeInterop.NameStrategyDeleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToAgf((NativeInterop.NameStrategyCompressedPair*)_This);
+        _Arg1_Ptr = CastToNameStrategyDeleter((NativeInterop.NameStrategyCompressedPair*)_This);
         return _Arg1_Ptr;
     }
 
-    internal static NativeInterop.NameStrategyDeleter* ForwardAgf(NativeInterop.NameStrategyDeleter* _Arg)
+    internal static NativeInterop.NameStrategyDeleter* ForwardNameStrategyDeleter(NativeInterop.NameStrategyDeleter* _Arg)
     {
 
         NativeInterop.NameStrategyDeleter* _Arg_Ptr;
@@ -476,12 +476,12 @@ internal unsafe partial class Module1
 
         ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg2_Ptr;
         _Arg2_Ptr = __unnamed002;
-        ForwardAgf(_Val1);
+        ForwardNameStrategyDeleter(_Val1);
         *(long*)_This = *(long*)ForwardNameStrategyPointer(_Arg2_Ptr);
         return _This;
     }
 
-    internal static NativeInterop.SchemaStrategyDeleter* ForwardAgd(NativeInterop.SchemaStrategyDeleter* _Arg)
+    internal static NativeInterop.SchemaStrategyDeleter* ForwardSchemaStrategyDeleter(NativeInterop.SchemaStrategyDeleter* _Arg)
     {
 
         NativeInterop.SchemaStrategyDeleter* _Arg_Ptr;
@@ -494,7 +494,7 @@ internal unsafe partial class Module1
 
         ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg2_Ptr;
         _Arg2_Ptr = __unnamed002;
-        ForwardAgd(_Val1);
+        ForwardSchemaStrategyDeleter(_Val1);
         *(long*)_This = *(long*)ForwardSchemaStrategyPointer(_Arg2_Ptr);
         return _This;
     }
@@ -507,7 +507,7 @@ internal unsafe partial class Module1
         return _Arg_Ptr;
     }
 
-    internal static NativeInterop.ValueWStringDeleter* ForwardAfz(NativeInterop.ValueWStringDeleter* _Arg)
+    internal static NativeInterop.ValueWStringDeleter* ForwardValueWStringDeleter(NativeInterop.ValueWStringDeleter* _Arg)
     {
 
         NativeInterop.ValueWStringDeleter* _Arg_Ptr;
@@ -520,7 +520,7 @@ internal unsafe partial class Module1
 
         ATF.ValueWString** _Arg2_Ptr;
         _Arg2_Ptr = __unnamed002;
-        ConstructIValueDeleter((NativeInterop.IValueDefaultDelete*)_This, ForwardAfz(_Val1));
+        ConstructIValueDeleter((NativeInterop.IValueDefaultDelete*)_This, ForwardValueWStringDeleter(_Val1));
         *(long*)_This = *(long*)ForwardValueWStringPointer(_Arg2_Ptr);
         return _This;
     }
@@ -1219,144 +1219,144 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void DestroyAgz(NativeInterop.TrivialOptional* _This)
+    internal static void DestroyTrivialOptional(NativeInterop.TrivialOptional* _This)
     {
-        DestroyAhb((NativeInterop.TrivialOptionalLayer1*)_This);
+        DestroyTrivialOptionalLayer1((NativeInterop.TrivialOptionalLayer1*)_This);
     }
 
-    internal static void DestroyAha(NativeInterop.ConverterOptional* _This)
+    internal static void DestroyConverterOptional(NativeInterop.ConverterOptional* _This)
     {
-        DestroyAhc((NativeInterop.ConverterOptionalStorage*)_This);
+        DestroyConverterOptionalStorage((NativeInterop.ConverterOptionalStorage*)_This);
     }
 
-    internal static void DestroyAhb(NativeInterop.TrivialOptionalLayer1* _This)
+    internal static void DestroyTrivialOptionalLayer1(NativeInterop.TrivialOptionalLayer1* _This)
     {
-        DestroyAhd((NativeInterop.TrivialOptionalLayer2*)_This);
+        DestroyTrivialOptionalLayer2((NativeInterop.TrivialOptionalLayer2*)_This);
     }
 
-    internal static void DestroyAhc(NativeInterop.ConverterOptionalStorage* _This)
+    internal static void DestroyConverterOptionalStorage(NativeInterop.ConverterOptionalStorage* _This)
     {
-        DestroyAhe((NativeInterop.ConverterOptionalBase*)_This);
+        DestroyConverterOptionalBase((NativeInterop.ConverterOptionalBase*)_This);
     }
 
-    internal static void DestroyAhd(NativeInterop.TrivialOptionalLayer2* _This)
+    internal static void DestroyTrivialOptionalLayer2(NativeInterop.TrivialOptionalLayer2* _This)
     {
-        DestroyAhf((NativeInterop.TrivialOptionalLayer3*)_This);
+        DestroyTrivialOptionalLayer3((NativeInterop.TrivialOptionalLayer3*)_This);
     }
 
-    internal static void DestroyAhe(NativeInterop.ConverterOptionalBase* _This)
+    internal static void DestroyConverterOptionalBase(NativeInterop.ConverterOptionalBase* _This)
     {
-        DestroyAhg((NativeInterop.ConverterHolder*)_This);
+        DestroyConverterHolder((NativeInterop.ConverterHolder*)_This);
     }
 
-    internal static void DestroyAhf(NativeInterop.TrivialOptionalLayer3* _This)
+    internal static void DestroyTrivialOptionalLayer3(NativeInterop.TrivialOptionalLayer3* _This)
     {
-        DestroyAhh((NativeInterop.TrivialOptionalLayer4*)_This);
+        DestroyTrivialOptionalLayer4((NativeInterop.TrivialOptionalLayer4*)_This);
     }
 
-    internal static void DestroyAhg(NativeInterop.ConverterHolder* _This)
+    internal static void DestroyConverterHolder(NativeInterop.ConverterHolder* _This)
     {
-        DestroyAhi((NativeInterop.ConverterSlot*)_This);
+        DestroyConverterSlot((NativeInterop.ConverterSlot*)_This);
     }
 
-    internal static void DestroyAhh(NativeInterop.TrivialOptionalLayer4* _This)
+    internal static void DestroyTrivialOptionalLayer4(NativeInterop.TrivialOptionalLayer4* _This)
     {
-        DestroyAhj((NativeInterop.TrivialOptionalLayer5*)_This);
+        DestroyTrivialOptionalLayer5((NativeInterop.TrivialOptionalLayer5*)_This);
     }
 
-    internal static void DestroyAhi(NativeInterop.ConverterSlot* _This)
+    internal static void DestroyConverterSlot(NativeInterop.ConverterSlot* _This)
     {
-        DestroyAhk((NativeInterop.ConverterBase*)_This);
+        DestroyConverterBase((NativeInterop.ConverterBase*)_This);
     }
 
-    internal static void DestroyAhj(NativeInterop.TrivialOptionalLayer5* _This)
+    internal static void DestroyTrivialOptionalLayer5(NativeInterop.TrivialOptionalLayer5* _This)
     {
         DestroyTrivialOptionalBase((NativeInterop.TrivialOptionalBase*)_This);
     }
 
-    internal static void DestroyAhk(NativeInterop.ConverterBase* _This)
+    internal static void DestroyConverterBase(NativeInterop.ConverterBase* _This)
     {
         DestroyConverterCore((NativeInterop.ConverterCore*)_This);
     }
 
     internal static NativeInterop.ConverterOptional* ResetToNullopt(NativeInterop.ConverterOptional* __unnamed000, NativeInterop.nullopt_t A_0)
     {
-        ResetAhc((NativeInterop.ConverterOptionalStorage*)__unnamed000);
+        ResetConverterOptionalStorage((NativeInterop.ConverterOptionalStorage*)__unnamed000);
 
         return __unnamed000;
     }
 
-    internal static NativeInterop.ConverterOptionalStorage* ResetAhc(NativeInterop.ConverterOptionalStorage* _This)
+    internal static NativeInterop.ConverterOptionalStorage* ResetConverterOptionalStorage(NativeInterop.ConverterOptionalStorage* _This)
     {
-        ResetAhe((NativeInterop.ConverterOptionalBase*)_This);
+        ResetConverterOptionalBase((NativeInterop.ConverterOptionalBase*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.ConverterOptionalBase* ResetAhe(NativeInterop.ConverterOptionalBase* _This)
+    internal static NativeInterop.ConverterOptionalBase* ResetConverterOptionalBase(NativeInterop.ConverterOptionalBase* _This)
     {
-        ResetAhg((NativeInterop.ConverterHolder*)_This);
+        ResetConverterHolder((NativeInterop.ConverterHolder*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.ConverterHolder* ResetAhg(NativeInterop.ConverterHolder* _This)
+    internal static NativeInterop.ConverterHolder* ResetConverterHolder(NativeInterop.ConverterHolder* _This)
     {
-        ResetAhi((NativeInterop.ConverterSlot*)_This);
+        ResetConverterSlot((NativeInterop.ConverterSlot*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.ConverterSlot* ResetAhi(NativeInterop.ConverterSlot* _This)
+    internal static NativeInterop.ConverterSlot* ResetConverterSlot(NativeInterop.ConverterSlot* _This)
     {
-        ResetAhk((NativeInterop.ConverterBase*)_This);
+        ResetConverterBase((NativeInterop.ConverterBase*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.ConverterBase* ResetAhk(NativeInterop.ConverterBase* _This)
+    internal static NativeInterop.ConverterBase* ResetConverterBase(NativeInterop.ConverterBase* _This)
     {
         ResetConverterCore((NativeInterop.ConverterCore*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.TrivialOptional* ResetAgz(NativeInterop.TrivialOptional* __unnamed000)
+    internal static NativeInterop.TrivialOptional* ResetTrivialOptional(NativeInterop.TrivialOptional* __unnamed000)
     {
-        ResetAhb((NativeInterop.TrivialOptionalLayer1*)__unnamed000);
+        ResetTrivialOptionalLayer1((NativeInterop.TrivialOptionalLayer1*)__unnamed000);
 
         return __unnamed000;
     }
 
-    internal static NativeInterop.TrivialOptionalLayer1* ResetAhb(NativeInterop.TrivialOptionalLayer1* _This)
+    internal static NativeInterop.TrivialOptionalLayer1* ResetTrivialOptionalLayer1(NativeInterop.TrivialOptionalLayer1* _This)
     {
-        ResetAhd((NativeInterop.TrivialOptionalLayer2*)_This);
+        ResetTrivialOptionalLayer2((NativeInterop.TrivialOptionalLayer2*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.TrivialOptionalLayer2* ResetAhd(NativeInterop.TrivialOptionalLayer2* _This)
+    internal static NativeInterop.TrivialOptionalLayer2* ResetTrivialOptionalLayer2(NativeInterop.TrivialOptionalLayer2* _This)
     {
-        ResetAhf((NativeInterop.TrivialOptionalLayer3*)_This);
+        ResetTrivialOptionalLayer3((NativeInterop.TrivialOptionalLayer3*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.TrivialOptionalLayer3* ResetAhf(NativeInterop.TrivialOptionalLayer3* _This)
+    internal static NativeInterop.TrivialOptionalLayer3* ResetTrivialOptionalLayer3(NativeInterop.TrivialOptionalLayer3* _This)
     {
-        ResetAhh((NativeInterop.TrivialOptionalLayer4*)_This);
+        ResetTrivialOptionalLayer4((NativeInterop.TrivialOptionalLayer4*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.TrivialOptionalLayer4* ResetAhh(NativeInterop.TrivialOptionalLayer4* _This)
+    internal static NativeInterop.TrivialOptionalLayer4* ResetTrivialOptionalLayer4(NativeInterop.TrivialOptionalLayer4* _This)
     {
-        ResetAhj((NativeInterop.TrivialOptionalLayer5*)_This);
+        ResetTrivialOptionalLayer5((NativeInterop.TrivialOptionalLayer5*)_This);
 
         return _This;
     }
 
-    internal static NativeInterop.TrivialOptionalLayer5* ResetAhj(NativeInterop.TrivialOptionalLayer5* _This)
+    internal static NativeInterop.TrivialOptionalLayer5* ResetTrivialOptionalLayer5(NativeInterop.TrivialOptionalLayer5* _This)
     {
         ResetTrivialOptionalBase((NativeInterop.TrivialOptionalBase*)_This);
 
@@ -1388,11 +1388,11 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NotEqualsAgv(NativeInterop.CreationResultIterator* _This, NativeInterop.CreationResultIterator* _Right)
+    internal static bool IsCreationResultIteratorNotEqual(NativeInterop.CreationResultIterator* _This, NativeInterop.CreationResultIterator* _Right)
     {
 
         int num;
-        if (!EqualsAgv(_This, _Right))
+        if (!IsSameCreationResultIterator(_This, _Right))
         {
             num = 1;
         }
@@ -1410,7 +1410,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.CreationResultEntry* GetAgvSentinelNode(NativeInterop.CreationResultIterator* _This)
+    internal static NativeInterop.CreationResultEntry* GetCreationResultIteratorEntry(NativeInterop.CreationResultIterator* _This)
     {
         NativeInterop.CreationResultEntry* result;
 
@@ -1419,7 +1419,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.CreationResultEntry* GetAgwSentinelNode(NativeInterop.CreationResultConstIterator* _This)
+    internal static NativeInterop.CreationResultEntry* GetCreationResultConstIteratorEntry(NativeInterop.CreationResultConstIterator* _This)
     {
         NativeInterop.CreationResultEntry* result;
 
@@ -1428,7 +1428,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static NativeInterop.CreationResultIterator* BuildAgvFromResult(NativeInterop.CreationResultTree* __unnamed000, NativeInterop.CreationResultIterator* _Where, ATFRevitProducer.ATFPGeometryCreationResult* _Keyval)
+    internal static NativeInterop.CreationResultIterator* EmplaceCreationResult(NativeInterop.CreationResultTree* __unnamed000, NativeInterop.CreationResultIterator* _Where, ATFRevitProducer.ATFPGeometryCreationResult* _Keyval)
     {
         NativeInterop.CreationResultIterator* result;
 

@@ -18,7 +18,7 @@ internal unsafe partial class Module1
         AllocFilterHandle((msclr.MulticategoryFilterCell*)((byte*)impl + 16));
         *(long*)((byte*)impl + 24) = (long)GCHandle.ToIntPtr(GCHandle.Alloc(hDocument));
         *(long*)((byte*)impl + 32) = 0;
-        ResetAchFlag((ATFPRevitProducerOptionsImpl.OptionalFlag*)((byte*)impl + ATFPRevitProducerOptionsImpl.k_wantsQuantitiesOffset));
+        ResetOptionalFlag((ATFPRevitProducerOptionsImpl.OptionalFlag*)((byte*)impl + ATFPRevitProducerOptionsImpl.k_wantsQuantitiesOffset));
         *(long*)options = 0;
         *(ATFPRevitProducerOptionsImpl**)((byte*)options + 8) = impl;
         return options;
@@ -87,8 +87,8 @@ internal unsafe partial class Module1
 
     internal static void FinalizeRevitProducerImpl(ATFPRevitProducerImpl* _this)
     {
-        ReleaseAciChildren((NativeInterop.NodeProcessorPtr*)((byte*)_this + ATFPRevitProducerImpl.k_nodeProcessorOffset));
-        ReleaseAcjChildren((NativeInterop.ObjectManagerPtr*)((byte*)_this + ATFPRevitProducerImpl.k_objectManagerOffset));
+        ReleaseNodeProcessorPtr((NativeInterop.NodeProcessorPtr*)((byte*)_this + ATFPRevitProducerImpl.k_nodeProcessorOffset));
+        ReleaseObjectManagerPtr((NativeInterop.ObjectManagerPtr*)((byte*)_this + ATFPRevitProducerImpl.k_objectManagerOffset));
         ReleaseApplicationHandle((msclr.ProducerApplicationCell*)_this);
     }
 }

@@ -101,7 +101,7 @@ internal unsafe partial class Module1
     internal unsafe static ATFPObjectCommonData* PassThroughCommonDataAlt(ATFPObjectCommonData* _Arg) => _Arg;
 
     // from ATF/Module1.cs
-	internal unsafe static CategoryGroupMapNode** IdentityAabPointer(CategoryGroupMapNode** _Val)
+	internal unsafe static CategoryGroupMapNode** IdentityCategoryGroupNodePointer(CategoryGroupMapNode** _Val)
 	{
 		CategoryGroupMapNode** result = _Val;
 		return result;

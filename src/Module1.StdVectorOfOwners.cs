@@ -11,8 +11,8 @@ internal unsafe partial class Module1
             return;
         SlotAllocator* allocator = GetDelayedPropertyVectorAllocatorBase(self);
         for (DelayedPropertyPtr* item = (DelayedPropertyPtr*)vector[0]; item != (DelayedPropertyPtr*)vector[1]; ++item)
-            DestroyAfnItem(allocator, item);
-        DeallocateAfnBlock(allocator, (DelayedPropertyPtr*)vector[0], (ulong)(vector[2] - vector[0]) / 8ul);
+            DestroyDelayedPropertyPtrItem(allocator, item);
+        DeallocateDelayedPropertyPtrBlock(allocator, (DelayedPropertyPtr*)vector[0], (ulong)(vector[2] - vector[0]) / 8ul);
         vector[0] = 0L;
         vector[1] = 0L;
         vector[2] = 0L;
