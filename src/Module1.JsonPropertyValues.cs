@@ -181,11 +181,11 @@ internal partial class Module1
 	}
 	internal static unsafe void DeallocateJsonObjectNode(NativeInterop.JsonObjectAllocator* allocator, NativeInterop.JsonObjectMap* _Ptr)
 	{
-		xqr((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr));
+		DestroyJsonObject((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr));
 	}
 	internal static unsafe void DestroyJsonArrayAt(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr)
 	{
-		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr));
+		DestroyJsonArray((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr));
 	}
 	internal static unsafe a.fn* PassCharArrayPointer(a.fn* _Arg)
 	{
@@ -857,7 +857,7 @@ internal partial class Module1
 	}
 	internal static unsafe void CopyConstructJsonArrayAt(NativeInterop.JsonArrayAllocator* allocator, NativeInterop.JsonArrayVector* _Ptr, NativeInterop.JsonArrayVector* value)
 	{
-		wsd((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr), PassJsonArrayVectorArg(value));
+		CopyConstructJsonArray((NativeInterop.JsonArrayVector*) PlacementNewSized(24ul, _Ptr), PassJsonArrayVectorArg(value));
 	}
 	internal static unsafe NativeInterop.JsonObjectMap* PassJsonObjectMapArg(NativeInterop.JsonObjectMap* _Arg)
 	{
@@ -866,7 +866,7 @@ internal partial class Module1
 	}
 	internal static unsafe void AssignJsonObjectNode(NativeInterop.JsonObjectAllocator* allocator, NativeInterop.JsonObjectMap* _Ptr, NativeInterop.JsonObjectMap* value)
 	{
-		xqr((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr), PassJsonObjectMapArg(value));
+		CopyConstructJsonObject((NativeInterop.JsonObjectMap*) PlacementNewSized(16ul, _Ptr), PassJsonObjectMapArg(value));
 	}
 	internal static unsafe uint* PassUintArg(uint* _Arg)
 	{

@@ -193,7 +193,7 @@ internal partial class Module1
 
   internal static unsafe NativeInterop.StdString* AssignStringFrom(NativeInterop.StdString* b, NativeInterop.StdString* _Right)
   {
-    return Module1.yjw(b, _Right);
+    return Module1.AssignStdString(b, _Right);
   }
 
   internal static bool IsNaNValue(double _X) => fpclassify(_X) <= 0;
@@ -209,12 +209,12 @@ internal partial class Module1
     if (_New_size <= num)
       Module1.TerminateStdStringAt(b, _New_size);
     else
-      Module1.yjw(b, _New_size - num, _Ch);
+      Module1.AppendStdStringChars(b, _New_size - num, _Ch);
   }
 
   internal static unsafe NativeInterop.StdString* AppendCString(NativeInterop.StdString* b, sbyte* _Ptr)
   {
-    return Module1.yjw(b, _Ptr, Module1.ForwardLength(Module1.GetCStringLength(_Ptr)));
+    return Module1.AppendStdStringBuffer(b, _Ptr, Module1.ForwardLength(Module1.GetCStringLength(_Ptr)));
   }
 
   internal static unsafe sbyte* MoveChars(

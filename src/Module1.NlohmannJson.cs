@@ -121,14 +121,14 @@ internal unsafe partial class Module1
 			case JsonObject:
 				if (null != value)
 				{
-					xqr((NativeInterop.JsonObjectMap*)value);
+					DestroyJsonObject((NativeInterop.JsonObjectMap*)value);
 					DeallocateRawBytes(value, 16ul);
 				}
 				break;
 			case JsonArray:
 				if (null != value)
 				{
-					wsd((NativeInterop.JsonArrayVector*)value);
+					DestroyJsonArray((NativeInterop.JsonArrayVector*)value);
 					DeallocateRawBytes(value, 24ul);
 				}
 				break;
@@ -204,14 +204,14 @@ internal unsafe partial class Module1
 			case JsonObject:
 				{
 					var copy = (NativeInterop.JsonObjectMap*)AllocateBytesChecked(16ul);
-					xqr(copy, (NativeInterop.JsonObjectMap*)value);
+					CopyConstructJsonObject(copy, (NativeInterop.JsonObjectMap*)value);
 					*(long*)((byte*)self + 8) = (long)copy;
 					break;
 				}
 			case JsonArray:
 				{
 					var copy = (NativeInterop.JsonArrayVector*)AllocateBytesChecked(24ul);
-					wsd(copy, (NativeInterop.JsonArrayVector*)value);
+					CopyConstructJsonArray(copy, (NativeInterop.JsonArrayVector*)value);
 					*(long*)((byte*)self + 8) = (long)copy;
 					break;
 				}
@@ -287,7 +287,7 @@ internal unsafe partial class Module1
 	}
 
 	// ~vector(): each json is destroyed and the buffer given back.
-	internal static void wsd(NativeInterop.JsonArrayVector* self)
+	internal static void DestroyJsonArray(NativeInterop.JsonArrayVector* self)
 	{
 		byte* first = (byte*)*(long*)self;
 		if (null != first)
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
 	}
 
 	// vector(const vector&)
-	internal static void wsd(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayVector* source)
+	internal static void CopyConstructJsonArray(NativeInterop.JsonArrayVector* self, NativeInterop.JsonArrayVector* source)
 	{
 		byte* first = (byte*)*(long*)source;
 		ulong count = (ulong)((*(long*)((byte*)source + 8) - (long)first) / 16L);
@@ -511,7 +511,7 @@ internal unsafe partial class Module1
 	}
 
 	// ~map()
-	internal static void xqr(NativeInterop.JsonObjectMap* self)
+	internal static void DestroyJsonObject(NativeInterop.JsonObjectMap* self)
 	{
 		byte* head = (byte*)*(long*)self;
 		if (null == head)
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
 	}
 
 	// map(const map&): the tree is copied node by node with its colours.
-	internal static void xqr(NativeInterop.JsonObjectMap* self, NativeInterop.JsonObjectMap* source)
+	internal static void CopyConstructJsonObject(NativeInterop.JsonObjectMap* self, NativeInterop.JsonObjectMap* source)
 	{
 		byte* head = (byte*)BuyTreeHeadNode(80ul);
 		byte* sourceHead = (byte*)*(long*)source;

@@ -48,7 +48,7 @@ internal unsafe partial class Module1
     internal static void CopyConstructJsonObjectEntry(JsonObjectEntry* self, JsonObjectEntry* _Right)
     {
         InitEmptyStdString((StdStringVal*)self);
-        yjw((StdString*)self, (StdString*)_Right);
+        AssignStdString((StdString*)self, (StdString*)_Right);
         CopyConstructJson((BasicJson*)((byte*)self + 32), (BasicJson*)((byte*)_Right + 32));
     }
 

@@ -21,18 +21,18 @@ internal unsafe partial class Module1
     }
 
     /// <summary>basic_string::operator=(const basic_string&amp;).</summary>
-    internal static StdString* yjw(StdString* self, StdString* _Right)
+    internal static StdString* AssignStdString(StdString* self, StdString* _Right)
     {
         if (self != _Right)
         {
             *(ulong*)((byte*)self + 16) = 0ul;
-            yjw(self, GetStringPointer(_Right), GetStdStringSize(_Right));
+            AppendStdStringBuffer(self, GetStringPointer(_Right), GetStdStringSize(_Right));
         }
         return self;
     }
 
     /// <summary>basic_string::append(count, ch).</summary>
-    internal static StdString* yjw(StdString* self, ulong _Count, sbyte _Ch)
+    internal static StdString* AppendStdStringChars(StdString* self, ulong _Count, sbyte _Ch)
     {
         ulong size = GetStdStringSize(self);
         sbyte* data = GrowStdString(self, size + _Count, null, 0ul);
@@ -42,7 +42,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>basic_string::append(ptr, count); ptr may point into the string itself.</summary>
-    internal static StdString* yjw(StdString* self, sbyte* _Ptr, ulong _Count)
+    internal static StdString* AppendStdStringBuffer(StdString* self, sbyte* _Ptr, ulong _Count)
     {
         ulong size = GetStdStringSize(self);
         sbyte* data;
