@@ -36,16 +36,12 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeRecord32Byte83** GetPointerAddress(NativeInterop.NativeRecord32Byte83** _Val)
     {
-        NativeInterop.NativeRecord32Byte83** _Result;
-        _Result = _Val;
-        return _Result;
+        return _Val;
     }
 
     internal static NativeInterop.NativeRecord32Byte83** PassPointerAddress(NativeInterop.NativeRecord32Byte83** _Arg)
     {
-        NativeInterop.NativeRecord32Byte83** _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static NativeInterop.NativeRecord32Byte83* ExchangePointerWithVoid(NativeInterop.NativeRecord32Byte83** _Val, void** _New_val)
@@ -60,9 +56,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* PassObjectTagPointer(ATFRevitProducer.ATFPGeometryObjectTag* _Ptr)
     {
-        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
-        _Result = _Ptr;
-        return _Result;
+        return _Ptr;
     }
 
     internal static void AdvanceIndexAndForward(ulong _Idx, NativeInterop.ObjectRef* _Obj, NativeInterop.ReleaseCallback* _Func)
@@ -73,8 +67,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* AllocateObjectTags(NativeInterop.TagAllocator* _This, ulong _Count)
     {
-        var _Result = (ATFRevitProducer.ATFPGeometryObjectTag*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
-        return _Result;
+        return (ATFRevitProducer.ATFPGeometryObjectTag*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
     }
 
     internal static NativeInterop.ConverterHolder* ConstructConverterHolder(NativeInterop.ConverterHolder* _Result, NativeInterop.in_place_t __param0, ATFRevitProducer.ATFPGeometryConverter* __param1)
@@ -85,23 +78,17 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* PassObjectTagArg(ATFRevitProducer.ATFPGeometryObjectTag* _Arg)
     {
-        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* LoadObjectTag(ATFRevitProducer.ATFPGeometryObjectTag** _Val)
     {
-        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
-        _Result = (ATFRevitProducer.ATFPGeometryObjectTag*)*(long*)_Val;
-        return _Result;
+        return (ATFRevitProducer.ATFPGeometryObjectTag*)*(long*)_Val;
     }
 
     internal static NativeInterop.NativeRecord32Byte83** ForwardPointerArg(NativeInterop.NativeRecord32Byte83** _Arg)
     {
-        NativeInterop.NativeRecord32Byte83** _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static void CopyIntValue(NativeInterop.IntSlot* __unnamed000, int* _Ptr, int* r)
@@ -116,9 +103,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.NativeRecord32Byte83** ForwardPointerSlot(NativeInterop.NativeRecord32Byte83** _Arg)
     {
-        NativeInterop.NativeRecord32Byte83** _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static void CopyObjectCommonData(ATFRevitProducer.ATFPObjectCommonData* _This, ATFRevitProducer.ATFPObjectCommonData* _Right)
@@ -136,16 +121,12 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CreationResultNode** GetHandlePointer(NativeInterop.CreationResultNode** _Val)
     {
-        NativeInterop.CreationResultNode** _Result;
-        _Result = _Val;
-        return _Result;
+        return _Val;
     }
 
     internal static NativeInterop.CreationResultNode** ForwardHandlePointer(NativeInterop.CreationResultNode** _Arg)
     {
-        NativeInterop.CreationResultNode** _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static NativeInterop.ConverterSlot* ConstructConverterSlot(NativeInterop.ConverterSlot* _Result, NativeInterop.in_place_t __param0, ATFRevitProducer.ATFPGeometryConverter* __param1)
@@ -161,9 +142,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPGeometryObjectTag* ForwardObjectTag(ATFRevitProducer.ATFPGeometryObjectTag* _Arg)
     {
-        ATFRevitProducer.ATFPGeometryObjectTag* _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static NativeInterop.CreationResultSlot* AssignCreationResult(NativeInterop.CreationResultSlot* _Result, ATFRevitProducer.ATFPGeometryCreationResult* _Arg)
@@ -174,9 +153,7 @@ internal unsafe partial class Module1
 
     internal static ATFRevitProducer.ATFPGeometryCreationResult* GetCreationResult(NativeInterop.CreationResultRefTuple* _Tuple)
     {
-        ATFRevitProducer.ATFPGeometryCreationResult* _Result;
-        _Result = (ATFRevitProducer.ATFPGeometryCreationResult*)*(long*)_Tuple;
-        return _Result;
+        return (ATFRevitProducer.ATFPGeometryCreationResult*)*(long*)_Tuple;
     }
 
     internal static void ClearAndMarkFreed(NativeInterop.DeallocatableBuffer* _This)
@@ -193,9 +170,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CreationResultRefTuple* PassResultHolder(NativeInterop.CreationResultRefTuple* _Arg)
     {
-        NativeInterop.CreationResultRefTuple* _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static msclr.GeometryNodeCell* CopyGcHandle(msclr.GeometryNodeCell* _Result, msclr.GeometryNodeCell* l)
@@ -211,16 +186,12 @@ internal unsafe partial class Module1
 
     internal static NativeInterop._Container_base0* NullContainerBase(NativeInterop._Iterator_base0* _Result)
     {
-        NativeInterop._Container_base0* _Local0;
-        _Local0 = null;
-        return _Local0;
+        return null;
     }
 
     internal static void* PlacementNew(ulong __unnamed000, void* _Where, ClrPlacementCreationResults.__clr_placement_new_t __unnamed002)
     {
-        void* _Result;
-        _Result = _Where;
-        return _Result;
+        return _Where;
     }
 
     internal static ATFPIExporterContextGeometryNode CreateGeometryNode(Autodesk.Revit.DB.GeometryObject hGeometry)
@@ -310,37 +281,27 @@ internal unsafe partial class Module1
 
     internal static ATFPPoint* GetPointPointer(NativeInterop.PointPtr* _This)
     {
-        ATFPPoint* _Result;
-        _Result = (ATFPPoint*)*(long*)_This;
-        return _Result;
+        return (ATFPPoint*)*(long*)_This;
     }
 
     internal static ATFPCurveSCO* GetCurveScoPointer(NativeInterop.CurveScoPtr* _This)
     {
-        ATFPCurveSCO* _Result;
-        _Result = (ATFPCurveSCO*)*(long*)_This;
-        return _Result;
+        return (ATFPCurveSCO*)*(long*)_This;
     }
 
     internal static ATFPPolygonMesh* GetPolygonMeshPointer(NativeInterop.PolygonMeshPtr* _This)
     {
-        ATFPPolygonMesh* _Result;
-        _Result = (ATFPPolygonMesh*)*(long*)_This;
-        return _Result;
+        return (ATFPPolygonMesh*)*(long*)_This;
     }
 
     internal static ATFPBRep* GetBRepPointer(NativeInterop.BRepPtr* _This)
     {
-        ATFPBRep* _Result;
-        _Result = (ATFPBRep*)*(long*)_This;
-        return _Result;
+        return (ATFPBRep*)*(long*)_This;
     }
 
     internal static Autodesk.Revit.DB.Solid* PassSolidPointer(Autodesk.Revit.DB.Solid* _Result)
     {
-        Autodesk.Revit.DB.Solid* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -351,9 +312,7 @@ internal unsafe partial class Module1
 
     internal static Autodesk.Revit.DB.Mesh* PassMeshPointer(Autodesk.Revit.DB.Mesh* _Result)
     {
-        Autodesk.Revit.DB.Mesh* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -364,9 +323,7 @@ internal unsafe partial class Module1
 
     internal static Autodesk.Revit.DB.PolyLine* PassPolyLinePointer(Autodesk.Revit.DB.PolyLine* _Result)
     {
-        Autodesk.Revit.DB.PolyLine* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -377,16 +334,12 @@ internal unsafe partial class Module1
 
     internal static Autodesk.Revit.DB.Curve* PassCurvePointer(Autodesk.Revit.DB.Curve* _Result)
     {
-        Autodesk.Revit.DB.Curve* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     internal static Autodesk.Revit.DB.XYZ* PassXyzPointer(Autodesk.Revit.DB.XYZ* _Result)
     {
-        Autodesk.Revit.DB.XYZ* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -467,8 +420,7 @@ internal unsafe partial class Module1
 
     internal static ATFPGeometryCreationResult.Enum GetCreationResultEnum(ATFPGeometryCreationResult* _This)
     {
-        ATFPGeometryCreationResult.Enum _Result = (ATFPGeometryCreationResult.Enum)(*(int*)_This);
-        return _Result;
+        return (ATFPGeometryCreationResult.Enum)(*(int*)_This);
     }
 
     internal static string GetCreationResultName(ATFPGeometryCreationResult* _This)
@@ -516,8 +468,7 @@ internal unsafe partial class Module1
 
     internal static ATFPAssemblyWithIGroups* GetAssemblyWithIGroups(ATFRevitProducer.GroupHandle* _Fake_this)
     {
-        ATFPAssemblyWithIGroups* _Result = GetAssemblyFromPointer((NativeInterop.AssemblyWithIGroupsRef*)_Fake_this);
-        return _Result;
+        return GetAssemblyFromPointer((NativeInterop.AssemblyWithIGroupsRef*)_Fake_this);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -528,8 +479,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CategoryGroupMapEntry* GetTreeNodeValueAddress(NativeInterop.CategoryGroupMapConstIterator* _This)
     {
-        NativeInterop.CategoryGroupMapEntry* _Result = (NativeInterop.CategoryGroupMapEntry*)(*(long*)_This + 32);
-        return _Result;
+        return (NativeInterop.CategoryGroupMapEntry*)(*(long*)_This + 32);
     }
 
     internal static NativeInterop.CategoryGroupMapConstIterator* InsertTreeNode(NativeInterop.CategoryGroupMapTree* _This, NativeInterop.CategoryGroupMapConstIterator* _Result, msclr.CategoryCell* _Keyval)
@@ -546,22 +496,17 @@ internal unsafe partial class Module1
     internal static NativeInterop.CategoryGroupMapConstIterator* InitTreeHead(NativeInterop.CategoryGroupMapTree* _This, NativeInterop.CategoryGroupMapConstIterator* _Result)
     {
         InitTreeFromList(_This, _Result);
-        NativeInterop.CategoryGroupMapConstIterator* _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     internal static ATFPCategoryGroup* GetCategoryGroupFromValue(NativeInterop.CategoryGroupRef* _Val)
     {
-        ATFPCategoryGroup* _Result;
-        _Result = GetCategoryGroupPointer(_Val);
-        return _Result;
+        return GetCategoryGroupPointer(_Val);
     }
 
     internal static ATFPAssemblyWithIGroups* GetAssemblyFromPointer(NativeInterop.AssemblyWithIGroupsRef* _This)
     {
-        ATFPAssemblyWithIGroups* _Result;
-        _Result = (ATFPAssemblyWithIGroups*)*(long*)_This;
-        return _Result;
+        return (ATFPAssemblyWithIGroups*)*(long*)_This;
     }
 
     internal static NativeInterop.CategoryGroupMapConstIterator* LinkTreeNode(NativeInterop.CategoryGroupMapConstIterator* _This, NativeInterop.CategoryGroupMapNode* __0, NativeInterop.ListHeadPointer* __1)
@@ -585,23 +530,19 @@ internal unsafe partial class Module1
 
     internal static ATFPCategoryGroup* GetCategoryGroupPointer(NativeInterop.CategoryGroupRef* _This)
     {
-        ATFPCategoryGroup* _Result;
-        _Result = (ATFPCategoryGroup*)*(long*)_This;
-        return _Result;
+        return (ATFPCategoryGroup*)*(long*)_This;
     }
 
     internal static NativeInterop.ListHeadPointer* GetListHead(NativeInterop.CategoryGroupMapTree* _This)
     {
-        NativeInterop.ListHeadPointer* _Result = PassListPointer((NativeInterop.ListHeadPointer*)_This);
-        return _Result;
+        return PassListPointer((NativeInterop.ListHeadPointer*)_This);
     }
 
     internal static NativeInterop.CategoryGroupMapConstIterator* InitTreeFromList(NativeInterop.CategoryGroupMapTree* _This, NativeInterop.CategoryGroupMapConstIterator* _Result)
     {
         NativeInterop.ListHeadPointer* _Ptr2 = GetListHead(_This);
         LinkTreeNode(_Result, (NativeInterop.CategoryGroupMapNode*)*(long*)_Ptr2, _Ptr2);
-        NativeInterop.CategoryGroupMapConstIterator* _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     internal static NativeInterop.CategoryGroupRef* AssignCategoryGroup(NativeInterop.CategoryGroupRef* _This, ATFPCategoryGroup* _Val)
@@ -614,9 +555,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.ListHeadPointer* PassListPointer(NativeInterop.ListHeadPointer* _Val)
     {
-        NativeInterop.ListHeadPointer* _Result;
-        _Result = _Val;
-        return _Result;
+        return _Val;
     }
 
     internal static NativeInterop.CategoryGroupMapIterator* LinkTreeNodeFromList(NativeInterop.CategoryGroupMapIterator* _Result, NativeInterop.CategoryGroupMapNode* __0, NativeInterop.ListHeadPointer* __1)
@@ -627,16 +566,12 @@ internal unsafe partial class Module1
 
     internal static ATFPCategoryGroup* GetCategoryGroupValue(NativeInterop.CategoryGroupPtr* _This)
     {
-        ATFPCategoryGroup* _Result;
-        _Result = (ATFPCategoryGroup*)*(long*)_This;
-        return _Result;
+        return (ATFPCategoryGroup*)*(long*)_This;
     }
 
     internal static Autodesk.Revit.DB.Category* PassCategoryPointer(Autodesk.Revit.DB.Category* _Result)
     {
-        Autodesk.Revit.DB.Category* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -647,23 +582,17 @@ internal unsafe partial class Module1
 
     internal static ATFPCategoryGroup* PassCategoryGroupPointer(ATFPCategoryGroup* _Val)
     {
-        ATFPCategoryGroup* _Result;
-        _Result = _Val;
-        return _Result;
+        return _Val;
     }
 
     internal static msclr.CategoryCell* PassCategoryHandle(msclr.CategoryCell* _Result)
     {
-        msclr.CategoryCell* _Result0;
-        _Result0 = _Result;
-        return _Result0;
+        return _Result;
     }
 
     internal static NativeInterop.CategoryGroupRef* PassCategoryGroupIterator(NativeInterop.CategoryGroupRef* _Arg)
     {
-        NativeInterop.CategoryGroupRef* _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static ATFPCategoryGroup* ExchangeCategoryGroupPointer(ATFPCategoryGroup** _Val, void** _New_val)
@@ -678,9 +607,7 @@ internal unsafe partial class Module1
 
     internal static msclr.CategoryCell* PassCategoryHandleWithGroup(msclr.CategoryCell* _Val, NativeInterop.CategoryGroupRef* __unnamed001)
     {
-        msclr.CategoryCell* _Result;
-        _Result = _Val;
-        return _Result;
+        return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -691,8 +618,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CategoryIdSlot* GetTreeHeadFromList(NativeInterop.CategoryGroupMapTree* _This)
     {
-        NativeInterop.CategoryIdSlot* _Result = CastToTreeHead((NativeInterop.TreeHeadSource*)_This);
-        return _Result;
+        return CastToTreeHead((NativeInterop.TreeHeadSource*)_This);
     }
 
     internal static void DestroyTreeNode(NativeInterop.CategoryGroupMapTempNode* _This)
@@ -702,14 +628,12 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CategoryIdSlot* CastToTreeHead(NativeInterop.TreeHeadSource* _This)
     {
-        NativeInterop.CategoryIdSlot* _Result = (NativeInterop.CategoryIdSlot*)_This;
-        return _Result;
+        return (NativeInterop.CategoryIdSlot*)_This;
     }
 
     internal static NativeInterop.TreeSizeHolder* GetTreeSizeHolder(NativeInterop.CategoryGroupMapTree* _This)
     {
-        NativeInterop.TreeSizeHolder* _Result = CastToSizeHolder((NativeInterop.TreeSizeSource*)_This);
-        return _Result;
+        return CastToSizeHolder((NativeInterop.TreeSizeSource*)_This);
     }
 
     internal static ulong GetMaxElementCount(NativeInterop.TreeSizeHolder* __0)
@@ -725,21 +649,17 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.TreeSizeHolder* CastToSizeHolder(NativeInterop.TreeSizeSource* _This)
     {
-        NativeInterop.TreeSizeHolder* _Result = (NativeInterop.TreeSizeHolder*)_This;
-        return _Result;
+        return (NativeInterop.TreeSizeHolder*)_This;
     }
 
     internal static NativeInterop.CategoryGroupMapIterator* PassTreeIteratorArg(NativeInterop.CategoryGroupMapIterator* _Arg)
     {
-        NativeInterop.CategoryGroupMapIterator* _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static msclr.CategoryCell* CastToHandle(NativeInterop.CategoryGroupMapEntry* _Val)
     {
-        msclr.CategoryCell* _Result = (msclr.CategoryCell*)_Val;
-        return _Result;
+        return (msclr.CategoryCell*)_Val;
     }
 
     internal static NativeInterop.CategoryGroupMapNode* ExchangeNodePointer(NativeInterop.CategoryGroupMapNode** _Val, void** _New_val)
@@ -754,9 +674,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CategoryGroupMapNode** PassNodePointerArg(NativeInterop.CategoryGroupMapNode** _Arg)
     {
-        NativeInterop.CategoryGroupMapNode** _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static void EmplaceTreeNode(NativeInterop.TreeSizeHolder* __0, NativeInterop.CategoryGroupMapEntry* _Ptr, msclr.CategoryCell* __1, NativeInterop.CategoryGroupRef* __2)
@@ -774,9 +692,7 @@ internal unsafe partial class Module1
 
     internal static NativeInterop.CategoryGroupMapNode** ForwardNodePointer(NativeInterop.CategoryGroupMapNode** _Arg)
     {
-        NativeInterop.CategoryGroupMapNode** _Result;
-        _Result = _Arg;
-        return _Result;
+        return _Arg;
     }
 
     internal static msclr.CategoryCell* CopyCategoryHandle(msclr.CategoryCell* __0, msclr.CategoryCell* r)
@@ -792,8 +708,7 @@ internal unsafe partial class Module1
 
     internal static int GetMinIntValue()
     {
-        int _Result = int.MinValue;
-        return _Result;
+        return int.MinValue;
     }
 
     /// <summary>   Convenience function to retrieve Revit link element. </summary>
@@ -811,8 +726,7 @@ internal unsafe partial class Module1
             hElement0 = hNode.getRevitLinkInstance();
         }
 
-        Autodesk.Revit.DB.Element hElement_This_1 = hElement0;
-        return hElement_This_1;
+        return hElement0;
     }
 
     /// <summary>   Convenience funnction to get revit element. </summary>
@@ -830,8 +744,7 @@ internal unsafe partial class Module1
             hElement0 = hNode.getRevitElement();
         }
 
-        Autodesk.Revit.DB.Element hElement_This_1 = hElement0;
-        return hElement_This_1;
+        return hElement0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -921,22 +834,17 @@ internal unsafe partial class Module1
 
     internal static ulong PassUlong(ulong _Acc)
     {
-        ulong _Result = _Acc;
-        return _Result;
+        return _Acc;
     }
 
     internal static ATF.UTF8String* PassChangeKey(ATFRevitProducer.Detail.ChangeKeyVisitor* __0, ATF.UTF8String* changeKey)
     {
-        ATF.UTF8String* _Result;
-        _Result = changeKey;
-        return _Result;
+        return changeKey;
     }
 
     internal static ATF.UTF8String* ConvertPartialKey(ATFRevitProducer.Detail.ChangeKeyVisitor* __0, ATFRevitProducerUtil.PartialChangeKey* partialChangeKey)
     {
-        ATF.UTF8String* _Result;
-        _Result = GetChangeKeyName(partialChangeKey);
-        return _Result;
+        return GetChangeKeyName(partialChangeKey);
     }
 
     internal static ATFRevitProducer.Detail.FoldLabelIntoChangeKey* ApplyLabelToChangeKey(ATFRevitProducer.Detail.FoldLabelIntoChangeKey* _Result, ATF.UTF16String* label)
@@ -947,23 +855,17 @@ internal unsafe partial class Module1
 
     internal static ATF.UTF8String* CastToChangeKey(ATFRevitProducer.ATFPObjectCommonData* _This)
     {
-        ATF.UTF8String* _Result;
-        _Result = (ATF.UTF8String*)_This;
-        return _Result;
+        return (ATF.UTF8String*)_This;
     }
 
     internal static ATF.UTF8String* GetUtf8FromObject(NativeInterop.ObjectRef* _Obj)
     {
-        ATF.UTF8String* _Result;
-        _Result = AsUtf8String(_Obj);
-        return _Result;
+        return AsUtf8String(_Obj);
     }
 
     internal static ATF.UTF16String* GetUtf16Pointer(NativeInterop.Utf16StringRef* _This)
     {
-        ATF.UTF16String* _Result;
-        _Result = (ATF.UTF16String*)*(long*)_This;
-        return _Result;
+        return (ATF.UTF16String*)*(long*)_This;
     }
 }
 

@@ -594,8 +594,7 @@ internal partial class Module1
     double* radiusRatio)
   {
     *radiusRatio = 1d;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetConeHalfAngle(
@@ -628,8 +627,7 @@ internal partial class Module1
   {
     *isClosedU = false;
     *isClosedV = false;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetConePeriodic(
@@ -639,8 +637,7 @@ internal partial class Module1
   {
     *isPeriodicU = false;
     *isPeriodicV = false;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe Autodesk.Revit.DB.ConicalSurface GetConicalSurface(
@@ -969,8 +966,7 @@ internal partial class Module1
     double* radiusRatio)
   {
     *radiusRatio = 1d;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetCylinderAngleConst(
@@ -978,8 +974,7 @@ internal partial class Module1
     double* angleconst)
   {
     *angleconst = 0d;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetCylinderClosed(
@@ -989,8 +984,7 @@ internal partial class Module1
   {
     *isClosedU = false;
     *isClosedV = false;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetCylinderPeriodic(
@@ -1000,8 +994,7 @@ internal partial class Module1
   {
     *isPeriodicU = false;
     *isPeriodicV = false;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe ATF.DataReturnCodeEnum GetCylinderIsRightHanded(
@@ -1009,8 +1002,7 @@ internal partial class Module1
     bool* IsRightHanded)
   {
     *IsRightHanded = true;
-    ATF.DataReturnCodeEnum code = ATF.DataReturnCodeEnum.Success;
-    return code;
+    return ATF.DataReturnCodeEnum.Success;
   }
 
   internal static unsafe Autodesk.Revit.DB.CylindricalSurface GetCylindricalSurface(

@@ -13,8 +13,7 @@ internal partial class Module1
 {
     internal static unsafe PolygonOptionalElement* PassThroughPolygonOptionalElement(PolygonOptionalElement* _Arg)
     {
-        PolygonOptionalElement* r0 = _Arg;
-        return r0;
+        return _Arg;
     }
     internal static unsafe void CopyConstructAt(BlockAllocator02* __unnamed000, PolygonOptionalElement* _Ptr, PolygonOptionalElement* t0)
     {
@@ -75,8 +74,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.PolyLine ResolvePolyLine(PolyLineCell* _Arg)
     {
-        Autodesk.Revit.DB.PolyLine r0 = (Autodesk.Revit.DB.PolyLine) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
-        return r0;
+        return (Autodesk.Revit.DB.PolyLine) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
     }
     internal static unsafe PolyLineCell* StorePolyLineHandle(PolyLineCell* _Arg, Autodesk.Revit.DB.PolyLine t1)
     {
@@ -107,8 +105,7 @@ internal partial class Module1
     }
     internal static unsafe ATFPPolyLine** PassThroughPolyLinePointer(ATFPPolyLine** _Arg)
     {
-        ATFPPolyLine** r0 = _Arg;
-        return r0;
+        return _Arg;
     }
     internal static unsafe void* DestroyRenderStyle(ATFPRenderStyle* _this, uint flags)
     {
@@ -139,14 +136,12 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Material ResolveMaterial(LinkCell* _Arg)
     {
-        Autodesk.Revit.DB.Material r0 = (Autodesk.Revit.DB.Material) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
-        return r0;
+        return (Autodesk.Revit.DB.Material) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
     }
     [SecuritySafeCritical]
     internal static unsafe Autodesk.Revit.DB.Material ResolveMaterialHandle(LinkCell* _Arg)
     {
-        Autodesk.Revit.DB.Material r0 = (Autodesk.Revit.DB.Material) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
-        return r0;
+        return (Autodesk.Revit.DB.Material) GCHandle.FromIntPtr(new IntPtr(*(long*) _Arg)).Target;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -164,8 +159,7 @@ internal partial class Module1
     }
     internal static unsafe RenderStyleDeleter* CastToRenderStyleDeleter(RenderStylePointerPair* _this)
     {
-        RenderStyleDeleter* r0 = (RenderStyleDeleter*)_this;
-        return r0;
+        return (RenderStyleDeleter*)_this;
     }
     internal static unsafe void ReleaseRenderStyle(RenderStyleDeleter* _this, ATFPRenderStyle* _Ptr)
     {
@@ -198,8 +192,7 @@ internal partial class Module1
     }
     internal static unsafe ATFPRenderStyle** PassThroughRenderStylePointer(ATFPRenderStyle** _Arg)
     {
-        ATFPRenderStyle** r0 = _Arg;
-        return r0;
+        return _Arg;
     }
     internal static unsafe void* DestroyRevitProducer(ATF.RevitProducer* _this, uint flags)
     {
@@ -285,8 +278,7 @@ internal partial class Module1
     }
     internal static unsafe NodeProcessorDeleter* CastToNodeProcessorDeleter(NodeProcessorPointerPair* _this)
     {
-        NodeProcessorDeleter* r0 = (NodeProcessorDeleter*)_this;
-        return r0;
+        return (NodeProcessorDeleter*)_this;
     }
     internal static unsafe void ReleaseExporterNodes(NodeProcessorDeleter* _this, ATFPExporterContextNodeProcessor* _Ptr)
     {
@@ -295,8 +287,7 @@ internal partial class Module1
     }
     internal static unsafe ObjectManagerDeleter* CastToObjectManagerDeleter(ObjectManagerPointerPair* _this)
     {
-        ObjectManagerDeleter* r0 = (ObjectManagerDeleter*)_this;
-        return r0;
+        return (ObjectManagerDeleter*)_this;
     }
     internal static unsafe void ReleaseObjectManager(ObjectManagerDeleter* _this, ATFPObjectManager* _Ptr)
     {
@@ -412,33 +403,27 @@ internal partial class Module1
     }
     internal static unsafe RecordScaffold20* GetLinkMapListBase(MaterialMapTree* _this)
     {
-        RecordScaffold20* r0 = PassThroughLinkMapList((RecordScaffold20*)_this);
-        return r0;
+        return PassThroughLinkMapList((RecordScaffold20*)_this);
     }
     internal static unsafe RecordAllocator20* GetMaterialMapNodeAllocatorBase(MaterialMapTree* _this)
     {
-        RecordAllocator20* r0 = CastToAdl2((RecordAllocatorSource20*)_this);
-        return r0;
+        return CastToAdl2((RecordAllocatorSource20*)_this);
     }
     internal static unsafe RecordScaffold10* GetComponentMapListBase(ComponentMapTree* _this)
     {
-        RecordScaffold10* r0 = PassThroughComponentMapList((RecordScaffold10*)_this);
-        return r0;
+        return PassThroughComponentMapList((RecordScaffold10*)_this);
     }
     internal static unsafe RecordAllocator10* GetComponentMapNodeAllocatorBase(ComponentMapTree* _this)
     {
-        RecordAllocator10* r0 = CastToAdn2((RecordAllocatorSource10*)_this);
-        return r0;
+        return CastToAdn2((RecordAllocatorSource10*)_this);
     }
     internal static unsafe ChildCollectorQueueBase* CastToChildCollectorQueueBase(ChildCollectorQueue* _this)
     {
-        ChildCollectorQueueBase* r0 = (ChildCollectorQueueBase*)_this;
-        return r0;
+        return (ChildCollectorQueueBase*)_this;
     }
     internal static unsafe ChildCollectorAllocator* GetChildCollectorAllocatorBase(ChildCollectorQueue* _this)
     {
-        ChildCollectorAllocator* r0 = CastToAdp2((ChildCollectorAllocatorSource*)_this);
-        return r0;
+        return CastToAdp2((ChildCollectorAllocatorSource*)_this);
     }
     internal static unsafe void ClearChildCollectorQueue(ChildCollectorQueue* _this)
     {
@@ -466,68 +451,55 @@ internal partial class Module1
     }
     internal static unsafe RecordScaffold25* GetFaceHandleSetListBase(FaceHandleSetTree* _this)
     {
-        RecordScaffold25* r0 = PassThroughFaceHandleSetList((RecordScaffold25*)_this);
-        return r0;
+        return PassThroughFaceHandleSetList((RecordScaffold25*)_this);
     }
     internal static unsafe RecordAllocator25* GetFaceHandleSetNodeAllocatorBase(FaceHandleSetTree* _this)
     {
-        RecordAllocator25* r0 = CastToFaceHandleSetAllocator((RecordAllocatorSource25*)_this);
-        return r0;
+        return CastToFaceHandleSetAllocator((RecordAllocatorSource25*)_this);
     }
     internal static unsafe RecordScaffold15* GetObjectTypeCountMapListBase(ObjectTypeCountMapTree* _this)
     {
-        RecordScaffold15* r0 = PassThroughObjectTypeCountMapList((RecordScaffold15*)_this);
-        return r0;
+        return PassThroughObjectTypeCountMapList((RecordScaffold15*)_this);
     }
     internal static unsafe RecordAllocator15* GetObjectTypeCountMapNodeAllocatorBase(ObjectTypeCountMapTree* _this)
     {
-        RecordAllocator15* r0 = CastToObjectTypeCountMapAllocator((RecordAllocatorSource15*)_this);
-        return r0;
+        return CastToObjectTypeCountMapAllocator((RecordAllocatorSource15*)_this);
     }
     internal static unsafe RecordScaffold14* GetTreeVal72Base(Tree72* _this)
     {
-        RecordScaffold14* r0 = PassThroughTreeVal72((RecordScaffold14*)_this);
-        return r0;
+        return PassThroughTreeVal72((RecordScaffold14*)_this);
     }
     internal static unsafe RecordAllocator14* GetTreeNodeAllocator72Base(Tree72* _this)
     {
-        RecordAllocator14* r0 = CastToAdx2((RecordAllocatorSource14*)_this);
-        return r0;
+        return CastToAdx2((RecordAllocatorSource14*)_this);
     }
     internal static unsafe RecordScaffold13* GetTreeVal56Base(Tree56* _this)
     {
-        RecordScaffold13* r0 = PassThroughTreeVal56((RecordScaffold13*)_this);
-        return r0;
+        return PassThroughTreeVal56((RecordScaffold13*)_this);
     }
     internal static unsafe RecordAllocator13* GetTreeNodeAllocator56Base(Tree56* _this)
     {
-        RecordAllocator13* r0 = CastToAdz2((RecordAllocatorSource13*)_this);
-        return r0;
+        return CastToAdz2((RecordAllocatorSource13*)_this);
     }
     internal static unsafe RecordScaffold11* GetTreeVal64Base(Tree64* _this)
     {
-        RecordScaffold11* r0 = PassThroughTreeVal64((RecordScaffold11*)_this);
-        return r0;
+        return PassThroughTreeVal64((RecordScaffold11*)_this);
     }
     internal static unsafe RecordAllocator11* GetTreeNodeAllocator64Base(Tree64* _this)
     {
-        RecordAllocator11* r0 = CastToAeb2((RecordAllocatorSource11*)_this);
-        return r0;
+        return CastToAeb2((RecordAllocatorSource11*)_this);
     }
     internal static unsafe RecordAllocator20* CastToAdl2(RecordAllocatorSource20* _this)
     {
-        RecordAllocator20* r0 = (RecordAllocator20*)_this;
-        return r0;
+        return (RecordAllocator20*)_this;
     }
     internal static unsafe RecordAllocator10* CastToAdn2(RecordAllocatorSource10* _this)
     {
-        RecordAllocator10* r0 = (RecordAllocator10*)_this;
-        return r0;
+        return (RecordAllocator10*)_this;
     }
     internal static unsafe ChildCollectorAllocator* CastToAdp2(ChildCollectorAllocatorSource* _this)
     {
-        ChildCollectorAllocator* r0 = (ChildCollectorAllocator*)_this;
-        return r0;
+        return (ChildCollectorAllocator*)_this;
     }
     internal static unsafe void ResetChildCollectorQueueBase(ChildCollectorQueue* _this)
     {
@@ -548,8 +520,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsChildCollectorQueueEmpty(ChildCollectorQueue* _this)
     {
-        bool r0 = *(long*) GetChildCollectorQueueSize(_this) == 0L;
-        return r0;
+        return *(long*) GetChildCollectorQueueSize(_this) == 0L;
     }
     internal static unsafe void ResetDocumentQueueBase(DocumentQueue* _this)
     {
@@ -558,33 +529,27 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsDocumentQueueEmpty(DocumentQueue* _this)
     {
-        bool r0 = *(long*) GetDocumentQueueSize(_this) == 0L;
-        return r0;
+        return *(long*) GetDocumentQueueSize(_this) == 0L;
     }
     internal static unsafe RecordAllocator25* CastToFaceHandleSetAllocator(RecordAllocatorSource25* _this)
     {
-        RecordAllocator25* r0 = (RecordAllocator25*)_this;
-        return r0;
+        return (RecordAllocator25*)_this;
     }
     internal static unsafe RecordAllocator15* CastToObjectTypeCountMapAllocator(RecordAllocatorSource15* _this)
     {
-        RecordAllocator15* r0 = (RecordAllocator15*)_this;
-        return r0;
+        return (RecordAllocator15*)_this;
     }
     internal static unsafe RecordAllocator14* CastToAdx2(RecordAllocatorSource14* _this)
     {
-        RecordAllocator14* r0 = (RecordAllocator14*)_this;
-        return r0;
+        return (RecordAllocator14*)_this;
     }
     internal static unsafe RecordAllocator13* CastToAdz2(RecordAllocatorSource13* _this)
     {
-        RecordAllocator13* r0 = (RecordAllocator13*)_this;
-        return r0;
+        return (RecordAllocator13*)_this;
     }
     internal static unsafe RecordAllocator11* CastToAeb2(RecordAllocatorSource11* _this)
     {
-        RecordAllocator11* r0 = (RecordAllocator11*)_this;
-        return r0;
+        return (RecordAllocator11*)_this;
     }
     internal static unsafe void FreeChildCollectorMapBuffer(ChildCollectorMapAllocator* _Al, ATFPIChildCollector*** _Ptr, ulong _Count)
     {
@@ -604,13 +569,11 @@ internal partial class Module1
     }
     internal static unsafe ChildCollectorQueueBase* CastToChildCollectorQueueBasePointer(ChildCollectorQueue* _this)
     {
-        ChildCollectorQueueBase* r0 = (ChildCollectorQueueBase*)_this;
-        return r0;
+        return (ChildCollectorQueueBase*)_this;
     }
     internal static unsafe DocumentQueueBase* CastToDocumentQueueBasePointer(DocumentQueue* _this)
     {
-        DocumentQueueBase* r0 = (DocumentQueueBase*)_this;
-        return r0;
+        return (DocumentQueueBase*)_this;
     }
     internal static unsafe ProxyAllocator* ReturnProxyAllocatorSelfFromChildCollectorAllocator(ProxyAllocator* _this, ChildCollectorAllocator* __param0)
     {
@@ -632,38 +595,31 @@ internal partial class Module1
     }
     internal static unsafe RecordScaffold20* PassThroughLinkMapList(RecordScaffold20* _Val)
     {
-        RecordScaffold20* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe RecordScaffold10* PassThroughComponentMapList(RecordScaffold10* _Val)
     {
-        RecordScaffold10* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe RecordScaffold25* PassThroughFaceHandleSetList(RecordScaffold25* _Val)
     {
-        RecordScaffold25* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe RecordScaffold15* PassThroughObjectTypeCountMapList(RecordScaffold15* _Val)
     {
-        RecordScaffold15* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe RecordScaffold14* PassThroughTreeVal72(RecordScaffold14* _Val)
     {
-        RecordScaffold14* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe RecordScaffold13* PassThroughTreeVal56(RecordScaffold13* _Val)
     {
-        RecordScaffold13* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe RecordScaffold11* PassThroughTreeVal64(RecordScaffold11* _Val)
     {
-        RecordScaffold11* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void ReleaseChildCollectorPointer(ATFPIChildCollector*** _Obj)
     {
@@ -684,13 +640,11 @@ internal partial class Module1
     }
     internal static unsafe ATFPIChildCollector** PassThroughChildCollectorPointer(ATFPIChildCollector** _Ptr)
     {
-        ATFPIChildCollector** r0 = _Ptr;
-        return r0;
+        return _Ptr;
     }
     internal static unsafe DocumentCell* PassThroughDocumentHandle(DocumentCell* _Ptr)
     {
-        DocumentCell* r0 = _Ptr;
-        return r0;
+        return _Ptr;
     }
     internal static unsafe void DeallocateContainerProxy(ProxyAllocator* _Al, _Container_proxy* _Ptr)
     {
@@ -793,8 +747,7 @@ internal partial class Module1
     }
     internal static unsafe MaterialMapEntry* PassThroughMaterialMapEntry(MaterialMapEntry* _Val)
     {
-        MaterialMapEntry* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void DestroyMaterialMapEntryItem(RecordAllocator20* __unnamed000, MaterialMapEntry* _Ptr)
     {
@@ -802,8 +755,7 @@ internal partial class Module1
     }
     internal static unsafe ComponentMapEntry* PassThroughComponentMapEntry(ComponentMapEntry* _Val)
     {
-        ComponentMapEntry* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void DestroyComponentMapEntryItem(RecordAllocator10* __unnamed000, ComponentMapEntry* _Ptr)
     {
@@ -811,8 +763,7 @@ internal partial class Module1
     }
     internal static unsafe FaceCell* PassThroughFaceHandle(FaceCell* _Val)
     {
-        FaceCell* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void DestroyFaceHandleElement(RecordAllocator25* __unnamed000, FaceCell* _Ptr)
     {
@@ -820,16 +771,14 @@ internal partial class Module1
     }
     internal static unsafe ObjectTypeCountMapEntry* PassThroughObjectTypeCountMapEntry(ObjectTypeCountMapEntry* _Val)
     {
-        ObjectTypeCountMapEntry* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void ReleaseObjectTypeCountMapItem(RecordAllocator15* __unnamed000, ObjectTypeCountMapEntry* _Ptr)
     {
     }
     internal static unsafe Tree72Entry* PassThroughTree72Entry(Tree72Entry* _Val)
     {
-        Tree72Entry* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void DestroyTree72EntryItem(RecordAllocator14* __unnamed000, Tree72Entry* _Ptr)
     {
@@ -837,8 +786,7 @@ internal partial class Module1
     }
     internal static unsafe Tree56Entry* PassThroughTree56Entry(Tree56Entry* _Val)
     {
-        Tree56Entry* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void DestroyTree56EntryItem(RecordAllocator13* __unnamed000, Tree56Entry* _Ptr)
     {
@@ -846,8 +794,7 @@ internal partial class Module1
     }
     internal static unsafe Tree64Entry* PassThroughTree64Entry(Tree64Entry* _Val)
     {
-        Tree64Entry* r0 = _Val;
-        return r0;
+        return _Val;
     }
     internal static unsafe void DestroyTree64EntryItem(RecordAllocator11* __unnamed000, Tree64Entry* _Ptr)
     {
@@ -921,8 +868,7 @@ internal partial class Module1
     }
     internal static unsafe SlotAllocator* GetDelayedPropertyVectorAllocatorBase(DelayedPropertyVector* _this)
     {
-        SlotAllocator* r0 = CastToAfm2((SlotAllocatorSource*)_this);
-        return r0;
+        return CastToAfm2((SlotAllocatorSource*)_this);
     }
     internal static unsafe void DeallocateDelayedPropertyPtrBlock(SlotAllocator* _Al, DelayedPropertyPtr* _Ptr, ulong _Count)
     {
@@ -930,13 +876,11 @@ internal partial class Module1
     }
     internal static unsafe SlotAllocator* CastToAfm2(SlotAllocatorSource* _this)
     {
-        SlotAllocator* r0 = (SlotAllocator*)_this;
-        return r0;
+        return (SlotAllocator*)_this;
     }
     internal static unsafe DelayedPropertyPtr* PassThroughDelayedPropertyPtr(DelayedPropertyPtr* _Ptr)
     {
-        DelayedPropertyPtr* r0 = _Ptr;
-        return r0;
+        return _Ptr;
     }
     internal static unsafe void DestroyDelayedPropertyPtrItem(SlotAllocator* __unnamed000, DelayedPropertyPtr* _Ptr)
     {

@@ -12,8 +12,7 @@ internal partial class Module1
 {
     internal static unsafe ATFPCylinderImpl* LoadCylinderPointer(NativeInterop.CylinderImplPtr* holder)
     {
-        ATFPCylinderImpl* cylinder = *(ATFPCylinderImpl**)holder;
-        return cylinder;
+        return *(ATFPCylinderImpl**)holder;
     }
     internal static unsafe void ReleaseCylinderHolder(NativeInterop.CylinderImplPtr* holder)
     {
@@ -26,8 +25,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.CylinderDeleter* CastToHolderBase(NativeInterop.CylinderHolderPair* pair)
     {
-        NativeInterop.CylinderDeleter* deleter = (NativeInterop.CylinderDeleter*)pair;
-        return deleter;
+        return (NativeInterop.CylinderDeleter*)pair;
     }
     internal static unsafe void DestroyCylinderImpl(NativeInterop.CylinderDeleter* deleter, ATFPCylinderImpl* _Ptr)
     {
@@ -45,8 +43,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.CylinderDeleter* GetCylinderHolderBase(NativeInterop.CylinderImplPtr* holder)
     {
-        NativeInterop.CylinderDeleter* deleter = CastToHolderBase((NativeInterop.CylinderHolderPair*)holder);
-        return deleter;
+        return CastToHolderBase((NativeInterop.CylinderHolderPair*)holder);
     }
     internal static unsafe NativeInterop.CylinderHolderPair* ZeroCylinderHolder(NativeInterop.CylinderHolderPair* pair, NativeInterop._Zero_then_variadic_args_t tag)
     {
@@ -103,8 +100,7 @@ internal partial class Module1
     }
     internal static unsafe ATFPCylindricalHelix* WrapHelix(ATFPCylindricalHelixImpl* helix, IBaseData* owner)
     {
-        ATFPCylindricalHelix* wrapper = CreateCylindricalHelix(owner, helix);
-        return wrapper;
+        return CreateCylindricalHelix(owner, helix);
     }
     internal static unsafe DataReturnCodeEnum GetHelixBasePoint(ATFPCylindricalHelixImpl* helix, double* x, double* y, double* z)
     {
@@ -154,8 +150,7 @@ internal partial class Module1
     }
     internal static unsafe CylindricalHelix GetCylindricalHelix(ATFPCylindricalHelixImpl* helix)
     {
-        CylindricalHelix curve = GetRevitCurve((ATFPCurve*)helix) as CylindricalHelix;
-        return curve;
+        return GetRevitCurve((ATFPCurve*)helix) as CylindricalHelix;
     }
     internal static unsafe void ReleaseHelixHolder(NativeInterop.CylindricalHelixImplPtr* holder)
     {
@@ -168,8 +163,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.HelixDeleter* CastToHelixHolderBase(NativeInterop.HelixHolderPair* pair)
     {
-        NativeInterop.HelixDeleter* deleter = (NativeInterop.HelixDeleter*)pair;
-        return deleter;
+        return (NativeInterop.HelixDeleter*)pair;
     }
     internal static unsafe void DestroyHelixHolderTarget(NativeInterop.HelixDeleter* deleter, ATFPCylindricalHelixImpl* _Ptr)
     {
@@ -203,13 +197,11 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetEdgeFlag(ATFPEdge* edge)
     {
-        bool flag = false;
-        return flag;
+        return false;
     }
     internal static unsafe int* GetHolderIntPointer(NativeInterop.IntHolderCell* holder)
     {
-        int* value = *(int**)holder;
-        return value;
+        return *(int**)holder;
     }
     internal static unsafe NativeInterop.IntCurveImplPtr* ResetSurfaceHolder(NativeInterop.IntCurveImplPtr* holder, void* unused)
     {
@@ -229,8 +221,7 @@ internal partial class Module1
     }
     internal static unsafe ATFPEllipse* WrapEllipse(ATFPEllipseImpl* ellipse, IBaseData* owner)
     {
-        ATFPEllipse* wrapper = CreateEllipse(owner, ellipse);
-        return wrapper;
+        return CreateEllipse(owner, ellipse);
     }
     internal static unsafe DataReturnCodeEnum GetEllipseClosedFlag(ATFPEllipseImpl* ellipse, bool* isClosed)
     {
@@ -299,8 +290,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.EllipseDeleter* CastToEllipseHolderBase(NativeInterop.EllipseHolderPair* pair)
     {
-        NativeInterop.EllipseDeleter* deleter = (NativeInterop.EllipseDeleter*)pair;
-        return deleter;
+        return (NativeInterop.EllipseDeleter*)pair;
     }
     internal static unsafe void DestroyEllipseHolderTarget(NativeInterop.EllipseDeleter* deleter, ATFPEllipseImpl* _Ptr)
     {
@@ -365,13 +355,11 @@ internal partial class Module1
     }
     internal static unsafe ATFPIntCurve* WrapIntCurve(ATFPIntCurveImpl* curve, IBaseData* owner)
     {
-        ATFPIntCurve* wrapper = CreateIntCurve(owner, curve);
-        return wrapper;
+        return CreateIntCurve(owner, curve);
     }
     internal static unsafe ATFPICurve* GetCurvePointer(NativeInterop.NodeBufferCell* holder)
     {
-        ATFPICurve* curve = *(ATFPICurve**)holder;
-        return curve;
+        return *(ATFPICurve**)holder;
     }
     internal static unsafe NativeInterop.NodeBufferCell* ResetCurveHolder(NativeInterop.NodeBufferCell* holder, void* unused)
     {
@@ -424,8 +412,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.NodeBuffer* GetCurveHolderControl(NativeInterop.NodeBufferCell* holder)
     {
-        NativeInterop.NodeBuffer* control = CastToNodeBuffer((NativeInterop.NodeBufferSlot*)holder);
-        return control;
+        return CastToNodeBuffer((NativeInterop.NodeBufferSlot*)holder);
     }
     internal static unsafe NativeInterop.NodeBufferSlot* ZeroCurveHolderPointer(NativeInterop.NodeBufferSlot* slot, NativeInterop._Zero_then_variadic_args_t tag)
     {
@@ -495,8 +482,7 @@ internal partial class Module1
     }
     internal static unsafe ATFPLine* WrapLine(ATFPLineImpl* line, IBaseData* owner)
     {
-        ATFPLine* wrapper = CreateLine(owner, line);
-        return wrapper;
+        return CreateLine(owner, line);
     }
     internal static unsafe DataReturnCodeEnum GetLineOrigin(ATFPLineImpl* impl, double* x, double* y, double* z)
     {
@@ -544,8 +530,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.LineDeleter* CastToLineHolderBase(NativeInterop.LineHolderPair* pair)
     {
-        NativeInterop.LineDeleter* deleter = (NativeInterop.LineDeleter*)pair;
-        return deleter;
+        return (NativeInterop.LineDeleter*)pair;
     }
     internal static unsafe void DestroyLineHolderTarget(NativeInterop.LineDeleter* deleter, ATFPLineImpl* _Ptr)
     {
@@ -643,8 +628,7 @@ internal partial class Module1
     }
     internal static unsafe ATFPNurbsCurve* WrapNurbsCurve(ATFPNurbsCurveImpl* curve, IBaseData* owner)
     {
-        ATFPNurbsCurve* wrapper = CreateNurbsCurve(owner, curve);
-        return wrapper;
+        return CreateNurbsCurve(owner, curve);
     }
     internal static unsafe DataReturnCodeEnum GetNurbsClosedFlag(ATFPNurbsCurveImpl* curve, bool* isClosed)
     {
@@ -755,18 +739,15 @@ internal partial class Module1
     }
     internal static unsafe NurbSpline GetNurbSpline(ATFPNurbsCurveImpl* curve)
     {
-        NurbSpline spline = GetRevitCurve((ATFPCurve*)curve) as NurbSpline;
-        return spline;
+        return GetRevitCurve((ATFPCurve*)curve) as NurbSpline;
     }
     internal static unsafe DoubleArray GetNurbsKnots(ATFPNurbsCurveImpl* curve)
     {
-        DoubleArray knots = GetNurbSpline(curve).Knots;
-        return knots;
+        return GetNurbSpline(curve).Knots;
     }
     internal static unsafe DoubleArray GetNurbsWeights(ATFPNurbsCurveImpl* curve)
     {
-        DoubleArray weights = GetNurbSpline(curve).Weights;
-        return weights;
+        return GetNurbSpline(curve).Weights;
     }
     internal static unsafe void ReleasePointListHolder(NativeInterop.NurbsCurveImplPtr* holder)
     {

@@ -27,15 +27,11 @@ internal partial class Module1
     }
     internal static System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> GetHostFilters(Autodesk.Revit.DB.View3D view)
     {
-        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> filters;
-        filters = AddSectionBoxFilter(view, Detail.SectionBoxBasedRoomSelection.createForHostDocument(view));
-        return filters;
+        return AddSectionBoxFilter(view, Detail.SectionBoxBasedRoomSelection.createForHostDocument(view));
     }
     internal static System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> GetLinkedFilters(Autodesk.Revit.DB.View3D view, Autodesk.Revit.DB.RevitLinkInstance linkInstance)
     {
-        System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> filters;
-        filters = AddSectionBoxFilter(view, Detail.SectionBoxBasedRoomSelection.createForLinkedDocument(view, linkInstance));
-        return filters;
+        return AddSectionBoxFilter(view, Detail.SectionBoxBasedRoomSelection.createForLinkedDocument(view, linkInstance));
     }
     internal static Autodesk.Revit.DB.FilteredElementCollector CreateFilteredCollector(Autodesk.Revit.DB.Document hDocument, System.Collections.Generic.List<Autodesk.Revit.DB.ElementFilter> hFilters)
     {
@@ -99,9 +95,7 @@ internal partial class Module1
     }
     internal static unsafe double* ReadIteratorPointer(NativeInterop.DoubleVectorIterator* self)
     {
-        double* pointer;
-        pointer = *(double**)self;
-        return pointer;
+        return *(double**)self;
     }
     internal static unsafe void AssignVectorValue(NativeInterop.DoubleVector* self, double* _Val)
     {
@@ -113,15 +107,11 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.DoubleAllocator* GetVectorAllocator(NativeInterop.DoubleVector* self)
     {
-        NativeInterop.DoubleAllocator* allocator;
-        allocator = CastToAllocator((NativeInterop.DoubleVectorPair*)self);
-        return allocator;
+        return CastToAllocator((NativeInterop.DoubleVectorPair*)self);
     }
     internal static unsafe NativeInterop.DoubleAllocator* CastToAllocator(NativeInterop.DoubleVectorPair* self)
     {
-        NativeInterop.DoubleAllocator* allocator;
-        allocator = (NativeInterop.DoubleAllocator*)self;
-        return allocator;
+        return (NativeInterop.DoubleAllocator*)self;
     }
     internal static unsafe void DeallocateDoubles(NativeInterop.DoubleAllocator* self, double* _Ptr, ulong _Count)
     {
@@ -208,9 +198,7 @@ internal partial class Module1
     }
     internal static unsafe double* GetIteratorPointer(NativeInterop.DoubleVectorIterator* _It)
     {
-        double* pointer;
-        pointer = DereferenceIterator(_It);
-        return pointer;
+        return DereferenceIterator(_It);
     }
     internal static unsafe NativeInterop.DoubleAllocator* PassAllocator(NativeInterop.DoubleAllocator* _Arg)
     {
@@ -232,9 +220,7 @@ internal partial class Module1
     }
     internal static unsafe double* DereferenceIterator(NativeInterop.DoubleVectorIterator* self)
     {
-        double* pointer;
-        pointer = PassThroughPointerValue(*(double**)self);
-        return pointer;
+        return PassThroughPointerValue(*(double**)self);
     }
     internal static unsafe void ValidateFillRange(NativeInterop.DoubleVector* self, double* first, double* last)
     {
@@ -267,30 +253,22 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.DoubleAllocator* GetAllocatorBase(NativeInterop.DoubleVector* self)
     {
-        NativeInterop.DoubleAllocator* allocator;
-        allocator = CastToAllocatorBase((NativeInterop.DoubleVectorPair*)self);
-        return allocator;
+        return CastToAllocatorBase((NativeInterop.DoubleVectorPair*)self);
     }
     internal static unsafe ulong GetMaxSize(NativeInterop.DoubleAllocator* allocator)
     {
-        ulong maxSize;
-        maxSize = 2305843009213693951ul;
-        return maxSize;
+        return 2305843009213693951ul;
     }
     internal static unsafe NativeInterop.DoubleAllocator* CastToAllocatorBase(NativeInterop.DoubleVectorPair* self)
     {
-        NativeInterop.DoubleAllocator* allocator;
-        allocator = (NativeInterop.DoubleAllocator*)self;
-        return allocator;
+        return (NativeInterop.DoubleAllocator*)self;
     }
     internal static unsafe void ValidateIteratorRange(NativeInterop.DoubleVectorIterator* _First, NativeInterop.DoubleVectorIterator* _Last)
     {
     }
     internal static unsafe double* DerefPointer(double** _Val)
     {
-        double* pointer;
-        pointer = *_Val;
-        return pointer;
+        return *_Val;
     }
     internal static unsafe void AssignIterator(NativeInterop.DoubleVectorIterator* _It, double** _UIt)
     {
@@ -302,9 +280,7 @@ internal partial class Module1
     }
     internal static unsafe double* AllocateCount(NativeInterop.DoubleAllocator* _Al, ulong* _Count)
     {
-        double* pointer;
-        pointer = AllocateDoubles(_Al, *_Count);
-        return pointer;
+        return AllocateDoubles(_Al, *_Count);
     }
     internal static unsafe double* PassDoubleValue(double* _Ptr)
     {
@@ -318,9 +294,7 @@ internal partial class Module1
     }
     internal static unsafe double* GetPointerValue(double** _It)
     {
-        double* pointer;
-        pointer = *_It;
-        return pointer;
+        return *_It;
     }
     internal static unsafe double* PassThroughPointerValue(double* _Ptr)
     {
@@ -334,9 +308,7 @@ internal partial class Module1
     }
     internal static unsafe double* AllocateDoubles(NativeInterop.DoubleAllocator* self, ulong _Count)
     {
-        double* pointer;
-        pointer = (double*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
-        return pointer;
+        return (double*)AllocateBytesChecked(ComputeEightByteArrayByteSize(_Count));
     }
     internal static unsafe double* FindMinElement(double* _First, double* _Last)
     {
@@ -381,9 +353,7 @@ internal partial class Module1
     }
     internal static unsafe double* DereferenceDoublePointer(double** _Val)
     {
-        double* pointer;
-        pointer = *_Val;
-        return pointer;
+        return *_Val;
     }
     internal static unsafe double* PassThroughPointerCopy(double* _Ptr)
     {
@@ -401,9 +371,7 @@ internal partial class Module1
     [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsStatisticsJournalingEnabled()
     {
-        bool enabled;
-        enabled = Autodesk.Revit.ApplicationServices.Application.IsDebugModeSet("ATFProducer_EnableStatisticsJournaling");
-        return enabled;
+        return Autodesk.Revit.ApplicationServices.Application.IsDebugModeSet("ATFProducer_EnableStatisticsJournaling");
     }
     internal static string GetJournalingObjectTypeName(ATFRevitProducer.JournalingObjectType objectType)
     {
@@ -471,9 +439,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.ObjectTypeCountMapEntry* GetListHead(NativeInterop.TypeSetIterator* self)
     {
-        NativeInterop.ObjectTypeCountMapEntry* value;
-        value = GetHeadNodePointer((NativeInterop.TypeSetConstIterator*)self);
-        return value;
+        return GetHeadNodePointer((NativeInterop.TypeSetConstIterator*)self);
     }
     internal static unsafe NativeInterop.TypeSetIterator* InitListNode(NativeInterop.TypeSetIterator* self, NativeInterop.ObjectTypeCountMapNode* node, NativeInterop.TypeTreeValue* container)
     {
@@ -482,9 +448,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.ObjectTypeCountMapEntry* GetHeadNodePointer(NativeInterop.TypeSetConstIterator* self)
     {
-        NativeInterop.ObjectTypeCountMapEntry* value;
-        value = (NativeInterop.ObjectTypeCountMapEntry*)(*(byte**)self + 28);
-        return value;
+        return (NativeInterop.ObjectTypeCountMapEntry*)(*(byte**)self + 28);
     }
     internal static unsafe NativeInterop.TypeSetConstIterator* SetListNodeIterator(NativeInterop.TypeSetConstIterator* self, NativeInterop.ObjectTypeCountMapNode* _Pnode, NativeInterop.TypeTreeValue* _Plist)
     {
@@ -521,15 +485,11 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.TypeNodeAllocator* GetNodeAllocator(NativeInterop.ObjectTypeCountMapTree* self)
     {
-        NativeInterop.TypeNodeAllocator* allocator;
-        allocator = CastToNodeAllocator((NativeInterop.TypeNodeAllocatorPair*)self);
-        return allocator;
+        return CastToNodeAllocator((NativeInterop.TypeNodeAllocatorPair*)self);
     }
     internal static unsafe ulong GetMaxNodeCount(NativeInterop.TypeNodeAllocator* allocator)
     {
-        ulong maxCount;
-        maxCount = 461168601842738790ul;
-        return maxCount;
+        return 461168601842738790ul;
     }
     internal static unsafe void DeallocateNodes(NativeInterop.TypeNodeAllocator* self, NativeInterop.ObjectTypeCountMapNode* _Ptr, ulong _Count)
     {
@@ -537,9 +497,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.TypeNodeAllocator* CastToNodeAllocator(NativeInterop.TypeNodeAllocatorPair* self)
     {
-        NativeInterop.TypeNodeAllocator* allocator;
-        allocator = (NativeInterop.TypeNodeAllocator*)self;
-        return allocator;
+        return (NativeInterop.TypeNodeAllocator*)self;
     }
     internal static unsafe ATFRevitProducer.JournalingObjectType* PassThroughJournalingType(ATFRevitProducer.JournalingObjectType* _Arg)
     {
@@ -588,15 +546,11 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.TypeTreeValue* GetNodeListAllocator(NativeInterop.ObjectTypeCountMapTree* self)
     {
-        NativeInterop.TypeTreeValue* value;
-        value = PassThroughListHead((NativeInterop.TypeTreeValue*)self);
-        return value;
+        return PassThroughListHead((NativeInterop.TypeTreeValue*)self);
     }
     internal static unsafe NativeInterop.TypeLess* GetMapAllocator(NativeInterop.ObjectTypeCountMapTree* self)
     {
-        NativeInterop.TypeLess* comparer;
-        comparer = CastToMapAllocator((NativeInterop.TypeLessPair*)self);
-        return comparer;
+        return CastToMapAllocator((NativeInterop.TypeLessPair*)self);
     }
     internal static unsafe void ClearTreeHead(NativeInterop.ObjectTypeCountMapTempNode* self)
     {
@@ -604,21 +558,15 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.TypeLess* CastToMapAllocator(NativeInterop.TypeLessPair* self)
     {
-        NativeInterop.TypeLess* comparer;
-        comparer = (NativeInterop.TypeLess*)self;
-        return comparer;
+        return (NativeInterop.TypeLess*)self;
     }
     internal static unsafe NativeInterop.HandleAllocator* GetListAllocator(NativeInterop.FaceHandleSetTree* self)
     {
-        NativeInterop.HandleAllocator* allocator;
-        allocator = CastToListAllocator((NativeInterop.HandleAllocatorPair*)self);
-        return allocator;
+        return CastToListAllocator((NativeInterop.HandleAllocatorPair*)self);
     }
     internal static unsafe ulong GetMaxListSize(NativeInterop.HandleAllocator* allocator)
     {
-        ulong maxCount;
-        maxCount = 461168601842738790ul;
-        return maxCount;
+        return 461168601842738790ul;
     }
     internal static unsafe void DeallocateListNodes(NativeInterop.HandleAllocator* self, NativeInterop.FaceHandleSetNode* _Ptr, ulong _Count)
     {
@@ -626,9 +574,7 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.HandleAllocator* CastToListAllocator(NativeInterop.HandleAllocatorPair* self)
     {
-        NativeInterop.HandleAllocator* allocator;
-        allocator = (NativeInterop.HandleAllocator*)self;
-        return allocator;
+        return (NativeInterop.HandleAllocator*)self;
     }
     internal static unsafe NativeInterop.FaceHandleSetIterator* PassThroughNodeIterator(NativeInterop.FaceHandleSetIterator* _Arg)
     {
@@ -681,15 +627,11 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.HandleListValue* GetListNodeAllocator(NativeInterop.FaceHandleSetTree* self)
     {
-        NativeInterop.HandleListValue* value;
-        value = PassThroughNodeList((NativeInterop.HandleListValue*)self);
-        return value;
+        return PassThroughNodeList((NativeInterop.HandleListValue*)self);
     }
     internal static unsafe ATFRevitProducer.FaceComparator* GetHandleAllocator(NativeInterop.FaceHandleSetTree* self)
     {
-        ATFRevitProducer.FaceComparator* comparator;
-        comparator = CastToHandleType((NativeInterop.FaceComparatorPair*)self);
-        return comparator;
+        return CastToHandleType((NativeInterop.FaceComparatorPair*)self);
     }
     internal static unsafe msclr.FaceCell* PassThroughHandle(msclr.FaceCell* _Val)
     {
@@ -699,9 +641,7 @@ internal partial class Module1
     }
     internal static unsafe ATFRevitProducer.FaceComparator* CastToHandleType(NativeInterop.FaceComparatorPair* self)
     {
-        ATFRevitProducer.FaceComparator* comparator;
-        comparator = (ATFRevitProducer.FaceComparator*)self;
-        return comparator;
+        return (ATFRevitProducer.FaceComparator*)self;
     }
     internal static unsafe NativeInterop.FaceHandleSetNode** PassListNodeRef(NativeInterop.FaceHandleSetNode** _Arg)
     {
@@ -749,9 +689,7 @@ internal partial class Module1
     }
     internal static unsafe ATFRevitProducer.JournalingObjectType* GetTypeIteratorValue(NativeInterop.ObjectTypeRefTuple* _Tuple)
     {
-        ATFRevitProducer.JournalingObjectType* value;
-        value = *(ATFRevitProducer.JournalingObjectType**)_Tuple;
-        return value;
+        return *(ATFRevitProducer.JournalingObjectType**)_Tuple;
     }
     internal static unsafe NativeInterop.ObjectTypeRefTuple* PassThroughTypeTuple(NativeInterop.ObjectTypeRefTuple* _Arg)
     {
@@ -773,15 +711,11 @@ internal partial class Module1
     }
     internal static unsafe NativeInterop.RuledSurfaceDeleter* GetNodeBase(NativeInterop.RuledSurfaceImplPtr* self)
     {
-        NativeInterop.RuledSurfaceDeleter* deleter;
-        deleter = (NativeInterop.RuledSurfaceDeleter*)ReinterpretRuledIter((NativeInterop.RuledPtrPair*)self);
-        return deleter;
+        return (NativeInterop.RuledSurfaceDeleter*)ReinterpretRuledIter((NativeInterop.RuledPtrPair*)self);
     }
     internal static unsafe NativeInterop.PlaneDeleter* GetPlaneDeleter(NativeInterop.PlaneImplPtr* self)
     {
-        NativeInterop.PlaneDeleter* deleter;
-        deleter = ReinterpretPlaneIter((NativeInterop.PlanePtrPair*)self);
-        return deleter;
+        return ReinterpretPlaneIter((NativeInterop.PlanePtrPair*)self);
     }
     internal static unsafe NativeInterop.PlaneDeleter* PassThroughPlaneDeleter(NativeInterop.PlaneDeleter* _Arg)
     {
@@ -1072,21 +1006,15 @@ internal partial class Module1
     }
     internal static double GetAngleTolerance()
     {
-        double tolerance;
-        tolerance = angleTolerance;
-        return tolerance;
+        return angleTolerance;
     }
     internal static double GetShortCurveTolerance()
     {
-        double tolerance;
-        tolerance = shortCurveTolerance;
-        return tolerance;
+        return shortCurveTolerance;
     }
     internal static double GetVertexTolerance()
     {
-        double tolerance;
-        tolerance = vertexTolerance;
-        return tolerance;
+        return vertexTolerance;
     }
     internal static unsafe sbyte* ReleaseCharBufferPointer(msclr.interop.details.CharBuffer* self)
     {
@@ -1099,9 +1027,7 @@ internal partial class Module1
     }
     internal static unsafe sbyte* GetCharBufferPointer(msclr.interop.details.CharBuffer* self)
     {
-        sbyte* buffer;
-        buffer = *(sbyte**)self;
-        return buffer;
+        return *(sbyte**)self;
     }
     internal static unsafe void FreeCharBuffer(msclr.interop.details.CharBuffer* self)
     {

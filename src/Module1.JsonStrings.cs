@@ -23,8 +23,7 @@ internal partial class Module1
 
   internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* CastToJsonStringDeleter(NativeInterop.JsonStringCreatePtr2* b)
   {
-    nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* dyBal = (nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2*) b;
-    return dyBal;
+    return (nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2*) b;
   }
 
   internal static unsafe void WriteIntJson(
@@ -81,8 +80,7 @@ internal partial class Module1
 
   internal static unsafe NativeInterop.JsonObjectEntry* ForwardJsonObjectEntry(NativeInterop.JsonObjectEntry* _Arg)
   {
-    NativeInterop.JsonObjectEntry* atz = _Arg;
-    return atz;
+    return _Arg;
   }
 
   internal static unsafe nlohmann.CreateJsonString2.__l2.JsonStringCreateDeleter2* CopyPointerValue(
@@ -140,14 +138,12 @@ internal partial class Module1
 
   internal static unsafe ValueJSON** ForwardJsonValueSlot(ValueJSON** _Arg)
   {
-    ValueJSON** voidPp = _Arg;
-    return voidPp;
+    return _Arg;
   }
 
   internal static unsafe void* ReturnNullPointer(NativeInterop._Ref_count_base* b, type_info* A_0)
   {
-    void* voidPtr = (void*) null;
-    return voidPtr;
+    return (void*) null;
   }
 
   internal static unsafe sbyte* ReadCharPointerValue(sbyte** _Val) => *_Val;
@@ -299,8 +295,7 @@ internal partial class Module1
 
   internal static unsafe sbyte** ForwardCharPointerSlot(sbyte** _Arg)
   {
-    sbyte** voidPp = _Arg;
-    return voidPp;
+    return _Arg;
   }
 
   internal static unsafe void AssignCharPointerSlot(sbyte** _Obj, sbyte** b)
@@ -366,8 +361,7 @@ internal partial class Module1
 
   internal static unsafe sbyte** ForwardCharSlotAlt(sbyte** _Arg)
   {
-    sbyte** voidPp = _Arg;
-    return voidPp;
+    return _Arg;
   }
 
   internal static unsafe void AssignCharSlotAlt(sbyte** _Obj, sbyte** b)
@@ -551,8 +545,7 @@ internal partial class Module1
 
   internal static unsafe FamilyHandle* ForwardProducerImplHandle(FamilyHandle* _Arg)
   {
-    FamilyHandle* alo = _Arg;
-    return alo;
+    return _Arg;
   }
 
   internal static unsafe NativeInterop.NodeProcessorDefaultDelete* ForwardNodeProcessorDeleter(NativeInterop.NodeProcessorDefaultDelete* _Arg) => _Arg;
@@ -582,8 +575,7 @@ internal partial class Module1
 
   internal static unsafe ATFPObjectManager** ForwardObjectManagerSlot(ATFPObjectManager** _Arg)
   {
-    ATFPObjectManager** atfpObjectManagerPp = _Arg;
-    return atfpObjectManagerPp;
+    return _Arg;
   }
 
   internal static unsafe NativeInterop.CylindricalHelixImplDeleter* CastHelixHolderToDeleter(NativeInterop.CylindricalHelixImplPtr* b) => (NativeInterop.CylindricalHelixImplDeleter*) Module1.CastToHelixHolderBase((NativeInterop.HelixHolderPair*) b);
@@ -698,26 +690,22 @@ internal partial class Module1
 
   internal static unsafe ATFPNurbsCurveImpl** ForwardNurbsSlot(ATFPNurbsCurveImpl** _Arg)
   {
-    ATFPNurbsCurveImpl** curveImplPp = _Arg;
-    return curveImplPp;
+    return _Arg;
   }
 
   internal static unsafe ATFPLineImpl** ForwardLineSlot(ATFPLineImpl** _Arg)
   {
-    ATFPLineImpl** atfpLineImplPp = _Arg;
-    return atfpLineImplPp;
+    return _Arg;
   }
 
   internal static unsafe ATFPEllipseImpl** ForwardEllipseSlot(ATFPEllipseImpl** _Arg)
   {
-    ATFPEllipseImpl** atfpEllipseImplPp = _Arg;
-    return atfpEllipseImplPp;
+    return _Arg;
   }
 
   internal static unsafe ATFPCylindricalHelixImpl** ForwardHelixSlot(ATFPCylindricalHelixImpl** _Arg)
   {
-    ATFPCylindricalHelixImpl** helixImplPp = _Arg;
-    return helixImplPp;
+    return _Arg;
   }
 
   internal static unsafe ATFPParametersId* InitParametersId(

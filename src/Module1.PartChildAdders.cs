@@ -146,15 +146,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CanDeleteCategoryGroupCleanup(ATFPCategoryGroup.CategoryGroupCleanupGuard* _Arg)
     {
-        bool flag = true;
-        return flag;
+        return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CanDeleteCategoryGroupRelease(ATFPCategoryGroup.CategoryGroupReleaseGuard* _Arg)
     {
-        bool flag = true;
-        return flag;
+        return true;
     }
 
     internal static unsafe ATFPFamilyGroup** PassFamilyGroupSlot(ATFPFamilyGroup** _Arg)
@@ -166,8 +164,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CanDeleteFamilyGroupCleanup(ATFPFamilyGroup.FamilyGroupCleanupGuard* _Arg)
     {
-        bool flag = true;
-        return flag;
+        return true;
     }
 
     internal static unsafe ATFPTypeGroup** PassTypeGroupSlot(ATFPTypeGroup** _Arg)
@@ -458,8 +455,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CompareUtf8Keys(NativeInterop.Utf8StringLess* self, ATF.UTF8String* _Left, ATF.UTF8String* _Right)
     {
-        bool flag = AreUtf8Different(_Left, _Right);
-        return flag;
+        return AreUtf8Different(_Left, _Right);
     }
 
     internal static unsafe NativeInterop.Utf8StringOptionalLayer2* ConstructOptionalUtf8StringEntry(NativeInterop.Utf8StringOptionalLayer2* self, NativeInterop.in_place_t tag, ATF.UTF8String* value)

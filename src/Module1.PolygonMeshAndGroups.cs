@@ -34,8 +34,7 @@ internal partial class Module1
 
 	internal unsafe static ATFPAssemblyWithIGroups* GetAssemblyFromChild(ElementHandle* self)
 	{
-		ATFPAssemblyWithIGroups* assembly = ReadAssemblyPointer((AssemblyWithIGroupsRef*)self);
-		return assembly;
+		return ReadAssemblyPointer((AssemblyWithIGroupsRef*)self);
 	}
 
 	internal unsafe static GroupsAssemblyPtrStorage* AsGroupsAssemblyPtrStorage(GroupsAssemblyPtrHolder* self)
@@ -90,8 +89,7 @@ internal partial class Module1
 
 	internal unsafe static ATFPAssemblyWithIGroups* ReadAssemblyPointer(AssemblyWithIGroupsRef* self)
 	{
-		ATFPAssemblyWithIGroups* assembly = *(ATFPAssemblyWithIGroups**)self;
-		return assembly;
+		return *(ATFPAssemblyWithIGroups**)self;
 	}
 
 	internal unsafe static ChildIdAllocator* GetChildIdAllocator(AssemblyChildIdVector* self)

@@ -288,49 +288,37 @@ internal unsafe partial class Module1
     internal static NativeInterop.ValueWStringDeleter* CastToValueWStringDeleter(NativeInterop.ValueWStringPtrPair* _UFirst)
     {
 
-        NativeInterop.ValueWStringDeleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.ValueWStringDeleter*)_UFirst;
-        return _UFirst_Ptr;
+        return (NativeInterop.ValueWStringDeleter*)_UFirst;
     }
 
     internal static NativeInterop.IValueDefaultDelete* CastToIValueDeleter(NativeInterop.IValueCompressedPair* _UFirst)
     {
 
-        NativeInterop.IValueDefaultDelete* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.IValueDefaultDelete*)_UFirst;
-        return _UFirst_Ptr;
+        return (NativeInterop.IValueDefaultDelete*)_UFirst;
     }
 
     internal static NativeInterop.SchemaStrategyDeleter* CastToSchemaStrategyDeleter(NativeInterop.SchemaStrategyCompressedPair* _UFirst)
     {
 
-        NativeInterop.SchemaStrategyDeleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.SchemaStrategyDeleter*)_UFirst;
-        return _UFirst_Ptr;
+        return (NativeInterop.SchemaStrategyDeleter*)_UFirst;
     }
 
     internal static NativeInterop.NameStrategyDeleter* CastToNameStrategyDeleter(NativeInterop.NameStrategyCompressedPair* _UFirst)
     {
 
-        NativeInterop.NameStrategyDeleter* _UFirst_Ptr;
-        _UFirst_Ptr = (NativeInterop.NameStrategyDeleter*)_UFirst;
-        return _UFirst_Ptr;
+        return (NativeInterop.NameStrategyDeleter*)_UFirst;
     }
 
     internal static NativeInterop.NameStrategyPtr* ForwardNameStrategyPtr(NativeInterop.NameStrategyPtr* _Arg)
     {
 
-        NativeInterop.NameStrategyPtr* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.SchemaStrategyPtr* ForwardSchemaStrategyPtr(NativeInterop.SchemaStrategyPtr* _Arg)
     {
 
-        NativeInterop.SchemaStrategyPtr* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -382,25 +370,19 @@ internal unsafe partial class Module1
     internal static NativeInterop.NativeBlock86* ForwardIValuePtr(NativeInterop.NativeBlock86* _Arg)
     {
 
-        NativeInterop.NativeBlock86* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.ValueWStringDeleter* CastToValueWStringDeleterFromPtr(NativeInterop.ValueWStringPtr* _This)
     {
 
-        NativeInterop.ValueWStringDeleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToValueWStringDeleter((NativeInterop.ValueWStringPtrPair*)_This);
-        return _Arg1_Ptr;
+        return CastToValueWStringDeleter((NativeInterop.ValueWStringPtrPair*)_This);
     }
 
     internal static NativeInterop.IValueDefaultDelete* CastToIValueDeleterFromIValuePtr(NativeInterop.NativeBlock86* _This)
     {
 
-        NativeInterop.IValueDefaultDelete* _Arg1_Ptr;
-        _Arg1_Ptr = CastToIValueDeleter((NativeInterop.IValueCompressedPair*)_This);
-        return _Arg1_Ptr;
+        return CastToIValueDeleter((NativeInterop.IValueCompressedPair*)_This);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -428,9 +410,7 @@ internal unsafe partial class Module1
     internal static NativeInterop.SchemaStrategyDeleter* CastToSchemaStrategyDeleterFromPtr(NativeInterop.SchemaStrategyPtr* _This)
     {
 
-        NativeInterop.SchemaStrategyDeleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToSchemaStrategyDeleter((NativeInterop.SchemaStrategyCompressedPair*)_This);
-        return _Arg1_Ptr;
+        return CastToSchemaStrategyDeleter((NativeInterop.SchemaStrategyCompressedPair*)_This);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -458,17 +438,13 @@ internal unsafe partial class Module1
     internal static NativeInterop.NameStrategyDeleter* CastToNameStrategyDeleterFromPtr(NativeInterop.NameStrategyPtr* _This)
     {
 
-        NativeInterop.NameStrategyDeleter* _Arg1_Ptr;
-        _Arg1_Ptr = CastToNameStrategyDeleter((NativeInterop.NameStrategyCompressedPair*)_This);
-        return _Arg1_Ptr;
+        return CastToNameStrategyDeleter((NativeInterop.NameStrategyCompressedPair*)_This);
     }
 
     internal static NativeInterop.NameStrategyDeleter* ForwardNameStrategyDeleter(NativeInterop.NameStrategyDeleter* _Arg)
     {
 
-        NativeInterop.NameStrategyDeleter* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.NameStrategyCompressedPair* ConstructNameStrategyHolder(NativeInterop.NameStrategyCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.NameStrategyDeleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.NameStrategy** __unnamed002)
@@ -484,9 +460,7 @@ internal unsafe partial class Module1
     internal static NativeInterop.SchemaStrategyDeleter* ForwardSchemaStrategyDeleter(NativeInterop.SchemaStrategyDeleter* _Arg)
     {
 
-        NativeInterop.SchemaStrategyDeleter* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.SchemaStrategyCompressedPair* ConstructSchemaStrategyHolder(NativeInterop.SchemaStrategyCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.SchemaStrategyDeleter* _Val1, ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** __unnamed002)
@@ -502,17 +476,13 @@ internal unsafe partial class Module1
     internal static ATF.UTF16String* ForwardUtf16String(ATF.UTF16String* _Arg)
     {
 
-        ATF.UTF16String* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.ValueWStringDeleter* ForwardValueWStringDeleter(NativeInterop.ValueWStringDeleter* _Arg)
     {
 
-        NativeInterop.ValueWStringDeleter* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.IValueCompressedPair* ConstructValueWStringHolder(NativeInterop.IValueCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.ValueWStringDeleter* _Val1, ATF.ValueWString** __unnamed002)
@@ -528,9 +498,7 @@ internal unsafe partial class Module1
     internal static NativeInterop.IValueDefaultDelete* ForwardIValueDeleter(NativeInterop.IValueDefaultDelete* _Arg)
     {
 
-        NativeInterop.IValueDefaultDelete* _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.IValueCompressedPair* ConstructIValueHolder(NativeInterop.IValueCompressedPair* _This, NativeInterop._One_then_variadic_args_t __unnamed000, NativeInterop.IValueDefaultDelete* _Val1, ATF.IValue** __unnamed002)
@@ -596,17 +564,13 @@ internal unsafe partial class Module1
     internal static ATFRevitProducer.ATFPDelayedProperty.NameStrategy** ForwardNameStrategyPointer(ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg)
     {
 
-        ATFRevitProducer.ATFPDelayedProperty.NameStrategy** _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** ForwardSchemaStrategyPointer(ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg)
     {
 
-        ATFRevitProducer.ATFPDelayedProperty.SchemaStrategy** _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static NativeInterop.ValueWStringPtrPair* ConstructEmptyValueWString(NativeInterop.ValueWStringPtrPair* _This, NativeInterop._Zero_then_variadic_args_t __unnamed000, ATF.ValueWString** __unnamed001)
@@ -621,25 +585,19 @@ internal unsafe partial class Module1
     internal static ATF.ValueWString** ForwardValueWStringPointer(ATF.ValueWString** _Arg)
     {
 
-        ATF.ValueWString** _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static ATF.IValue** ForwardIValuePointer(ATF.IValue** _Arg)
     {
 
-        ATF.IValue** _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static ATF.ValueWString** ForwardValueWStringPointerAlt(ATF.ValueWString** _Arg)
     {
 
-        ATF.ValueWString** _Arg_Ptr;
-        _Arg_Ptr = _Arg;
-        return _Arg_Ptr;
+        return _Arg;
     }
 
     internal static void* PlacementNew(ulong __unnamed000, void* _Where, ClrPlacementAlt.__clr_placement_new_t __unnamed002)

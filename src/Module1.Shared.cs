@@ -110,15 +110,13 @@ internal unsafe partial class Module1
     // from FSharp/applications/ATFRevitProducer/Module1.cs
     internal static unsafe DocumentQueueBase* CastToDocumentQueueBase(DocumentQueue* _this)
     {
-        DocumentQueueBase* r0 = (DocumentQueueBase*)_this;
-        return r0;
+        return (DocumentQueueBase*)_this;
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
     internal static unsafe DocumentCellAllocator* CastToAdr2(DocumentCellAllocatorSource* _this)
     {
-        DocumentCellAllocator* r0 = (DocumentCellAllocator*)_this;
-        return r0;
+        return (DocumentCellAllocator*)_this;
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs
@@ -135,8 +133,7 @@ internal unsafe partial class Module1
     // from FSharp/applications/ATFRevitProducer/Module1.cs
     internal static unsafe DocumentCellAllocator* GetDocumentCellAllocatorBase(DocumentQueue* _this)
     {
-        DocumentCellAllocator* r0 = CastToAdr2((DocumentCellAllocatorSource*)_this);
-        return r0;
+        return CastToAdr2((DocumentCellAllocatorSource*)_this);
     }
 
     // from FSharp/applications/ATFRevitProducer/Module1.cs

@@ -199,8 +199,7 @@ internal partial class Module1
     internal unsafe static ATFPObjectManager* GetObjectManagerPtr(
         DocumentHandle* b)
     {
-        ATFPObjectManager* atfpObjectManager = Module1.GetObjectManager(b);
-        return atfpObjectManager;
+        return Module1.GetObjectManager(b);
     }
 
     internal unsafe static void ReleaseOptionalBRep(NativeInterop.BRepPtr* b)
@@ -253,14 +252,12 @@ internal partial class Module1
 
     internal unsafe static ATF.UTF8String* GetUtf8FromKey(NativeInterop.ObjectRef* _Obj)
     {
-        ATF.UTF8String* pKey = Module1.CastToUtf8(_Obj);
-        return pKey;
+        return Module1.CastToUtf8(_Obj);
     }
 
     internal unsafe static PartialChangeKey* GetPartialChangeKeyFromObj(NativeInterop.ObjectRef* _Obj)
     {
-        PartialChangeKey* pKey = Module1.CastToPartialChangeKey((NativeInterop.PartialKeySlot*)_Obj);
-        return pKey;
+        return Module1.CastToPartialChangeKey((NativeInterop.PartialKeySlot*)_Obj);
     }
 
     internal unsafe static void NoOpFunctor(NativeInterop.VisitHelpers.LambdaScope.KeyVisitor* b, NativeInterop.IndexTag _Ref)
@@ -323,8 +320,7 @@ internal partial class Module1
 
     internal unsafe static NativeInterop.BodyDataDeleter* GetPairFirst(NativeInterop.OptionalBodyData* b)
     {
-        NativeInterop.BodyDataDeleter* jnPtr = Module1.CastBodyDataPointer((NativeInterop.BodyDataPair*)b);
-        return jnPtr;
+        return Module1.CastBodyDataPointer((NativeInterop.BodyDataPair*)b);
     }
 
     internal unsafe static NativeInterop.BRepPointerBase* InitZeroOptional(NativeInterop.BRepPointerBase* b, NativeInterop._Zero_then_variadic_args_t A_0)
@@ -429,14 +425,12 @@ internal partial class Module1
     internal unsafe static ATF.UTF8String* GetUtf8FromObj(
         NativeInterop.ObjectRef* _Obj)
     {
-        ATF.UTF8String* utF8StringPtr = Module1.GetUtf8Value(_Obj);
-        return utF8StringPtr;
+        return Module1.GetUtf8Value(_Obj);
     }
 
     internal unsafe static PartialChangeKey* GetPartialKeyFromObj(NativeInterop.ObjectRef* _Obj)
     {
-        PartialChangeKey* partialChangeKeyPtr = Module1.GetPartialKeyValue((NativeInterop.PartialKeySlot*)_Obj);
-        return partialChangeKeyPtr;
+        return Module1.GetPartialKeyValue((NativeInterop.PartialKeySlot*)_Obj);
     }
 
     internal unsafe static NativeInterop.ObjectRef* CastToChangeKeyStorageFromVariant(NativeInterop.DeallocatableBuffer* b)

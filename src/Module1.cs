@@ -48,8 +48,7 @@ internal partial class Module1
 		{
 			e = 0;
 		}
-		bool c = e != 0;
-		return c;
+		return e != 0;
 	}
 	internal static unsafe global::ATFRevitProducer.ATFPISurface* GetSurface(global::NativeInterop.SurfaceHandle* b)
 	{
@@ -82,8 +81,7 @@ internal partial class Module1
 		{
 			e = 0;
 		}
-		bool c = e != 0;
-		return c;
+		return e != 0;
 	}
 	[SecurityCritical]
 	[DebuggerStepThrough]
@@ -259,8 +257,7 @@ internal partial class Module1
 		{
 			e = 0;
 		}
-		bool c = e != 0;
-		return c;
+		return e != 0;
 	}
 	internal static unsafe global::NativeInterop.EdgeNodeIteratorBase* InitNodeIteratorAt(global::NativeInterop.EdgeNodeIteratorBase* b, global::NativeInterop.EdgeMapNode* _Pnode, global::NativeInterop.EdgeNodeList* _Plist)
 	{
@@ -285,8 +282,7 @@ internal partial class Module1
 		{
 			e = 0;
 		}
-		bool c = e != 0;
-		return c;
+		return e != 0;
 	}
 	internal static unsafe global::NativeInterop.FaceMapEntry* GetSetValue(global::NativeInterop.FaceMapConstIterator* b)
 	{
@@ -358,8 +354,7 @@ internal partial class Module1
 		{
 			delete((void*)b, 48uL);
 		}
-		void* c = (void*)b;
-		return c;
+		return (void*)b;
 	}
 	internal static unsafe void* DeleteBodyCache(global::ATFRevitProducer.ATFPBodyCache* b, uint A_0)
 	{
@@ -368,8 +363,7 @@ internal partial class Module1
 		{
 			delete((void*)b, 48uL);
 		}
-		void* c = (void*)b;
-		return c;
+		return (void*)b;
 	}
 	internal static unsafe global::NativeInterop.EdgeMapEntry* GetNodeValue(global::NativeInterop.EdgeMapConstIterator* b)
 	{
@@ -428,8 +422,7 @@ internal partial class Module1
 		{
 			c = 0;
 		}
-		bool b = c != 0;
-		return b;
+		return c != 0;
 	}
 	internal static unsafe global::NativeInterop.SurfaceHandle* ForwardSurface(global::NativeInterop.SurfaceHandle* _Arg)
 	{
@@ -456,8 +449,7 @@ internal partial class Module1
 		{
 			c = 0;
 		}
-		bool b = c != 0;
-		return b;
+		return c != 0;
 	}
 	internal static unsafe global::NativeInterop.IntCurveImplPtr* ForwardIntCurve(global::NativeInterop.IntCurveImplPtr* _Arg)
 	{
@@ -531,8 +523,7 @@ internal partial class Module1
 		{
 			c = 0;
 		}
-		bool e = c != 0;
-		return e;
+		return c != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool HasSurface(global::NativeInterop.SurfaceHandle* b)
@@ -546,8 +537,7 @@ internal partial class Module1
 		{
 			c = 0;
 		}
-		bool e = c != 0;
-		return e;
+		return c != 0;
 	}
 	internal static unsafe global::NativeInterop.EdgeMapNode* AllocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, ulong _Count)
 	{
@@ -574,8 +564,7 @@ internal partial class Module1
 	}
 	internal static unsafe ulong MaxEdgeNodeCount(global::NativeInterop.EdgeAllocator* A_0)
 	{
-		ulong b = 384307168202282325uL;
-		return b;
+		return 384307168202282325uL;
 	}
 	internal static unsafe void DeallocateEdgeNodes(global::NativeInterop.EdgeAllocator* b, global::NativeInterop.EdgeMapNode* _Ptr, ulong _Count)
 	{
@@ -588,8 +577,7 @@ internal partial class Module1
 	}
 	internal static unsafe ulong MaxFaceNodeCount(global::NativeInterop.FaceAllocator* A_0)
 	{
-		ulong b = 384307168202282325uL;
-		return b;
+		return 384307168202282325uL;
 	}
 	internal static unsafe void DeallocateFaceNodes(global::NativeInterop.FaceAllocator* b, global::NativeInterop.FaceMapNode* _Ptr, ulong _Count)
 	{
@@ -783,8 +771,7 @@ internal partial class Module1
 		{
 			delete((void*)b, 16uL);
 		}
-		void* c = (void*)b;
-		return c;
+		return (void*)b;
 	}
 	internal static unsafe void* DeleteMapNode(global::NativeInterop.EdgeMapEntry* b, uint A_0)
 	{
@@ -793,8 +780,7 @@ internal partial class Module1
 		{
 			delete((void*)b, 16uL);
 		}
-		void* c = (void*)b;
-		return c;
+		return (void*)b;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsEdgeLess(global::ATFRevitProducer.EdgeComparator* b, global::msclr.EdgeCell* lhs, global::msclr.EdgeCell* rhs)
@@ -808,8 +794,7 @@ internal partial class Module1
 		{
 			e = 0;
 		}
-		bool c = e != 0;
-		return c;
+		return e != 0;
 	}
 	internal static unsafe global::ATFRevitProducer.EdgeComparator* CastToEdgeEntry(global::NativeInterop.EdgeMapTree* b)
 	{
@@ -836,8 +821,7 @@ internal partial class Module1
 		{
 			e = 0;
 		}
-		bool c = e != 0;
-		return c;
+		return e != 0;
 	}
 	internal static unsafe global::ATFRevitProducer.FaceComparator* CastToFaceEntry(global::NativeInterop.FaceMapTree* b)
 	{
@@ -897,8 +881,7 @@ internal partial class Module1
 	}
 	internal static unsafe bool* ForwardBoolPointer(bool* _Arg)
 	{
-		bool* b = _Arg;
-		return b;
+		return _Arg;
 	}
 	internal static unsafe global::NativeInterop.EdgeHandleRefTuple* ConstructEdgePairFromHandle(global::NativeInterop.EdgeHandleRefTuple* b, global::msclr.EdgeCell* _This_arg)
 	{
